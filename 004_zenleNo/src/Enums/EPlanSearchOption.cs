@@ -1,0 +1,23 @@
+namespace zenleNo.Enums
+{
+    /// <summary>
+    /// 搜索项
+    /// </summary>
+    public enum EPlanSearchOption
+    {
+        /// <summary>
+        /// 等于
+        /// </summary>
+        Equal,
+
+        /// <summary>
+        /// 小于等于
+        /// </summary>
+        SmallAndEqual,
+
+        /// <summary>
+        /// 大于等于
+        /// </summary>
+        BigAndEqual
+    }
+}

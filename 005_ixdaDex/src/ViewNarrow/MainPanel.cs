@@ -1,0 +1,148 @@
+using zalvaVia;
+using zenleNo.Class;
+using zenleNo.Enums;
+using zendaRen.ViewBucai;
+using dradaVia;
+using elvaDex.Chart;
+using elvaDex.HotPlay;
+using lanleTor;
+using cyneRio;
+using cyneRio.Work;
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using Visifire.Charts;
+
+namespace ixdaDex.ViewNarrow
+{
+    /// <summary>
+    /// MainPanel.xaml 的交互逻辑
+    /// </summary>
+    public partial class MainPanel : UserControl
+    {
+        public MainPanel()
+        {
+            InitializeComponent();
+            Loaded += new RoutedEventHandler(MainPanel_Loaded);
+            // The panel subscribes to an app-wide event and never unsubscribes, so the event keeps
+            // the panel alive.
+            zalvaVia.App.NarrowToolProject.NarrowToolChoiceItemChanged += new EventHandler(NarrowToolProject_NarrowToolChoiceItemChanged);
+        }
+
+        void MainPanel_Loaded(object sender, RoutedEventArgs e)
+        {
+            // Detached on first load so the GIF is cached only once, even if the panel is loaded
+            // again.
+            Loaded -= new RoutedEventHandler(MainPanel_Loaded);
+            MainHelper.CacheGifImage(BT_AdvImg, "AdvUp.gif"); 
+        }
+
+        /// <summary>
+        /// 选项变更
+        /// </summary>
+        void NarrowToolProject_NarrowToolChoiceItemChanged(object sender, EventArgs e)
+        {
+            // The event's sender is the tool type itself, not the raising object; any other sender
+            // throws an InvalidCastException here.
+            ENarrowToolType nFType = (ENarrowToolType)sender;
+            UserControl uc = null;
+            TabItem tb = null;
+
+            foreach (TabItem p in TB_Tools.Items)
+            {
+                // Tabs are matched by the enum name stored in Tag, so this must stay in step with
+                // the Tag set when a tab is created; a tab with a null Tag throws here.
+                if (p.Tag.ToString().Equals(nFType.ToString()))
+                {
+                    tb = p;
+                    // The loop goes on after a match, so if two tabs share a Tag the last one is
+                    // selected.
+                    continue;
+                }
+            }
+
+            // An already open tool is only brought to the front; its binding is not prepared again
+            // and no second tab is added.
+            if (tb != null)
+            {
+                TB_Tools.SelectedItem = tb;
+                return;
+            }
+
+            ((ICore)new CoreMeth()).FormatNarrowBinding(nFType);
+
+            // Several types share one view, such as SSC10_1 and SSC10_5 both using TwoMain; the
+            // view is told apart only by the binding prepared above. A type with no case leaves uc
+            // null and opens no tab, though its binding has already been prepared.
+            switch (nFType)
+            {
+                case ENarrowToolType.SSC10_1:
+                    uc = new solreTra.ViewNarrow.SSC.NarrowTwo.TwoMain();
+                    break;
+                case ENarrowToolType.SSC10_2:
+                    uc = new solreTra.ViewNarrow.SSC.NarrowThree.ThreeMain();
+                    break;
+                case ENarrowToolType.SSC10_3:
+                    uc = new solreTra.ViewNarrow.SSC.NarrowFour.FourMain();
+                    break;
+                case ENarrowToolType.SSC10_4:
+                    uc = new solreTra.ViewNarrow.SSC.NarrowFive.FiveMain();
+                    break;
+                case ENarrowToolType.SSC10_5:
+                    uc = new solreTra.ViewNarrow.SSC.NarrowTwo.TwoMain();
+                    break;
+                case ENarrowToolType.SSC10_6:
+                    uc = new solreTra.ViewNarrow.SSC.NarrowThree.ThreeMain();
+                    break;
+                case ENarrowToolType.PK10_1:
+                    uc = new solreTra.ViewNarrow.PK10.NarrowTwo.TwoMain();
+                    break;
+                case ENarrowToolType.PK10_2:
+                    uc = new solreTra.ViewNarrow.PK10.NarrowThree.ThreeMain();
+                    break;
+                case ENarrowToolType.PK10_3:
+                    uc = new solreTra.ViewNarrow.PK10.NarrowFour.FourMain();
+                    break;
+                case ENarrowToolType.PK10_4:
+                    uc = new solreTra.ViewNarrow.PK10.NarrowFive.FiveMain();
+                    break;
+                case ENarrowToolType.C11X5_1:
+                    uc = new solreTra.ViewNarrow.C11X5.NarrowTwo.TwoMain();
+                    break;
+                case ENarrowToolType.C11X5_2:
+                    uc = new solreTra.ViewNarrow.C11X5.NarrowThree.ThreeMain();
+                    break;
+                case ENarrowToolType.C11X5_3:
+                    uc = new solreTra.ViewNarrow.C11X5.NarrowFour.FourMain();
+                    break;
+                case ENarrowToolType.C11X5_4:
+                    uc = new solreTra.ViewNarrow.C11X5.NarrowFive.FiveMain();
+                    break;
+                case ENarrowToolType.KL10_1:
+                    uc = new solreTra.ViewNarrow.KL10.NarrowTwo.TwoMain();
+                    break;
+                case ENarrowToolType.KL10_2:
+                    uc = new solreTra.ViewNarrow.KL10.NarrowThree.ThreeMain();
+                    break;
+                case ENarrowToolType.K3_1:
+                    uc = new solreTra.ViewNarrow.K3.NarrowThree.ThreeMain();
+                    break;               
+            }
+
+            if (uc != null)
+            {
+                TabItem b = new TabItem();
+                b.Content = uc;
+                b.Tag = nFType.ToString();
+                b.IsSelected = true;
+                TB_Tools.Items.Add(b);
+            }
+
+            // The banner is removed once any tab exists, and it is never put back, even if the
+            // tabs are later emptied.
+            if (TB_Tools.Items.Count > 0)
+                GD_ChartRoot.Children.Remove(P_AvdPanel);
+        }
+    }
+}

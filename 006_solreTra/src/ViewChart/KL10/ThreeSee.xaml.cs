@@ -1,0 +1,101 @@
+using zenleNo.KL10.Enums;
+using zenleNo.KL10.Events.Utility;
+using zalvaVia;
+using solreTra.KL10;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+
+namespace solreTra.ViewChart.KL10
+{
+    /// <summary>
+    /// 显示资料操作汇总
+    /// </summary>
+    public class ThreeSee : UserControl, System.Windows.Markup.IComponentConnector
+    {
+        public ThreeSee(EChoiceAnalyChart eChoiceAnalyChart)
+        {
+            this.InitializeComponent();
+            this.DG_DisChart.Loaded += (DG_DisChart_Loaded);
+            this.ShowDataGrid(eChoiceAnalyChart);
+        }
+
+        private void DG_DisChart_Loaded(object sender, RoutedEventArgs e)
+        {
+            object ctr = this.DG_DisChart.Template.FindName("DG_ScrollViewer", this.DG_DisChart);
+            if (ctr != null && ctr is ScrollViewer)
+            {
+                ((ScrollViewer)ctr).ScrollToEnd();
+            }
+            this.DG_DisChart.Loaded -= (DG_DisChart_Loaded);
+        }
+
+        #region 绑定数据
+        private void ShowDataGrid(EChoiceAnalyChart eChoiceAnalyChart)
+        {
+            string description = eChoiceAnalyChart.ToDescription();
+            if (!string.IsNullOrEmpty(description) && description.Length >= 2)
+            {
+                description = description.Replace("-", "");
+            }
+
+            foreach (DataGridColumn column in this.DG_DisChart.Columns)
+            {
+                Label label = column.Header as Label;
+                if (label == null)
+                {
+                    continue;
+                }
+                string tag = Convert.ToString(label.Tag);
+                if (string.IsNullOrEmpty(tag))
+                {
+                    continue;
+                }
+                if (tag.Contains("Load"))
+                {
+                    continue;
+                }
+                label.Tag = description + tag;
+            }
+
+            this.DG_DisChart.ItemsSource = ((Dictionary<Enum, System.Collections.ObjectModel.ObservableCollection<object>>)((MenuAllSee)zalvaVia.App.AllSeeProject).AnalyDataDic)[eChoiceAnalyChart];
+        }
+        #endregion
+
+        #region 组件引用结构
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            this._contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/solreTra;component/viewchart/kl10/threesee.xaml", System.UriKind.Relative);
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+        {
+            switch (connectionId)
+            {
+                case 1:
+                    this.DG_DisChart = ((System.Windows.Controls.DataGrid)(target));
+                    return;
+            }
+            this._contentLoaded = true;
+        }
+        #endregion
+
+        internal System.Windows.Controls.DataGrid DG_DisChart;
+        private bool _contentLoaded;
+    }
+}

@@ -1,0 +1,279 @@
+using zenleNo.Classs;
+using zenleNo.Enums;
+using zenleNo.C11X5.Enums;
+using zenleNo.K3.Enums;
+using zenleNo.KL10.Enums;
+using zenleNo.PK10.Enums;
+using zenleNo.SSC.Enums;
+using zenleNo.SSL.Enums;
+using zenleNo.Structs;
+using zalvaVia;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace elvaDex.ChartAllSee
+{
+	/// <summary>
+	/// Takes the recent draw history for a game family and chart item and passes it to the analyser
+	/// class that draws that chart.
+	/// </summary>
+	internal class ChartAnaly
+	{
+		/// <summary>
+		/// Unknown game families, groups or chart values fall through every branch, and no analyser
+		/// runs.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal void SetChart(EGameTypeGroup gameGroup, ListViewChoiceItem chartItem)
+		{
+			// A chart item with no Name cannot be mapped to a chart enum, so the call does
+			// nothing.
+			if (chartItem.Name == null)
+			{
+				return;
+			}
+			// Turns the chart name into the list of draw positions that FormatLottData keeps for
+			// each draw.
+			List<int> list = PublicExtendedFun.ToAnalyPosition(chartItem.Name);
+			// The start index is chosen so the range ends DelayDataCount draws before the newest.
+			// For example, with 1000 draws, SumDataCount 100 and DelayDataCount 5, the range
+			// covers indices 895 to 994. GetRange throws if the index is negative or the range
+			// runs past the end.
+			int index = App.AppCoreProject.LotteryData.Count - App.AllSeeProject.SumDataCount - App.AllSeeProject.DelayDataCount;
+			// The history is sliced and formatted once, and every analyser below receives the same
+			// list.
+			List<CLottDataItem> lottData = ExtendedFun.FormatLottData(App.AppCoreProject.LotteryData.GetRange(index, App.AllSeeProject.SumDataCount), list);
+			if (gameGroup == EGameTypeGroup.Cqssc)
+			{
+				// Name is converted to the enum of the chosen family. The conversion assumes the
+				// item came from that family's chart list; an Enum of another type throws
+				// InvalidCastException.
+				zenleNo.SSC.Enums.EChoiceAnalyChart choiceType = (zenleNo.SSC.Enums.EChoiceAnalyChart)chartItem.Name;
+				// The group decides which analyser runs. Within some groups the chart value then
+				// picks the class.
+				switch ((zenleNo.SSC.Enums.EChoiceAnalyChart_Group)chartItem.GroupItem.GroupName)
+				{
+				case zenleNo.SSC.Enums.EChoiceAnalyChart_Group.OneAnaly:
+					new ChartAllSee.SSC.OneSeeAnaly().StartAnaly(choiceType, lottData);
+					break;
+				case zenleNo.SSC.Enums.EChoiceAnalyChart_Group.TwoAnaly:
+					new ChartAllSee.SSC.TwoSeeAnaly().StartAnaly(choiceType, lottData);
+					break;
+				case zenleNo.SSC.Enums.EChoiceAnalyChart_Group.ThreeAnaly:
+					new ChartAllSee.SSC.ThreeSeeAnaly().StartAnaly(choiceType, lottData);
+					break;
+				case zenleNo.SSC.Enums.EChoiceAnalyChart_Group.FourAnaly:
+					new ChartAllSee.SSC.FourSeeAnaly().StartAnaly(choiceType, lottData);
+					break;
+				case zenleNo.SSC.Enums.EChoiceAnalyChart_Group.FiveAnaly:
+					// In this group each chart value has its own analyser. Any other value runs
+					// nothing.
+					switch (choiceType)
+					{
+					case zenleNo.SSC.Enums.EChoiceAnalyChart.chartDX:
+						new ChartAllSee.SSC.FiveSeeAnaly().StartAnaly(choiceType, lottData);
+						break;
+					case zenleNo.SSC.Enums.EChoiceAnalyChart.chartZH:
+						new ChartAllSee.SSC.FiveIndexAnaly().StartAnaly(choiceType, lottData);
+						break;
+					case zenleNo.SSC.Enums.EChoiceAnalyChart.chartZHZS:
+						new ChartAllSee.SSC.FiveChartAnaly().StartAnaly(choiceType, lottData);
+						break;
+					}
+					break;
+				case zenleNo.SSC.Enums.EChoiceAnalyChart_Group.FormAnaly:
+					new ChartAllSee.SSC.ThreeFormAnaly().StartAnaly(choiceType, lottData);
+					break;
+				}
+			}
+			else if (App.AppCoreProject.GameTypeGroup == EGameTypeGroup.Ffssc)
+			{
+				zenleNo.SSL.Enums.EChoiceAnalyChart choiceType2 = (zenleNo.SSL.Enums.EChoiceAnalyChart)chartItem.Name;
+				switch ((zenleNo.SSL.Enums.EChoiceAnalyChart_Group)chartItem.GroupItem.GroupName)
+				{
+				case zenleNo.SSL.Enums.EChoiceAnalyChart_Group.OneAnaly:
+					new ChartAllSee.SSL.OneSeeAnaly().StartAnaly(choiceType2, lottData);
+					break;
+				case zenleNo.SSL.Enums.EChoiceAnalyChart_Group.TwoAnaly:
+					new ChartAllSee.SSL.TwoSeeAnaly().StartAnaly(choiceType2, lottData);
+					break;
+				case zenleNo.SSL.Enums.EChoiceAnalyChart_Group.ThreeAnaly:
+					switch (choiceType2)
+					{
+					case zenleNo.SSL.Enums.EChoiceAnalyChart.chartDX:
+						new ChartAllSee.SSL.ThreeSeeAnaly().StartAnaly(choiceType2, lottData);
+						break;
+					case zenleNo.SSL.Enums.EChoiceAnalyChart.chartZHZS:
+						new ChartAllSee.SSL.ThreeChartAnaly().StartAnaly(choiceType2, lottData);
+						break;
+					}
+					break;
+				}
+			}
+			else if (gameGroup == EGameTypeGroup.Bjpk10)
+			{
+				zenleNo.PK10.Enums.EChoiceAnalyChart choiceType3 = (zenleNo.PK10.Enums.EChoiceAnalyChart)chartItem.Name;
+				switch ((zenleNo.PK10.Enums.EChoiceAnalyChart_Group)chartItem.GroupItem.GroupName)
+				{
+				case zenleNo.PK10.Enums.EChoiceAnalyChart_Group.OneAnaly:
+					new ChartAllSee.PK10.OneSeeAnaly().StartAnaly(choiceType3, lottData);
+					break;
+				case zenleNo.PK10.Enums.EChoiceAnalyChart_Group.TwoAnaly:
+					// The plain and "Sum" versions of each chart share one analyser. The chart
+					// value passed in lets the analyser tell them apart.
+					switch (choiceType3)
+					{
+					case zenleNo.PK10.Enums.EChoiceAnalyChart.chartDX:
+						new ChartAllSee.PK10.TwoSeeAnaly().StartAnaly(choiceType3, lottData);
+						break;
+					case zenleNo.PK10.Enums.EChoiceAnalyChart.chartDXGJ:
+						new ChartAllSee.PK10.ThreeSeeAnaly().StartAnaly(choiceType3, lottData);
+						break;
+					case zenleNo.PK10.Enums.EChoiceAnalyChart.chartLH:
+						new ChartAllSee.PK10.FourSeeAnaly().StartAnaly(choiceType3, lottData);
+						break;
+					case zenleNo.PK10.Enums.EChoiceAnalyChart.chartZH:
+						new ChartAllSee.PK10.FiveSeeAnaly().StartAnaly(choiceType3, lottData);
+						break;
+					case zenleNo.PK10.Enums.EChoiceAnalyChart.chartSumDX:
+						new ChartAllSee.PK10.TwoSeeAnaly().StartAnaly(choiceType3, lottData);
+						break;
+					case zenleNo.PK10.Enums.EChoiceAnalyChart.chartSumDXGJ:
+						new ChartAllSee.PK10.ThreeSeeAnaly().StartAnaly(choiceType3, lottData);
+						break;
+					case zenleNo.PK10.Enums.EChoiceAnalyChart.chartSumLH:
+						new ChartAllSee.PK10.FourSeeAnaly().StartAnaly(choiceType3, lottData);
+						break;
+					case zenleNo.PK10.Enums.EChoiceAnalyChart.chartSumZH:
+						new ChartAllSee.PK10.FiveSeeAnaly().StartAnaly(choiceType3, lottData);
+						break;
+					}
+					break;
+				case zenleNo.PK10.Enums.EChoiceAnalyChart_Group.FourAnaly:
+					// No ThreeAnaly case exists for this family, so charts in that group produce
+					// no analysis.
+					new ChartAllSee.PK10.FiveChartAnaly().StartAnaly(choiceType3, lottData);
+					break;
+				}
+			}
+			else if (gameGroup == EGameTypeGroup.Cqklsf)
+			{
+				zenleNo.C11X5.Enums.EChoiceAnalyChart choiceType4 = (zenleNo.C11X5.Enums.EChoiceAnalyChart)chartItem.Name;
+				switch ((zenleNo.C11X5.Enums.EChoiceAnalyChart_Group)chartItem.GroupItem.GroupName)
+				{
+				case zenleNo.C11X5.Enums.EChoiceAnalyChart_Group.OneAnaly:
+					new ChartAllSee.C11X5.OneSeeAnaly().StartAnaly(choiceType4, lottData);
+					break;
+				case zenleNo.C11X5.Enums.EChoiceAnalyChart_Group.TwoAnaly:
+					new ChartAllSee.C11X5.TwoSeeAnaly().StartAnaly(choiceType4, lottData);
+					break;
+				case zenleNo.C11X5.Enums.EChoiceAnalyChart_Group.ThreeAnaly:
+					new ChartAllSee.C11X5.ThreeSeeAnaly().StartAnaly(choiceType4, lottData);
+					break;
+				case zenleNo.C11X5.Enums.EChoiceAnalyChart_Group.FourAnaly:
+					new ChartAllSee.C11X5.FourSeeAnaly().StartAnaly(choiceType4, lottData);
+					break;
+				case zenleNo.C11X5.Enums.EChoiceAnalyChart_Group.FiveAnaly:
+					switch (choiceType4)
+					{
+					case zenleNo.C11X5.Enums.EChoiceAnalyChart.chartZH:
+						new ChartAllSee.C11X5.FiveSeeAnaly().StartAnaly(choiceType4, lottData);
+						break;
+					case zenleNo.C11X5.Enums.EChoiceAnalyChart.chartZHZS:
+						new ChartAllSee.C11X5.FiveChartAnaly().StartAnaly(choiceType4, lottData);
+						break;
+					}
+					break;
+				}
+			}
+			else if (gameGroup == EGameTypeGroup.Ahk3)
+			{
+				zenleNo.K3.Enums.EChoiceAnalyChart choiceType5 = (zenleNo.K3.Enums.EChoiceAnalyChart)chartItem.Name;
+				switch ((zenleNo.K3.Enums.EChoiceAnalyChart_Group)chartItem.GroupItem.GroupName)
+				{
+				case zenleNo.K3.Enums.EChoiceAnalyChart_Group.OneAnaly:
+					new ChartAllSee.K3.OneSeeAnaly().StartAnaly(choiceType5, lottData);
+					break;
+				case zenleNo.K3.Enums.EChoiceAnalyChart_Group.TwoAnaly:
+					new ChartAllSee.K3.TwoSeeAnaly().StartAnaly(choiceType5, lottData);
+					break;
+				case zenleNo.K3.Enums.EChoiceAnalyChart_Group.ThreeAnaly:
+					switch (choiceType5)
+					{
+					case zenleNo.K3.Enums.EChoiceAnalyChart.chartSumZH:
+						new ChartAllSee.K3.ThreeSeeAnaly().StartAnaly(choiceType5, lottData);
+						break;
+					case zenleNo.K3.Enums.EChoiceAnalyChart.chartSumZJDQ:
+						new ChartAllSee.K3.ThreeChartAnaly().StartAnaly(choiceType5, lottData);
+						break;
+					}
+					break;
+				}
+			}
+			else if (gameGroup == EGameTypeGroup.Gdklsf)
+			{
+				zenleNo.KL10.Enums.EChoiceAnalyChart choiceType6 = (zenleNo.KL10.Enums.EChoiceAnalyChart)chartItem.Name;
+				switch ((zenleNo.KL10.Enums.EChoiceAnalyChart_Group)chartItem.GroupItem.GroupName)
+				{
+				case zenleNo.KL10.Enums.EChoiceAnalyChart_Group.OneAnaly:
+					new ChartAllSee.KL10.OneSeeAnaly().StartAnaly(choiceType6, lottData);
+					break;
+				case zenleNo.KL10.Enums.EChoiceAnalyChart_Group.TwoAnaly:
+					new ChartAllSee.KL10.TwoSeeAnaly().StartAnaly(choiceType6, lottData);
+					break;
+				case zenleNo.KL10.Enums.EChoiceAnalyChart_Group.ThreeAnaly:
+					new ChartAllSee.KL10.ThreeSeeAnaly().StartAnaly(choiceType6, lottData);
+					break;
+				case zenleNo.KL10.Enums.EChoiceAnalyChart_Group.FourAnaly:
+					new ChartAllSee.KL10.AllSeeAnaly().StartAnaly(choiceType6, lottData);
+					break;
+				}
+			}
+			else if (gameGroup == EGameTypeGroup.Vs28)
+			{
+				zenleNo.KL8.Enums.EChoiceAnalyChart choiceType7 = (zenleNo.KL8.Enums.EChoiceAnalyChart)chartItem.Name;
+				// This family and the two after it have no group level, so routing uses the chart
+				// value alone.
+				switch (choiceType7)
+				{
+				case zenleNo.KL8.Enums.EChoiceAnalyChart.chartSum:
+					new ChartAllSee.KL8.AllSeeAnaly().StartAnaly(choiceType7, lottData);
+					break;
+				case zenleNo.KL8.Enums.EChoiceAnalyChart.chartZHZS:
+					new ChartAllSee.KL8.AllChartAnaly().StartAnaly(choiceType7, lottData);
+					break;
+				}
+			}
+			else if (gameGroup == EGameTypeGroup.Snm28)
+			{
+				zenleNo.XY28.Enums.EChoiceAnalyChart choiceType8 = (zenleNo.XY28.Enums.EChoiceAnalyChart)chartItem.Name;
+				switch (choiceType8)
+				{
+				case zenleNo.XY28.Enums.EChoiceAnalyChart.chartPT:
+					// Chart values not listed in these switches leave the chart untouched.
+					new ChartAllSee.XY28.ThreeSeeAnaly().StartAnaly(choiceType8, lottData);
+					break;
+				case zenleNo.XY28.Enums.EChoiceAnalyChart.chartZJDQ:
+					new ChartAllSee.XY28.ThreeChartAnaly().StartAnaly(choiceType8, lottData);
+					break;
+				}
+			}
+			else if (gameGroup == EGameTypeGroup.Lhc)
+			{
+				zenleNo.LHC.Enums.EChoiceAnalyChart choiceType9 = (zenleNo.LHC.Enums.EChoiceAnalyChart)chartItem.Name;
+				switch (choiceType9)
+				{
+				case zenleNo.LHC.Enums.EChoiceAnalyChart.chartZHZS:
+					new ChartAllSee.LHC.AllChartAnaly().StartAnaly(choiceType9, lottData);
+					break;
+				case zenleNo.LHC.Enums.EChoiceAnalyChart.chartS12Z2:
+					new ChartAllSee.LHC.TwhSeeAnaly().StartAnaly(choiceType9, lottData);
+					break;
+				case zenleNo.LHC.Enums.EChoiceAnalyChart.chartTM:
+					new ChartAllSee.LHC.TeSeeAnaly().StartAnaly(choiceType9, lottData);
+					break;
+				}
+			}
+		}
+	}
+}

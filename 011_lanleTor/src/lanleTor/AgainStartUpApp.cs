@@ -1,0 +1,47 @@
+using System;
+using System.Windows.Media.Animation;
+using System.Windows.Controls;
+using System.Windows.Interop;
+using System.Security;
+using Microsoft.Win32.SafeHandles;
+using System.Runtime.CompilerServices;
+using Bootstrap2;
+using EmbeddedResources;
+namespace lanleTor
+{
+    ///<summary>
+    /// 起動ボタンが頻繁に押された場合の例外
+    ///</summary>
+    [Serializable]
+    public partial class AgainStartUpApp : ApplicationException
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public AgainStartUpApp(): base("起動待ち２回以上頻繁に起動ボタンが押されています。")
+        {
+            // Instance setup runs before the exception registers itself, so registration sees a
+            // prepared state.
+            PrepareState();
+            RegisterInstance(this);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static AgainStartUpApp()
+        {
+            // Registers the embedded resource handler before any instance is built, so resources
+            // resolve during construction.
+            Initialize();
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void PrepareState()
+        {
+            ProgramBootstrapper.NoOperation();
+		}
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void Initialize()
+        {
+            EmbeddedResources.EmbeddedResourceResolver.EnsureHandlerRegistered();
+		}
+	}
+}
