@@ -5,54 +5,56 @@ namespace zenleNo.Enums
     /// </summary>
     public enum EGameTypeGroup
     {
+        None,
+
         /// <summary>
         /// 时时彩
         /// </summary>
-        ssc,
+        SSC,
 
         /// <summary>
         /// pk10
         /// </summary>
-        pk10,
+        PK10,
 
         /// <summary>
         /// 11选5
         /// </summary>
-        c11x5,
+        C11X5,
 
         /// <summary>
         /// 快三
         /// </summary>
-        k3,
+        K3,
 
         /// <summary>
         /// 快乐十分
         /// </summary>
-        kl10,
+        KL10,
 
         /// <summary>
         /// 时时乐
         /// </summary>
-        ssl,
+        SSL,
 
         /// <summary>
         /// 快乐8
         /// </summary>
-        kl8,
+        KL8,
 
         /// <summary>
         /// 幸运28
         /// </summary>
-        xy28,
+        XY28,
 
         /// <summary>
         /// 六合彩
         /// </summary>
-        lhc,
+        LHC,
 
         /// <summary>
         /// 其它
         /// </summary>
-        other
+        Other
     }
 }

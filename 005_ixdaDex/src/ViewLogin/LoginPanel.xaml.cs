@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
-using App.Updating;
+using AppUpdating;
 using zalvaVia;
 using zenleNo.Enums;
 using solreTra.Res;

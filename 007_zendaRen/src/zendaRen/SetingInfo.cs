@@ -231,7 +231,7 @@ namespace zendaRen {
         public zalvaVia.ClassTypes.SHelpwinAppConfig GetHelpwinAppConfig(System.String appType, System.Xml.Linq.XElement xmls) {
             // The explicit cast throws InvalidCastException if FindAppConfig returns another type.
             // No fallback config is applied here.
-            return (zalvaVia.ClassTypes.SHelpwinAppConfig)global::App.UpdateParsing.UpdateConfigParser.FindAppConfig(appType, xmls);
+            return (zalvaVia.ClassTypes.SHelpwinAppConfig)AppUpdateParsing.UpdateConfigParser.FindAppConfig(appType, xmls);
         }
         #endregion
 

@@ -200,7 +200,7 @@ namespace ChoiceAnalysis
                         // nothing.
                         if (chart == K3.EChoiceAnalyChart.Top6)
                         {
-                            new App.Analysis.AnalysisDataBuilder().BuildAnalyData(chart, history);
+                            new AppAnalysis.AnalysisDataBuilder().BuildAnalyData(chart, history);
                         }
                         else if (chart == K3.EChoiceAnalyChart.Top7)
                         {

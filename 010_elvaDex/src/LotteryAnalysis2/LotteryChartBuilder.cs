@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.PK10;
 using zenleNo.PK10.Classs;
 using zenleNo.Classs;

@@ -4,7 +4,7 @@ using System.Linq;
 using zenleNo.Classs;
 using zenleNo.LHC.Classs;
 using zenleNo.LHC.Enums;
-using zalvaVia.App;
+using static zalvaVia.App;
 using LottoChartTools;
 using Patterns;
 

@@ -23,11 +23,11 @@ namespace elvaDex
         /// </summary>
         public void ClearUserForcastChart(ListViewChoiceItem eChoiceItem)
         {
-            new App.Charting.ChartBinder().BindChartRows(eChoiceItem);
+            new AppCharting.ChartBinder().BindChartRows(eChoiceItem);
         }
         public void ClearAllUserForcastChart()
         {
-            new App.Charting.ChartBinder().RebuildChartBindings();
+            new AppCharting.ChartBinder().RebuildChartBindings();
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using App.LotteryTitles;
+using AppLotteryTitles;
 using IssueGeneration;
 using zalvaVia;
 using zenleNo;

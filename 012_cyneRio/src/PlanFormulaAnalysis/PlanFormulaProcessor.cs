@@ -82,13 +82,13 @@ namespace PlanFormulaAnalysis
                     break;
                 case zendaRenEnum::EGameTypeGroup.FC3D:
                     searchData = new LotteryAnalysis3.LottoFormulaAnalyzer().BuildFormulaSearch(searchData);
-                    i.NowFormulaData = App.Planning.FormulaPlanBuilder.BuildPlans(searchData);
+                    i.NowFormulaData = AppPlanning.FormulaPlanBuilder.BuildPlans(searchData);
                     new LotteryPlanning5.LotteryPlanProcessor().ProcessPlan(i);
                     break;
                 case zendaRenEnum::EGameTypeGroup.KLSF:
                     searchData = new LottoAnalysis.LottoFormulaAnalyzer().BuildSearchData(searchData);
                     i.NowFormulaData = ForecastPlanning.PlanBuilder.BuildPlans(searchData);
-                    new App.Grouping.PlanGroupBuilder().ApplyGroupResult(i);
+                    new AppGrouping.PlanGroupBuilder().ApplyGroupResult(i);
                     break;
                 case zendaRenEnum::EGameTypeGroup.PL5:
                     searchData = new LotteryAnalysis.LotteryFormulaProcessor().ProcessFormula(searchData);

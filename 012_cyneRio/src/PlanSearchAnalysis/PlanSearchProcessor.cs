@@ -248,7 +248,7 @@ namespace PlanSearchAnalysis
                         dataItem = LotteryPlanning2.PlanBuilder.BuildPlans(SearchData);
                         break;
                     case EGameTypeGroup.CQSF:
-                        dataItem = global::App.Planning.FormulaPlanBuilder.BuildPlans(SearchData);
+                        dataItem = AppPlanning.FormulaPlanBuilder.BuildPlans(SearchData);
                         break;
                     case EGameTypeGroup.PLW:
                         dataItem = ForecastPlanning.PlanBuilder.BuildPlans(SearchData);

@@ -45,7 +45,7 @@ namespace PlanTestReports
             List<string> reportBlocks = new List<string>();
             // Header titles come first, and the returned list replaces the local one.
             // BuildLastTitles later appends closing titles the same way.
-            reportBlocks = global::App.LotteryTitles.LotteryTitleBuilder.BuildCurrentTitles(reportBlocks, true);
+            reportBlocks = AppLotteryTitles.LotteryTitleBuilder.BuildCurrentTitles(reportBlocks, true);
             List<string> itemLines = new List<string>();
             StringBuilder lineBuilder = new StringBuilder();
             string issueRange;
@@ -333,7 +333,7 @@ namespace PlanTestReports
                     reportBlocks.Add(string.Join(Environment.NewLine, itemLines));
                 }
             }
-            reportBlocks = global::App.LotteryTitles.LotteryTitleBuilder.BuildLastTitles(reportBlocks, true);
+            reportBlocks = AppLotteryTitles.LotteryTitleBuilder.BuildLastTitles(reportBlocks, true);
             {
                 // The separator is wrapped to width 125 and placed between all blocks, titles
                 // included.

@@ -10,7 +10,7 @@ using zendaRen;
 using System.Text;
 using zenleNo.PK10.Enums;
 using zenleNo.Enums;
-using App.LotteryTitles;
+using AppLotteryTitles;
 using DigitUtils;
 using IssueGeneration;
 

@@ -12,7 +12,7 @@ using System.Reflection;
 using System.Threading;
 using zenleNo.Enums;
 
-namespace App.Updating
+namespace AppUpdating
 {
     internal class UpdateChecker
     {

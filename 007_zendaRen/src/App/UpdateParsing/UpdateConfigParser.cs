@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Linq;
 using zalvaVia.ClassTypes;
-namespace App.UpdateParsing
+namespace AppUpdateParsing
 {
       class UpdateConfigParser
 {

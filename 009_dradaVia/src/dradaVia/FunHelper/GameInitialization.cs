@@ -1,4 +1,4 @@
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Attributes;
 using System;
 using System.Collections.Generic;
@@ -30,7 +30,7 @@ namespace dradaVia.FunHelper
                 AppCoreProject.GameType = eGameType;
                 // ToGameGroupStr returns empty when the type lacks a GameGroupAttribute, and
                 // Enum.Parse then throws, reaching the catch.
-                AppCoreProject.GameTypeGroup = (EGameTypeGroup)Enum.Parse(typeof(EGameTypeGroup), ToGameGroupStr(AppCoreProject.GameType));
+                AppCoreProject.GameTypeGroup = (EGameTypeGroup)Enum.Parse(typeof(EGameTypeGroup), ToGameGroupStr(AppCoreProject.GameType), true);
                 // These groups write numbers with no separator between digits inside a group; the
                 // others separate individual numbers too.
                 if (AppCoreProject.GameTypeGroup == EGameTypeGroup.LHC ||

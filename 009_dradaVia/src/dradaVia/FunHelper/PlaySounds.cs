@@ -1,4 +1,4 @@
-using zalvaVia.App;
+using static zalvaVia.App;
 using System;
 using System.Media;
 using System.IO;

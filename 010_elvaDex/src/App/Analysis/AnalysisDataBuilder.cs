@@ -10,7 +10,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace App.Analysis
+namespace AppAnalysis
 {
     class AnalysisDataBuilder
     {

@@ -6,7 +6,7 @@ using zenleNo.Classs;
 using zenleNo.Structs;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-namespace App.Charting
+namespace AppCharting
 {
     /// <summary>
     /// Prepares the analysis chart data before the chart is redrawn.

@@ -4,7 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Text.RegularExpressions;
 
-namespace App.Captcha
+namespace AppCaptcha
 {
     /// <summary>
     /// 数値の0-9化と文字列の解析、スタックパネルの作成を行うクラス

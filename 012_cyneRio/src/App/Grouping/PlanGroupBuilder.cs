@@ -3,7 +3,7 @@ using System.Linq;
 using zenleNo.Classs;
 using zenleNo.K3.Enums;
 
-namespace App.Grouping
+namespace AppGrouping
 {
     class PlanGroupBuilder
     {

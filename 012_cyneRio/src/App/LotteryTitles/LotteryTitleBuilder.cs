@@ -11,7 +11,7 @@ using lanleTor;
 using lanleTor.Define;
 using CpStdLib;
 
-namespace App.LotteryTitles
+namespace AppLotteryTitles
 {
     /// <summary>
     /// Builds the header and footer lines. Both methods append to the list passed in and return

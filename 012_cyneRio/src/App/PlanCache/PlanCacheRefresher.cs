@@ -5,7 +5,7 @@ using zenleNo.Classs;
 using zenleNo.Enums;
 using zalvaVia;
 
-namespace App.PlanCache
+namespace AppPlanCache
 {
     class PlanCacheRefresher
     {

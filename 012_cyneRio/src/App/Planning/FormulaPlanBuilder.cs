@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using zenleNo.Classs;
 using zenleNo.K3.Enums;
-namespace App.Planning
+namespace AppPlanning
 {
     /// <summary>
     /// 计划

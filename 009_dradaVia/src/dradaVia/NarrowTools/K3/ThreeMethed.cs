@@ -2,7 +2,7 @@ using zenleNo;
 using zenleNo.Classs;
 using zenleNo.K3.Enums;
 using zalvaVia;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zalvaVia.NarrowTools.K3;
 using lanleTor;
 using lanleTor.Entities;

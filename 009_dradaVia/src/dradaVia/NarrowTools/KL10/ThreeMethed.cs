@@ -1,6 +1,6 @@
 namespace dradaVia.NarrowTools.KL10
 {
-    using zalvaVia.App;
+    using static zalvaVia.App;
     using zalvaVia.NarrowTools.KL10;
     using zenleNo.Classs;
     using zenleNo.KL10.Enums;

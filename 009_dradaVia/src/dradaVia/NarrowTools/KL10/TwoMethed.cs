@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using lanleTor;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.KL10.Enums;
 using zalvaVia;
 using zenleNo.Classs;

@@ -7,7 +7,7 @@ using zalvaVia.NarrowTools.PK10;
 using System.Windows;
 using zenleNo.Classs;
 using zenleNo.PK10.Enums;
-using zalvaVia.App;
+using static zalvaVia.App;
 
 namespace dradaVia.NarrowTools.PK10
 {

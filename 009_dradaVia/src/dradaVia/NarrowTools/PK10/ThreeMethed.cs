@@ -1,5 +1,5 @@
 using lanleTor;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Classs;
 using zenleNo.PK10.Enums;
 using zalvaVia.NarrowTools.PK10;

@@ -5,7 +5,7 @@ namespace elvaDex.ChartAllSee.C11X5
 
     using System.Collections.Generic;
     using zenleNo.C11X5.Enums;
-    using zalvaVia.App;
+    using static zalvaVia.App;
     using zenleNo.C11X5.Classs;
 
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Classs;
 using zenleNo.K3.Classs;
 using zenleNo.K3.Enums;

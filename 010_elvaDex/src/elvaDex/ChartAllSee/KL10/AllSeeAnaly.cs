@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Controls;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Classs;
 using zenleNo.KL10.Classs;
 using zenleNo.KL10.Enums;

@@ -1,7 +1,7 @@
 using zenleNo.Classs;
 using zenleNo.KL10.Classs;
 using zenleNo.KL10.Enums;
-using zalvaVia.App;
+using static zalvaVia.App;
 using lanleTor;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using zenleNo.Classs;
 using zenleNo.LHC.Classs;
 using zenleNo.LHC.Enums;
 using zenleNo.Untility;
-using zalvaVia.App;
+using static zalvaVia.App;
 using System;
 using System.Collections.Generic;
 using System.Linq;

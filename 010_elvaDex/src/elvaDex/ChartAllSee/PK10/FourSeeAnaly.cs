@@ -8,7 +8,7 @@ using zalvaVia.VL;
 using zenleNo.PK10.Classs;
 using zenleNo.PK10.Enums;
 using zenleNo.Behave;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.PK10.Settings;
 using zenleNo.Classs;
 

@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using zenleNo.Classs;
 using zenleNo.PK10.Classs;
 using zenleNo.PK10.Enums;
-using zalvaVia.App;
+using static zalvaVia.App;
 
 namespace elvaDex.ChartAllSee.PK10
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Classs;
 using zenleNo.SSC.Classs;
 using zenleNo.SSC.Enums;

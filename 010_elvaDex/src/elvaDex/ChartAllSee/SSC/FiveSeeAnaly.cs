@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Classs;
 using zenleNo.SSC.Classs;
 using zenleNo.SSC.Enums;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using zalvaVia.Class;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zalvaVia.Util;
 using kwApi.BaseCalculate;
 using zenleNo.SSC.Enums;

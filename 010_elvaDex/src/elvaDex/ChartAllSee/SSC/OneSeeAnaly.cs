@@ -1,7 +1,7 @@
 using zenleNo.Classs;
 using zenleNo.SSC.Classs;
 using zenleNo.SSC.Enums;
-using zalvaVia.App;
+using static zalvaVia.App;
 using System;
 using System.Collections.Generic;
 using System.Linq;

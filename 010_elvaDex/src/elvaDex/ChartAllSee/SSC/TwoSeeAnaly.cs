@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Controls;
 using elvaDex.Controls.SSC;
 using zenleNo.SSC.Classs;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.SSC.Enums;
 using zalvaVia.Common;
 using zenleNo.Classs;

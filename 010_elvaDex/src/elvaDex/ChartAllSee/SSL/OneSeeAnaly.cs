@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using zenleNo;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Classs;
 using zenleNo.SSL.Classs;
 using zenleNo.SSL.Enums;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using zalvaVia;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zalvaVia.ClassTypes;
 using zenleNo;
 using zenleNo.Classs;

@@ -8,7 +8,7 @@ using zenleNo.Enum;
 using zenleNo.C11X5.Enums;
 using lanleTor;
 using zalvaVia;
-using zalvaVia.App;
+using static zalvaVia.App;
 
 namespace cyneRio.PlanFormula.C11X5
 {

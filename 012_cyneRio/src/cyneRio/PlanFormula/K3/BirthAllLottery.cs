@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using lanleTor;
 using zenleNo.K3.Enums;
-using zalvaVia.App;
+using static zalvaVia.App;
 
 namespace cyneRio.PlanFormula.K3
 {

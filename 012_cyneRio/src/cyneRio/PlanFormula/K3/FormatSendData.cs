@@ -6,7 +6,7 @@ using System.Text;
 using zalvaVia.DataValue;
 using zenleNo.Enums;
 using zenleNo.Classs;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.K3.Enums;
 
 using zalvaVia.K3.Models;

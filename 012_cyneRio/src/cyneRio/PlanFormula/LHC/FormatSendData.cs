@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Classs;
 using cyneRio.PlanFormula.DynamicPlan;
 using System.Windows.Documents;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using zenleNo.Classs;
 using lanleTor;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.PK10.Enums;
 
 namespace cyneRio.PlanFormula.PK10

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using zenleNo.Classs;
-using zalvaVia.App;
+using static zalvaVia.App;
 
 namespace cyneRio.PlanFormula.PK10
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using zenleNo.Classs;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.PK10.Enums;
 
 namespace cyneRio.PlanFormula.PK10

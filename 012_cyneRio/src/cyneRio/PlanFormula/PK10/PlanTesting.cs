@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using zenleNo.Classs;
 using zenleNo.PK10.Enums;
-using zalvaVia.App;
+using static zalvaVia.App;
 using cyneRio.Logic;
 using cyneRio.PlanFormula.DynamicPlan;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using zenleNo.Classs;
 using zenleNo.SSC.Enums;
 using lanleTor;
-using zalvaVia.App;
+using static zalvaVia.App;
 namespace cyneRio.PlanFormula.SSC
 {
     /// <summary>

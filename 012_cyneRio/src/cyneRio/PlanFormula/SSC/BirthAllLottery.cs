@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo;
 using zenleNo.Classs;
 using zenleNo.SSC.Enums;

@@ -1,4 +1,4 @@
-using zalvaVia.App;
+using static zalvaVia.App;
 using zenleNo.Classs;
 using zenleNo.SSC.Enums;
 using System;

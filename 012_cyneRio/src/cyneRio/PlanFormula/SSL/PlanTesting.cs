@@ -1,4 +1,4 @@
-using zalvaVia.App;
+using static zalvaVia.App;
 using zalvaVia.Enums;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,7 @@ using zenleNo.Enums;
 using zenleNo.PK10.Enums;
 using zendaRen;
 using lanleTor;
-using zalvaVia.App;
+using static zalvaVia.App;
 
 namespace cyneRio.PlanTesting.PK10
 {

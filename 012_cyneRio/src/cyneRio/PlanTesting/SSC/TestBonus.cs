@@ -4,7 +4,7 @@ using System.Linq;
 using zenleNo.Classs;
 using zenleNo.Enums;
 using zenleNo.SSC.Enums;
-using zalvaVia.App;
+using static zalvaVia.App;
 using zalvaVia;
 using zendaRen;
 using lanleTor;
