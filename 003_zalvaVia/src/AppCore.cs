@@ -491,13 +491,13 @@ namespace zalvaVia
         /// <summary>
         /// 投注数字分割设置
         /// </summary>
-        private NumberSpiltSetItem _numbSpiltSet = new NumberSpiltSetItem();
+        private NumberSpiltSetItem _numbSpiltSet = PublicExtendedFun.NumbSpiltSet;
 
         public NumberSpiltSetItem NumbSpiltSet
         {
             get { return _numbSpiltSet; }
             set {
-                _numbSpiltSet = value;
+                _numbSpiltSet = PublicExtendedFun.NumbSpiltSet = value;
                 this.OnPorpertyChanged("NumbSpiltSet");
             }
         }

@@ -41,8 +41,8 @@ namespace zalvaVia
                 // Each setter stores the value first, then tells bound views, then the DataChangle
                 // listener, so both already see the new value.
                 _SumDataCount = value;
-                InvokePropertyChanged("TouatotalCount");
-                if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.SumInt, this); };
+                InvokePropertyChanged("SumDataCount");
+                if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.SumDataCount, this); };
             }
         }
         private int _SumDataCount;
@@ -51,7 +51,7 @@ namespace zalvaVia
         /// </summary>
         public int DelayDataCount {
             set { _DelayDataCount = value; InvokePropertyChanged("DelayDataCount"); 
-                if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.DelayInt, this); }; } 
+                if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.DelayDataCount, this); }; } 
             get { return _DelayDataCount; } 
                }
         private int _DelayDataCount;
@@ -62,7 +62,7 @@ namespace zalvaVia
             {
                 _DataSort = value;
                 InvokePropertyChanged("DataSort");
-                if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.Sort, this); };
+                if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.DataSort, this); };
             }
             get { return _DataSort; }
         }
@@ -72,7 +72,7 @@ namespace zalvaVia
         {
             set { _ChartShape = value;
             InvokePropertyChanged("ChartShape");
-            if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.ChartShap, this); }; }
+            if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.ChartShape, this); }; }
             get { return _ChartShape; }
         }
         private int _ChartShape;//图像形状
@@ -93,7 +93,7 @@ namespace zalvaVia
         {
             set { _View3D = value;
             InvokePropertyChanged("View3D");
-            if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.ChartView3D, this); }; }
+            if (DataChangle != null) { DataChangle(EMenuColdHeatEvent.View3D, this); }; }
             get { return _View3D; }
         }
         private bool _View3D;

@@ -48,7 +48,7 @@ namespace zalvaVia
                 // raised.
                 if (this.DataChangle != null)
                 {
-                    this.DataChangle(EMenuColdHeatEvent.emheDelayMonty, this);
+                    this.DataChangle(EMenuColdHeatEvent.DelayDataCount, this);
                 }
             }
         }
@@ -60,10 +60,10 @@ namespace zalvaVia
             set
             {
                 dataSort = value;
-                this.RaisePropertyChanged("DataShort");
+                this.RaisePropertyChanged("DataSort");
                 if (this.DataChangle != null)
                 {
-                    this.DataChangle(EMenuColdHeatEvent.emheDataShort, this);
+                    this.DataChangle(EMenuColdHeatEvent.DataSort, this);
                 }
             }
         }
@@ -76,10 +76,10 @@ namespace zalvaVia
             set
             {
                 chartShape = value;
-                this.RaisePropertyChanged("ChartType");
+                this.RaisePropertyChanged("ChartShape");
                 if (this.DataChangle != null)
                 {
-                    this.DataChangle(EMenuColdHeatEvent.emheChartType, this);
+                    this.DataChangle(EMenuColdHeatEvent.ChartShape, this);
                 }
             }
         }
@@ -94,7 +94,7 @@ namespace zalvaVia
                 this.RaisePropertyChanged("ChartTheme");
                 if (this.DataChangle != null)
                 {
-                    this.DataChangle(EMenuColdHeatEvent.emheChartTheme, this);
+                    this.DataChangle(EMenuColdHeatEvent.ChartTheme, this);
                 }
             }
         }
@@ -109,7 +109,7 @@ namespace zalvaVia
                 this.RaisePropertyChanged("View3D");
                 if (this.DataChangle != null)
                 {
-                    this.DataChangle(EMenuColdHeatEvent.emheChart3D, this);
+                    this.DataChangle(EMenuColdHeatEvent.View3D, this);
                 }
             }
         }
@@ -124,7 +124,7 @@ namespace zalvaVia
                 this.RaisePropertyChanged("DisDataIndex");
                 if (this.DataChangle != null)
                 {
-                    this.DataChangle(EMenuColdHeatEvent.emheDataIndex, this);
+                    this.DataChangle(EMenuColdHeatEvent.DisDataIndex, this);
                 }
             }
         }

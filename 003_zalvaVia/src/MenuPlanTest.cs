@@ -33,7 +33,7 @@ namespace zalvaVia
             set
             {
                 m_QQSendPlanTestSetUp = value;
-                NotifyPropertyChanged("QQLoginName");
+                NotifyPropertyChanged("QQSendPlanTestSetUp");
             }
         }
 

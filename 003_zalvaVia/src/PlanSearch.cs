@@ -102,18 +102,18 @@ namespace zalvaVia
         public List<SSearchResultItem> SearchResult { get; set; } 
 
         /// <summary>
-        /// Each threshold starts with its own item, for example YesRate as TimeRange with Values
-        /// 100 and MaxErrorCycle as LessThan with Values 5.
+        /// Each threshold starts with its own item, for example YesRate as BigAndEqual with Values
+        /// 100 and MaxErrorCycle as SmallAndEqual with Values 5.
         /// </summary>
         public PlanSearch()
         {
-            CompleteCycle = new PlanSearchItem() {Option = EPlanSearchOption.TimeRange, Values = 5};
-            ExcessIssue = new PlanSearchItem() { Option = EPlanSearchOption.TimeRange, Values = 1 };
-            YesRate = new PlanSearchItem() { Option = EPlanSearchOption.TimeRange, Values = 100 };
-            MaxErrorCycle = new PlanSearchItem() { Option = EPlanSearchOption.LessThan, Values = 5 };
-            NowErrorCycle = new PlanSearchItem() { Option = EPlanSearchOption.LessThan, Values = 0 };
-            MaxRightCycle = new PlanSearchItem() { Option = EPlanSearchOption.TimeRange, Values = 5 };
-            NowRightCycle = new PlanSearchItem() { Option = EPlanSearchOption.TimeRange, Values = 0 };
+            CompleteCycle = new PlanSearchItem() {Option = EPlanSearchOption.BigAndEqual, Values = 5};
+            ExcessIssue = new PlanSearchItem() { Option = EPlanSearchOption.BigAndEqual, Values = 1 };
+            YesRate = new PlanSearchItem() { Option = EPlanSearchOption.BigAndEqual, Values = 100 };
+            MaxErrorCycle = new PlanSearchItem() { Option = EPlanSearchOption.SmallAndEqual, Values = 5 };
+            NowErrorCycle = new PlanSearchItem() { Option = EPlanSearchOption.SmallAndEqual, Values = 0 };
+            MaxRightCycle = new PlanSearchItem() { Option = EPlanSearchOption.BigAndEqual, Values = 5 };
+            NowRightCycle = new PlanSearchItem() { Option = EPlanSearchOption.BigAndEqual, Values = 0 };
 
             // Starts empty rather than null so callers can add results without a check.
             SearchResult = new List<SSearchResultItem>();

@@ -75,9 +75,7 @@ namespace zalvaVia
         public EBonusType BonusType
         {
             get { return _BonusType; }
-            // The event is raised as "Bonus", not "BonusType". Listeners that filter by property
-            // name must match "Bonus".
-            set { _BonusType = value; SendEvent("Bonus"); }
+            set { _BonusType = value; SendEvent("BonusType"); }
         }
         public List<string[]> ResourceData
         {

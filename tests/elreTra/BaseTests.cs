@@ -4,7 +4,7 @@ using elreTra;
 using Newtonsoft.Json;
 using Xunit;
 
-namespace Tests.elreTra
+namespace elreTraTests
 {
     public class BaseTests
     {

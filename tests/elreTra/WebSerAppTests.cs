@@ -11,7 +11,7 @@ using elreTra;
 using elreTra.ProtocolToken;
 using Xunit;
 
-namespace Tests.elreTra
+namespace elreTraTests
 {
     public class WebSerAppTests
     {

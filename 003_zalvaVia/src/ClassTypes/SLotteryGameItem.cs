@@ -9,8 +9,8 @@ namespace zalvaVia.ClassTypes
     {
         #region 字段
         /// <summary>
-        /// The constructor sets both enums to None, so None marks a game whose group or type is not
-        /// yet chosen.
+        /// The constructor sets the group to None and the type to its default, so None marks a game
+        /// whose group is not yet chosen.
         /// </summary>
         private zenleNo.Enums.EGameTypeGroup _EGameTypeGroup;
         private zenleNo.Enums.EGameType _EGameType;
@@ -94,7 +94,7 @@ namespace zalvaVia.ClassTypes
         public SLotteryGameItem()
         {
             this._EGameTypeGroup = zenleNo.Enums.EGameTypeGroup.None;
-            this._EGameType = zenleNo.Enums.EGameType.None;
+            this._EGameType = default(zenleNo.Enums.EGameType);
             this._GameName = string.Empty;
             this._GameTimeCycle = string.Empty;
             this._GameTime = string.Empty;

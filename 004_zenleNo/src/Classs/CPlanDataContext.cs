@@ -10,11 +10,11 @@ namespace zenleNo.Classs
         /// <summary>
         /// Null until assigned; callers must create the list before adding items.
         /// </summary>
-        private List<CPlanDataContextInfo> _PlanDataArray;
+        private List<CPlanData> _PlanDataArray;
         /// <summary>
         /// 预测数据项
         /// </summary>
-        public List<CPlanDataContextInfo> PlanDataArray
+        public List<CPlanData> PlanDataArray
         {
             get { return _PlanDataArray; }
             set { _PlanDataArray = value; }

@@ -42,7 +42,7 @@ namespace zenleNo.Classs
         public bool NumbGroupIsNewline
         {
             get { return 数值是否换行; }
-            set { 数值是否换行 = value; this.OnPropertyChanged("NumberIsNewline"); }
+            set { 数值是否换行 = value; this.OnPropertyChanged("NumbGroupIsNewline"); }
         }
         /// <summary>
         /// 分组是否自定义
@@ -50,7 +50,7 @@ namespace zenleNo.Classs
         public bool NumbGroupIsCustom
         {
             get { return 分组自定义; }
-            set { 分组自定义 = value; this.OnPropertyChanged("NumbGroupSpiltIsCustom"); }
+            set { 分组自定义 = value; this.OnPropertyChanged("NumbGroupIsCustom"); }
         }
         /// <summary>
         /// 数字分割标识
@@ -58,7 +58,7 @@ namespace zenleNo.Classs
         public string NumbSpiltChar
         {
             get { return 数字分割标示; }
-            set { 数字分割标示 = value; this.OnPropertyChanged("NumberSpiltChar"); }
+            set { 数字分割标示 = value; this.OnPropertyChanged("NumbSpiltChar"); }
         }
         /// <summary>
         /// 数字分组分割标示
@@ -66,7 +66,7 @@ namespace zenleNo.Classs
         public string NumbGroupSpiltChar
         {
             get { return 数字分组分割标示; }
-            set { 数字分组分割标示 = value; this.OnPropertyChanged("NumberGroupSpiltChar"); }
+            set { 数字分组分割标示 = value; this.OnPropertyChanged("NumbGroupSpiltChar"); }
         }
         #endregion
         #endregion

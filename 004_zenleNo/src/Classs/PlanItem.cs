@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Collections.ObjectModel;
-using zenleNo.Methods;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 

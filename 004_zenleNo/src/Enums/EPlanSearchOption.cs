@@ -18,6 +18,11 @@ namespace zenleNo.Enums
         /// <summary>
         /// 大于等于
         /// </summary>
-        BigAndEqual
+        BigAndEqual,
+
+        /// <summary>
+        /// 全部
+        /// </summary>
+        ALL
     }
 }

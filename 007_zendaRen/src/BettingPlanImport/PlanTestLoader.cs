@@ -3,7 +3,7 @@ using System.Xml.Linq;
 using HelpwinFiles;
 using zalvaVia;
 using zenleNo.Enums;
-using ValueHelpers;
+using ValueParsing;
 
 namespace BettingPlanImport
 {
@@ -37,17 +37,17 @@ namespace BettingPlanImport
             // The file path above was built from the current ChoiceTestName, and the file's own
             // value may now replace it. Each field is only overwritten when its attribute exists
             // and parses. Otherwise the value already on the item is kept.
-            if (ValueParser.TryReadEnum(root.Attribute(Config.SBettingDataCachesElementsChoiceTestName), out betType))
+            if (ValueConverter.TryAttributeToEnum(root.Attribute(Config.SBettingDataCachesElementsChoiceTestName), out betType))
             {
                 aPlanTestItem.ChoiceTestName = betType;
             }
 
-            if (ValueParser.TryReadEnum(root.Attribute(Config.SBettingDataCachesElementsChoiceTestGroupName), out betType))
+            if (ValueConverter.TryAttributeToEnum(root.Attribute(Config.SBettingDataCachesElementsChoiceTestGroupName), out betType))
             {
                 aPlanTestItem.ChoiceTestGroupName = betType;
             }
 
-            s = (string)ValueParser.ReadString(root.Attribute(Config.SBettingDataCachesElementsBonusType));
+            s = (string)ValueConverter.AttributeToString(root.Attribute(Config.SBettingDataCachesElementsBonusType));
             EBonusType bonusType;
             if (s != null && Enum.TryParse(s, out bonusType))
             {
@@ -65,7 +65,7 @@ namespace BettingPlanImport
                 {
                     // Entries that do not parse as an enum are dropped silently, so the list may
                     // be shorter than the element count.
-                    if (ValueParser.TryParseEnum(positionItem.Value, out betType))
+                    if (ValueConverter.TryParseEnum(positionItem.Value, out betType))
                     {
                         aPlanTestItem.TestPositionList.Add(betType);
                     }
@@ -78,7 +78,7 @@ namespace BettingPlanImport
                 // The cache is cleared as soon as the element exists, so a times element without a
                 // value attribute leaves an empty cycle list.
                 aPlanTestItem.PlanCycleCache.Clear();
-                s = (string)ValueParser.ReadString(listElement.Attribute(Config.SBettingDataCachesElementsVal));
+                s = (string)ValueConverter.AttributeToString(listElement.Attribute(Config.SBettingDataCachesElementsVal));
                 if (s != null)
                 {
                     // Pieces that are not integers are skipped, and so are empty ones, such as
@@ -114,48 +114,48 @@ namespace BettingPlanImport
                 // A new item per element means any attribute missing here leaves the CBettingItem
                 // default, not a previous value.
                 CBettingItem item = new CBettingItem();
-                s = (string)ValueParser.ReadString(element.Attribute(Config.SBettingDataCachesElementsRealBettingAllNumber));
+                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsRealBettingAllNumber));
                 if (s != null)
                 {
                     item.Id = s;
                 }
 
-                s = (string)ValueParser.ReadString(element.Attribute(Config.SBettingDataCachesElementsItemGetTimes));
+                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsItemGetTimes));
                 if (s != null)
                 {
                     item.WriteDateTime = s;
                 }
 
-                if (ValueParser.TryReadEnum(element.Attribute(Config.SBettingDataCachesElementsChoiceTimes), out betType))
+                if (ValueConverter.TryAttributeToEnum(element.Attribute(Config.SBettingDataCachesElementsChoiceTimes), out betType))
                 {
                     item.PlanTestType = betType;
                 }
 
-                s = (string)ValueParser.ReadString(element.Attribute(Config.SBettingDataCachesElementsValueType));
+                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsValueType));
                 if (s != null)
                 {
                     item.BettingDataFilePath = s;
                 }
 
-                intValue = ValueParser.ReadInt(element.Attribute(Config.SBettingDataCachesElementsValueCount));
+                intValue = ValueConverter.AttributeToInt32(element.Attribute(Config.SBettingDataCachesElementsValueCount));
                 if (intValue.HasValue)
                 {
                     item.BettingDataCount = intValue.Value;
                 }
 
-                s = (string)ValueParser.ReadString(element.Attribute(Config.SBettingDataCachesElementsBonusType));
+                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsBonusType));
                 if (s != null && Enum.TryParse(s, out bonusType))
                 {
                     item.BonusType = bonusType;
                 }
 
-                boolValue = ValueParser.ReadBool(element.Attribute(Config.SBettingDataCachesElementsIsTestComplete));
+                boolValue = ValueConverter.AttributeToBoolean(element.Attribute(Config.SBettingDataCachesElementsIsTestComplete));
                 if (boolValue.HasValue)
                 {
                     item.IsTestComplete = boolValue.Value;
                 }
 
-                s = (string)ValueParser.ReadString(element.Attribute(Config.SBettingDataCachesElementsPlanCycleState));
+                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsPlanCycleState));
                 ELotteryPlanState state;
                 if (s != null && Enum.TryParse(s, out state))
                 {
@@ -164,13 +164,13 @@ namespace BettingPlanImport
 
                 // The Bonus attribute holds the win or loss amount, both here and on each round
                 // below.
-                doubleValue = ValueParser.ReadDouble(element.Attribute(Config.SBettingDataCachesElementsBonus));
+                doubleValue = ValueConverter.AttributeToDouble(element.Attribute(Config.SBettingDataCachesElementsBonus));
                 if (doubleValue.HasValue)
                 {
                     item.WinOrLossMoney = doubleValue.Value;
                 }
 
-                doubleValue = ValueParser.ReadDouble(element.Attribute(Config.SBettingDataCachesElementsBonusSum));
+                doubleValue = ValueConverter.AttributeToDouble(element.Attribute(Config.SBettingDataCachesElementsBonusSum));
                 if (doubleValue.HasValue)
                 {
                     item.WinOrLossMoneySum = doubleValue.Value;
@@ -183,7 +183,7 @@ namespace BettingPlanImport
                     item.BettingPositions.Clear();
                     foreach (var element2item in element2.Elements())
                     {
-                        if (ValueParser.TryParseEnum(element2item.Value, out betType))
+                        if (ValueConverter.TryParseEnum(element2item.Value, out betType))
                         {
                             item.BettingPositions.Add(betType);
                         }
@@ -199,26 +199,26 @@ namespace BettingPlanImport
                         var lotteryData = new CBettingContent();
 
                         string text;
-                        if ((text = (string)ValueParser.ReadString(element3item.Attribute(Config.SBettingDataCachesElementsTime))) != null)
+                        if ((text = (string)ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsTime))) != null)
                         {
                             lotteryData.PlanIssue = text;
                         }
 
                         // This attribute shares its name with the plan-level times element but
                         // holds a single integer multiple.
-                        intValue = ValueParser.ReadInt(element3item.Attribute(Config.SBettingDataCachesElementsTimes));
+                        intValue = ValueConverter.AttributeToInt32(element3item.Attribute(Config.SBettingDataCachesElementsTimes));
                         if (intValue.HasValue)
                         {
                             lotteryData.PlanMultiple = intValue.Value;
                         }
 
-                        doubleValue = ValueParser.ReadDouble(element3item.Attribute(Config.SBettingDataCachesElementsHistoryEarnings));
+                        doubleValue = ValueConverter.AttributeToDouble(element3item.Attribute(Config.SBettingDataCachesElementsHistoryEarnings));
                         if (doubleValue.HasValue)
                         {
                             lotteryData.Money = doubleValue.Value;
                         }
 
-                        doubleValue = ValueParser.ReadDouble(element3item.Attribute(Config.SBettingDataCachesElementsSumEarnings));
+                        doubleValue = ValueConverter.AttributeToDouble(element3item.Attribute(Config.SBettingDataCachesElementsSumEarnings));
                         if (doubleValue.HasValue)
                         {
                             lotteryData.MoneySum = doubleValue.Value;
@@ -226,7 +226,7 @@ namespace BettingPlanImport
 
                         // State text that does not match an ELotteryPlanState member leaves
                         // PlanState at its default.
-                        if ((text = (string)ValueParser.ReadString(element3item.Attribute(Config.SBettingDataCachesElementsCurrentState))) != null)
+                        if ((text = (string)ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsCurrentState))) != null)
                         {
                             ELotteryPlanState planstate;
                             if (Enum.TryParse(text, out planstate))
@@ -235,29 +235,29 @@ namespace BettingPlanImport
                             }
                         }
 
-                        if ((text = (string)ValueParser.ReadString(element3item.Attribute(Config.SBettingDataCachesElementsKaijangNumber))) != null)
+                        if ((text = (string)ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsKaijangNumber))) != null)
                         {
                             lotteryData.OpenLottery = text;
                         }
 
-                        if ((text = (string)ValueParser.ReadString(element3item.Attribute(Config.SBettingDataCachesElementsWinZhongtima))) != null)
+                        if ((text = (string)ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsWinZhongtima))) != null)
                         {
                             lotteryData.DisLottery = text;
                         }
 
-                        intValue = ValueParser.ReadInt(element3item.Attribute(Config.SBettingDataCachesElementsMixes));
+                        intValue = ValueConverter.AttributeToInt32(element3item.Attribute(Config.SBettingDataCachesElementsMixes));
                         if (intValue.HasValue)
                         {
                             lotteryData.WinLength = intValue.Value;
                         }
 
-                        doubleValue = ValueParser.ReadDouble(element3item.Attribute(Config.SBettingDataCachesElementsMixesMoney));
+                        doubleValue = ValueConverter.AttributeToDouble(element3item.Attribute(Config.SBettingDataCachesElementsMixesMoney));
                         if (doubleValue.HasValue)
                         {
                             lotteryData.WinMoney = doubleValue.Value;
                         }
 
-                        doubleValue = ValueParser.ReadDouble(element3item.Attribute(Config.SBettingDataCachesElementsBonus));
+                        doubleValue = ValueConverter.AttributeToDouble(element3item.Attribute(Config.SBettingDataCachesElementsBonus));
                         if (doubleValue.HasValue)
                         {
                             lotteryData.WinOrLossMoney = doubleValue.Value;
@@ -271,7 +271,7 @@ namespace BettingPlanImport
                             lotteryData.WinPositions.Clear();
                             foreach (var element3item_2 in element3_2.Elements())
                             {
-                                if (ValueParser.TryParseEnum(element3item_2.Value, out betType))
+                                if (ValueConverter.TryParseEnum(element3item_2.Value, out betType))
                                 {
                                     lotteryData.WinPositions.Add(betType);
                                 }

@@ -73,7 +73,7 @@ namespace LotteryPlanXml
             // the converter yields no value, only that property keeps its current value, and the
             // rest still load. The names read here must match the names written by
             // SaveLotteryPlan; renaming one side alone makes that setting quietly stop loading.
-            ao = ValueConverter.vyMEyqaOg(a.Element("PlanCount"));
+            ao = ValueConverter.ElementToInt32(a.Element("PlanCount"));
             if (ao.HasValue)
             {
                 // No range check happens here, so a stored zero or negative count is assigned
@@ -82,7 +82,7 @@ namespace LotteryPlanXml
             }
             // ao is reassigned before every check, so a value from an earlier element never
             // carries over to the next property.
-            ao = ValueConverter.vyMEyqaOg(a.Element("NumberCount"));
+            ao = ValueConverter.ElementToInt32(a.Element("NumberCount"));
             if (ao.HasValue)
             {
                 App.LotteryCalcProject.NumberCount = ao.Value;
@@ -91,61 +91,61 @@ namespace LotteryPlanXml
             // culture-invariantly. For example, 2.5 is stored as "2.5" even on a machine that
             // shows it as "2,5". Files written here therefore always reach this converter in that
             // form.
-            ap = ValueConverter.ApfFBkZ0E(a.Element("OneCost"));
+            ap = ValueConverter.ElementToDouble(a.Element("OneCost"));
             if (ap.HasValue)
             {
                 App.LotteryCalcProject.OneCost = ap.Value;
             }
-            ap = ValueConverter.ApfFBkZ0E(a.Element("OneBonus"));
+            ap = ValueConverter.ElementToDouble(a.Element("OneBonus"));
             if (ap.HasValue)
             {
                 App.LotteryCalcProject.OneBonus = ap.Value;
             }
-            ap = ValueConverter.ApfFBkZ0E(a.Element("ConstProfit"));
+            ap = ValueConverter.ElementToDouble(a.Element("ConstProfit"));
             if (ap.HasValue)
             {
                 App.LotteryCalcProject.ConstProfit = ap.Value;
             }
-            ao = ValueConverter.vyMEyqaOg(a.Element("Repay"));
+            ao = ValueConverter.ElementToInt32(a.Element("Repay"));
             if (ao.HasValue)
             {
                 App.LotteryCalcProject.Repay = ao.Value;
             }
             // XElement writes bools as lowercase "true" or "false", so that is the text this
             // converter receives from files saved by this class.
-            o = ValueConverter.XiN8PLoNM(a.Element("IsCheckProfit"));
+            o = ValueConverter.ElementToBoolean(a.Element("IsCheckProfit"));
             if (o.HasValue)
             {
                 App.LotteryCalcProject.IsCheckProfit = o.Value;
             }
-            o = ValueConverter.XiN8PLoNM(a.Element("IsCheckRepay"));
+            o = ValueConverter.ElementToBoolean(a.Element("IsCheckRepay"));
             if (o.HasValue)
             {
                 App.LotteryCalcProject.IsCheckRepay = o.Value;
             }
-            ao = ValueConverter.vyMEyqaOg(a.Element("PushPlanCount"));
+            ao = ValueConverter.ElementToInt32(a.Element("PushPlanCount"));
             if (ao.HasValue)
             {
                 App.LotteryCalcProject.PushPlanCount = ao.Value;
             }
             // The Push settings are a separate set from the plain ones above. Loading one never
             // copies or overrides its matching plain value.
-            ao = ValueConverter.vyMEyqaOg(a.Element("PushNumberCount"));
+            ao = ValueConverter.ElementToInt32(a.Element("PushNumberCount"));
             if (ao.HasValue)
             {
                 App.LotteryCalcProject.PushNumberCount = ao.Value;
             }
-            ap = ValueConverter.ApfFBkZ0E(a.Element("PushOneCost"));
+            ap = ValueConverter.ElementToDouble(a.Element("PushOneCost"));
             if (ap.HasValue)
             {
                 App.LotteryCalcProject.PushOneCost = ap.Value;
             }
-            ap = ValueConverter.ApfFBkZ0E(a.Element("PushOneBonus"));
+            ap = ValueConverter.ElementToDouble(a.Element("PushOneBonus"));
             if (ap.HasValue)
             {
                 App.LotteryCalcProject.PushOneBonus = ap.Value;
             }
-            ap = ValueConverter.ApfFBkZ0E(a.Element("PushConstProfit"));
+            ap = ValueConverter.ElementToDouble(a.Element("PushConstProfit"));
             if (ap.HasValue)
             {
                 App.LotteryCalcProject.PushConstProfit = ap.Value;
@@ -153,7 +153,7 @@ namespace LotteryPlanXml
             // PushCycle is read with the same integer converter used for the counts. The integer
             // converter is also used for Repay, while the costs, bonus and profit use the double
             // converter.
-            ao = ValueConverter.vyMEyqaOg(a.Element("PushCycle"));
+            ao = ValueConverter.ElementToInt32(a.Element("PushCycle"));
             if (ao.HasValue)
             {
                 App.LotteryCalcProject.PushCycle = ao.Value;
@@ -164,7 +164,7 @@ namespace LotteryPlanXml
         }
 
         // 构造实例
-        public LotteryPlanXmlSerializer() { InitializeComponents(); BEiqmTJQUXVOl3c4mv7(this); }
+        public LotteryPlanXmlSerializer() { InitializeComponents(); }
 
         // 初始化静态状态
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -251,7 +251,7 @@ namespace LotteryPlanXml
 
         // 将 XML 元素保存到文件
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool SaveXElementToFile(object a, object o) => XmlFileStorage.XmlFileHelper.SaveXmlFile(a, o);
+        internal static bool SaveXElementToFile(object a, object o) => XmlFileStorage.XmlFileHelper.SaveXmlFile((XElement)a, (string)o);
 
         // 始终返回 true
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -263,7 +263,7 @@ namespace LotteryPlanXml
 
         // 从文件读取 XML 元素
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LoadXElementFromFile(object a) => XmlFileStorage.XmlFileHelper.LoadXmlFile(a);
+        internal static object LoadXElementFromFile(object a) => XmlFileStorage.XmlFileHelper.LoadXmlFile((string)a);
 
         // 获取指定名称的子元素
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -325,14 +325,12 @@ namespace LotteryPlanXml
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetPushCycle(object a, double o) => ((LotteryCalc)a).PushCycle = o;
 
-        // 调用目标方法 `Diagnostics.StartupHelper.x6y3giCzA46q5`
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InitializeComponents() => Diagnostics.StartupHelper.x6y3giCzA46q5();
+        internal static void InitializeComponents() { }
         // 初始化静态状态
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            Bootstrap.StaticInitializer.kLjw4iIsCLsZtxc4lksN0j();
         }
     }
 }

@@ -42,7 +42,7 @@ namespace MyBoxStorage
                 // empty string does not return. A missing file gives an empty list, never null.
                 foreach (var numls in xeRoot.Elements(ResourceTable.StringTable.GetString(898)))
                 {
-                    s = ValueConverter.GetElementValue(numls);
+                    s = ValueConverter.ElementToString(numls);
                     if (!(string.IsNullOrEmpty(s) == true))
                     {
                         dArrs.Add(s);

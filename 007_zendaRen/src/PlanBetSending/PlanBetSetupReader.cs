@@ -30,51 +30,51 @@ namespace PlanBetSending
 			}
 			// Each boolean is applied only when the converter yields a value. A missing or
 			// unreadable element leaves the setting as it was.
-			bool? flag = ValueConverter.XiN8PLoNM(GetChildElement(xelement, ToXName("SendText")));
+			bool? flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("SendText")));
 			if (flag.HasValue)
 			{
 				// GetPlanSetUp is looked up again for every setting rather than cached, so each
 				// write goes to whatever object App.PlanProject holds at that moment.
 				SetSendText(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.XiN8PLoNM(GetChildElement(xelement, ToXName("SendImg")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("SendImg")));
 			if (flag.HasValue)
 			{
 				SetSendImg(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.XiN8PLoNM(GetChildElement(xelement, ToXName("IsTitleLottery")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsTitleLottery")));
 			if (flag.HasValue)
 			{
 				SetIsTitleLottery(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.XiN8PLoNM(GetChildElement(xelement, ToXName("IsLastLottery")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsLastLottery")));
 			if (flag.HasValue)
 			{
 				SetIsLastLottery(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.XiN8PLoNM(GetChildElement(xelement, ToXName("IsWinIndex")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsWinIndex")));
 			if (flag.HasValue)
 			{
 				SetIsWinIndex(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.XiN8PLoNM(GetChildElement(xelement, ToXName("IsWinIssue")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsWinIssue")));
 			if (flag.HasValue)
 			{
 				SetIsWinIssue(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.XiN8PLoNM(GetChildElement(xelement, ToXName("IsWinLottery")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsWinLottery")));
 			if (flag.HasValue)
 			{
 				SetIsWinLottery(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.XiN8PLoNM(GetChildElement(xelement, ToXName("IsAllWinLottery")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsAllWinLottery")));
 			if (flag.HasValue)
 			{
 				SetIsAllWinLottery(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
 			// The element name "PlanConut" matches the property spelling. Renaming it would stop
 			// existing saved files from loading this value.
-			int? num = ValueConverter.vyMEyqaOg(GetChildElement(xelement, ToXName("PlanConut")));
+			int? num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("PlanConut")));
 			if (num.HasValue)
 			{
 				SetPlanCount(GetPlanSetUp(GetPlanProject()), num.Value);
@@ -82,14 +82,14 @@ namespace PlanBetSending
 			// Unlike the numeric, boolean and colour settings, these seven text fields are
 			// assigned without a HasValue or null check. So whatever ExtractText returns for a
 			// missing element replaces the current value.
-			SetPlanStartStr(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanStart"))));
+			SetPlanStartStr(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanStartStr"))));
 			SetPlanRight(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanRight"))));
 			SetPlanError(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanError"))));
 			SetPlanWait(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanWait"))));
 			SetPlanSepar(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanSepar"))));
 			SetTitleText(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("TitleText"))));
 			SetLastText(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("LastText"))));
-			num = ValueConverter.vyMEyqaOg(GetChildElement(xelement, ToXName("PromisesCount")));
+			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("PromisesCount")));
 			if (num.HasValue)
 			{
 				SetPromisesCount(GetPlanSetUp(GetPlanProject()), num.Value);
@@ -101,12 +101,12 @@ namespace PlanBetSending
 			{
 				SetPromisesMoney(GetPlanSetUp(GetPlanProject()), text);
 			}
-			num = ValueConverter.vyMEyqaOg(GetChildElement(xelement, ToXName("ImgFontSize")));
+			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("ImgFontSize")));
 			if (num.HasValue)
 			{
 				SetImgFontSize(GetPlanSetUp(GetPlanProject()), num.Value);
 			}
-			num = ValueConverter.vyMEyqaOg(GetChildElement(xelement, ToXName("ImgWidth")));
+			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("ImgWidth")));
 			if (num.HasValue)
 			{
 				SetImgWidth(GetPlanSetUp(GetPlanProject()), num.Value);
@@ -133,12 +133,12 @@ namespace PlanBetSending
 					SetImgForeground(GetPlanSetUp(GetPlanProject()), new SolidColorBrush((Color)obj2));
 				}
 			}
-			num = ValueConverter.vyMEyqaOg(GetChildElement(xelement, ToXName("SendSpan")));
+			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("SendSpan")));
 			if (num.HasValue)
 			{
 				SetSendSpan(GetPlanSetUp(GetPlanProject()), num.Value);
 			}
-			num = ValueConverter.vyMEyqaOg(GetChildElement(xelement, ToXName("SendSleep")));
+			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("SendSleep")));
 			if (num.HasValue)
 			{
 				SetSendSleep(GetPlanSetUp(GetPlanProject()), num.Value);
@@ -158,7 +158,7 @@ namespace PlanBetSending
 
 		internal static object LoadPlanXml(object filePath)
 		{
-			return XmlFileHelper.LoadXmlFile(filePath);
+			return XmlFileHelper.LoadXmlFile((string)filePath);
 		}
 
 		/// <summary>
@@ -235,7 +235,7 @@ namespace PlanBetSending
 
 		internal static object ExtractText(object element)
 		{
-			return ValueConverter.FByim4Uyw(element);
+			return ValueConverter.ElementToString(element);
 		}
 
 		internal static void SetPlanStartStr(object setUp, object value)

@@ -8,27 +8,6 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-using ElreTra.BaseConFun;
-using ElreTra.BaseConStr;
-using ElreTra.BaseConVar;
-using ElreTra.BaseDataConKw;
-using ElreTra.BaseDataConSys;
-using KwdXDSOneMoreProject.BaseConFun;
-using KwdXDSOneProject.BaseConFun;
-using KwdXDSOneProject.BaseConPro;
-using KwdXDSOneProject.BaseConPros;
-using KwdXDSOneProject.BaseConStr;
-
-using KwdXDSOneProject.BaseConVar;
-using KwdXDSOneProject.BaseDataConKw;
-using KwdXDSOneProject.BaseDataConSys;
-using KwExpress.KeWord;
-using KwExpress.Way;
-using KwExpress.Way.Parts;
-using KwExpress.Way.Pops;
-using kwMemberControlXDS;
-using kwWegins.BaseConPros;
-
 using zenleNo.Classs;
 using zalvaVia;
 using XmlFileStorage;
@@ -76,11 +55,12 @@ namespace PlanItemLoading
             foreach (var _xmlI in _xmlFileName.Elements())
             {
                 string _strName = String.Empty;
-                _strName = string.Format("{0}/{1}/{2}", App.HelpwinPathProject._PlanBetItemFolderPath, XmlRead_Word._wordClassAu._wordxName, _xmlI.Value);
+                _strName = string.Format(ResourceTable.StringTable.q0ef1B5gcp(910), App.HelpwinPathProject._PlanBetItemFolderPath, _xmlI.Value);
                 XElement _planFileName = (XElement)XmlFileHelper.LoadXmlFile(_strName);
                 if (_planFileName != null)
                 {
                     PlanItem _planItem = new PlanItem();
+                    _planItem.Guid = _xmlI.Value;
                     _strName = (string)((XAttribute)_planFileName.Attribute(XmlRead_Word._wordClassAu._wordName));
                     if (_strName != null)
                     {
@@ -88,13 +68,13 @@ namespace PlanItemLoading
                     }
                     // The enum fields are only assigned when parsing succeeds, so an unparsable
                     // value keeps whatever the new PlanItem already holds.
-                    PlanChoice.PlanItemType _planChoice = PlanChoice.PlanItemType.A;
-                    if (ConvsEnumX.TryParse(_planFileName.Attribute(XmlRead_Word._wordClassAu._wordChoice).Value, out _planChoice) == true)
+                    Enum _planChoice;
+                    if (ValueParsing.ValueConverter.TryParseEnum(_planFileName.Attribute(XmlRead_Word._wordClassAu._wordChoice).Value, out _planChoice) == true)
                     {
                         _planItem.ChoiceItemName = _planChoice;
                     }
-                    PlanChoice.PlanItemGroupType _planChoiceG = PlanChoice.PlanItemGroupType.A;
-                    if (ConvsEnumX.TryParse(_planFileName.Attribute(XmlRead_Word._wordClassAu._wordChoiceG).Value, out _planChoiceG) == true)
+                    Enum _planChoiceG;
+                    if (ValueParsing.ValueConverter.TryParseEnum(_planFileName.Attribute(XmlRead_Word._wordClassAu._wordChoiceG).Value, out _planChoiceG) == true)
                     {
                         _planItem.ChoiceItemGroupName = _planChoiceG;
                     }

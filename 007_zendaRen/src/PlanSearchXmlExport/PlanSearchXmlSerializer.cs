@@ -68,10 +68,10 @@ namespace PlanSearchXmlExport
 
                 int? x = 0;
                 // A missing or non-integer element leaves the current count unchanged.
-                x = ValueConverter.ReadInt32Text(root.Element("SearchFormulaCount"));
+                x = ValueConverter.ElementToInt32(root.Element("SearchFormulaCount"));
                 if(x != null)
                     App.PlanSearchProject.SearchFormulaCount = x.Value;
-                x = ValueConverter.ReadInt32Text(root.Element("AnalyIssueCount"));
+                x = ValueConverter.ElementToInt32(root.Element("AnalyIssueCount"));
                 if(x != null)
                     App.PlanSearchProject.AnalyIssueCount = x.Value;
 
@@ -107,9 +107,9 @@ namespace PlanSearchXmlExport
         {
             if(xe == null)
                 return null;
-            bool? b = ValueConverter.ReadBoolAttribute(xe.Attribute("IsUse"));
-            string text = (string)ValueConverter.ReadStringAttribute(xe.Attribute("Option"));
-            int? n = ValueConverter.ReadInt32Attribute(xe.Attribute("Values"));
+            bool? b = ValueConverter.AttributeToBoolean(xe.Attribute("IsUse"));
+            string text = (string)ValueConverter.AttributeToString(xe.Attribute("Option"));
+            int? n = ValueConverter.AttributeToInt32(xe.Attribute("Values"));
             EPlanSearchOption op;
 
             // All three attributes must read and Option must parse as an EPlanSearchOption;

@@ -12,9 +12,8 @@ namespace PlanTestReport
         internal static bool BuildPlanTestXml()
         {
             XElement root = new XElement("data");
-            // The send text is stored under "set", not under its property name.
-            root.Add(new XElement("set", App.PlanTestProject.QQSendPlanTestSetUp.SendText));
-            root.Add(new XElement("sendImg", App.PlanTestProject.QQSendPlanTestSetUp.SendImg));
+            root.Add(new XElement("SendText", App.PlanTestProject.QQSendPlanTestSetUp.SendText));
+            root.Add(new XElement("SendImg", App.PlanTestProject.QQSendPlanTestSetUp.SendImg));
             root.Add(new XElement("IsTitleLottery", App.PlanTestProject.QQSendPlanTestSetUp.IsTitleLottery));
             root.Add(new XElement("IsLastLottery", App.PlanTestProject.QQSendPlanTestSetUp.IsLastLottery));
             root.Add(new XElement("IsWinIndex", App.PlanTestProject.QQSendPlanTestSetUp.IsWinIndex));

@@ -34,7 +34,7 @@ namespace PlanTestSettingsLoader
 
             // Each flag is applied only when its element exists and parses, so an absent or
             // unreadable value keeps the setting already in memory.
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("SendText")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("SendText")));
             if (flag.HasValue)
             {
                 // The setup is fetched again for every assignment, so each value goes to whatever
@@ -42,55 +42,55 @@ namespace PlanTestSettingsLoader
                 SetSendText(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("SendImg")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("SendImg")));
             if (flag.HasValue)
             {
                 SetSendImg(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("IsTitleLottery")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsTitleLottery")));
             if (flag.HasValue)
             {
                 SetIsTitleLottery(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("IsLastLottery")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsLastLottery")));
             if (flag.HasValue)
             {
                 SetIsLastLottery(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("IsWinIndex")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsWinIndex")));
             if (flag.HasValue)
             {
                 SetIsWinIndex(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("IsWinLottery")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsWinLottery")));
             if (flag.HasValue)
             {
                 SetIsWinLottery(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("IsAllWinLottery")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsAllWinLottery")));
             if (flag.HasValue)
             {
                 SetIsAllWinLottery(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("BetValueIsBottom")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("BetValueIsBottom")));
             if (flag.HasValue)
             {
                 SetBetValueIsBottom(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("PlanStartStrIsLeft")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("PlanStartStrIsLeft")));
             if (flag.HasValue)
             {
                 SetPlanStartStrIsLeft(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
             }
 
-            flag = ValueConverter.ToNullableBool(GetChildElement(root, ToXName("IsWinOrLossMoneySum")));
+            flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsWinOrLossMoneySum")));
             if (flag.HasValue)
             {
                 SetIsWinOrLossMoneySum(GetSendPlanTestSetUp(GetPlanTestProject()), flag.Value);
@@ -109,13 +109,13 @@ namespace PlanTestSettingsLoader
 
             // No range check is made, so a stored zero or negative size is passed to the setup as
             // it is.
-            number = ValueConverter.ToNullableInt(GetChildElement(root, ToXName("ImgFontSize")));
+            number = ValueConverter.ElementToInt32(GetChildElement(root, ToXName("ImgFontSize")));
             if (number.HasValue)
             {
                 SetImgFontSize(GetSendPlanTestSetUp(GetPlanTestProject()), number.Value);
             }
 
-            number = ValueConverter.ToNullableInt(GetChildElement(root, ToXName("ImgWidth")));
+            number = ValueConverter.ElementToInt32(GetChildElement(root, ToXName("ImgWidth")));
             if (number.HasValue)
             {
                 SetImgWidth(GetSendPlanTestSetUp(GetPlanTestProject()), number.Value);
@@ -124,7 +124,7 @@ namespace PlanTestSettingsLoader
             // An unrecognised colour string makes ColorConverter.ConvertFromString throw rather
             // than return null, and the exception leaves this method with every setting above
             // already applied.
-            var colorElement = (XElement)GetChildElement(root, ToXName("ImgBgColor"));
+            var colorElement = (XElement)GetChildElement(root, ToXName("ImgBackground"));
             // An element holding only whitespace is not treated as empty, so it reaches ParseColor
             // and fails there.
             if (colorElement != null && !IsEmptyText(GetElementValue(colorElement)))
@@ -138,7 +138,7 @@ namespace PlanTestSettingsLoader
                 }
             }
 
-            colorElement = (XElement)GetChildElement(root, ToXName("ImgFgColor"));
+            colorElement = (XElement)GetChildElement(root, ToXName("ImgForeground"));
             // Returning true here does not mean every setting was present; it only ends early when
             // no foreground colour is stored, after the background has already been handled.
             if (colorElement == null || IsEmptyText(GetElementValue(colorElement)))
@@ -172,7 +172,7 @@ namespace PlanTestSettingsLoader
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LoadXDocument(object filePath)
         {
-            return XmlFileHelper.LoadXmlFile(filePath);
+            return XmlFileHelper.LoadXmlFile((string)filePath);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -266,7 +266,7 @@ namespace PlanTestSettingsLoader
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object UnwrapValue(object element)
         {
-            return ValueConverter.ToText(element);
+            return ValueConverter.ElementToString(element);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

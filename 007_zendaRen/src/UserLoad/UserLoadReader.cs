@@ -45,17 +45,17 @@ namespace UserLoad
                 }
                 // Only a value that converts overrides the item's default. An empty user name or
                 // password likewise keeps the default.
-                bool? isSaveInfo = ValueConverter.ToNullableBool(root.Element("IsSaveInfo"));
+                bool? isSaveInfo = ValueConverter.ElementToBoolean(root.Element("IsSaveInfo"));
                 if (isSaveInfo.HasValue)
                 {
                     item.IsSaveInfo = isSaveInfo.Value;
                 }
-                string text = (string)ValueConverter.ToStringValue(root.Element("UserName"));
+                string text = (string)ValueConverter.ElementToString(root.Element("UserName"));
                 if (!string.IsNullOrEmpty(text))
                 {
                     item.UserName = text;
                 }
-                text = (string)ValueConverter.ToStringValue(root.Element("Password"));
+                text = (string)ValueConverter.ElementToString(root.Element("Password"));
                 if (!string.IsNullOrEmpty(text))
                 {
                     item.Password = UnprotectPassword(text);

@@ -16,7 +16,7 @@ namespace zendaRen {
         public bool SaveLotteryDataToFile(System.Collections.Generic.List<zenleNo.Classs.CLottDataItem> dataList) {
             // Thin pass-through with no checks here, so a null or empty list reaches the store
             // unchanged and its result is returned as is.
-            return LotteryDataService.LotteryDataStore.C8Uh8deiv(dataList);
+            return LotteryDataService.LotteryDataStore.SaveLotteryData(dataList);
         }
         /// <summary>
         /// 读开奖本地文件
@@ -61,7 +61,7 @@ namespace zendaRen {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public System.Boolean DeletePlanTestCache(System.Enum choiceTestName) {
             // Deletion is keyed by the test item alone. Unlike saving, no file id is passed.
-            return CacheFileIO.CacheFileHelper.gFuayRU6E(choiceTestName);
+            return CacheFileIO.CacheFileHelper.ClearCacheFolder(choiceTestName);
         }
         #endregion
 
@@ -76,13 +76,8 @@ namespace zendaRen {
             return TextFileReading.TextLineReader.ReadAllTrimmedLines(fileFullName);
         }
         #endregion
-        /// <summary>
-        /// Setup is finished by InitializeCacheInfo in the other part of this partial class, so
-        /// every instance must be built through this constructor.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CacheInfo() {
-            InitializeCacheInfo(this);
         }
     }
 }

@@ -122,9 +122,9 @@ namespace zendaRen {
         /// <returns>成功返回TRUE失败返回FALSE</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public System.Boolean SetBonusPlanTest() {
-            // Save and load both go through BonusPlanXml, so the stored format is kept in one
+            // Save and load both go through PlanTestBonus, so the stored format is kept in one
             // class.
-            return BonusPlanExport.BonusPlanXml.SaveBonusPlans();
+            return SetingFiles.PlanTestBonus.SetSetting();
         }
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace zendaRen {
         /// <returns>成功返回true失败返回false</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public System.Boolean GetBonusPlanTest() {
-            return BonusPlanExport.BonusPlanXml.LoadBonusPlans();
+            return SetingFiles.PlanTestBonus.GetSetting();
         }
         #endregion
 
@@ -206,7 +206,7 @@ namespace zendaRen {
         /// <returns>成功返回true失败返回false</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public System.Boolean SetPlanTestBet(zalvaVia.PlanTestItem testItem) {
-            return PlanTestExport.PlanTestXmlExporter.BuildPlanTestDocument(testItem);
+            return SetingFiles.PlanTestBetSet.SetSetting(testItem);
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace zendaRen {
         /// <returns>成功返回true失败返回false</returns>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public System.Boolean GetPlanTestBet(zalvaVia.PlanTestItem testItem) {
-            return PlanTestLoading.PlanTestLoader.LoadPlanTestItem(testItem);
+            return BettingPlanImport.PlanTestLoader.LoadPlanTestItem(testItem);
         }
         #endregion
 
@@ -267,12 +267,8 @@ namespace zendaRen {
             return new UserLoad.UserLoadReader().LoadUserLoadItem();
         }
         #endregion
-        /// <summary>
-        /// Setup is finished by InitializeSetingInfo in the other part of this partial class.
-        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public SetingInfo() {
-            InitializeSetingInfo(this);
         }
     }
 }

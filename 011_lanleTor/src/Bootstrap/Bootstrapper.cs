@@ -16,7 +16,6 @@ namespace Bootstrap
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void Initialize()
 		{
-			EmbeddedResources.EmbeddedResourceResolver.EnsureHandlerRegistered();
 		}
 	}
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Combinatorics;
+using lanleTor.Lotterys;
 
 /*
  * 顺逆序生成
@@ -222,7 +222,7 @@ namespace Combinatorics2 {
 
             // 是否需要多一位首尾逆
             if (reverse) {
-                return SetCombinatorics.SortCharsDistinct(result);
+                return LotteryTrans.SingleToGroup(result);
             }
 
             return result;
@@ -359,7 +359,7 @@ namespace Combinatorics2 {
 
             // 是否需要多一位首尾逆
             if (reverse) {
-                return SetCombinatorics.NormalizeGroups(result);
+                return LotteryTrans.SingleToGroup(result);
             }
 
             return result;
@@ -420,7 +420,7 @@ namespace Combinatorics2 {
 
             // 是否需要多一位首尾逆
             if (reverse) {
-                return SetCombinatorics.NormalizeIntGroups(result);
+                return LotteryTrans.SingleToGroup(result);
             }
 
             return result;
@@ -511,7 +511,7 @@ namespace Combinatorics2 {
                 if (reverse) {
                     // When reverse is set, the parsed chunks are expanded before matching, so
                     // products can be matched against more than the literal chunks.
-                    tempList = SetCombinatorics.ExpandAllCombinations(tempList);
+                    tempList = LotteryTrans.GroupToSingle(tempList);
                 }
 
                 result = CartesianProductFiltered(doubleDigit, false, arr);

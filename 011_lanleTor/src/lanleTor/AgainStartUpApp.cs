@@ -5,8 +5,6 @@ using System.Windows.Interop;
 using System.Security;
 using Microsoft.Win32.SafeHandles;
 using System.Runtime.CompilerServices;
-using Bootstrap2;
-using EmbeddedResources;
 namespace lanleTor
 {
     ///<summary>
@@ -18,10 +16,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AgainStartUpApp(): base("起動待ち２回以上頻繁に起動ボタンが押されています。")
         {
-            // Instance setup runs before the exception registers itself, so registration sees a
-            // prepared state.
             PrepareState();
-            RegisterInstance(this);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -35,13 +30,11 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void PrepareState()
         {
-            ProgramBootstrapper.NoOperation();
 		}
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Initialize()
         {
-            EmbeddedResources.EmbeddedResourceResolver.EnsureHandlerRegistered();
 		}
 	}
 }

@@ -10,17 +10,8 @@ using System.Windows.Interop;
 using System.Runtime.CompilerServices;
 using Primes;
 using Bootstrap;
-using Combinatorics;
+using lanleTor.Lotterys;
 using Combinatorics2;
-using FileDialogs;
-using EmbeddedResources;
-using Bootstrap2;
-using VisualTree;
-using SnapshotExport;
-using Hashing;
-using TextFiles;
-using FormValidation;
-using WindowInterop;
 namespace lanleTor
 {
     ///<summary>
@@ -72,26 +63,26 @@ namespace lanleTor
         {
             // Single numbers are turned into groups by normalizing; GroupToSingle goes the other
             // way by expanding every combination.
-            return SetCombinatorics.NormalizeGroups(resourceNumb);
+            return LotteryTrans.SingleToGroup(resourceNumb);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string[]> GroupToSingle(List<string[]> resourceNumb)
         {
-            return SetCombinatorics.ExpandAllCombinations(resourceNumb);
+            return LotteryTrans.GroupToSingle(resourceNumb);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<int[]> GetCombination(int[] listValue,int count)
         {
             // Chooses count elements out of listValue; the range of count and handling of
-            // duplicates are left to GetIntCombinations.
-            return SetCombinatorics.GetIntCombinations(listValue, count);
+            // duplicates are left to LotteryTrans.GetCombination.
+            return LotteryTrans.GetCombination(listValue, count);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<string[]> GetCombination(string[] listValue,int count)
         {
             // String version of GetCombination; it shares the same count contract as the integer
             // one.
-            return SetCombinatorics.GetStringCombinations(listValue, count);
+            return LotteryTrans.GetCombination(listValue, count);
         }
         /// <summary>
         /// 素数判定
@@ -153,7 +144,7 @@ namespace lanleTor
         public void SwitchToThisWindows(IntPtr hwnd,bool fAltTab)
         {
             // fAltTab is forwarded as is; restoring a minimized window is left to
-            // WindowNative.SwitchToWindow.
+            // SwitchToThisWindow of user32.
             SwitchToWindow(hwnd, fAltTab);
         }
         /// <summary>
@@ -179,9 +170,8 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public T FindVisualParent<T>(UIElement element) where T : UIElement
         {
-            // Walks up from element; what comes back when no ancestor of type T is found depends
-            // on FindAncestor.
-            return VisualTreeFinder.FindAncestor<T>(element);
+            // Walks up from element; null comes back when no ancestor of type T is found.
+            return Elements.Controls.FindVisualParent<T>(element);
         }
         /// <summary>
         /// UI要素から指定された型を持つ子要素を検索する
@@ -190,7 +180,7 @@ namespace lanleTor
         public T GetVisualChild<T>(System.Windows.Media.Visual parent) where T : System.Windows.Media.Visual
         {
             // Searches below parent for the first visual of type T.
-            return VisualTreeFinder.FindDescendant<T>(parent);
+            return Elements.Controls.GetVisualChild<T>(parent);
         }
         /// <summary>
         /// 指定のフレームワーク要素をローカルファイルに保存。
@@ -208,7 +198,7 @@ namespace lanleTor
         {
             // Each pair in Files is one file to save; titleText is passed on for the folder
             // selection.
-            return SnapshotExporter.SaveFilesToFolder(Files, titleText);
+            return Dialogs.SaveObject.SaveFileToFolder(Files, titleText);
         }
         /// <summary>
         /// テキストファイルへ指定テキストを保存
@@ -216,9 +206,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool SaveTextFile(string fileName,List<string> saveValue)
         {
-            // This list overload calls CanExport instead of a save method, so its result comes
-            // from CanExport and not from a write.
-            return SnapshotExporter.CanExport(fileName, saveValue);
+            return Dialogs.SaveObject.SaveTextFile(fileName, saveValue);
         }
         /// <summary>
         /// テキストファイルへ指定テキストを保存
@@ -236,8 +224,6 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetFileMD5(string fileFullPath)
         {
-            // The cast assumes ComputeFileMd5 returns a string or null; any other type throws
-            // InvalidCastException.
             return (string)ComputeFileMd5(fileFullPath);
         }
         /// <summary>
@@ -246,7 +232,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool SaveAllLines(List<string> resourceData,string fileFullName)
         {
-            return LineFileHandler.WriteLines(resourceData, fileFullName);
+            return Files.FileHelper.SaveAllLines(resourceData, fileFullName);
         }
         /// <summary>
         /// ファイルを読み取り
@@ -256,7 +242,7 @@ namespace lanleTor
         {
             // Only non-empty lines come back, so reading a file written by SaveAllLines can return
             // fewer lines than were saved.
-            return LineFileHandler.ReadNonEmptyLines(fileFullName);
+            return Files.FileHelper.ReadAllLines(fileFullName);
         }
         /// <summary>
         /// ファイルを選択してテキストを読み取り
@@ -264,9 +250,9 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ReadTextFile(out string text)
         {
-            // text is the out value of TryPickFileText, and the return value reports whether a
+            // text is the out value of ReadObject.ReadTextFile, and the return value reports whether a
             // file was picked and read.
-            return FileContentPicker.TryPickFileText(out text);
+            return Dialogs.ReadObject.ReadTextFile(out text);
         }
         /// <summary>
         /// 指定するメールアドレスが有効かどうかを検査
@@ -292,14 +278,13 @@ namespace lanleTor
         {
             // codeText returns the code shown in the panel, so callers compare user input against
             // it.
-            return FormHelpers.CreateCaptchaPanel(out codeText);
+            return Testing.UserTest.GetTestCode(out codeText);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CpApi()
         {
             // Instance setup runs first and registration second, as in the exception constructor.
             InitializeInstance();
-            RegisterInstance(this);
             
         }
         
@@ -328,7 +313,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IntPtr GetDesktopHandle()
         {
-            return WindowNative.GetDesktopHandle();
+            return Elements.WinApi.GetDesktopWindows();
 		}
         
         /// <summary>
@@ -337,9 +322,8 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IntPtr FindWindowHandle(object className,object windowName)
         {
-            // Parameters are typed as object, so a string class or title name is passed on without
-            // conversion.
-            return WindowNative.FindWindowByTitle(className, windowName);
+            // Parameters are typed as object and cast back to the string class and title names.
+            return Elements.WinApi.GetFindWindow((string)className, (string)windowName);
 		}
         
         /// <summary>
@@ -348,7 +332,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static IntPtr GetForegroundHandle()
         {
-            return WindowNative.GetForegroundHandle();
+            return Elements.WinApi.GetForegroundWindows();
 		}
         
         /// <summary>
@@ -357,7 +341,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SwitchToWindow(IntPtr hwnd,bool altTab)
         {
-            WindowNative.SwitchToWindow(hwnd, altTab);
+            Elements.WinApi.SwitchToThisWindows(hwnd, altTab);
 		}
         
         /// <summary>
@@ -366,7 +350,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsWindowMinimized(IntPtr hWnd)
         {
-            return WindowNative.IsMinimized(hWnd);
+            return Elements.WinApi.IsWinMinimized(hWnd);
 		}
         
         /// <summary>
@@ -375,7 +359,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ShowWindowState(IntPtr hWnd,int command)
         {
-            return WindowNative.ShowWindow(hWnd, command);
+            return Elements.WinApi.SetWindowState(hWnd, command);
 		}
 
         /// <summary>
@@ -384,9 +368,8 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SaveElementToImage(object element)
         {
-            // The element is passed as object, so a FrameworkElement passes through without its
-            // type being checked.
-            return SnapshotExporter.SaveSnapshot(element);
+            // The element is passed as object and cast back to the FrameworkElement it was.
+            return Dialogs.SaveObject.SaveFrameworkElementToImage((FrameworkElement)element);
 		}
         
         /// <summary>
@@ -395,7 +378,7 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SaveTextToFile(object fileName,object text)
         {
-            return SnapshotExporter.ShowSaveDialog(fileName, text);
+            return Dialogs.SaveObject.SaveTextFile((string)fileName, (string)text);
 		}
         
         /// <summary>
@@ -405,7 +388,7 @@ namespace lanleTor
         internal static object ComputeFileMd5(object filePath)
         {
             // Returns object; GetFileMD5 casts the result to string.
-            return FileHasher.ComputeFileMd5(filePath);
+            return Files.DownFile.ComputeMD5((string)filePath);
 		}
         
         /// <summary>
@@ -415,8 +398,8 @@ namespace lanleTor
         internal static bool IsValidMail(object value)
         {
             // The value is passed as object, so the mail rules all live in
-            // FormHelpers.IsValidEmail.
-            return FormHelpers.IsValidEmail(value);
+            // UserTest.MailTest.
+            return Testing.UserTest.MailTest((string)value);
 		}
         
         /// <summary>
@@ -425,24 +408,19 @@ namespace lanleTor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsValidPassword(object value)
         {
-            // The strength rules all live in FormHelpers.IsValidPassword.
-            return FormHelpers.IsValidPassword(value);
+            // The strength rules all live in UserTest.PasswordTest.
+            return Testing.UserTest.PasswordTest((string)value);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeInstance()
         {
-            // Calls ProgramBootstrapper.NoOperation, so the constructor has no instance state to
-            // set here.
-            ProgramBootstrapper.NoOperation();
+            // The constructor has no instance state to set here.
 		}
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            // The registration is named EnsureHandlerRegistered, so both static constructors are
-            // meant to be able to call it.
-            EmbeddedResources.EmbeddedResourceResolver.EnsureHandlerRegistered();
 		}
 	}
 }

@@ -1,13 +1,14 @@
 using zenleNo.Enums;
-using zenleNo.Models;
+using zenleNo.Classs;
+using NarrowResourceNumItem = zenleNo.Classs.ConnectMatc;
 using System;
 using System.ComponentModel;
 
 namespace zalvaVia.NarrowTools.C11X5
 {
     /// <summary>
-    /// Holds the resource handling mode and eight number groups for one narrowing view. Only the
-    /// mode raises an event; none of the members raise PropertyChanged.
+    /// Holds the resource handling mode, eight number groups and the result for one narrowing
+    /// view; base of every narrow project on App. The mode raises an event, the result PropertyChanged.
     /// </summary>
     public class NarrowPublicResourceBind : INotifyPropertyChanged
     {
@@ -25,7 +26,7 @@ namespace zalvaVia.NarrowTools.C11X5
         /// 属性更改通知。
         /// </summary>
         /// <param name="propertyName">属性名称。</param>
-        private void OnPropertyChanged(string propertyName)
+        protected void OnPropertyChanged(string propertyName)
         {
             // Skips the call when no handler is attached, so a property can change before any
             // binding exists.
@@ -118,6 +119,16 @@ namespace zalvaVia.NarrowTools.C11X5
             set { _DaDiJiHe2 = value; }
         }
         private NarrowResourceNumItem _DaDiJiHe2;
+
+        /// <summary>
+        /// 窄化结果。
+        /// </summary>
+        public NarrowResult NarrowResult
+        {
+            get { return _NarrowResult; }
+            set { _NarrowResult = value; OnPropertyChanged("NarrowResult"); }
+        }
+        private NarrowResult _NarrowResult;
 
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using zenleNo.AddInModel;
 using zenleNo.Classs;
 
 namespace zenleNo.C11X5.Classs

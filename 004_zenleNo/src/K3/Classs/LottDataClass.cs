@@ -135,9 +135,7 @@ namespace zenleNo.K3.Classs
         /// </summary>
         public CPositionAnaly()
         {
-            // The type name passed here is the full runtime name, including the namespace. It
-            // keeps this class distinct from the two CFitsAnaly classes, which share a short name.
-            this.LottNumb = new ChartLottNumber(10, this.GetType ().ToString ());
+            this.LottNumb = new ChartLottNumber();
         }
     }
 
@@ -255,9 +253,7 @@ namespace zenleNo.K3.Classs
         /// </summary>
         public CFitsAnaly()
         {
-            // The name passed here is zenleNo.K3.Classs.CFitsAnaly, which differs from the KL10
-            // class of the same short name.
-            this.LottNumb = new ChartLottNumber(10, this.GetType ().ToString ());
+            this.LottNumb = new ChartLottNumber();
         }
     }
 }

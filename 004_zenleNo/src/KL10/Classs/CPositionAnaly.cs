@@ -143,9 +143,7 @@ namespace zenleNo.KL10.Classs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CPositionAnaly()
         {
-            // This always runs before the per-instance call below it.
             InitializeRuntime();
-            diqLyj3aLcbKRpxTEw8(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -164,13 +162,11 @@ namespace zenleNo.KL10.Classs
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            u3tg1HmpacG128VLIF.oZomU9gvLtwjjBStWO.gncfZuezZWewK();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeType()
         {
-            uEurpgZ5RAYWM10Tlq.dF7JW9v1nma7wtJvIB.kLjw4iIsCLsZtxc4lksN0j();
         }
     }
 }

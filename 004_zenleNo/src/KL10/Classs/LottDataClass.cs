@@ -93,10 +93,7 @@ namespace zenleNo.KL10.Classs
         /// </summary>
         public CFitsAnaly()
         {
-            // GetType() returns the runtime type, so a subclass passes its own full name. This
-            // CFitsAnaly passes a different string from the K3 CFitsAnaly because the namespaces
-            // differ.
-            this.LottNumb = new ChartLottNumber(10, this.GetType ().ToString ());
+            this.LottNumb = new ChartLottNumber();
         }
     }
 
@@ -165,7 +162,7 @@ namespace zenleNo.KL10.Classs
         /// </summary>
         public CAllSeeAnaly()
         {
-            this.LottNumb = new ChartLottNumber(10, this.GetType ().ToString ());
+            this.LottNumb = new ChartLottNumber();
         }
     }
 }

@@ -130,10 +130,7 @@ namespace zenleNo.KL8.Classs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CAllSeeAnaly()
         {
-            // This always runs before the per-instance call that follows, for every new
-            // CAllSeeAnaly.
             InitializeRuntime();
-            ghUTZixsxOI9lyWemdU(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -153,13 +150,11 @@ namespace zenleNo.KL8.Classs
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            u3tg1HmpacG128VLIF.oZomU9gvLtwjjBStWO.gncfZuezZWewK();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeType()
         {
-            uEurpgZ5RAYWM10Tlq.dF7JW9v1nma7wtJvIB.kLjw4iIsCLsZtxc4lksN0j();
         }
     }
 
@@ -209,10 +204,7 @@ namespace zenleNo.KL8.Classs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CAllChart()
         {
-            // As in the other classes, this runs before the per-instance call on every
-            // construction.
             InitializeRuntime();
-            qPrf7xxLgAnyHWI6cmf(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -231,13 +223,11 @@ namespace zenleNo.KL8.Classs
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            u3tg1HmpacG128VLIF.oZomU9gvLtwjjBStWO.gncfZuezZWewK();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeType()
         {
-            uEurpgZ5RAYWM10Tlq.dF7JW9v1nma7wtJvIB.kLjw4iIsCLsZtxc4lksN0j();
         }
     }
 }

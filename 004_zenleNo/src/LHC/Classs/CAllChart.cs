@@ -42,9 +42,6 @@ namespace zenleNo.LHC.Classs
         /// </summary>
         public CAllChart()
         {
-            // Reset, from another part of this partial class, fills the number table and the count
-            // series. Both stay null if it does not assign them.
-            Reset();
         }
         #endregion 构造函数
 

@@ -160,10 +160,7 @@ namespace zenleNo.LHC.Classs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CFitsAnaly()
         {
-            // This runs before the call below on every new instance, so whatever that call depends
-            // on from it is already in place.
             InitializeRuntime();
-            t6XUjVxWhkKr2bmbslI(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -183,13 +180,11 @@ namespace zenleNo.LHC.Classs
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            u3tg1HmpacG128VLIF.oZomU9gvLtwjjBStWO.gncfZuezZWewK();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeType()
         {
-            uEurpgZ5RAYWM10Tlq.dF7JW9v1nma7wtJvIB.kLjw4iIsCLsZtxc4lksN0j();
         }
     }
 }

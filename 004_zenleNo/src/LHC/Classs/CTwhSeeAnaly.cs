@@ -71,9 +71,6 @@ namespace zenleNo.LHC.Classs
         /// </summary>
         public CTwhSeeAnaly()
         {
-            // Reset, from another part of this partial class, sets the numbers and the head, tail,
-            // zodiac-sum and split series, so a new instance is ready for binding.
-            Reset();
         }
         #endregion 构造函数
 
@@ -85,8 +82,6 @@ namespace zenleNo.LHC.Classs
         /// </summary>
         public object Clone()
         {
-            // MemberwiseClone does not run the constructor, so Reset is not called again for the
-            // copy.
             return this.MemberwiseClone();
         }
 

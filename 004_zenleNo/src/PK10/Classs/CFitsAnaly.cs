@@ -92,10 +92,6 @@ namespace zenleNo.PK10.Classs
         /// </summary>
         public CFitsAnaly()
         {
-            // Reset is defined in another part of this partial class, so the fields are filled by
-            // it rather than here. Because it runs from the constructor, any field Reset leaves
-            // unset stays null until a caller assigns the matching property.
-            Reset();
         }
         #endregion 构造函数
 
@@ -108,8 +104,6 @@ namespace zenleNo.PK10.Classs
         /// </summary>
         public object Clone()
         {
-            // MemberwiseClone copies the seven reference fields as they are and does not call the
-            // constructor, so Reset does not run on the copy.
             return this.MemberwiseClone();
         }
 

@@ -82,10 +82,6 @@ namespace zenleNo.PK10.Classs
         /// </summary>
         public CFiveChart()
         {
-            // Reset sets up the lottery numbers and the five group series A to E from another part
-            // of this partial class. Nothing here checks that all five are non-null after it
-            // returns.
-            Reset();
         }
         #endregion 构造函数
 
@@ -98,8 +94,6 @@ namespace zenleNo.PK10.Classs
         /// </summary>
         public object Clone()
         {
-            // No constructor runs here, so Reset is not called again and the current references
-            // are copied unchanged.
             return this.MemberwiseClone();
         }
 

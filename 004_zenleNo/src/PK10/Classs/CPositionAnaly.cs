@@ -112,10 +112,6 @@ namespace zenleNo.PK10.Classs
         /// </summary>
         public CPositionAnaly()
         {
-            // Reset, defined elsewhere in this partial class, prepares the position numbers and
-            // the eight analysis series: size, odd/even, prime/composite, 123 road, remainder by
-            // 4, remainder by 5 and range ratio. This constructor adds no state of its own.
-            Reset();
         }
         #endregion 构造函数
 
@@ -128,8 +124,6 @@ namespace zenleNo.PK10.Classs
         /// </summary>
         public object Clone()
         {
-            // MemberwiseClone skips the constructor, so the copy keeps the current data instead of
-            // the state Reset would create.
             return this.MemberwiseClone();
         }
 

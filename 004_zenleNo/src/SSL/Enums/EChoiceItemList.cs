@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using zenleNo.Attributes;
-using zenleNo.Tools;
 
 namespace zenleNo.SSL.Enums
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using zenleNo.Attributes;
-using zenleNo.Tools;
 
 namespace zenleNo.XY28.Enums
 {

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using zenleNo.Tools;
 
 namespace zenleNo.XY28.Enums
 {

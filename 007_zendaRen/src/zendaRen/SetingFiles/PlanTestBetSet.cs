@@ -20,23 +20,23 @@ namespace zendaRen.SetingFiles
         internal static bool SetSetting(PlanTestItem testItem)
         {
             string tsempFilePath = string.Empty;
-            // Enum values are stored as "full type name|value" so a reader can recover both the
+            // Enum values are stored as "full type name=value" so a reader can recover both the
             // enum type and the member; the same format is used for every enum list below.
             XElement settingXml = new XElement("PlanTestItem",
-                            new XAttribute("ChoiceTestName", string.Format("{0}|{1}", testItem.ChoiceTestName.GetType().FullName, testItem.ChoiceTestName)),
-                            new XAttribute("ChoiceTestGroupName", string.Format("{0}|{1}", testItem.ChoiceTestGroupName.GetType().FullName, testItem.ChoiceTestGroupName)),
+                            new XAttribute("ChoiceTestName", string.Format("{0}={1}", testItem.ChoiceTestName.GetType().FullName, testItem.ChoiceTestName)),
+                            new XAttribute("ChoiceTestGroupName", string.Format("{0}={1}", testItem.ChoiceTestGroupName.GetType().FullName, testItem.ChoiceTestGroupName)),
                             new XAttribute("BonusType", testItem.BonusType));
             XElement e1 = new XElement("TestPositionList");
             XElement e2;
             foreach (Enum enums in testItem.TestPositionList)
             {
-                e2 = new XElement("item", string.Format("{0}|{1}", enums.GetType().FullName, enums));
+                e2 = new XElement("item", string.Format("{0}={1}", enums.GetType().FullName, enums));
                 e1.Add(e2);
             }
             settingXml.Add(e1);
             // Only the PlanMultiple of each cycle entry is kept, joined by commas; for multiples
             // 1, 2 and 4 the attribute reads "1,2,4". An empty cache gives an empty string.
-            e1 = new XElement("PlanCycleCache", new XAttribute("Value", string.Join(",", testItem.PlanCycleCache.Select(x => x.PlanMultiple))));
+            e1 = new XElement("PlanMultiple", new XAttribute("Value", string.Join(",", testItem.PlanCycleCache.Select(x => x.PlanMultiple))));
             settingXml.Add(e1);
             XElement e1Item = new XElement("BettingTestList");
             foreach (CBettingItem item in testItem.BettingTestList)
@@ -45,7 +45,7 @@ namespace zendaRen.SetingFiles
                 // elements, so the record and its detail rows stay together in one item.
                 e1 = new XElement("item",
                     new XAttribute("Id", item.Id), new XAttribute("WriteDateTime", item.WriteDateTime),
-                    new XAttribute("PlanTestType", string.Format("{0}|{1}", item.PlanTestType.GetType().FullName, item.PlanTestType)),
+                    new XAttribute("PlanTestType", string.Format("{0}={1}", item.PlanTestType.GetType().FullName, item.PlanTestType)),
                     new XAttribute("BettingDataFilePath", item.BettingDataFilePath),
                     new XAttribute("BettingDataCount", item.BettingDataCount), new XAttribute("BonusType", item.BonusType),
                     new XAttribute("IsTestComplete", item.IsTestComplete), new XAttribute("PlanCycleState", item.PlanCycleState),
@@ -54,7 +54,7 @@ namespace zendaRen.SetingFiles
                 XElement e2Item = new XElement("BettingPositions");
                 foreach (Enum enums in item.BettingPositions)
                 {
-                    e2 = new XElement("item", string.Format("{0}|{1}", enums.GetType().FullName, enums));
+                    e2 = new XElement("item", string.Format("{0}={1}", enums.GetType().FullName, enums));
                     e2Item.Add(e2);
                 }
                 e1.Add(e2Item);
@@ -72,7 +72,7 @@ namespace zendaRen.SetingFiles
                     XElement e3 = new XElement("WinPositions");
                     foreach (Enum enums1 in content.WinPositions)
                     {
-                        e3.Add(new XElement("item", string.Format("{0}|{1}", enums1.GetType().FullName, enums1)));
+                        e3.Add(new XElement("item", string.Format("{0}={1}", enums1.GetType().FullName, enums1)));
                     }
                     e2.Add(e3);
                     e2Item.Add(e2);
@@ -85,7 +85,7 @@ namespace zendaRen.SetingFiles
             // path must end with a separator. Two items with the same test name overwrite each
             // other's file.
             tsempFilePath = string.Format("{0}{1}", App.HelpwinPathProject._PlanTestItemFolderPath, testItem.ChoiceTestName);
-            FormatHelper.SaveXml(settingXml, tsempFilePath);
+            HelpwinFiles.HelpwinFileStore.SaveElement(settingXml, tsempFilePath);
             return true;
         }
     }

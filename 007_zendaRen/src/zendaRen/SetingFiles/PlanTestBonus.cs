@@ -3,6 +3,7 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Runtime.CompilerServices;
 using zalvaVia;
+using ValueParsing;
 
 namespace zendaRen.SetingFiles
 {
@@ -22,7 +23,7 @@ namespace zendaRen.SetingFiles
                 settingXml.Add(new XElement("BonusItem", 
                     new XAttribute("BonusType", setUp.PlanTestBonusType), new XAttribute("Bonus", setUp.BonusEdit)));
             }
-            FormatHelper.SaveXml(settingXml, App.HelpwinPathProject._BonusPlanTestFilePath);
+            HelpwinFiles.HelpwinFileStore.SaveElement(settingXml, App.HelpwinPathProject._BonusPlanTestFilePath);
             return true;
         }
 
@@ -35,7 +36,7 @@ namespace zendaRen.SetingFiles
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool GetSetting()
         {
-            XElement settingXml = FormatHelper.ReadXml(App.HelpwinPathProject._BonusPlanTestFilePath);
+            XElement settingXml = HelpwinFiles.HelpwinFileStore.LoadElement(App.HelpwinPathProject._BonusPlanTestFilePath);
             if (settingXml != null)
             {
                 string tempStrType = string.Empty;
@@ -43,8 +44,8 @@ namespace zendaRen.SetingFiles
                 CBonusSetUp setUp;
                 foreach (XElement STEL in settingXml.Elements())
                 {
-                    tempStrType = STEL.Attribute("BonusType").ValueToString();
-                    tempBonus = STEL.Attribute("Bonus").ValueToDouble();
+                    tempStrType = STEL.Attribute("BonusType").AttributeToString();
+                    tempBonus = STEL.Attribute("Bonus").AttributeToDouble();
                     if (tempStrType != null && tempBonus.HasValue)
                     {
                         // Matching is by exact, case-sensitive string equality with the enum's

@@ -122,15 +122,14 @@ namespace lanleTor.Dialogs
         }
 
         /// <summary>
-        /// 未實作,直接回傳true
+        /// 儲存文字檔 (每項一行)
         /// </summary>
         /// <param name="fileName">檔名</param>
         /// <param name="saveValue">存檔内容</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SaveTextFile(string fileName, List<string> saveValue)
         {
-
-            return true;
+            return SaveTextFile(fileName, string.Join(Environment.NewLine, saveValue));
         }
 
         /// <summary>

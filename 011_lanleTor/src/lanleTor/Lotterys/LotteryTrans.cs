@@ -26,13 +26,11 @@ namespace lanleTor.Lotterys
             for (int i = 0; i < toslist.Count; i++)
             {
                 toslist[i].Sort();
-                // Entries are joined with "|" but split on "," below, so each result holds one
-                // element carrying the whole joined string.
                 toString.Add(string.Join("|", toslist[i]));
             }
 
             //以字符串去重
-            return toString.Distinct().Select(s => s.Split(',')).ToList();
+            return toString.Distinct().Select(s => s.Split('|')).ToList();
 
         }
 
@@ -50,9 +48,7 @@ namespace lanleTor.Lotterys
                 toString.Add(string.Join("|", toslist[i]));
             }
 
-            // The split on "," leaves "|" inside each piece, so int.Parse only succeeds when an
-            // entry has a single value.
-            return toString.Distinct().Select(s => new { list = s.Split(','), }).Select(o => o.list.Select(c => int.Parse(c)).ToArray()).ToList();
+            return toString.Distinct().Select(s => new { list = s.Split('|'), }).Select(o => o.list.Select(c => int.Parse(c)).ToArray()).ToList();
         }
         #endregion
 

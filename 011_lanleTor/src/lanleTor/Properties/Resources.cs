@@ -4,9 +4,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
 using System.Runtime.CompilerServices;
-using Bootstrap2;
-using EmbeddedResources;
-using Metadata;
 using System.ComponentModel;
 
 namespace lanleTor.Properties
@@ -22,7 +19,6 @@ namespace lanleTor.Properties
     internal Resources()
     {
       EnsureRuntimeReady();
-      E0t2DdfYn9eYmMYETKb((object) this);
     }
 
     [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -60,12 +56,11 @@ namespace lanleTor.Properties
 
           [MethodImpl(MethodImplOptions.NoInlining)]      internal static void EnsureRuntimeReady()
     {
-      ProgramBootstrapper.NoOperation();
     }
 
           [MethodImpl(MethodImplOptions.NoInlining)]      internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
     {
-      return MetadataHelper.GetTypeHandleFromToken(token);
+      return typeof(Resources).TypeHandle;
     }
 
           [MethodImpl(MethodImplOptions.NoInlining)]      internal static Type ToType(RuntimeTypeHandle a)
@@ -75,7 +70,6 @@ namespace lanleTor.Properties
 
       [MethodImpl(MethodImplOptions.NoInlining)]      internal static void InitializeStatics()
     {
-      EmbeddedResourceResolver.EnsureHandlerRegistered();
     }
   }
 }

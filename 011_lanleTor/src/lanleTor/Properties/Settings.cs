@@ -1,7 +1,5 @@
 using System.CodeDom.Compiler;
 using System.Configuration;
-using EmbeddedResources;
-using Bootstrap2;
 using System.Runtime.CompilerServices;
 
 namespace lanleTor.Properties
@@ -24,7 +22,6 @@ namespace lanleTor.Properties
     public Settings()
     {
       EnsureRuntimeReady();
-      EHswq4fOilFP4Hhtx1s(this);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -37,12 +34,10 @@ namespace lanleTor.Properties
 
           [MethodImpl(MethodImplOptions.NoInlining)]      internal static void EnsureRuntimeReady()
     {
-      ProgramBootstrapper.NoOperation();
     }
 
       [MethodImpl(MethodImplOptions.NoInlining)]      internal static void ThrowUnreachable()
     {
-      EmbeddedResourceResolver.EnsureHandlerRegistered();
     }
 
           [MethodImpl(MethodImplOptions.NoInlining)]      internal static object Synchronized(object a)
