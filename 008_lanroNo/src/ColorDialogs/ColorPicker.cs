@@ -23,8 +23,7 @@ namespace ColorDialogs
         public ColorPicker()
             : base()
         {
-			InitializeBootstrap();
-			F9P1AuG4M6ErSuDDJbO(this);}
+			InitializeBootstrap();}
 		internal static void SetShowHelp(object dialog, bool showHelp) { ((System.Windows.Forms.ColorDialog)dialog).ShowHelp = showHelp; }
 		internal static System.Windows.Media.Color GetBrushColor(object brush) { return ((System.Windows.Media.SolidColorBrush)brush).Color; }
 		internal static System.Drawing.Color CreateDrawingColor(int alpha, int red, int green, int blue) { return System.Drawing.Color.FromArgb(alpha, red, green, blue); }
@@ -39,6 +38,6 @@ namespace ColorDialogs
 		/// range with no clamping.
 		/// </summary>
 		internal static System.Windows.Media.Color CreateMediaColor(byte alpha, byte red, byte green, byte blue) { return System.Windows.Media.Color.FromArgb(alpha, red, green, blue); }
-		internal static void InitializeBootstrap() { Bootstrap.Startup.DoNothing(); }
+		internal static void InitializeBootstrap() { }
 	}
 }

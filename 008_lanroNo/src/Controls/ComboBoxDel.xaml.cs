@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using CpApiLib;
+using lanleTor;
 
 namespace lanroNo.Controls {
     /// <summary>

@@ -28,7 +28,6 @@ namespace lanroNo.Controls
         {
             // An empty name keeps grouping off until GroupName is set.
             groupName = String.Empty;
-            InitializeInstance(this);
             InitializeComponent();
         }
 

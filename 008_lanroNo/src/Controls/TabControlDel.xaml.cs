@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 
-using CpApiLib;
+using lanleTor;
 
 namespace lanroNo.Controls
 {
@@ -29,7 +29,6 @@ namespace lanroNo.Controls
         }
         public TabControlDel()
         {
-            PrepareInstance(this);
             InitializeComponent();
         }
 

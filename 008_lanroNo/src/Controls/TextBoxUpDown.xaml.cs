@@ -50,7 +50,6 @@ namespace lanroNo.Controls
 
         public TextBoxUpDown()
         {
-            PrepareControl(this);
             this.InitializeComponent();
             // Starts empty so the first Enter with any text counts as a change.
             this.lastText = string.Empty;

@@ -1,7 +1,5 @@
-using zalvaVia.namespaceEx;
 using zenleNo.Classs;
-using lanroNo.Classs;
-using CpApiLib;
+using lanleTor;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -118,11 +116,11 @@ namespace lanroNo.NarrowControls
 
             zenleNo.Classs.ConnectMatc tag = (zenleNo.Classs.ConnectMatc)this.DataContext;
 
-            // Choice mode is off only for the RenXuan1z8, RenXuan12Ma and RenXuan1z5 groups; every
-            // other group formats with it on.
-            var tempIsChoice = !(tag.GameTypeGroup == zenleNo.Enums.EGameTypeGroup.RenXuan1z8 ||
-                                 tag.GameTypeGroup == zenleNo.Enums.EGameTypeGroup.RenXuan12Ma ||
-                                 tag.GameTypeGroup == zenleNo.Enums.EGameTypeGroup.RenXuan1z5);
+            // Choice mode (two-digit numbers) is off only for the single-digit SSC, SSL and K3 groups;
+            // every other group formats with it on.
+            var tempIsChoice = !(tag.GameTypeGroup == zenleNo.Enums.EGameTypeGroup.SSC ||
+                                 tag.GameTypeGroup == zenleNo.Enums.EGameTypeGroup.SSL ||
+                                 tag.GameTypeGroup == zenleNo.Enums.EGameTypeGroup.K3);
             var backNumberString = PublicExtendedFun.GetBaseNumberString(tag.GameTypeGroup, tag.LotteryCount);
 
             // NarrowValue is rebuilt from the whole text on every text edit and every checkbox
