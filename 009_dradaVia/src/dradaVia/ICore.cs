@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using zenleNo.Enums;
-using zalvaVia.ClassMethod;
 using zenleNo.Classs;
 using zenleNo.Structs;
 using zalvaVia.ClassTypes;
-using zenleNo.Global;
-using zalvaVia.ClassFormula;
 
 namespace dradaVia
 {

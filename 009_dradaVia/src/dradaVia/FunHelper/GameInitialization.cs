@@ -35,7 +35,7 @@ namespace dradaVia.FunHelper
                 // others separate individual numbers too.
                 if (AppCoreProject.GameTypeGroup == EGameTypeGroup.LHC ||
                     AppCoreProject.GameTypeGroup == EGameTypeGroup.SSC ||
-                    AppCoreProject.GameTypeGroup == EGameTypeGroup.FT3D)
+                    AppCoreProject.GameTypeGroup == EGameTypeGroup.SSL)
                 {
                     AppCoreProject.NumbSpiltSet = new NumberSpiltSetItem
                     {
@@ -84,21 +84,16 @@ namespace dradaVia.FunHelper
                 case EGameTypeGroup.PK10:
                     bonusType = typeof(zenleNo.PK10.Enums.EPlanTestBonus);
                     break;
-                case EGameTypeGroup.P10:
-                    // The P10 group reuses the C11X5 bonus enum.
+                case EGameTypeGroup.C11X5:
                     bonusType = typeof(zenleNo.C11X5.Enums.EPlanTestBonus);
                     break;
                 case EGameTypeGroup.LHC:
                     break;
-                case EGameTypeGroup.K8:
+                case EGameTypeGroup.KL8:
                     break;
-                case EGameTypeGroup.FT3D:
+                case EGameTypeGroup.SSL:
                     break;
                 case EGameTypeGroup.K3:
-                    break;
-                case EGameTypeGroup.YB:
-                    break;
-                case EGameTypeGroup.CJ:
                     break;
             }
             if (bonusType != null)

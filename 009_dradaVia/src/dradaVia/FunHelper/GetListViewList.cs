@@ -41,8 +41,6 @@ namespace dradaVia.FunHelper
             bool isSure;
             // Only the groups listed here start expanded; every other group starts collapsed.
             List<Enum> openGroupItems = new List<Enum>();
-            if (gameGroup == EGameTypeGroup.XY28)
-                openGroupItems.Add(XY28.Enums.EChoiceItemList_Group.热门玩法);
             #region 添加 玩法集合
             // GroupBy keeps groups in the order their first member appears, and members in their
             // original order. Enum.GetNames lists names in value order, so a group's position
@@ -104,20 +102,20 @@ namespace dradaVia.FunHelper
                              (PK10.Enums.EChoicePlanTestItem)Enum.Parse(typeof(PK10.Enums.EChoicePlanTestItem), a.a),
                             (PK10.Enums.EChoicePlanTestItem_Group)Enum.Parse(typeof(PK10.Enums.EChoicePlanTestItem_Group), a.nameSp[0]))).ToList();
                     break;
-                case EGameTypeGroup.Ssl:
+                case EGameTypeGroup.C11X5:
                     playItems = Enum.GetNames(typeof(C11X5.Enums.EChoicePlanTestItem)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (C11X5.Enums.EChoicePlanTestItem)Enum.Parse(typeof(C11X5.Enums.EChoicePlanTestItem), a.a),
                             (C11X5.Enums.EChoicePlanTestItem_Group)Enum.Parse(typeof(C11X5.Enums.EChoicePlanTestItem_Group), a.nameSp[0]))).ToList();
                     break;
-                // K3, FiveD, KL10, PCEgg and KL8 build no plan-test items, so these families get
+                // K3, SSL, KL10, LHC and KL8 build no plan-test items, so these families get
                 // an empty list.
                 case EGameTypeGroup.K3:
                     break;
-                case EGameTypeGroup.FiveD:
+                case EGameTypeGroup.SSL:
                     break;
                 case EGameTypeGroup.KL10:
                     break;
-                case EGameTypeGroup.PCEgg:
+                case EGameTypeGroup.LHC:
                     break;
                 case EGameTypeGroup.KL8:
                     break;
@@ -173,76 +171,52 @@ namespace dradaVia.FunHelper
                     playItems = Enum.GetNames(typeof(SSC.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                             (SSC.Enums.EChoiceAnalyChart)Enum.Parse(typeof(SSC.Enums.EChoiceAnalyChart), a.a),
                            (SSC.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(SSC.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(SSC.Enums.EChoiceAnalyChart_Group.号码);
-                    openGroupItems.Add(SSC.Enums.EChoiceAnalyChart_Group.遗漏);
                     break;
                 case EGameTypeGroup.PK10:
                     playItems = Enum.GetNames(typeof(PK10.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (PK10.Enums.EChoiceAnalyChart)Enum.Parse(typeof(PK10.Enums.EChoiceAnalyChart), a.a),
                             (PK10.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(PK10.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(PK10.Enums.EChoiceAnalyChart_Group.号码);
-                    openGroupItems.Add(PK10.Enums.EChoiceAnalyChart_Group.遗漏);
-                    openGroupItems.Add(PK10.Enums.EChoiceAnalyChart_Group.其他);
                     break;
                 // For this family the chart items and expanded groups are taken from the C11X5
                 // enums. The expanded groups must be C11X5 values to match the parsed group keys.
-                case EGameTypeGroup.Ssl:
+                case EGameTypeGroup.C11X5:
                     playItems = Enum.GetNames(typeof(C11X5.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (C11X5.Enums.EChoiceAnalyChart)Enum.Parse(typeof(C11X5.Enums.EChoiceAnalyChart), a.a),
                             (C11X5.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(C11X5.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(C11X5.Enums.EChoiceAnalyChart_Group.号码);
-                    openGroupItems.Add(C11X5.Enums.EChoiceAnalyChart_Group.不定位);
-                    openGroupItems.Add(C11X5.Enums.EChoiceAnalyChart_Group.任选);
-                    openGroupItems.Add(C11X5.Enums.EChoiceAnalyChart_Group.趋势);
-                    openGroupItems.Add(C11X5.Enums.EChoiceAnalyChart_Group.冷热);
                     break;
                 case EGameTypeGroup.K3:
                     playItems = Enum.GetNames(typeof(K3.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (K3.Enums.EChoiceAnalyChart)Enum.Parse(typeof(K3.Enums.EChoiceAnalyChart), a.a),
                             (K3.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(K3.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(K3.Enums.EChoiceAnalyChart_Group.和值);
-                    openGroupItems.Add(K3.Enums.EChoiceAnalyChart_Group.不同号);
-                    openGroupItems.Add(K3.Enums.EChoiceAnalyChart_Group.跨度);
                     break;
                 case EGameTypeGroup.KL10:
                     playItems = Enum.GetNames(typeof(KL10.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (KL10.Enums.EChoiceAnalyChart)Enum.Parse(typeof(KL10.Enums.EChoiceAnalyChart), a.a),
                             (KL10.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(KL10.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(KL10.Enums.EChoiceAnalyChart_Group.大小);
-                    openGroupItems.Add(KL10.Enums.EChoiceAnalyChart_Group.上中下);
-                    openGroupItems.Add(KL10.Enums.EChoiceAnalyChart_Group.路数);
-                    openGroupItems.Add(KL10.Enums.EChoiceAnalyChart_Group.尾数);
                     break;
                 case EGameTypeGroup.KL8:
                     playItems = Enum.GetNames(typeof(KL8.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (KL8.Enums.EChoiceAnalyChart)Enum.Parse(typeof(KL8.Enums.EChoiceAnalyChart), a.a),
                             (KL8.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(KL8.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(KL8.Enums.EChoiceAnalyChart_Group.形态);
                     break;
                 case EGameTypeGroup.XY28:
                     playItems = Enum.GetNames(typeof(XY28.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (XY28.Enums.EChoiceAnalyChart)Enum.Parse(typeof(XY28.Enums.EChoiceAnalyChart), a.a),
                             (XY28.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(XY28.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(XY28.Enums.EChoiceAnalyChart_Group.赛果);
                     break;
                 // For this family the chart items and expanded groups are taken from the SSL
                 // enums.
-                case EGameTypeGroup.FiveD:
+                case EGameTypeGroup.SSL:
                     playItems = Enum.GetNames(typeof(SSL.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (SSL.Enums.EChoiceAnalyChart)Enum.Parse(typeof(SSL.Enums.EChoiceAnalyChart), a.a),
                             (SSL.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(SSL.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(SSL.Enums.EChoiceAnalyChart_Group.号码);
-                    openGroupItems.Add(SSL.Enums.EChoiceAnalyChart_Group.遗漏);
-                    openGroupItems.Add(SSL.Enums.EChoiceAnalyChart_Group.其他);
                     break;
                 // For this family the chart items and expanded groups are taken from the LHC
                 // enums.
-                case EGameTypeGroup.PCEgg:
+                case EGameTypeGroup.LHC:
                     playItems = Enum.GetNames(typeof(LHC.Enums.EChoiceAnalyChart)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (LHC.Enums.EChoiceAnalyChart)Enum.Parse(typeof(LHC.Enums.EChoiceAnalyChart), a.a),
                             (LHC.Enums.EChoiceAnalyChart_Group)Enum.Parse(typeof(LHC.Enums.EChoiceAnalyChart_Group), a.nameSp[0]))).ToList();
-                    openGroupItems.Add(LHC.Enums.EChoiceAnalyChart_Group.生肖);
-                    openGroupItems.Add(LHC.Enums.EChoiceAnalyChart_Group.其他);
                     break;
                 // Any other family leaves playItems null and gets an empty list.
                 default:
@@ -291,75 +265,33 @@ namespace dradaVia.FunHelper
             switch (gameGroup)
             {
                 case EGameTypeGroup.SSC:
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.前二);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.后二);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.前三);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.中三);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.后三);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.前四);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.后四);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.五星);
                     break;
                 case EGameTypeGroup.PK10:
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.冠亚组合);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.趋势);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第一名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第二名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第三名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第四名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第五名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第六名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第七名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.龙虎);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.猜数字);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.猜子);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.猜单双);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.质数合数);
+                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.LongHu);
+                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.ZhiHe);
                     break;
                 // For this family the hidden groups are C11X5 values, because
                 // GetPlanChioceItemEnums parses this family's groups with the C11X5 enums.
-                case EGameTypeGroup.Ssl:
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.不定位);
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.趋势);
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.胆拖);
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.冷热);
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.任选);
+                case EGameTypeGroup.C11X5:
+                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.BuDinWeiDan);
+                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.RenXian);
 
                     break;
                 case EGameTypeGroup.K3:
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.三军);
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.三连号);
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.二同号);
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.二不同号);
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.和值);
+                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.HeZhi);
                     break;
-                case EGameTypeGroup.FiveD:
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.前二);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.后二);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.前三);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.中三);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.后三);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.前四);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.后四);
+                case EGameTypeGroup.SSL:
                     break;
                 case EGameTypeGroup.KL10:
-                    disableGroupItems.Add(KL10.Enums.EChoiceItemList_Group.乐趣玩法);
-                    disableGroupItems.Add(KL10.Enums.EChoiceItemList_Group.特色玩法);
-                    disableGroupItems.Add(KL10.Enums.EChoiceItemList_Group.后二选二);
-                    disableGroupItems.Add(KL10.Enums.EChoiceItemList_Group.后二选一);
                     break;
                 case EGameTypeGroup.KL8:
                     disableGroupItems.Add(KL8.Enums.EChoiceItemList_Group.乐趣玩法);
                     break;
                 case EGameTypeGroup.XY28:
                     // Hides only this one item. The other items in its group are still shown.
-                    disableItems.Add(XY28.Enums.EChoiceItemList.整合玩法_大_小);
+                    disableItems.Add(XY28.Enums.EChoiceItemList.JiChu_DaXiao);
                     break;
-                case EGameTypeGroup.PCEgg:
-                    disableGroupItems.Add(LHC.Enums.EChoiceItemList_Group.正码一);
-                    disableGroupItems.Add(LHC.Enums.EChoiceItemList_Group.正码二);
-                    disableGroupItems.Add(LHC.Enums.EChoiceItemList_Group.正码三);
-                    disableGroupItems.Add(LHC.Enums.EChoiceItemList_Group.正码四);
+                case EGameTypeGroup.LHC:
                     break;
             }
 
@@ -368,18 +300,12 @@ namespace dradaVia.FunHelper
             // Same source list as GetChoiceItemList. Filtering happens below while the result is
             // built.
             List<KeyValuePair<Enum, Enum>> playItems = GetPlanChioceItemEnums(gameGroup);
-            // Groups listed here start expanded. Only XY28 and PCEgg have any, so every other
-            // family's groups start collapsed.
+            // Groups listed here start expanded. Only LHC has any, so every other family's groups
+            // start collapsed.
             List<Enum> openGroup = new List<Enum>();
-            if (gameGroup == EGameTypeGroup.XY28)
+            if (gameGroup == EGameTypeGroup.LHC)
             {
-                openGroup.Add(XY28.Enums.EChoiceItemList_Group.热门玩法);
-                openGroup.Add(XY28.Enums.EChoiceItemList_Group.整合玩法);
-                openGroup.Add(XY28.Enums.EChoiceItemList_Group.变色龙);
-            }
-            else if (gameGroup == EGameTypeGroup.PCEgg)
-            {
-                openGroup.Add(LHC.Enums.EChoiceItemList_Group.特码投注);
+                openGroup.Add(LHC.Enums.EChoiceItemList_Group.TeMa);
             }
             #region 添加 玩法集合
             foreach (var group in playItems.GroupBy(a => a.Value))
@@ -427,72 +353,30 @@ namespace dradaVia.FunHelper
             switch (gameGroup)
             {
                 case EGameTypeGroup.SSC:
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.前二);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.后二);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.前三);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.中三);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.后三);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.前四);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.四星);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.后四);
-                    disableGroupItems.Add(SSC.Enums.EChoiceItemList_Group.五星);
                     break;
                 case EGameTypeGroup.PK10:
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.冠亚组合);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.趋势);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第一名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第二名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第三名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第四名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第五名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第六名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.第七名);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.龙虎);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.猜数字);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.猜子);
-                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.猜单双);
+                    disableGroupItems.Add(PK10.Enums.EChoiceItemList_Group.LongHu);
                     break;
-                case EGameTypeGroup.Ssl:
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.不定位);
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.趋势);
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.胆拖);
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.冷热);
-                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.任选);
+                case EGameTypeGroup.C11X5:
+                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.BuDinWeiDan);
+                    disableGroupItems.Add(C11X5.Enums.EChoiceItemList_Group.RenXian);
                     break;
                 case EGameTypeGroup.K3:
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.三军);
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.三连号);
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.二同号);
-                    disableGroupItems.Add(K3.Enums.EChoiceItemList_Group.二不同号);
                     break;
                 // Adding the same group twice has no extra effect, because only membership is
                 // checked.
-                case EGameTypeGroup.FiveD:
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.后二);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.后二);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.前三);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.中三);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.后三);
-                    disableGroupItems.Add(SSL.Enums.EChoiceItemList_Group.前四);
+                case EGameTypeGroup.SSL:
                     break;
                 case EGameTypeGroup.KL10:
-                    disableGroupItems.Add(KL10.Enums.EChoiceItemList_Group.乐趣玩法);
-                    disableGroupItems.Add(KL10.Enums.EChoiceItemList_Group.特色玩法);
-                    disableGroupItems.Add(KL10.Enums.EChoiceItemList_Group.后二选二);
-                    disableGroupItems.Add(KL10.Enums.EChoiceItemList_Group.后二选一);
                     break;
                 case EGameTypeGroup.KL8:
                     disableGroupItems.Add(KL8.Enums.EChoiceItemList_Group.乐趣玩法);
                     break;
                 case EGameTypeGroup.XY28:
                     // Hides only this one item. The other items in its group are still shown.
-                    disableItems.Add(XY28.Enums.EChoiceItemList.整合玩法_大_小);
+                    disableItems.Add(XY28.Enums.EChoiceItemList.JiChu_DaXiao);
                     break;
-                case EGameTypeGroup.PCEgg:
-                    disableGroupItems.Add(LHC.Enums.EChoiceItemList_Group.正码一);
-                    disableGroupItems.Add(LHC.Enums.EChoiceItemList_Group.正码二);
-                    disableGroupItems.Add(LHC.Enums.EChoiceItemList_Group.正码三);
-                    disableGroupItems.Add(LHC.Enums.EChoiceItemList_Group.正码四);
+                case EGameTypeGroup.LHC:
                     break;
                 default:
                     break;
@@ -502,15 +386,9 @@ namespace dradaVia.FunHelper
 
             List<KeyValuePair<Enum, Enum>> playItems = GetPlanChioceItemEnums(gameGroup);
             List<Enum> openGroup = new List<Enum>();
-            if (gameGroup == EGameTypeGroup.XY28)
+            if (gameGroup == EGameTypeGroup.LHC)
             {
-                openGroup.Add(XY28.Enums.EChoiceItemList_Group.热门玩法);
-                openGroup.Add(XY28.Enums.EChoiceItemList_Group.整合玩法);
-                openGroup.Add(XY28.Enums.EChoiceItemList_Group.变色龙);
-            }
-            else if (gameGroup == EGameTypeGroup.PCEgg)
-            {
-                openGroup.Add(LHC.Enums.EChoiceItemList_Group.特码投注);
+                openGroup.Add(LHC.Enums.EChoiceItemList_Group.TeMa);
             }
             #region 添加 玩法集合
             // Group order follows the first appearance of each group in enum value order.
@@ -566,7 +444,7 @@ namespace dradaVia.FunHelper
                            (PK10.Enums.EChoiceItemList_Group)Enum.Parse(typeof(PK10.Enums.EChoiceItemList_Group), a.nameSp[0]))).ToList();
                     break;
                 // For this family the items and groups are parsed from the C11X5 enums.
-                case EGameTypeGroup.Ssl:
+                case EGameTypeGroup.C11X5:
                     playItems = Enum.GetNames(typeof(C11X5.Enums.EChoiceItemList)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                             (C11X5.Enums.EChoiceItemList)Enum.Parse(typeof(C11X5.Enums.EChoiceItemList), a.a),
                            (C11X5.Enums.EChoiceItemList_Group)Enum.Parse(typeof(C11X5.Enums.EChoiceItemList_Group), a.nameSp[0]))).ToList();
@@ -592,13 +470,13 @@ namespace dradaVia.FunHelper
                             (XY28.Enums.EChoiceItemList_Group)Enum.Parse(typeof(XY28.Enums.EChoiceItemList_Group), a.nameSp[0]))).ToList();
                     break;
                 // For this family the items and groups are parsed from the SSL enums.
-                case EGameTypeGroup.FiveD:
+                case EGameTypeGroup.SSL:
                     playItems = Enum.GetNames(typeof(SSL.Enums.EChoiceItemList)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (SSL.Enums.EChoiceItemList)Enum.Parse(typeof(SSL.Enums.EChoiceItemList), a.a),
                             (SSL.Enums.EChoiceItemList_Group)Enum.Parse(typeof(SSL.Enums.EChoiceItemList_Group), a.nameSp[0]))).ToList();
                     break;
                 // For this family the items and groups are parsed from the LHC enums.
-                case EGameTypeGroup.PCEgg:
+                case EGameTypeGroup.LHC:
                     playItems = Enum.GetNames(typeof(LHC.Enums.EChoiceItemList)).Select(a => new { a, nameSp = a.Split('_') }).Select(a => new KeyValuePair<Enum, Enum>(
                              (LHC.Enums.EChoiceItemList)Enum.Parse(typeof(LHC.Enums.EChoiceItemList), a.a),
                             (LHC.Enums.EChoiceItemList_Group)Enum.Parse(typeof(LHC.Enums.EChoiceItemList_Group), a.nameSp[0]))).ToList();
@@ -627,7 +505,7 @@ namespace dradaVia.FunHelper
                 case EGameTypeGroup.PK10:
                     playItems = Enum.GetNames(typeof(PK10.Enums.EChoiceItemPositionAnaly)).Select(a => (Enum)Enum.Parse(typeof(PK10.Enums.EChoiceItemPositionAnaly), a));
                     break;
-                case EGameTypeGroup.Ssl:
+                case EGameTypeGroup.C11X5:
                     playItems = Enum.GetNames(typeof(C11X5.Enums.EChoiceItemPositionAnaly)).Select(a => (Enum)Enum.Parse(typeof(C11X5.Enums.EChoiceItemPositionAnaly), a));
                     break;
                 case EGameTypeGroup.K3:
@@ -642,10 +520,10 @@ namespace dradaVia.FunHelper
                 case EGameTypeGroup.XY28:
                     playItems = Enum.GetNames(typeof(XY28.Enums.EChoiceItemPositionAnaly)).Select(a => (Enum)Enum.Parse(typeof(XY28.Enums.EChoiceItemPositionAnaly), a));
                     break;
-                case EGameTypeGroup.FiveD:
+                case EGameTypeGroup.SSL:
                     playItems = Enum.GetNames(typeof(SSL.Enums.EChoiceItemPositionAnaly)).Select(a => (Enum)Enum.Parse(typeof(SSL.Enums.EChoiceItemPositionAnaly), a));
                     break;
-                case EGameTypeGroup.PCEgg:
+                case EGameTypeGroup.LHC:
                     playItems = Enum.GetNames(typeof(LHC.Enums.EChoiceItemPositionAnaly)).Select(a => (Enum)Enum.Parse(typeof(LHC.Enums.EChoiceItemPositionAnaly), a));
                     break;
                 default:

@@ -28,31 +28,31 @@ namespace dradaVia.FunHelper
             {
                 case EGameTypeGroup.SSC:
                     enumType = typeof(zenleNo.SSC.Enums.ELotterySpilt1);
-                    checkList.Add(zenleNo.SSC.Enums.ELotterySpilt1.LOTTERY_LITTLE_BIG);
+                    checkList.Add(zenleNo.SSC.Enums.ELotterySpilt1.One_1);
                     break;
                 case EGameTypeGroup.PK10:
                     enumType = typeof(zenleNo.PK10.Enums.ELotterySpilt1);
-                    checkList.Add(zenleNo.PK10.Enums.ELotterySpilt1.LOTTERY_DA);
+                    checkList.Add(zenleNo.PK10.Enums.ELotterySpilt1.One_1);
                     break;
                 case EGameTypeGroup.C11X5:
                     enumType = typeof(zenleNo.C11X5.Enums.ELotterySpilt1);
-                    checkList.Add(zenleNo.C11X5.Enums.ELotterySpilt1.LOTTERY_DA);
+                    checkList.Add(zenleNo.C11X5.Enums.ELotterySpilt1.One_1);
                     break;
                 case EGameTypeGroup.KL10:
 					enumType = typeof(zenleNo.KL10.Enums.ELotterySpilt1);
-					checkList.Add(zenleNo.KL10.Enums.ELotterySpilt1.LOTTERY_DA);
+					checkList.Add(zenleNo.KL10.Enums.ELotterySpilt1.One_1);
 					break;
                 case EGameTypeGroup.XY28:
                     enumType = typeof(zenleNo.XY28.Enums.ELotterySpilt1);
-                    checkList.Add(zenleNo.XY28.Enums.ELotterySpilt1.LOTTERY_DA);
+                    checkList.Add(zenleNo.XY28.Enums.ELotterySpilt1.One_4);
                     break;
                 case EGameTypeGroup.SSL:
 					enumType = typeof(zenleNo.SSL.Enums.ELotterySpilt1);
-					checkList.Add(zenleNo.SSL.Enums.ELotterySpilt1.LOTTERY_DA);
+					checkList.Add(zenleNo.SSL.Enums.ELotterySpilt1.One_1);
 					break;
                 case EGameTypeGroup.LHC:
 					enumType = typeof(zenleNo.LHC.Enums.ELotterySpilt1);
-					checkList.Add(zenleNo.LHC.Enums.ELotterySpilt1.LOTTERY_RED);
+					checkList.Add(zenleNo.LHC.Enums.ELotterySpilt1.One_7);
 					break;
 
             }
@@ -73,23 +73,23 @@ namespace dradaVia.FunHelper
             {
                 case EGameTypeGroup.SSC:
                     enumType = typeof(zenleNo.SSC.Enums.ELotterySpilt2);
-                    checkList.Add(zenleNo.SSC.Enums.ELotterySpilt2.LOTTERY_ODD_EVEN);
+                    checkList.Add(zenleNo.SSC.Enums.ELotterySpilt2.Two_12);
                     break;
                 case EGameTypeGroup.PK10:
                     enumType = typeof(zenleNo.PK10.Enums.ELotterySpilt2);
-                    checkList.Add(zenleNo.PK10.Enums.ELotterySpilt2.LOTTERY_DAN);
+                    checkList.Add(zenleNo.PK10.Enums.ELotterySpilt2.Two_12);
                     break;
                 case EGameTypeGroup.C11X5:
                     enumType = typeof(zenleNo.C11X5.Enums.ELotterySpilt2);
-                    checkList.Add(zenleNo.C11X5.Enums.ELotterySpilt2.LOTTERY_DAN);
+                    checkList.Add(zenleNo.C11X5.Enums.ELotterySpilt2.Two_12);
                     break;
                 case EGameTypeGroup.KL10:
 					enumType = typeof(zenleNo.KL10.Enums.ELotterySpilt2);
-					checkList.Add(zenleNo.KL10.Enums.ELotterySpilt2.LOTTERY_DAN);
+					checkList.Add(zenleNo.KL10.Enums.ELotterySpilt2.Two_12);
 					break;
                 case EGameTypeGroup.SSL:
 					enumType = typeof(zenleNo.SSL.Enums.ELotterySpilt2);
-					checkList.Add(zenleNo.SSL.Enums.ELotterySpilt2.LOTTERY_ODD_EVEN);
+					checkList.Add(zenleNo.SSL.Enums.ELotterySpilt2.Two_12);
 					break;
             }
             return FormatData(enumType, checkList);
@@ -107,27 +107,27 @@ namespace dradaVia.FunHelper
             {
                 case EGameTypeGroup.SSC:
                     enumType = typeof(zenleNo.SSC.Enums.ELotterySpilt3);
-                    checkList.Add(zenleNo.SSC.Enums.ELotterySpilt3.LOTTERY_DRAGON_TIGER);
+                    checkList.Add(zenleNo.SSC.Enums.ELotterySpilt3.Three_123);
                     break;
                 case EGameTypeGroup.PK10:
                     enumType = typeof(zenleNo.PK10.Enums.ELotterySpilt3);
-                    checkList.Add(zenleNo.PK10.Enums.ELotterySpilt3.LOTTERY_LITTLE_BIG);
+                    checkList.Add(zenleNo.PK10.Enums.ELotterySpilt3.Three_123);
                     break;
                 case EGameTypeGroup.C11X5:
                     enumType = typeof(zenleNo.C11X5.Enums.ELotterySpilt3);
-                    checkList.Add(zenleNo.C11X5.Enums.ELotterySpilt3.LOTTERY_LITTLE_BIG);
+                    checkList.Add(zenleNo.C11X5.Enums.ELotterySpilt3.Three_123);
                     break;
                 case EGameTypeGroup.K3:
                     enumType = typeof(zenleNo.K3.Enums.ELotterySpilt3);
-                    checkList.Add(zenleNo.K3.Enums.ELotterySpilt3.LOTTERY_DAN);
+                    checkList.Add(zenleNo.K3.Enums.ELotterySpilt3.Three_123);
                     break;
                 case EGameTypeGroup.KL10:
 					enumType = typeof(zenleNo.KL10.Enums.ELotterySpilt3);
-					checkList.Add(zenleNo.KL10.Enums.ELotterySpilt3.LOTTERY_DAN);
+					checkList.Add(zenleNo.KL10.Enums.ELotterySpilt3.Three_123);
 					break;
                 case EGameTypeGroup.SSL:
 					enumType = typeof(zenleNo.SSL.Enums.ELotterySpilt3);
-					checkList.Add(zenleNo.SSL.Enums.ELotterySpilt3.LOTTERY_DAN);
+					checkList.Add(zenleNo.SSL.Enums.ELotterySpilt3.Three_123);
 					break;
             }
             return FormatData(enumType, checkList);
@@ -145,7 +145,7 @@ namespace dradaVia.FunHelper
                 // an enum with two names for one value checks both.
                 var query = Enum.GetNames(enumType).Select(a => new { enumName = a, enumValue = (Enum)Enum.Parse(enumType, a) }).Select(t => new ListBoxItemsSource
                 {
-                    Name = t.enumName,
+                    Name = t.enumValue,
                     IsCheck = checkList.Contains(t.enumValue)
                 });
                 List<ListBoxItemsSource> listBoxItemsSource = query.ToList();

@@ -46,7 +46,7 @@ namespace dradaVia.FunHelper
                 // is never shown.
                 var query = Enum.GetNames(enumType).Where(a=>a.Contains(CheckTestItemName.ToString()+fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(2514))).Select(a => new { enumName = a, enumValue = (Enum)Enum.Parse(enumType, a) }).Select(t => new ListBoxItemsSource
                 {
-                    Name = t.enumName,
+                    Name = t.enumValue,
                     IsCheck = checkList.Contains(t.enumValue)
                 });
                 List<ListBoxItemsSource> listBoxItemsSource = query.ToList();
@@ -68,7 +68,7 @@ namespace dradaVia.FunHelper
 
 
         /// <summary>
-        /// Sets the C11X5 default position for each test item; only the RX1 and RX2 items switch to
+        /// Sets the C11X5 default position for each test item; only the DinMa_DinWei item switches to
         /// single selection.
         /// </summary>
         private void c11x5(Enum CheckTestItemName, out List<Enum> checkList, out SelectionMode selectionMode)
@@ -81,46 +81,42 @@ namespace dradaVia.FunHelper
 
             switch ((zenleNo.C11X5.Enums.EChoicePlanTestItem)CheckTestItemName)
             {
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_ONE_DING_WHSF1:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.DING_WEI_DAN_TOU);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.DinMa_BuDinWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.DinMa_BuDinWei_12);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_TWO_DING_WHSF2:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.DING_WEI_DAN_SHUANG);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.ZhiXian_ErWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.ZhiXian_ErWei_12);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_THREE_DING_WHSF3:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.DING_WEI_DAN_BA);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.ZhiXian_SanWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.ZhiXian_SanWei_123);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_FOUR_CHOICE_WHSF4:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.C11X5_DAN_DA);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.ZhiXian_SiWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.ZhiXian_SiWei_1234);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_FIVE_CHOICE_WHSF5:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.C11X5_DAN_DAN);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.ZhiXian_WuWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.ZhiXian_WuWei_12345);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_SIX_CHOICE_WHSF6:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.C11X5_DAN_LH);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.ZouXian_ErWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.ZouXian_ErWei_12);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_SEVEN_CHOICE_WHSF7:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.C11X5_DAN_WS);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.ZouXian_SanWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.ZouXian_SanWei_123);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_EIGHT_CHOICE_WHSF8:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.C11X5_DAN_1Z3);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.ZouXian_SiWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.ZouXian_SiWei_1234);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_NINE_CHOICE_WHSF9:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.C11X5_DAN_HZ);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.ZouXian_WuWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.ZouXian_WuWei_12345);
                     break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_ZERO_CHOICE_RX1:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.C11X5_DAN_RX);
-                    selectionMode = SelectionMode.Single;
-                    break;
-                case zenleNo.C11X5.Enums.EChoicePlanTestItem.CHOICE_ONE_CHOICE_RX2:
-                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.C11X5_ZHIXUAN_FUSHI);
+                case zenleNo.C11X5.Enums.EChoicePlanTestItem.DinMa_DinWei:
+                    checkList.Add(zenleNo.C11X5.Enums.EPlanTestPosition.DinMa_DinWei_12345);
                     selectionMode = SelectionMode.Single;
                     break;
             }
         }
 
         /// <summary>
-        /// Sets the PK10 default position; the DING_WEI and MULTINATIONAL items are single
+        /// Sets the PK10 default position; the DinMa_DinWei and DinMa_BuDinWei items are single
         /// selection and the others stay multiple.
         /// </summary>
         private void pk10(Enum CheckTestItemName, out List<Enum> checkList, out SelectionMode selectionMode)
@@ -132,31 +128,31 @@ namespace dradaVia.FunHelper
 
             switch ((zenleNo.PK10.Enums.EChoicePlanTestItem)CheckTestItemName)
             {
-                case zenleNo.PK10.Enums.EChoicePlanTestItem.CHOICE_ZERO_DING_WEI:
-                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.DINGWEIDAN_BIESHENGMINGLIANG_YIMING);
+                case zenleNo.PK10.Enums.EChoicePlanTestItem.DinMa_DinWei:
+                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.DinMa_DinWei_110);
                     selectionMode = SelectionMode.Single;
                     break;
-                case zenleNo.PK10.Enums.EChoicePlanTestItem.CHOICE_ONE_DAN_SHUANG:
-                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.DANSHUANG_GUANYAJUNHE_DIERMING);
+                case zenleNo.PK10.Enums.EChoicePlanTestItem.ZhiXian_ErMin:
+                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.ZhiXian_ErMin_12);
                     break;
-                case zenleNo.PK10.Enums.EChoicePlanTestItem.CHOICE_TWO_DA_XIAO:
-                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.DAXIAO_DISANMING);
+                case zenleNo.PK10.Enums.EChoicePlanTestItem.ZhiXian_SanMin:
+                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.ZhiXian_SanMin_123);
                     break;
-                case zenleNo.PK10.Enums.EChoicePlanTestItem.CHOICE_THREE_LONG_HU:
-                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.LONGHU_DUISIMING);
+                case zenleNo.PK10.Enums.EChoicePlanTestItem.ZhiXian_SiMin:
+                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.ZhiXian_SiMin_1234);
                     break;
-                case zenleNo.PK10.Enums.EChoicePlanTestItem.CHOICE_FOUR_DINGWEIDANDINGWEIDAN:
-                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.DINGWEIDAN_DISIMING);
+                case zenleNo.PK10.Enums.EChoicePlanTestItem.ZhiXian_WuMin:
+                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.ZhiXian_WuMin_12345);
                     break;
-                case zenleNo.PK10.Enums.EChoicePlanTestItem.CHOICE_FIVE_MULTINATIONAL_CHOICE:
-                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.DINGWEIMULTIDAN_DIWUMING);
+                case zenleNo.PK10.Enums.EChoicePlanTestItem.DinMa_BuDinWei:
+                    checkList.Add(zenleNo.PK10.Enums.EPlanTestPosition.DinMa_BuDinWei_12);
                     selectionMode = SelectionMode.Single;
                     break;
             }
         }
 
         /// <summary>
-        /// Sets the SSC default position; the first two items are single selection and the Q3 items
+        /// Sets the SSC default position; the first two items are single selection and the others
         /// stay multiple.
         /// </summary>
         private void ssc(Enum CheckTestItemName, out List<Enum> checkList, out SelectionMode selectionMode)
@@ -167,31 +163,31 @@ namespace dradaVia.FunHelper
             selectionMode = SelectionMode.Multiple;
             switch ((zenleNo.SSC.Enums.EChoicePlanTestItem)CheckTestItemName)
             {
-                case zenleNo.SSC.Enums.EChoicePlanTestItem.CHOICE_ZERO_1ST_DING_DAN_SSC:
-                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.DING_WEI_DAN_WANFEN);
+                case zenleNo.SSC.Enums.EChoicePlanTestItem.DinMa_DinWei:
+                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.DinMa_DinWei_12345);
                     selectionMode = SelectionMode.Single;
                     break;
-                case zenleNo.SSC.Enums.EChoicePlanTestItem.CHOICE_ONE_TAG_DAN_SHUANG_SSC:
-                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.DANSHUANG_GUANYAJUN);
+                case zenleNo.SSC.Enums.EChoicePlanTestItem.DinMa_BuDinWei:
+                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.DinMa_BuDinWei_12);
                     selectionMode = SelectionMode.Single;
                     break;
-                case zenleNo.SSC.Enums.EChoicePlanTestItem.CHOICE_TWO_2ND_DING_2MING_6MING_DAN:
-                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.Q3_DING_WEI);
+                case zenleNo.SSC.Enums.EChoicePlanTestItem.ZhiXian_ErXin:
+                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.ZhiXian_ErXin_12);
                     break;
-                case zenleNo.SSC.Enums.EChoicePlanTestItem.CHOICE_THREE_2ND_TAG_BSLH_2MING_6MING:
-                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.Q3_BSLH);
+                case zenleNo.SSC.Enums.EChoicePlanTestItem.ZhiXian_SanXin:
+                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.ZhiXian_SanXin_123);
                     break;
-                case zenleNo.SSC.Enums.EChoicePlanTestItem.CHOICE_FOUR_2ND_TAG_HZWS_2MING_6MING:
-                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.Q3_HZWS);
+                case zenleNo.SSC.Enums.EChoicePlanTestItem.ZhiXian_SiXin:
+                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.ZhiXian_SiXin_1234);
                     break;
-                case zenleNo.SSC.Enums.EChoicePlanTestItem.CHOICE_FIVE_LOTTERY_3RD_TAG_DAN_2MING:
-                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.Q3_ZHIXUAN_DANSHI);
+                case zenleNo.SSC.Enums.EChoicePlanTestItem.ZhiXian_WuXin:
+                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.ZhiXian_WuXin_12345);
                     break;
-                case zenleNo.SSC.Enums.EChoicePlanTestItem.CHOICE_SIX_DANJIU_SSC:
-                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.Q3_ZUXUAN_FUSHI);
+                case zenleNo.SSC.Enums.EChoicePlanTestItem.ZouXian_ErXin:
+                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.ZouXian_ErXin_12);
                     break;
-                case zenleNo.SSC.Enums.EChoicePlanTestItem.CHOICE_SEVEN_DING_WEI_DAN_ZUXUAN_SSC:
-                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.Q3_ZUXUAN_DANSHI);
+                case zenleNo.SSC.Enums.EChoicePlanTestItem.ZouXian_SanXin:
+                    checkList.Add(zenleNo.SSC.Enums.EPlanTestPosition.ZouXian_SanXin_123);
                     break;
             }
         }

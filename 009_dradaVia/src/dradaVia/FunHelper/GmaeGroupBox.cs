@@ -59,12 +59,10 @@ namespace dradaVia.FunHelper
             // later filtered out as disabled; in that case the result is empty.
             if (enumList.Count <= 0)
             {
-                enumList.Add(EGameType.BK3);
-                enumList.Add(EGameType.BK28Chat);
-                enumList.Add(EGameType.BK31Chat);
-                enumList.Add(EGameType.WORLDC);
-                enumList.Add(EGameType.BC);
-                enumList.Add(EGameType.GAB3);
+                enumList.Add(EGameType.cqssc);
+                enumList.Add(EGameType.bjpk10);
+                enumList.Add(EGameType.fc3d);
+                enumList.Add(EGameType.pl3);
             }
             // Each game goes through the same attribute lookups as GetGameTypeBox, so the
             // GameBoxGroupAttribute rule applies to the favourites and the default set too.
@@ -98,9 +96,9 @@ namespace dradaVia.FunHelper
             for (var i = 0; i < boxList.Count; i++)
             {
                 // A game without a GameImgNameAttribute gets an empty name, giving a path that
-                // ends in the slash.
+                // ends in "/.png".
                 imgName = ToGameImgName(boxList[i].GameType);
-                boxList[i].ImgPath = string.Format("IMAGE_PATH_PLACEHOLDER/{0}", imgName);
+                boxList[i].ImgPath = string.Format("../Models/Img/GameIcon/{0}.png", imgName);
             }
             return boxList;
         }
@@ -145,194 +143,12 @@ namespace dradaVia.FunHelper
 
         /// <summary>
         /// Fills the draw-time and cycle labels as comma-separated text, or a range such as "3-7".
-        /// Game types without a case keep whatever GameTime and GameCycle the item already had.
+        /// Its cases named games that EGameType does not hold, so every item keeps whatever
+        /// GameTime and GameCycle it already had.
         /// </summary>
         private SgameBoxItem SetGameInfo(SgameBoxItem item)
         {
-            switch (item.GameType)
-            {
-                case EGameType.Lohu:
-                    item.GameTime = "150,155,160"; item.GameCycle = "3-7";
-                    break;
-                case EGameType.BC:
-                    item.GameTime = "165,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BK28:
-                // BK28 and BK28Chat share one case, so changing the labels of one changes both.
-                case EGameType.BK28Chat:
-                    item.GameTime = "200,210,220"; item.GameCycle = "200,210,220";
-                    break;
-                case EGameType.ER:
-                case EGameType.BK3:
-                // ER, BK3 and BK31Chat share this case; split them before giving any of them its
-                // own labels.
-                case EGameType.BK31Chat:
-                    item.GameTime = "200,210,220"; item.GameCycle = "3-7";
-                    break;
-                case EGameType.BK6:
-                    item.GameTime = "230,235,240"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BK16:
-                    item.GameTime = "250,255"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BC1D:
-                    item.GameTime = "165,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BC6M:
-                    item.GameTime = "260,270,280"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BJONGDING:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.WORLDC:
-                    item.GameTime = "150,155,160"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.GAB3:
-                    item.GameTime = "150,155,160"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.GAB28:
-                    item.GameTime = "205,210,215"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.Football:
-                    item.GameTime = "325"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.AU10:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.AU20:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.Basket:
-                    item.GameTime = "170,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.Volleyball:
-                    item.GameTime = "150,155,160"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.RB:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.UKSC:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BJDG:
-                    item.GameTime = "150,155,160"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.LAC:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.TACO:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.SPACE:
-                    item.GameTime = "430"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.Kingroyal:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.GOLD:
-                    item.GameTime = "220,225"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.PM:
-                    item.GameTime = "235,240"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.EENG:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.MATKA:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.DBC:
-                    item.GameTime = "165,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BS28:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BS3:
-                    item.GameTime = "165,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BS6:
-                    item.GameTime = "325"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BS16:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BS1D:
-                    item.GameTime = "165,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BS6M:
-                    item.GameTime = "260,270,280"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BSC:
-                    item.GameTime = "165,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.ESPACE:
-                    item.GameTime = "430"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.Iyayt:
-                    item.GameTime = "135,140"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BG:
-                    item.GameTime = "165,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BI:
-                    item.GameTime = "150,155,160"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BM:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.THANH:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.THJA:
-                    item.GameTime = "150,155,160"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.MD:
-                    item.GameTime = "160,165"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.NUDG:
-                    item.GameTime = "250,255"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.Nuweng:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.UTHC:
-                    item.GameTime = "165,175,180"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.MC:
-                    item.GameTime = "160,165"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.KRC:
-                    item.GameTime = "155,160"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.Sicbowweng:
-                    item.GameTime = "150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.Dogtown:
-                    item.GameTime = "135,140"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.TDG:
-                    item.GameTime = "200,210,220"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.BFG:
-                    item.GameTime = "145,150,155"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.DEER:
-                    item.GameTime = "130,135"; item.GameCycle = "65,70";
-                    break;
-                case EGameType.UBC:
-                    item.GameTime = "165,175,180"; item.GameCycle = "155,160";
-                    break;
-                case EGameType.JFG:
-                    item.GameTime = "165,175,180"; item.GameCycle = "155,160";
-                    break;
-                case EGameType.NBC:
-                    item.GameTime = "165,175,180"; item.GameCycle = "155,160";
-                    break;
-                case EGameType.Football2:
-                    item.GameTime = "325"; item.GameCycle = "325,330";
-                    break;
-            }
-            // The same instance that was passed in is returned, after being changed.
+            // The same instance that was passed in is returned.
             return item;
         }
     }

@@ -22,7 +22,7 @@ namespace dradaVia.LotteryTools
             //可拆分注数资源随机排列
             Random rand = new Random();
             List<string> randomNewOrder = new List<string>();
-            string[] randomLastRes = resourceData.Select(m => string.Join("*", m)).ToArray();
+            string[] randomLastRes = resourceData.Select(m => string.Join(",", m)).ToArray();
             int maxNum = randomLastRes.Length - 1;
             int randValue = 0;
             while (randomNewOrder.Count < randomLastRes.Length)
@@ -79,14 +79,14 @@ namespace dradaVia.LotteryTools
         /// </summary>
         internal List<CLotterySplitItem> LotterySplit(List<string[]> resourceData, int splitCount)
         {
-            string[] originalDatas = resourceData.Select(a => string.Join("*", a)).ToArray();
+            string[] originalDatas = resourceData.Select(a => string.Join(",", a)).ToArray();
 
             List<CLotterySplitItem> splitResult = LotteryAverage(resourceData, splitCount);
 
             string[] singleResult = new string[0];
             for (int k = 0; k < splitResult.Count; k++)
             {
-                singleResult = splitResult[k].NumberList.Select(a => string.Join("*", a)).ToArray();
+                singleResult = splitResult[k].NumberList.Select(a => string.Join(",", a)).ToArray();
                 // Except also drops duplicate entries from the result, so NumberCount may be below
                 // the total minus the group size.
                 splitResult[k].NumberList = originalDatas.Except(singleResult).Select(a => a.Split(',')).ToList();
@@ -114,9 +114,9 @@ namespace dradaVia.LotteryTools
             }
 
             //二星相关玩法专用，其他玩法数字直接相加
-            bool isNumberMultiply = App.AppCoreProject.GameTypeGroup != zenleNo.Enums.EGameTypeGroup.直选_三星_直接位置
-                && App.AppCoreProject.GameTypeGroup != zenleNo.Enums.EGameTypeGroup.直选_时时彩_位置不定
-                && App.AppCoreProject.GameTypeGroup != zenleNo.Enums.EGameTypeGroup.组选_时时彩;
+            bool isNumberMultiply = App.AppCoreProject.GameTypeGroup != zenleNo.Enums.EGameTypeGroup.SSL
+                && App.AppCoreProject.GameTypeGroup != zenleNo.Enums.EGameTypeGroup.SSC
+                && App.AppCoreProject.GameTypeGroup != zenleNo.Enums.EGameTypeGroup.K3;
 
             List<string> stringSplitItem = new List<string>();
             int tempCount = 0;
@@ -126,7 +126,7 @@ namespace dradaVia.LotteryTools
             {
                 tempCount = 0;
                 //直选和值
-                if (App.AppCoreProject.GameTypeGroup == CEnumGT.直选_时时彩_求和)
+                if (App.AppCoreProject.GameTypeGroup == CEnumGT.XY28)
                 {
                     // This mode counts at most one match per draw, whatever the number of
                     // positions.

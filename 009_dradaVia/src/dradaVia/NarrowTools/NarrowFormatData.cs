@@ -2,13 +2,14 @@ using zalvaVia;
 using zenleNo.Classs;
 using zenleNo.Enums;
 using zendaRen;
+using dradaVia.NarrowTools;
 using C11X5 = zenleNo.C11X5;
 using K3 = zenleNo.K3;
 using KL10 = zenleNo.KL10;
 using PK10 = zenleNo.PK10;
 using SSC = zenleNo.SSC;
 
-namespace dradaVia.NarrowTools
+namespace dradaVia
 {
     /// <summary>
     /// Builds the default filter settings for one narrowing tool. Each method replaces every filter
@@ -27,58 +28,58 @@ namespace dradaVia.NarrowTools
             // keeps whatever settings and result it already had.
             switch (narrowType)
             {
-                case ENarrowToolType.ToolType_SSC_2D:
+                case ENarrowToolType.Narrow2D_SSC:
                     Narrow2D_SSC();
                     break;
-                case ENarrowToolType.ToolType_SSC_3D:
+                case ENarrowToolType.Narrow3D_SSC:
                     Narrow3D_SSC();
                     break;
-                case ENarrowToolType.ToolType_SSC_4D:
+                case ENarrowToolType.Narrow4D_SSC:
                     Narrow4D_SSC();
                     break;
-                case ENarrowToolType.ToolType_SSC_5D:
+                case ENarrowToolType.Narrow5D_SSC:
                     Narrow5D_SSC();
                     break;
-                // The VIP 2D and 3D tools share the SSC builders and the same
-                // App.NarrowTwoSSCProject and App.NarrowThreeSSCProject. Starting a VIP tool
+                // The SSL 2D and 3D tools share the SSC builders and the same
+                // App.NarrowTwoSSCProject and App.NarrowThreeSSCProject. Starting an SSL tool
                 // therefore resets the SSC tool's settings too, and the reverse also holds.
-                case ENarrowToolType.ToolType_VIP_2D:
+                case ENarrowToolType.Narrow2D_SSL:
                     Narrow2D_SSC();
                     break;
-                case ENarrowToolType.ToolType_VIP_3D:
+                case ENarrowToolType.Narrow3D_SSL:
                     Narrow3D_SSC();
                     break;
-                case ENarrowToolType.ToolType_PK10_2D:
+                case ENarrowToolType.Narrow2D_PK10:
                     Narrow2D_PK10();
                     break;
-                case ENarrowToolType.ToolType_PK10_3D:
+                case ENarrowToolType.Narrow3D_PK10:
                     Narrow3D_PK10();
                     break;
-                case ENarrowToolType.ToolType_PK10_4D:
+                case ENarrowToolType.Narrow4D_PK10:
                     Narrow4D_PK10();
                     break;
-                case ENarrowToolType.ToolType_PK10_5D:
+                case ENarrowToolType.Narrow5D_PK10:
                     Narrow5D_PK10();
                     break;
-                case ENarrowToolType.ToolType_X5_2D:
+                case ENarrowToolType.Narrow2D_11X5:
                     Narrow2D_11X5();
                     break;
-                case ENarrowToolType.ToolType_X5_3D:
+                case ENarrowToolType.Narrow3D_11X5:
                     Narrow3D_11X5();
                     break;
-                case ENarrowToolType.ToolType_X5_4D:
+                case ENarrowToolType.Narrow4D_11X5:
                     Narrow4D_11X5();
                     break;
-                case ENarrowToolType.ToolType_X5_5D:
+                case ENarrowToolType.Narrow5D_11X5:
                     Narrow5D_11X5();
                     break;
-                case ENarrowToolType.ToolType_KL10_2D:
+                case ENarrowToolType.Narrow2D_KL10:
                     Narrow2D_KL10();
                     break;
-                case ENarrowToolType.ToolType_KL10_3D:
+                case ENarrowToolType.Narrow3D_KL10:
                     Narrow3D_KL10();
                     break;
-                case ENarrowToolType.ToolType_K3_3D:
+                case ENarrowToolType.Narrow3D_K3:
                     Narrow3D_K3();
                     break;
             }
@@ -196,9 +197,9 @@ namespace dradaVia.NarrowTools
             // following line has to run after this assignment, because otherwise its selection
             // would land on the discarded list.
             App.NarrowThreeSSCProject.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(SSC.Enums.ENarrowNumMatc), 0, 3);
-            // Selects every count except Numb_0. Values are matched by comparing enum names as
+            // Selects every count except Num_0. Values are matched by comparing enum names as
             // text, so the zero entry is found by its name and not by its position in the list.
-            App.NarrowThreeSSCProject.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowThreeSSCProject.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowThreeSSCProject.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowThreeSSCProject.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowThreeSSCProject.ConnectNum2D_23 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 2, 3 }, 2);
@@ -268,7 +269,7 @@ namespace dradaVia.NarrowTools
             // the next line runs from 0 to 6.
             App.NarrowFourSSCProject.ConnectNum2D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4 }, 2);
             App.NarrowFourSSCProject.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(SSC.Enums.ENarrowNumMatc), 0, 6);
-            App.NarrowFourSSCProject.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFourSSCProject.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFourSSCProject.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowFourSSCProject.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowFourSSCProject.ConnectNum2D_14 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 4 }, 2);
@@ -280,7 +281,7 @@ namespace dradaVia.NarrowTools
             App.NarrowFourSSCProject.ConnectNum3D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4 }, 3);
             App.NarrowFourSSCProject.ConnectNum3D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(SSC.Enums.ENarrowNumMatc), 0, 4);
             // As with the pair list, every count except zero is preselected.
-            App.NarrowFourSSCProject.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFourSSCProject.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFourSSCProject.ConnectNum3D_123 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3 }, 3);
             App.NarrowFourSSCProject.ConnectNum3D_124 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4 }, 3);
             App.NarrowFourSSCProject.ConnectNum3D_134 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3, 4 }, 3);
@@ -351,7 +352,7 @@ namespace dradaVia.NarrowTools
             // therefore runs from 0 to 10.
             App.NarrowFiveSSCProject.ConnectNum2D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4, 5 }, 2);
             App.NarrowFiveSSCProject.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(SSC.Enums.ENarrowNumMatc), 0, 10);
-            App.NarrowFiveSSCProject.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFiveSSCProject.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFiveSSCProject.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowFiveSSCProject.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowFiveSSCProject.ConnectNum2D_14 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 4 }, 2);
@@ -366,7 +367,7 @@ namespace dradaVia.NarrowTools
             // line therefore also runs from 0 to 10.
             App.NarrowFiveSSCProject.ConnectNum3D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4, 5 }, 3);
             App.NarrowFiveSSCProject.ConnectNum3D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(SSC.Enums.ENarrowNumMatc), 0, 10);
-            App.NarrowFiveSSCProject.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFiveSSCProject.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFiveSSCProject.ConnectNum3D_123 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3 }, 3);
             App.NarrowFiveSSCProject.ConnectNum3D_124 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4 }, 3);
             App.NarrowFiveSSCProject.ConnectNum3D_125 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 5 }, 3);
@@ -381,7 +382,7 @@ namespace dradaVia.NarrowTools
             // line therefore runs from 0 to 5.
             App.NarrowFiveSSCProject.ConnectNum4D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4, 5 }, 4);
             App.NarrowFiveSSCProject.ConnectNum4D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(SSC.Enums.ENarrowNumMatc), 0, 5);
-            App.NarrowFiveSSCProject.ConnectNum4D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFiveSSCProject.ConnectNum4D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(SSC.Enums.ENarrowNumMatc), SSC.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFiveSSCProject.ConnectNum4D_1234 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4 }, 4);
             App.NarrowFiveSSCProject.ConnectNum4D_1235 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 5 }, 4);
             App.NarrowFiveSSCProject.ConnectNum4D_1245 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4, 5 }, 4);
@@ -476,9 +477,9 @@ namespace dradaVia.NarrowTools
             App.NarrowThreePK10Project.FuShiPiPen8 = NarrowHelpers.GetCompoundMatcLottType(typeof(PK10.Enums.ENarrowNumMatc), 1, 10, 0, 3);
             App.NarrowThreePK10Project.ConnectNum2D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3 }, 2);
             // Three pairs can be formed from three positions, so the counts run from 0 to 3. All
-            // counts except Numb_0 are preselected on the next line.
+            // counts except Num_0 are preselected on the next line.
             App.NarrowThreePK10Project.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(PK10.Enums.ENarrowNumMatc), 0, 3);
-            App.NarrowThreePK10Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowThreePK10Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowThreePK10Project.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowThreePK10Project.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowThreePK10Project.ConnectNum2D_23 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 2, 3 }, 2);
@@ -531,7 +532,7 @@ namespace dradaVia.NarrowTools
             App.NarrowFourPK10Project.ConnectNum2D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4 }, 2);
             // Six pairs can be formed from four positions, so this list runs from 0 to 6.
             App.NarrowFourPK10Project.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(PK10.Enums.ENarrowNumMatc), 0, 6);
-            App.NarrowFourPK10Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFourPK10Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFourPK10Project.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowFourPK10Project.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowFourPK10Project.ConnectNum2D_14 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 4 }, 2);
@@ -541,7 +542,7 @@ namespace dradaVia.NarrowTools
             App.NarrowFourPK10Project.ConnectNum3D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4 }, 3);
             // Four triples can be formed from four positions, so this list runs from 0 to 4.
             App.NarrowFourPK10Project.ConnectNum3D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(PK10.Enums.ENarrowNumMatc), 0, 4);
-            App.NarrowFourPK10Project.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFourPK10Project.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFourPK10Project.ConnectNum3D_123 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3 }, 3);
             App.NarrowFourPK10Project.ConnectNum3D_124 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4 }, 3);
             App.NarrowFourPK10Project.ConnectNum3D_134 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3, 4 }, 3);
@@ -600,7 +601,7 @@ namespace dradaVia.NarrowTools
             // Ten pairs and ten triples can be formed from five positions. Both this list and the
             // 3D list therefore run from 0 to 10.
             App.NarrowFivePK10Project.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(PK10.Enums.ENarrowNumMatc), 0, 10);
-            App.NarrowFivePK10Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFivePK10Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFivePK10Project.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowFivePK10Project.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowFivePK10Project.ConnectNum2D_14 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 4 }, 2);
@@ -613,7 +614,7 @@ namespace dradaVia.NarrowTools
             App.NarrowFivePK10Project.ConnectNum2D_45 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 4, 5 }, 2);
             App.NarrowFivePK10Project.ConnectNum3D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4, 5 }, 3);
             App.NarrowFivePK10Project.ConnectNum3D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(PK10.Enums.ENarrowNumMatc), 0, 10);
-            App.NarrowFivePK10Project.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFivePK10Project.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFivePK10Project.ConnectNum3D_123 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3 }, 3);
             App.NarrowFivePK10Project.ConnectNum3D_124 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4 }, 3);
             App.NarrowFivePK10Project.ConnectNum3D_125 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 5 }, 3);
@@ -628,7 +629,7 @@ namespace dradaVia.NarrowTools
             // Five groups of four can be formed from five positions, so this list runs from 0 to
             // 5.
             App.NarrowFivePK10Project.ConnectNum4D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(PK10.Enums.ENarrowNumMatc), 0, 5);
-            App.NarrowFivePK10Project.ConnectNum4D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFivePK10Project.ConnectNum4D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(PK10.Enums.ENarrowNumMatc), PK10.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFivePK10Project.ConnectNum4D_1234 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4 }, 4);
             App.NarrowFivePK10Project.ConnectNum4D_1235 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 5 }, 4);
             App.NarrowFivePK10Project.ConnectNum4D_1245 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4, 5 }, 4);
@@ -719,7 +720,7 @@ namespace dradaVia.NarrowTools
             App.NarrowThree11X5Project.ConnectNum2D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3 }, 2);
             // The pair-count list runs from 0 to 3, following C(3,2) = 3.
             App.NarrowThree11X5Project.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(C11X5.Enums.ENarrowNumMatc), 0, 3);
-            App.NarrowThree11X5Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowThree11X5Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowThree11X5Project.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowThree11X5Project.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowThree11X5Project.ConnectNum2D_23 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 2, 3 }, 2);
@@ -773,7 +774,7 @@ namespace dradaVia.NarrowTools
             // C(4,2) = 6 pairs and C(4,3) = 4 triples give the 0 to 6 and 0 to 4 lists in this
             // method.
             App.NarrowFour11X5Project.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(C11X5.Enums.ENarrowNumMatc), 0, 6);
-            App.NarrowFour11X5Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFour11X5Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFour11X5Project.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowFour11X5Project.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowFour11X5Project.ConnectNum2D_14 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 4 }, 2);
@@ -782,7 +783,7 @@ namespace dradaVia.NarrowTools
             App.NarrowFour11X5Project.ConnectNum2D_34 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 3, 4 }, 2);
             App.NarrowFour11X5Project.ConnectNum3D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4 }, 3);
             App.NarrowFour11X5Project.ConnectNum3D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(C11X5.Enums.ENarrowNumMatc), 0, 4);
-            App.NarrowFour11X5Project.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFour11X5Project.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFour11X5Project.ConnectNum3D_123 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3 }, 3);
             App.NarrowFour11X5Project.ConnectNum3D_124 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4 }, 3);
             App.NarrowFour11X5Project.ConnectNum3D_134 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3, 4 }, 3);
@@ -844,7 +845,7 @@ namespace dradaVia.NarrowTools
             // Pairs and triples each number 10 over five positions, and groups of four number 5.
             // These give the bounds used in this method.
             App.NarrowFive11X5Project.ConnectNum2D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(C11X5.Enums.ENarrowNumMatc), 0, 10);
-            App.NarrowFive11X5Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFive11X5Project.ConnectNum2D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFive11X5Project.ConnectNum2D_12 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2 }, 2);
             App.NarrowFive11X5Project.ConnectNum2D_13 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 3 }, 2);
             App.NarrowFive11X5Project.ConnectNum2D_14 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 4 }, 2);
@@ -857,7 +858,7 @@ namespace dradaVia.NarrowTools
             App.NarrowFive11X5Project.ConnectNum2D_45 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 4, 5 }, 2);
             App.NarrowFive11X5Project.ConnectNum3D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4, 5 }, 3);
             App.NarrowFive11X5Project.ConnectNum3D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(C11X5.Enums.ENarrowNumMatc), 0, 10);
-            App.NarrowFive11X5Project.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFive11X5Project.ConnectNum3D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFive11X5Project.ConnectNum3D_123 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3 }, 3);
             App.NarrowFive11X5Project.ConnectNum3D_124 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4 }, 3);
             App.NarrowFive11X5Project.ConnectNum3D_125 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 5 }, 3);
@@ -870,7 +871,7 @@ namespace dradaVia.NarrowTools
             App.NarrowFive11X5Project.ConnectNum3D_345 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 3, 4, 5 }, 3);
             App.NarrowFive11X5Project.ConnectNum4D_All = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4, 5 }, 4);
             App.NarrowFive11X5Project.ConnectNum4D_All.ValueList = NarrowHelpers.GetChoiceValueList(typeof(C11X5.Enums.ENarrowNumMatc), 0, 5);
-            App.NarrowFive11X5Project.ConnectNum4D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Numb_0)));
+            App.NarrowFive11X5Project.ConnectNum4D_All.ValueList.ForEach(v => v.IsSelect = !v.EName.ToString().Equals(System.Enum.GetName(typeof(C11X5.Enums.ENarrowNumMatc), C11X5.Enums.ENarrowNumMatc.Num_0)));
             App.NarrowFive11X5Project.ConnectNum4D_1234 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 4 }, 4);
             App.NarrowFive11X5Project.ConnectNum4D_1235 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 3, 5 }, 4);
             App.NarrowFive11X5Project.ConnectNum4D_1245 = NarrowHelpers.GetConnectMatc(App.AppCoreProject.GameTypeGroup, new int[] { 1, 2, 4, 5 }, 4);

@@ -12,7 +12,7 @@ namespace dradaVia.NarrowTools
 	internal class NarrowHelpers
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static NarrowItem GetNarrowItem(Type enumType, int minValue, int maxValue, bool isDefaultSure)
+		internal static NarrowItem GetNarrowItem(Type enumType, int minValue, int maxValue, bool isDefaultSure = true)
 		{
 			// Keeps names that contain the decoded fragment and whose digits fall in [minValue,
 			// maxValue]. All digits in a name are joined, so "N1X2" reads as 12. A name with no
@@ -43,7 +43,7 @@ namespace dradaVia.NarrowTools
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static NarrowItem GetNarrowItem(Type enumType, string enumContainStr, bool isDefaultSure)
+		internal static NarrowItem GetNarrowItem(Type enumType, string enumContainStr, bool isDefaultSure = true)
 		{
 			// The match is an ordinal, case-sensitive substring test on the member name, with no
 			// range limit.
@@ -215,7 +215,7 @@ namespace dradaVia.NarrowTools
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static ConnectMatc GetConnectMatc(EGameTypeGroup eGameTypeGroup, int[] connectPositions, int lotteryCount, bool isSure)
+		internal static ConnectMatc GetConnectMatc(EGameTypeGroup eGameTypeGroup, int[] connectPositions, int lotteryCount, bool isSure = true)
 		{
 			// Callers pass 1-based positions and the combination call gets 0-based ones, so {1,3}
 			// becomes {0,2}.

@@ -30,26 +30,26 @@ namespace dradaVia.NarrowTools
 
             switch (handleType)
             {
-                case ENarrowResourHandleType.交集:
+                case ENarrowResourHandleType.Intersect:
                     //按单行编码集取交集
                     resourceHandle = resourceArrA.Intersect(resourceArrB).ToList();
                     break;
-                case ENarrowResourHandleType.并集:
+                case ENarrowResourHandleType.Union:
                     resourceHandle = resourceArrA.Union(resourceArrB).ToList();
                     break;
-                case ENarrowResourHandleType.补集:
+                case ENarrowResourHandleType.Mutex:
                     string[] resourceHandleUnion = resourceArrA.Union(resourceArrB).ToArray();
                     string[] resourceHandleIntersect = resourceArrA.Intersect(resourceArrB).ToArray();
                     // Symmetric difference: rows present in exactly one of the two sets.
                     resourceHandle = resourceHandleUnion.Except(resourceHandleIntersect).ToList();
                     break;
-                case ENarrowResourHandleType.A_B:
+                case ENarrowResourHandleType.ExceptB:
                     resourceHandle = resourceArrA.Except(resourceArrB).ToList();
                     break;
-                case ENarrowResourHandleType.B_A:
+                case ENarrowResourHandleType.ExceptA:
                     resourceHandle = resourceArrB.Except(resourceArrA).ToList();
                     break;
-                case ENarrowResourHandleType.无:
+                case ENarrowResourHandleType.Null:
                 default:
                     break;
             }

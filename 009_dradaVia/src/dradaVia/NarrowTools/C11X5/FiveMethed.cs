@@ -144,19 +144,19 @@ namespace dradaVia.NarrowTools.C11X5
                     {
                         switch (enarrow5DList[j])
                         {
-                            case ENarrow5D.E:
+                            case ENarrow5D.LianHao_L0:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
-                            case ENarrow5D.F:
+                            case ENarrow5D.LianHao_L2:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
-                            case ENarrow5D.G:
+                            case ENarrow5D.LianHao_L3:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 3;
                                 break;
-                            case ENarrow5D.H:
+                            case ENarrow5D.LianHao_L4:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 4;
                                 break;
-                            case ENarrow5D.I:
+                            case ENarrow5D.LianHao_L5:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 5;
                                 break;
                         }
@@ -191,13 +191,13 @@ namespace dradaVia.NarrowTools.C11X5
                     {
                         switch (enarrow5DList[j])
                         {
-                            case ENarrow5D.C:
+                            case ENarrow5D.XinTai_123:
                                 isAdd = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
-                            case ENarrow5D.D:
+                            case ENarrow5D.XinTai_321:
                                 isAdd = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
-                            case ENarrow5D.A:
+                            case ENarrow5D.XinTai_W:
                                 // A zig-zag shape: positions 1, 3 and 5 are each above their
                                 // neighbours at positions 2 and 4. B below is the mirror case.
                                 isAdd = _allIntLottery[i][0] > _allIntLottery[i][1]
@@ -205,7 +205,7 @@ namespace dradaVia.NarrowTools.C11X5
                                     && _allIntLottery[i][2] > _allIntLottery[i][3]
                                     && _allIntLottery[i][4] > _allIntLottery[i][3];
                                 break;
-                            case ENarrow5D.B:
+                            case ENarrow5D.XinTai_M:
                                 isAdd = _allIntLottery[i][0] < _allIntLottery[i][1]
                                     && _allIntLottery[i][2] < _allIntLottery[i][1]
                                     && _allIntLottery[i][2] < _allIntLottery[i][3]
@@ -232,22 +232,22 @@ namespace dradaVia.NarrowTools.C11X5
             {
                 switch (item)
                 {
-                    case ENarrow5D.DaXiaoBi50:
+                    case ENarrow5D.DaXiaoBi_50:
                         intList.Add(5);
                         break;
-                    case ENarrow5D.DaXiaoBi41:
+                    case ENarrow5D.DaXiaoBi_41:
                         intList.Add(4);
                         break;
-                    case ENarrow5D.DaXiaoBi32:
+                    case ENarrow5D.DaXiaoBi_32:
                         intList.Add(3);
                         break;
-                    case ENarrow5D.DaXiaoBi23:
+                    case ENarrow5D.DaXiaoBi_23:
                         intList.Add(2);
                         break;
-                    case ENarrow5D.DaXiaoBi14:
+                    case ENarrow5D.DaXiaoBi_14:
                         intList.Add(1);
                         break;
-                    case ENarrow5D.DaXiaoBi05:
+                    case ENarrow5D.DaXiaoBi_05:
                         intList.Add(0);
                         break;
                 }
@@ -274,22 +274,22 @@ namespace dradaVia.NarrowTools.C11X5
             {
                 switch (item)
                 {
-                    case ENarrow5D.JiOuBi50:
+                    case ENarrow5D.JiOuBi_50:
                         intList.Add(5);
                         break;
-                    case ENarrow5D.JiOuBi41:
+                    case ENarrow5D.JiOuBi_41:
                         intList.Add(4);
                         break;
-                    case ENarrow5D.JiOuBi32:
+                    case ENarrow5D.JiOuBi_32:
                         intList.Add(3);
                         break;
-                    case ENarrow5D.JiOuBi23:
+                    case ENarrow5D.JiOuBi_23:
                         intList.Add(2);
                         break;
-                    case ENarrow5D.JiOuBi14:
+                    case ENarrow5D.JiOuBi_14:
                         intList.Add(1);
                         break;
-                    case ENarrow5D.JiOuBi05:
+                    case ENarrow5D.JiOuBi_05:
                         intList.Add(0);
                         break;
                 }
@@ -315,22 +315,22 @@ namespace dradaVia.NarrowTools.C11X5
             {
                 switch (item)
                 {
-                    case ENarrow5D.ZhiHeBi50:
+                    case ENarrow5D.ZhiHeBi_50:
                         intList.Add(5);
                         break;
-                    case ENarrow5D.ZhiHeBi41:
+                    case ENarrow5D.ZhiHeBi_41:
                         intList.Add(4);
                         break;
-                    case ENarrow5D.ZhiHeBi32:
+                    case ENarrow5D.ZhiHeBi_32:
                         intList.Add(3);
                         break;
-                    case ENarrow5D.ZhiHeBi23:
+                    case ENarrow5D.ZhiHeBi_23:
                         intList.Add(2);
                         break;
-                    case ENarrow5D.ZhiHeBi14:
+                    case ENarrow5D.ZhiHeBi_14:
                         intList.Add(1);
                         break;
-                    case ENarrow5D.ZhiHeBi05:
+                    case ENarrow5D.ZhiHeBi_05:
                         intList.Add(0);
                         break;
                 }

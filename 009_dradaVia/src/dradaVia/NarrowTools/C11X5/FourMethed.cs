@@ -4,7 +4,6 @@ using zenleNo.Classs;
 using zalvaVia;
 using zalvaVia.NarrowTools.C11X5;
 using lanleTor;
-using zendaRen.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -140,18 +139,18 @@ internal class FourMethed
                 {
                     switch (enList[j])
                     {
-                        case ENarrow4D.无连:
+                        case ENarrow4D.LianHao_L0:
                             // LianHaoCount returns 0, 2, 3, 4 or 5, and the options here compare
                             // against those codes.
                             isSure = this.LianHaoCount(this._allIntLottery[i]) == 0;
                             break;
-                        case ENarrow4D.二连:
+                        case ENarrow4D.LianHao_L2:
                             isSure = this.LianHaoCount(this._allIntLottery[i]) == 2;
                             break;
-                        case ENarrow4D.三连:
+                        case ENarrow4D.LianHao_L3:
                             isSure = this.LianHaoCount(this._allIntLottery[i]) == 3;
                             break;
-                        case ENarrow4D.四连:
+                        case ENarrow4D.LianHao_L4:
                             isSure = this.LianHaoCount(this._allIntLottery[i]) == 4;
                             break;
                         default:
@@ -182,32 +181,32 @@ internal class FourMethed
                 {
                     switch (enList[j])
                     {
-                        case ENarrow4D.振大:
+                        case ENarrow4D.XinTai_TuXin:
                             int t = this._allIntLottery[i].Max();
                             // The maximum must lie strictly inside, above both ends. This means a
                             // peak in the middle.
                             isSure = t > this._allIntLottery[i].First() && t > this._allIntLottery[i].Last();
                             break;
-                        case ENarrow4D.振小:
+                        case ENarrow4D.XinTai_OuXin:
                             t = this._allIntLottery[i].Min();
                             isSure = t < this._allIntLottery[i].First() && t < this._allIntLottery[i].Last();
                             break;
-                        case ENarrow4D.大小大小:
+                        case ENarrow4D.XinTai_NXin:
                             // Shape 0<1>2<3. Equal neighbours fail every comparison here.
                             isSure = this._allIntLottery[i][0] < this._allIntLottery[i][1] &&
                                      this._allIntLottery[i][2] < this._allIntLottery[i][3] &&
                                      this._allIntLottery[i][1] > this._allIntLottery[i][2];
                             break;
-                        case ENarrow4D.小大小大:
+                        case ENarrow4D.XinTai_FanNXin:
                             isSure = this._allIntLottery[i][0] > this._allIntLottery[i][1] &&
                                      this._allIntLottery[i][2] > this._allIntLottery[i][3] &&
                                      this._allIntLottery[i][1] < this._allIntLottery[i][2];
                             break;
-                        case ENarrow4D.上上山_123:
+                        case ENarrow4D.XinTai_123:
                             // 123 and 321 are the only type codes IsShangXiaShan recognises.
                             isSure = this.IsShangXiaShan(this._allIntLottery[i], 123);
                             break;
-                        case ENarrow4D.下下山_321:
+                        case ENarrow4D.XinTai_321:
                             isSure = this.IsShangXiaShan(this._allIntLottery[i], 321);
                             break;
                         default:
@@ -230,19 +229,19 @@ internal class FourMethed
         {
             switch (item)
             {
-                case ENarrow4D.零大:
+                case ENarrow4D.DaXiaoBi_04:
                     intList.Add(0);
                      break;
-                case ENarrow4D.一大:
+                case ENarrow4D.DaXiaoBi_13:
                     intList.Add(1);
                     break;
-                case ENarrow4D.二大:
+                case ENarrow4D.DaXiaoBi_22:
                     intList.Add(2);
                     break;
-                case ENarrow4D.三大:
+                case ENarrow4D.DaXiaoBi_31:
                     intList.Add(3);
                     break;
-                case ENarrow4D.四大:
+                case ENarrow4D.DaXiaoBi_40:
                     intList.Add(4);
                     break;
                 default:
@@ -273,19 +272,19 @@ internal class FourMethed
         {
             switch (item)
             {
-                case ENarrow4D.零奇:
+                case ENarrow4D.JiOuBi_04:
                     intList.Add(0);
                     break;
-                case ENarrow4D.一奇:
+                case ENarrow4D.JiOuBi_13:
                     intList.Add(1);
                     break;
-                case ENarrow4D.二奇:
+                case ENarrow4D.JiOuBi_22:
                     intList.Add(2);
                     break;
-                case ENarrow4D.三奇:
+                case ENarrow4D.JiOuBi_31:
                     intList.Add(3);
                     break;
-                case ENarrow4D.四奇:
+                case ENarrow4D.JiOuBi_40:
                     intList.Add(4);
                     break;
                 default:
@@ -316,19 +315,19 @@ internal class FourMethed
         {
             switch (item)
             {
-                case ENarrow4D.零质:
+                case ENarrow4D.ZhiHeBi_04:
                     intList.Add(0);
                     break;
-                case ENarrow4D.一质:
+                case ENarrow4D.ZhiHeBi_13:
                     intList.Add(1);
                     break;
-                case ENarrow4D.二质:
+                case ENarrow4D.ZhiHeBi_22:
                     intList.Add(2);
                     break;
-                case ENarrow4D.三质:
+                case ENarrow4D.ZhiHeBi_31:
                     intList.Add(3);
                     break;
-                case ENarrow4D.四质:
+                case ENarrow4D.ZhiHeBi_40:
                     intList.Add(4);
                     break;
                 default:

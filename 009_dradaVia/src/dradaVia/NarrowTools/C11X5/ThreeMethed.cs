@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using zenleNo.Models;
 using zenleNo.Classs;
 using zenleNo.C11X5.Enums;
 
 using lanleTor;
 
-using zalvaVia.C11X5.Models;
 using zalvaVia.NarrowTools.C11X5;
 
 namespace dradaVia.NarrowTools.C11X5
@@ -121,9 +119,9 @@ namespace dradaVia.NarrowTools.C11X5
                     {
                         switch (value[ii])
                         {
-                            case ENarrow3D.LianHao0: r = LianHaoCount(_allIntLottery[i]) == 0; break;
-                            case ENarrow3D.LianHaoX2: r = LianHaoCount(_allIntLottery[i]) == 2; break;
-                            case ENarrow3D.LianHaoX3: r = LianHaoCount(_allIntLottery[i]) == 3; break;
+                            case ENarrow3D.LianHao_L0: r = LianHaoCount(_allIntLottery[i]) == 0; break;
+                            case ENarrow3D.LianHao_L2: r = LianHaoCount(_allIntLottery[i]) == 2; break;
+                            case ENarrow3D.LianHao_L3: r = LianHaoCount(_allIntLottery[i]) == 3; break;
                         }
                         // The selected options are alternatives, so a combination matches as soon
                         // as one of them holds.
@@ -149,10 +147,10 @@ namespace dradaVia.NarrowTools.C11X5
                             // Max must be strictly greater than both ends, so with three numbers
                             // only a middle value higher than both outer ones matches; a tie with
                             // an end does not.
-                            case ENarrow3D.XinTaiZhongShu: r = _allIntLottery[i].Max() > _allIntLottery[i].First() && _allIntLottery[i].Max() > _allIntLottery[i].Last(); break;
-                            case ENarrow3D.XinTaiBianShu: r = _allIntLottery[i].Min() < _allIntLottery[i].First() && _allIntLottery[i].Min() < _allIntLottery[i].Last(); break;
-                            case ENarrow3D.XinTaiShangShan: r = IsShangXiaShan(_allIntLottery[i], 123); break;
-                            case ENarrow3D.XinTaiXiaShan: r = IsShangXiaShan(_allIntLottery[i], 321); break;
+                            case ENarrow3D.XinTai_TuXin: r = _allIntLottery[i].Max() > _allIntLottery[i].First() && _allIntLottery[i].Max() > _allIntLottery[i].Last(); break;
+                            case ENarrow3D.XinTai_OuXin: r = _allIntLottery[i].Min() < _allIntLottery[i].First() && _allIntLottery[i].Min() < _allIntLottery[i].Last(); break;
+                            case ENarrow3D.XinTai_123: r = IsShangXiaShan(_allIntLottery[i], 123); break;
+                            case ENarrow3D.XinTai_321: r = IsShangXiaShan(_allIntLottery[i], 321); break;
                         }
                         if (r) { break; }
                     }
@@ -165,10 +163,10 @@ namespace dradaVia.NarrowTools.C11X5
             {
                 switch (d)
                 {
-                    case ENarrow3D.DaXiaoBiX0: hezhi.Add(0); break;
-                    case ENarrow3D.DaXiaoBiX1: hezhi.Add(1); break;
-                    case ENarrow3D.DaXiaoBiX2: hezhi.Add(2); break;
-                    case ENarrow3D.DaXiaoBiX3: hezhi.Add(3); break;
+                    case ENarrow3D.DaXiaoBi_03: hezhi.Add(0); break;
+                    case ENarrow3D.DaXiaoBi_12: hezhi.Add(1); break;
+                    case ENarrow3D.DaXiaoBi_21: hezhi.Add(2); break;
+                    case ENarrow3D.DaXiaoBi_30: hezhi.Add(3); break;
                 }
             }
             if (hezhi.Count >= 1)
@@ -191,10 +189,10 @@ namespace dradaVia.NarrowTools.C11X5
             {
                 switch (d)
                 {
-                    case ENarrow3D.JiOuBiX0: hezhi.Add(0); break;
-                    case ENarrow3D.JiOuBiX1: hezhi.Add(1); break;
-                    case ENarrow3D.JiOuBiX2: hezhi.Add(2); break;
-                    case ENarrow3D.JiOuBiX3: hezhi.Add(3); break;
+                    case ENarrow3D.JiOuBi_03: hezhi.Add(0); break;
+                    case ENarrow3D.JiOuBi_12: hezhi.Add(1); break;
+                    case ENarrow3D.JiOuBi_21: hezhi.Add(2); break;
+                    case ENarrow3D.JiOuBi_30: hezhi.Add(3); break;
                 }
             }
             if (hezhi.Count >= 1)
@@ -216,10 +214,10 @@ namespace dradaVia.NarrowTools.C11X5
             {
                 switch (d)
                 {
-                    case ENarrow3D.ZhiHeBiX0: hezhi.Add(0); break;
-                    case ENarrow3D.ZhiHeBiX1: hezhi.Add(1); break;
-                    case ENarrow3D.ZhiHeBiX2: hezhi.Add(2); break;
-                    case ENarrow3D.ZhiHeBiX3: hezhi.Add(3); break;
+                    case ENarrow3D.ZhiHeBi_03: hezhi.Add(0); break;
+                    case ENarrow3D.ZhiHeBi_12: hezhi.Add(1); break;
+                    case ENarrow3D.ZhiHeBi_21: hezhi.Add(2); break;
+                    case ENarrow3D.ZhiHeBi_30: hezhi.Add(3); break;
                 }
             }
             if (hezhi.Count >= 1)
@@ -236,7 +234,7 @@ namespace dradaVia.NarrowTools.C11X5
                 }
             }
 
-            List<string> sum = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "", "")).ToList();
+            List<string> sum = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (sum.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -253,7 +251,7 @@ namespace dradaVia.NarrowTools.C11X5
                 }
             }
 
-            sum = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "", "")).ToList();
+            sum = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (sum.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -268,7 +266,7 @@ namespace dradaVia.NarrowTools.C11X5
                 }
             }
 
-            sum = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "", "")).ToList();
+            sum = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (sum.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -282,7 +280,7 @@ namespace dradaVia.NarrowTools.C11X5
                 }
             }
 
-            sum = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "", "")).ToList();
+            sum = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (sum.Count >= 1)
             {
                 // Empty names are dropped here, so a selection made only of empty names does not

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using zalvaVia.NarrowTools.C11X5;
 using lanleTor;
+using zenleNo.Classs;
 
 namespace dradaVia.NarrowTools.C11X5
 {
@@ -154,7 +155,7 @@ namespace dradaVia.NarrowTools.C11X5
                         switch (lianHao[i])
                         {
                             #region 不连号
-                            case zenleNo.C11X5.Enums.ENarrow2D.不连号:
+                            case zenleNo.C11X5.Enums.ENarrow2D.LianHao_L0:
 
                                 // LianHaoCount returns 0 when fewer than two distinct values have
                                 // a neighbour one apart, so for two numbers this means "not
@@ -165,7 +166,7 @@ namespace dradaVia.NarrowTools.C11X5
 
 
                             #region 双连号
-                            case zenleNo.C11X5.Enums.ENarrow2D.双连号:
+                            case zenleNo.C11X5.Enums.ENarrow2D.LianHao_L2:
 
                                 // For a pair such as 4 and 5 only two numbers are involved, so
                                 // valueCount stays 0 and the count falls through to 2.
@@ -201,7 +202,7 @@ namespace dradaVia.NarrowTools.C11X5
                         switch (lianHao[i])
                         {
                             #region 上山
-                            case zenleNo.C11X5.Enums.ENarrow2D.上山:
+                            case zenleNo.C11X5.Enums.ENarrow2D.XinTai_123:
 
                                 // 123 selects the non-decreasing check and 321 the non-increasing
                                 // one; any other code always fails.
@@ -211,7 +212,7 @@ namespace dradaVia.NarrowTools.C11X5
 
 
                             #region 下山
-                            case zenleNo.C11X5.Enums.ENarrow2D.下山:
+                            case zenleNo.C11X5.Enums.ENarrow2D.XinTai_321:
 
                                 IsOk = IsShangXiaShan(_allIntLottery[ii], 321);
                                 break;
@@ -231,9 +232,9 @@ namespace dradaVia.NarrowTools.C11X5
 
 
             #region 大小
-            // Option names are stripped to lowercase letters only, and those letter strings are
-            // compared with the pattern string built from the combination.
-            List<string> daXiao = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^a-z]", "")).ToList();
+            // Option names are stripped to their digits, and those digit strings are compared
+            // with the pattern string built from the combination.
+            List<string> daXiao = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (daXiao.Count >= 1)
             {
                 _nseNarrowLength += 1;
@@ -249,7 +250,7 @@ namespace dradaVia.NarrowTools.C11X5
 
             #region 奇偶
 
-            daXiao = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^a-z]", "")).ToList();
+            daXiao = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (daXiao.Count >= 1)
             {
                 _nseNarrowLength += 1;
@@ -266,7 +267,7 @@ namespace dradaVia.NarrowTools.C11X5
 
             #region 质合 
 
-            daXiao = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^a-z]", "")).ToList();
+            daXiao = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (daXiao.Count >= 1)
             {
                 _nseNarrowLength += 1;
@@ -281,7 +282,7 @@ namespace dradaVia.NarrowTools.C11X5
 
 
             #region 漏遗
-            daXiao = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^a-z]", "")).ToList();
+            daXiao = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (daXiao.Count >= 1)
             {
                 // Blank names are dropped, and the second check makes the filter inactive when
@@ -305,7 +306,7 @@ namespace dradaVia.NarrowTools.C11X5
 
             #region 大中小
 
-            daXiao = _narrowItem.DaZhongXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^a-z]", "")).ToList();
+            daXiao = _narrowItem.DaZhongXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (daXiao.Count >= 1)
             {
                 daXiao.RemoveAll(string.IsNullOrEmpty);

@@ -5,7 +5,6 @@ using zalvaVia;
 using static zalvaVia.App;
 using zalvaVia.NarrowTools.K3;
 using lanleTor;
-using lanleTor.Entities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,7 +44,7 @@ namespace dradaVia.NarrowTools.K3
             #endregion
 
 
-            _narrowItem = AppCoreProject.NarrowThreeK3Project;
+            _narrowItem = NarrowThreeK3Project;
 
             // Counts the filters that actually have a selection. A filter with nothing selected
             // adds nothing here and adds no passes to any combination, so it does not affect the
@@ -182,13 +181,13 @@ namespace dradaVia.NarrowTools.K3
                     {
                         switch (narrowValue[ii])
                         {
-                            case ENarrow3D.组三:
+                            case ENarrow3D.ChongHao_3:
                                 result = _allIntLottery[i].Max() == _allIntLottery[i].Min();
                                 break;
-                            case ENarrow3D.二同号:
+                            case ENarrow3D.ChongHao_2:
                                 result = _allIntLottery[i].Distinct().Count() == 2;
                                 break;
-                            case ENarrow3D.三同号:
+                            case ENarrow3D.ChongHao_0:
                                 result = _allIntLottery[i].Distinct().Count() == 3;
                                 break;
                         }
@@ -219,13 +218,13 @@ namespace dradaVia.NarrowTools.K3
                     {
                         switch (narrowValue[ii])
                         {
-                            case ENarrow3D.无连号:
+                            case ENarrow3D.LianHao_L0:
                                 result = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
-                            case ENarrow3D.二连号:
+                            case ENarrow3D.LianHao_L2:
                                 result = LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
-                            case ENarrow3D.三连号:
+                            case ENarrow3D.LianHao_L3:
                                 result = LianHaoCount(_allIntLottery[i]) == 3;
                                 break;
                         }
@@ -251,10 +250,10 @@ namespace dradaVia.NarrowTools.K3
             {
                 switch (item)
                 {
-                    case ENarrow3D.和值大:
+                    case ENarrow3D.HeZhiDaXiao_1:
                         itemValue.Add(1);
                         break;
-                    case ENarrow3D.和值小:
+                    case ENarrow3D.HeZhiDaXiao_0:
                         itemValue.Add(0);
                         break;
                     default:
@@ -291,10 +290,10 @@ namespace dradaVia.NarrowTools.K3
             {
                 switch (item)
                 {
-                    case ENarrow3D.和值奇:
+                    case ENarrow3D.HeZhiJiOu_1:
                         itemValue.Add(1);
                         break;
-                    case ENarrow3D.和值偶:
+                    case ENarrow3D.HeZhiJiOu_0:
                         itemValue.Add(0);
                         break;
                     default:
@@ -324,16 +323,16 @@ namespace dradaVia.NarrowTools.K3
             {
                 switch (item)
                 {
-                    case ENarrow3D.零大_三小:
+                    case ENarrow3D.DaXiaoBi_03:
                         itemValue.Add(0);
                         break;
-                    case ENarrow3D.一大_二小:
+                    case ENarrow3D.DaXiaoBi_12:
                         itemValue.Add(1);
                         break;
-                    case ENarrow3D.二大_一小:
+                    case ENarrow3D.DaXiaoBi_21:
                         itemValue.Add(2);
                         break;
-                    case ENarrow3D.三大_零小:
+                    case ENarrow3D.DaXiaoBi_30:
                         itemValue.Add(3);
                         break;
                     default:
@@ -365,16 +364,16 @@ namespace dradaVia.NarrowTools.K3
             {
                 switch (item)
                 {
-                    case ENarrow3D.零奇_三偶:
+                    case ENarrow3D.JiOuBi_03:
                         itemValue.Add(0);
                         break;
-                    case ENarrow3D.一奇_二偶:
+                    case ENarrow3D.JiOuBi_12:
                         itemValue.Add(1);
                         break;
-                    case ENarrow3D.二奇_一偶:
+                    case ENarrow3D.JiOuBi_21:
                         itemValue.Add(2);
                         break;
-                    case ENarrow3D.三奇_零偶:
+                    case ENarrow3D.JiOuBi_30:
                         itemValue.Add(3);
                         break;
                     default:
@@ -404,16 +403,16 @@ namespace dradaVia.NarrowTools.K3
             {
                 switch (item)
                 {
-                    case ENarrow3D.零质_三合:
+                    case ENarrow3D.ZhiHeBi_03:
                         itemValue.Add(0);
                         break;
-                    case ENarrow3D.一质_二合:
+                    case ENarrow3D.ZhiHeBi_12:
                         itemValue.Add(1);
                         break;
-                    case ENarrow3D.二质_一合:
+                    case ENarrow3D.ZhiHeBi_21:
                         itemValue.Add(2);
                         break;
-                    case ENarrow3D.三质_零合:
+                    case ENarrow3D.ZhiHeBi_30:
                         itemValue.Add(3);
                         break;
                     default:
@@ -438,9 +437,9 @@ namespace dradaVia.NarrowTools.K3
 
             #region 杀号定胆
 
-            // Underscores are removed from the option name so it can be compared with the key
+            // Only the digits of the option name are kept so it can be compared with the key
             // built below.
-            List<string> strList = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "_", "")).ToList();
+            List<string> strList = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (strList.Count >= 1)
             {
                 //有筛选
@@ -504,8 +503,8 @@ namespace dradaVia.NarrowTools.K3
             // be given in either order because Max and Min are used.
             List<int> error = new List<int>()
             {
-                 AppCoreProject.NarrowThreeK3Project.NarrowResult.ErrorIndexA
-                ,AppCoreProject.NarrowThreeK3Project.NarrowResult.ErrorIndexB
+                 NarrowThreeK3Project.NarrowResult.ErrorIndexA
+                ,NarrowThreeK3Project.NarrowResult.ErrorIndexB
             }.Select(a => _nseNarrowLength - a).ToList();
             int max = error.Max();
             int min = error.Min();
@@ -522,14 +521,14 @@ namespace dradaVia.NarrowTools.K3
                 }
             }
 
-            if (!AppCoreProject.NarrowThreeK3Project.NarrowResult.IsSengleNum)
+            if (!NarrowThreeK3Project.NarrowResult.IsSengleNum)
             {
                 // Combinations are merged into groups only when single-number output is off.
                 // Otherwise the list is returned as it was matched.
                 nList = _cpApi.SingleToGroup(nList);
             }
-            AppCoreProject.NarrowThreeK3Project.NarrowResult.NarrowResultList = nList;
-            AppCoreProject.NarrowThreeK3Project.NarrowResult.NarrowResultListLength = nList.Count;
+            NarrowThreeK3Project.NarrowResult.NarrowResultList = nList;
+            NarrowThreeK3Project.NarrowResult.NarrowResultListLength = nList.Count;
             #endregion
         }
 

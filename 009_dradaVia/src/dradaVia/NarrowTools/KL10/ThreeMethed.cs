@@ -26,7 +26,7 @@ namespace dradaVia.NarrowTools.KL10
             this._allIntLottery = this._cpApi.GetLotteryNumberList(true, false, baseNumberInt);
             List<string[]> baseNumberString = PublicExtendedFun.GetBaseNumberString(AppCoreProject.GameTypeGroup, 3);
             this._allStrLottery = this._cpApi.GetLotteryNumberList(true, false, baseNumberString);
-            this._narrowItem = AppCoreProject.NarrowThreeKL10Project;
+            this._narrowItem = NarrowThreeKL10Project;
             // _nseNarrowLength counts only the rules that have at least one selection. A rule with
             // nothing selected neither adds to this total nor to any counter, so it cannot reject
             // anything.
@@ -96,15 +96,15 @@ namespace dradaVia.NarrowTools.KL10
                         // the flag.
                         switch (lianHaoList[j])
                         {
-                            case ENarrow3D.zero:
+                            case ENarrow3D.LianHao_L0:
                                 flag = this.LianHaoCount(this._allIntLottery[i]) == 0;
                                 break;
 
-                            case ENarrow3D.one:
+                            case ENarrow3D.LianHao_L2:
                                 flag = this.LianHaoCount(this._allIntLottery[i]) == 1;
                                 break;
 
-                            case ENarrow3D.two:
+                            case ENarrow3D.LianHao_L3:
                                 flag = this.LianHaoCount(this._allIntLottery[i]) == 2;
                                 break;
 
@@ -139,7 +139,7 @@ namespace dradaVia.NarrowTools.KL10
                             // A peak needs the largest value to be strictly above both the first
                             // and last values. For example, 2, 9, 5 qualifies, but 9, 2, 5 does
                             // not.
-                            case ENarrow3D.top:
+                            case ENarrow3D.XinTai_TuXin:
                                 var a1 = this._allIntLottery[i].Max();
                                 flag = a1 > this._allIntLottery[i].First()
                                        && a1 > this._allIntLottery[i].Last();
@@ -147,20 +147,20 @@ namespace dradaVia.NarrowTools.KL10
 
                             // A valley needs the smallest value to be strictly below both ends.
                             // For example, 8, 1, 6 qualifies.
-                            case ENarrow3D.bottom:
+                            case ENarrow3D.XinTai_OuXin:
                                 var a2 = this._allIntLottery[i].Min();
                                 flag = a2 < this._allIntLottery[i].First()
                                        && a2 < this._allIntLottery[i].Last();
 
                                 break;
 
-                            case ENarrow3D.up:
+                            case ENarrow3D.XinTai_123:
                                 // The tag passed here must equal the value that IsShangXiaShan
                                 // checks for a rising shape.
                                 flag = this.IsShangXiaShan(this._allIntLottery[i], 0x7b);
                                 break;
 
-                            case ENarrow3D.down:
+                            case ENarrow3D.XinTai_321:
                                 flag = this.IsShangXiaShan(this._allIntLottery[i], 0x141);
                                 break;
 
@@ -186,19 +186,19 @@ namespace dradaVia.NarrowTools.KL10
             {
                 switch (item)
                 {
-                    case ENarrow3D.daxiaobi0:
+                    case ENarrow3D.DaXiaoBi_03:
                         list2.Add(0);
                         break;
 
-                    case ENarrow3D.daxiaobi1:
+                    case ENarrow3D.DaXiaoBi_12:
                         list2.Add(1);
                         break;
 
-                    case ENarrow3D.daxiaobi2:
+                    case ENarrow3D.DaXiaoBi_21:
                         list2.Add(2);
                         break;
 
-                    case ENarrow3D.daxiaobi3:
+                    case ENarrow3D.DaXiaoBi_30:
                         list2.Add(3);
                         break;
                 }
@@ -223,19 +223,19 @@ namespace dradaVia.NarrowTools.KL10
             {
                 switch (item)
                 {
-                    case ENarrow3D.jiouBi0:
+                    case ENarrow3D.JiOuBi_03:
                         list2.Add(0);
                         break;
 
-                    case ENarrow3D.jiouBi1:
+                    case ENarrow3D.JiOuBi_12:
                         list2.Add(1);
                         break;
 
-                    case ENarrow3D.jiouBi2:
+                    case ENarrow3D.JiOuBi_21:
                         list2.Add(2);
                         break;
 
-                    case ENarrow3D.jiouBi3:
+                    case ENarrow3D.JiOuBi_30:
                         list2.Add(3);
                         break;
                 }
@@ -259,19 +259,19 @@ namespace dradaVia.NarrowTools.KL10
             {
                 switch (item)
                 {
-                    case ENarrow3D.zhiheBi0:
+                    case ENarrow3D.ZhiHeBi_03:
                         list2.Add(0);
                         break;
 
-                    case ENarrow3D.zhiheBi1:
+                    case ENarrow3D.ZhiHeBi_12:
                         list2.Add(1);
                         break;
 
-                    case ENarrow3D.zhiheBi2:
+                    case ENarrow3D.ZhiHeBi_21:
                         list2.Add(2);
                         break;
 
-                    case ENarrow3D.zhiheBi3:
+                    case ENarrow3D.ZhiHeBi_30:
                         list2.Add(3);
                         break;
                 }
@@ -291,7 +291,7 @@ namespace dradaVia.NarrowTools.KL10
             }
             List<string> list7 = (from a in this._narrowItem.DaXiao.ValueList
                                   where a.IsSelect
-                                  select Regex.Replace(a.EName.ToString(), "", "")).ToList<string>();
+                                  select Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList<string>();
             if (list7.Count >= 1)
             {
                 this._nseNarrowLength++;
@@ -308,7 +308,7 @@ namespace dradaVia.NarrowTools.KL10
             }
             list7 = (from a in this._narrowItem.JiOu.ValueList
                      where a.IsSelect
-                     select Regex.Replace(a.EName.ToString(), "", "")).ToList<string>();
+                     select Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList<string>();
             if (list7.Count >= 1)
             {
                 this._nseNarrowLength++;
@@ -323,7 +323,7 @@ namespace dradaVia.NarrowTools.KL10
             }
             list7 = (from a in this._narrowItem.ZhiHe.ValueList
                      where a.IsSelect
-                     select Regex.Replace(a.EName.ToString(), "", "")).ToList<string>();
+                     select Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList<string>();
             if (list7.Count >= 1)
             {
                 this._nseNarrowLength++;
@@ -337,7 +337,7 @@ namespace dradaVia.NarrowTools.KL10
             }
             list7 = (from a in this._narrowItem.LouSou.ValueList
                      where a.IsSelect
-                     select Regex.Replace(a.EName.ToString(), "", "")).ToList<string>();
+                     select Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList<string>();
             if (list7.Count >= 1)
             {
                 // Empty pattern names are dropped so they cannot count as a selection. If every
@@ -367,7 +367,7 @@ namespace dradaVia.NarrowTools.KL10
             // pass-count window. For example, with 10 active rules and error indexes 0 and 2, the
             // window is 8 to 10, so only combinations passing 8, 9 or 10 rules are kept. The two
             // indexes may come in either order because Max and Min are taken.
-            List<int> list8 = (from a in new List<int> { AppCoreProject.NarrowThreeKL10Project.NarrowResult.ErrorIndexA, AppCoreProject.NarrowThreeKL10Project.NarrowResult.ErrorIndexB }
+            List<int> list8 = (from a in new List<int> { NarrowThreeKL10Project.NarrowResult.ErrorIndexA, NarrowThreeKL10Project.NarrowResult.ErrorIndexB }
                                select (this._nseNarrowLength - a)).ToList<int>();
             int num2 = list8.Max();
             int num3 = list8.Min();
@@ -381,14 +381,14 @@ namespace dradaVia.NarrowTools.KL10
             }
             // Grouping happens only after filtering, so the window is applied to single
             // combinations before they are converted.
-            if (!AppCoreProject.NarrowThreeKL10Project.NarrowResult.IsSengleNum)
+            if (!NarrowThreeKL10Project.NarrowResult.IsSengleNum)
             {
                 list9 = this._cpApi.SingleToGroup(list9);
             }
             // The stored length is taken from the final list, so after grouping it is the group
             // count.
-            AppCoreProject.NarrowThreeKL10Project.NarrowResult.NarrowResultList = list9;
-            AppCoreProject.NarrowThreeKL10Project.NarrowResult.NarrowResultListLength = list9.Count;
+            NarrowThreeKL10Project.NarrowResult.NarrowResultList = list9;
+            NarrowThreeKL10Project.NarrowResult.NarrowResultListLength = list9.Count;
         }
 
         private void ResourceNum(ConnectMatc value)

@@ -32,7 +32,7 @@ namespace dradaVia.NarrowTools.KL10
             var baseNumListB = PublicExtendedFun.GetBaseNumberString(AppCoreProject.GameTypeGroup, 2);
             _allStrLottery = _cpApi.GetLotteryNumberList(true, false, baseNumListB);
 
-            _narrowItem = AppCoreProject.NarrowTwoKL10Project;
+            _narrowItem = NarrowTwoKL10Project;
             _nseNarrowLength = 0;
             _narrowResultIndex = new int[_allIntLottery.Count];
 
@@ -113,13 +113,13 @@ namespace dradaVia.NarrowTools.KL10
                     {
                         switch ((ENarrow2D)lianhaoList[j])
                         {
-                            case ENarrow2D.无:
+                            case ENarrow2D.LianHao_L0:
                                 // LianHaoCount counts adjacent pairs among distinct sorted values.
-                                // With two numbers it can only be 0 or 1, so 无 and 有 cover every
-                                // case.
+                                // With two numbers it can only be 0 or 1, so LianHao_L0 and
+                                // LianHao_L2 cover every case.
                                 isExit = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
-                            case ENarrow2D.有:
+                            case ENarrow2D.LianHao_L2:
                                 isExit = LianHaoCount(_allIntLottery[i]) == 1;
                                 break;
                         }
@@ -146,12 +146,12 @@ namespace dradaVia.NarrowTools.KL10
                     {
                         switch ((ENarrow2D)xintaiList[j])
                         {
-                            case ENarrow2D.上山:
+                            case ENarrow2D.XinTai_123:
                                 // 123 and 321 are only tags read by IsShangXiaShan. They are not
                                 // numbers from the draw.
                                 isExit = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
-                            case ENarrow2D.下山:
+                            case ENarrow2D.XinTai_321:
                                 isExit = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
                         }
@@ -167,7 +167,7 @@ namespace dradaVia.NarrowTools.KL10
 
 
             //大小
-            var daxiaolist = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[n|m]", "")).ToList();
+            var daxiaolist = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^0-9]", "")).ToList();
             if (daxiaolist.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -183,7 +183,7 @@ namespace dradaVia.NarrowTools.KL10
             }
 
             //机偶
-            var jiouList = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[n|m]", "")).ToList();
+            var jiouList = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^0-9]", "")).ToList();
             if (jiouList.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -199,7 +199,7 @@ namespace dradaVia.NarrowTools.KL10
             }
 
             //质合
-            var zhiheList = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[n|m]", "")).ToList();
+            var zhiheList = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^0-9]", "")).ToList();
             if (zhiheList.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -213,7 +213,7 @@ namespace dradaVia.NarrowTools.KL10
             }
 
             //路俊奇偶
-            var loujunList = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[n|m]", "")).ToList();
+            var loujunList = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^0-9]", "")).ToList();
             loujunList.RemoveAll(a => string.IsNullOrEmpty(a));
             if (loujunList.Count >= 1)
             {
@@ -231,7 +231,7 @@ namespace dradaVia.NarrowTools.KL10
             }
 
             //中发白
-            var zhiFaBaiList = _narrowItem.ZhongFaBai.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[n|m]", "")).ToList();
+            var zhiFaBaiList = _narrowItem.ZhongFaBai.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^0-9]", "")).ToList();
             zhiFaBaiList.RemoveAll(a => string.IsNullOrEmpty(a));
             if (zhiFaBaiList.Count >= 1)
             {
@@ -268,7 +268,7 @@ namespace dradaVia.NarrowTools.KL10
             ResourceNum(_narrowItem.DaDiHaoMa6);
 
             //最终结算结果
-            List<int> dd = (new List<int> { AppCoreProject.NarrowTwoKL10Project.NarrowResult.ErrorIndexA, AppCoreProject.NarrowTwoKL10Project.NarrowResult.ErrorIndexB }).Select(a => _nseNarrowLength - a).ToList();
+            List<int> dd = (new List<int> { NarrowTwoKL10Project.NarrowResult.ErrorIndexA, NarrowTwoKL10Project.NarrowResult.ErrorIndexB }).Select(a => _nseNarrowLength - a).ToList();
 
             // Taking the Max and Min makes the order of ErrorIndexA and ErrorIndexB irrelevant.
             int zh = dd.Max();
@@ -289,11 +289,11 @@ namespace dradaVia.NarrowTools.KL10
 
             // When single numbers are not wanted, ordered pairs are merged into groups by
             // SingleToGroup.
-            if (!AppCoreProject.NarrowTwoKL10Project.NarrowResult.IsSengleNum)
+            if (!NarrowTwoKL10Project.NarrowResult.IsSengleNum)
                 finalResult = _cpApi.SingleToGroup(finalResult);
 
-            AppCoreProject.NarrowTwoKL10Project.NarrowResult.NarrowResultList = finalResult;
-            AppCoreProject.NarrowTwoKL10Project.NarrowResult.NarrowResultListLength = finalResult.Count;
+            NarrowTwoKL10Project.NarrowResult.NarrowResultList = finalResult;
+            NarrowTwoKL10Project.NarrowResult.NarrowResultListLength = finalResult.Count;
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace dradaVia.NarrowTools.PK10
             _allIntLottery = _cpApi.GetLotteryNumberList(true, false, ts5);
             var ss5 = PublicExtendedFun.GetBaseNumberString(AppCoreProject.GameTypeGroup, 5);
             _allStrLottery = _cpApi.GetLotteryNumberList(true, false, ss5);
-            _narrowItem = AppCoreProject.NarrowFivePK10Project;
+            _narrowItem = NarrowFivePK10Project;
             // Reset on every run. Each condition that has a selection adds one here, and this
             // total is the base for the allowed error range.
             _nseNarrowLength = 0;
@@ -116,19 +116,19 @@ namespace dradaVia.NarrowTools.PK10
                         switch (value)
                         {
 
-                            case ENarrow5D.恒流0:
+                            case ENarrow5D.LianHao_L0:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
-                            case ENarrow5D.恒流2:
+                            case ENarrow5D.LianHao_L2:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
-                            case ENarrow5D.恒流3:
+                            case ENarrow5D.LianHao_L3:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 3;
                                 break;
-                            case ENarrow5D.恒流4:
+                            case ENarrow5D.LianHao_L4:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 4;
                                 break;
-                            case ENarrow5D.恒流5:
+                            case ENarrow5D.LianHao_L5:
                                 isAdd = LianHaoCount(_allIntLottery[i]) == 5;
                                 break;
                             default:
@@ -161,7 +161,7 @@ namespace dradaVia.NarrowTools.PK10
 
                             // Zigzag with positions 2 and 4 as low points, for example 5,2,6,1,8.
                             // Equal neighbours fail because the comparisons are strict.
-                            case ENarrow5D.恒流5单升:
+                            case ENarrow5D.XinTai_W:
                                 isAdd = (_allIntLottery[i][0] > _allIntLottery[i][1]
                                     && _allIntLottery[i][2] > _allIntLottery[i][1]
                                     && _allIntLottery[i][2] > _allIntLottery[i][3]
@@ -169,16 +169,16 @@ namespace dradaVia.NarrowTools.PK10
                                 break;
                             // The mirror zigzag, with positions 2 and 4 as high points, for
                             // example 2,5,1,6,3.
-                            case ENarrow5D.恒流5单降:
+                            case ENarrow5D.XinTai_M:
                                 isAdd = (_allIntLottery[i][0] < _allIntLottery[i][1]
                                     && _allIntLottery[i][2] < _allIntLottery[i][1]
                                     && _allIntLottery[i][2] < _allIntLottery[i][3]
                                     && _allIntLottery[i][4] < _allIntLottery[i][3]);
                                 break;
-                            case ENarrow5D.恒流5T型A:
+                            case ENarrow5D.XinTai_123:
                                 isAdd = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
-                            case ENarrow5D.恒流5T型B:
+                            case ENarrow5D.XinTai_321:
                                 isAdd = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
                             default:
@@ -200,22 +200,22 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow5D.恒5大0:
+                    case ENarrow5D.DaXiaoBi_05:
                         intList.Add(0);
                         break;
-                    case ENarrow5D.恒5大1:
+                    case ENarrow5D.DaXiaoBi_14:
                         intList.Add(1);
                         break;
-                    case ENarrow5D.恒5大2:
+                    case ENarrow5D.DaXiaoBi_23:
                         intList.Add(2);
                         break;
-                    case ENarrow5D.恒5大3:
+                    case ENarrow5D.DaXiaoBi_32:
                         intList.Add(3);
                         break;
-                    case ENarrow5D.恒5大4:
+                    case ENarrow5D.DaXiaoBi_41:
                         intList.Add(4);
                         break;
-                    case ENarrow5D.恒5大5:
+                    case ENarrow5D.DaXiaoBi_50:
                         intList.Add(5);
                         break;
                 }
@@ -238,22 +238,22 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow5D.恒5i0:
+                    case ENarrow5D.JiOuBi_05:
                         intList.Add(0);
                         break;
-                    case ENarrow5D.恒5i1:
+                    case ENarrow5D.JiOuBi_14:
                         intList.Add(1);
                         break;
-                    case ENarrow5D.恒5i2:
+                    case ENarrow5D.JiOuBi_23:
                         intList.Add(2);
                         break;
-                    case ENarrow5D.恒5i3:
+                    case ENarrow5D.JiOuBi_32:
                         intList.Add(3);
                         break;
-                    case ENarrow5D.恒5i4:
+                    case ENarrow5D.JiOuBi_41:
                         intList.Add(4);
                         break;
-                    case ENarrow5D.恒5i5:
+                    case ENarrow5D.JiOuBi_50:
                         intList.Add(5);
                         break;
                 }
@@ -275,22 +275,22 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow5D.辩质质0:
+                    case ENarrow5D.ZhiHeBi_05:
                         intList.Add(0);
                         break;
-                    case ENarrow5D.辩质质1:
+                    case ENarrow5D.ZhiHeBi_14:
                         intList.Add(1);
                         break;
-                    case ENarrow5D.辩质质2:
+                    case ENarrow5D.ZhiHeBi_23:
                         intList.Add(2);
                         break;
-                    case ENarrow5D.辩质质3:
+                    case ENarrow5D.ZhiHeBi_32:
                         intList.Add(3);
                         break;
-                    case ENarrow5D.辩质质4:
+                    case ENarrow5D.ZhiHeBi_41:
                         intList.Add(4);
                         break;
-                    case ENarrow5D.辩质质5:
+                    case ENarrow5D.ZhiHeBi_50:
                         intList.Add(5);
                         break;
                 }
@@ -405,7 +405,7 @@ namespace dradaVia.NarrowTools.PK10
             // hit count of _nseNarrowLength - k. ErrorIndexA and ErrorIndexB are turned into that
             // hit range, in either order. Example: 10 active conditions with errors 0 and 2 keep
             // draws with 8 to 10 hits.
-            var errorIndex = new List<int> { AppCoreProject.NarrowFivePK10Project.NarrowResult.ErrorIndexA, AppCoreProject.NarrowFivePK10Project.NarrowResult.ErrorIndexB }.Select(a => _nseNarrowLength - a).ToList();
+            var errorIndex = new List<int> { NarrowFivePK10Project.NarrowResult.ErrorIndexA, NarrowFivePK10Project.NarrowResult.ErrorIndexB }.Select(a => _nseNarrowLength - a).ToList();
             var maxError = errorIndex.Max();
             var minError = errorIndex.Min();
             var findLotteryNumberList = new List<string[]>();
@@ -420,12 +420,12 @@ namespace dradaVia.NarrowTools.PK10
             }
             // When single numbers are not wanted, the kept draws are merged into groups before
             // storing, so the stored length is the group count, not the draw count.
-            if (!AppCoreProject.NarrowFivePK10Project.NarrowResult.IsSengleNum)
+            if (!NarrowFivePK10Project.NarrowResult.IsSengleNum)
             {
                 findLotteryNumberList = _cpApi.SingleToGroup(findLotteryNumberList);
             }
-            AppCoreProject.NarrowFivePK10Project.NarrowResult.NarrowResultList = findLotteryNumberList;
-            AppCoreProject.NarrowFivePK10Project.NarrowResult.NarrowResultListLength = findLotteryNumberList.Count;
+            NarrowFivePK10Project.NarrowResult.NarrowResultList = findLotteryNumberList;
+            NarrowFivePK10Project.NarrowResult.NarrowResultListLength = findLotteryNumberList.Count;
         }
 
         /// <summary>

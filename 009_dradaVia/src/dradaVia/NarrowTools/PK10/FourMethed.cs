@@ -97,18 +97,18 @@ namespace dradaVia.NarrowTools.PK10
                         var item = typeList[j];
                         switch (item)
                         {
-                            case ENarrow4D.LianHaoNone:
+                            case ENarrow4D.LianHao_L0:
                                 // LianHaoCount never returns 1, so there is no one-run case to
                                 // pick.
                                 flag = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
-                            case ENarrow4D.ErLianHao:
+                            case ENarrow4D.LianHao_L2:
                                 flag = LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
-                            case ENarrow4D.SanLianHao:
+                            case ENarrow4D.LianHao_L3:
                                 flag = LianHaoCount(_allIntLottery[i]) == 3;
                                 break;
-                            case ENarrow4D.SiLianHao:
+                            case ENarrow4D.LianHao_L4:
                                 flag = LianHaoCount(_allIntLottery[i]) == 4;
                                 break;
                         }
@@ -132,28 +132,28 @@ namespace dradaVia.NarrowTools.PK10
                         var item = typeList[j];
                         switch (item)
                         {
-                            case ENarrow4D.BoPoTai:
+                            case ENarrow4D.XinTai_TuXin:
                                 var max = _allIntLottery[i].Max();
                                 // Peak shape: the maximum is above both ends, so it lies in one of
                                 // the two middle positions.
                                 flag = max > _allIntLottery[i].First() && max > _allIntLottery[i].Last();
                                 break;
-                            case ENarrow4D.BoGuTai:
+                            case ENarrow4D.XinTai_OuXin:
                                 var min = _allIntLottery[i].Min();
                                 flag = min < _allIntLottery[i].First() && min < _allIntLottery[i].Last();
                                 break;
-                            case ENarrow4D.GuShiTai:
+                            case ENarrow4D.XinTai_NXin:
                                 // Strictly up, down, up across the four positions; any equal
                                 // neighbours fail.
                                 flag = _allIntLottery[i][0] < _allIntLottery[i][1] && _allIntLottery[i][2] < _allIntLottery[i][3] && _allIntLottery[i][1] > _allIntLottery[i][2];
                                 break;
-                            case ENarrow4D.GuDunTai:
+                            case ENarrow4D.XinTai_FanNXin:
                                 flag = _allIntLottery[i][0] > _allIntLottery[i][1] && _allIntLottery[i][2] > _allIntLottery[i][3] && _allIntLottery[i][1] < _allIntLottery[i][2];
                                 break;
-                            case ENarrow4D.CongXiaoDaoXiao:
+                            case ENarrow4D.XinTai_123:
                                 flag = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
-                            case ENarrow4D.CongDaoXiaoXiao:
+                            case ENarrow4D.XinTai_321:
                                 flag = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
                         }
@@ -172,19 +172,19 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow4D.DaN0:
+                    case ENarrow4D.DaXiaoBi_04:
                         intList.Add(0);
                         break;
-                    case ENarrow4D.DaN1:
+                    case ENarrow4D.DaXiaoBi_13:
                         intList.Add(1);
                         break;
-                    case ENarrow4D.DaN2:
+                    case ENarrow4D.DaXiaoBi_22:
                         intList.Add(2);
                         break;
-                    case ENarrow4D.DaN3:
+                    case ENarrow4D.DaXiaoBi_31:
                         intList.Add(3);
                         break;
-                    case ENarrow4D.DaN4:
+                    case ENarrow4D.DaXiaoBi_40:
                         intList.Add(4);
                         break;
                 }
@@ -205,19 +205,19 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow4D.Ji0:
+                    case ENarrow4D.JiOuBi_04:
                         intList.Add(0);
                         break;
-                    case ENarrow4D.Ji1:
+                    case ENarrow4D.JiOuBi_13:
                         intList.Add(1);
                         break;
-                    case ENarrow4D.Ji2:
+                    case ENarrow4D.JiOuBi_22:
                         intList.Add(2);
                         break;
-                    case ENarrow4D.Ji3:
+                    case ENarrow4D.JiOuBi_31:
                         intList.Add(3);
                         break;
-                    case ENarrow4D.Ji4:
+                    case ENarrow4D.JiOuBi_40:
                         intList.Add(4);
                         break;
                 }
@@ -237,19 +237,19 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow4D.Zhi0:
+                    case ENarrow4D.ZhiHeBi_04:
                         intList.Add(0);
                         break;
-                    case ENarrow4D.Zhi1:
+                    case ENarrow4D.ZhiHeBi_13:
                         intList.Add(1);
                         break;
-                    case ENarrow4D.Zhi2:
+                    case ENarrow4D.ZhiHeBi_22:
                         intList.Add(2);
                         break;
-                    case ENarrow4D.Zhi3:
+                    case ENarrow4D.ZhiHeBi_31:
                         intList.Add(3);
                         break;
-                    case ENarrow4D.Zhi4:
+                    case ENarrow4D.ZhiHeBi_40:
                         intList.Add(4);
                         break;
                 }

@@ -38,7 +38,7 @@ namespace dradaVia.NarrowTools.PK10
             var narrows2 = PublicExtendedFun.GetBaseNumberString(AppCoreProject.GameTypeGroup, 3);
             _allStrLottery = _cpApi.GetLotteryNumberList(true, false, narrows2);
 
-            _narrowItem = AppCoreProject.NarrowThreePK10Project;
+            _narrowItem = NarrowThreePK10Project;
             _nseNarrowLength = 0;
             // This array holds one hit counter per combination. Each active criterion adds 1 to
             // _nseNarrowLength, and adds 1 to a combination's counter when that combination passes
@@ -123,9 +123,9 @@ namespace dradaVia.NarrowTools.PK10
                     {
                         switch (narrow[j])
                         {
-                            case ENarrow3D.不连号: result = LianHaoCount(_allIntLottery[i]) == 0; break;
-                            case ENarrow3D.两连号: result = LianHaoCount(_allIntLottery[i]) == 2; break;
-                            case ENarrow3D.三连号: result = LianHaoCount(_allIntLottery[i]) == 3; break;
+                            case ENarrow3D.LianHao_L0: result = LianHaoCount(_allIntLottery[i]) == 0; break;
+                            case ENarrow3D.LianHao_L2: result = LianHaoCount(_allIntLottery[i]) == 2; break;
+                            case ENarrow3D.LianHao_L3: result = LianHaoCount(_allIntLottery[i]) == 3; break;
                         }
 
                         if (result== true)
@@ -158,12 +158,12 @@ namespace dradaVia.NarrowTools.PK10
                             // This is true only when the maximum is strictly above both the first
                             // and the last number, so only the middle number can be it. For
                             // example, 2, 7, 4 matches and 7, 2, 4 does not.
-                            case ENarrow3D.组六: value = _allIntLottery[i].Max(); result = (value > _allIntLottery[i].First() && value > _allIntLottery[i].Last()); break;
+                            case ENarrow3D.XinTai_TuXin: value = _allIntLottery[i].Max(); result = (value > _allIntLottery[i].First() && value > _allIntLottery[i].Last()); break;
                             // This is true only when the minimum is strictly below both ends, for
                             // example 5, 1, 8.
-                            case ENarrow3D.组三: value = _allIntLottery[i].Min(); result = (value < _allIntLottery[i].First() && value < _allIntLottery[i].Last()); break;
-                            case ENarrow3D.升序: result = IsShangXiaShan(_allIntLottery[i], 123); break;
-                            case ENarrow3D.降序: result = IsShangXiaShan(_allIntLottery[i], 321); break;
+                            case ENarrow3D.XinTai_OuXin: value = _allIntLottery[i].Min(); result = (value < _allIntLottery[i].First() && value < _allIntLottery[i].Last()); break;
+                            case ENarrow3D.XinTai_123: result = IsShangXiaShan(_allIntLottery[i], 123); break;
+                            case ENarrow3D.XinTai_321: result = IsShangXiaShan(_allIntLottery[i], 321); break;
                         }
 
                         if (result == true)
@@ -185,10 +185,10 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow3D.大小比_3大: narrow3.Add(0); break;
-                    case ENarrow3D.大小比_2大: narrow3.Add(1); break;
-                    case ENarrow3D.大小比_1大: narrow3.Add(2); break;
-                    case ENarrow3D.大小比_0大: narrow3.Add(3); break;
+                    case ENarrow3D.DaXiaoBi_03: narrow3.Add(0); break;
+                    case ENarrow3D.DaXiaoBi_12: narrow3.Add(1); break;
+                    case ENarrow3D.DaXiaoBi_21: narrow3.Add(2); break;
+                    case ENarrow3D.DaXiaoBi_30: narrow3.Add(3); break;
                 }
             }
             if (narrow3.Count >= 1)
@@ -211,10 +211,10 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow3D.奇偶比_3奇: narrow3.Add(0); break;
-                    case ENarrow3D.奇偶比_2奇: narrow3.Add(1); break;
-                    case ENarrow3D.奇偶比_1奇: narrow3.Add(2); break;
-                    case ENarrow3D.奇偶比_0奇: narrow3.Add(3); break;
+                    case ENarrow3D.JiOuBi_03: narrow3.Add(0); break;
+                    case ENarrow3D.JiOuBi_12: narrow3.Add(1); break;
+                    case ENarrow3D.JiOuBi_21: narrow3.Add(2); break;
+                    case ENarrow3D.JiOuBi_30: narrow3.Add(3); break;
                 }
             }
             if (narrow3.Count >= 1)
@@ -235,10 +235,10 @@ namespace dradaVia.NarrowTools.PK10
             {
                 switch (item)
                 {
-                    case ENarrow3D.质合比_3质: narrow3.Add(0); break;
-                    case ENarrow3D.质合比_2质: narrow3.Add(1); break;
-                    case ENarrow3D.质合比_1质: narrow3.Add(2); break;
-                    case ENarrow3D.质合比_0质: narrow3.Add(3); break;
+                    case ENarrow3D.ZhiHeBi_03: narrow3.Add(0); break;
+                    case ENarrow3D.ZhiHeBi_12: narrow3.Add(1); break;
+                    case ENarrow3D.ZhiHeBi_21: narrow3.Add(2); break;
+                    case ENarrow3D.ZhiHeBi_30: narrow3.Add(3); break;
                 }
             }
             if (narrow3.Count >= 1)
@@ -257,14 +257,14 @@ namespace dradaVia.NarrowTools.PK10
             }
 
             //处理 大小
-            var narrow2s = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect == true).Select(a => Regex.Replace(a.EName.ToString(), "大小_", "")).ToList();
+            var narrow2s = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect == true).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (narrow2s.Count >= 1)
             {
                 _nseNarrowLength++;
                 for (int i = 0; i < _allIntLottery.Count; i++)
                 {
                     // Each position becomes '0' for numbers below 6 and '1' otherwise. 3, 8, 6
-                    // gives "011", which must equal the item name once its prefix is removed.
+                    // gives "011", which must equal the digits of the item name.
                     if (narrow2s.Contains(string.Concat(_allIntLottery[i].Select(a => a < 6 ? '0' : '1'))) == _narrowItem.DaXiao.IsSure)
                     {
                         _narrowResultIndex[i]++;
@@ -273,7 +273,7 @@ namespace dradaVia.NarrowTools.PK10
             }
 
             //处理 奇偶
-            narrow2s = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect == true).Select(a => Regex.Replace(a.EName.ToString(), "奇偶_", "")).ToList();
+            narrow2s = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect == true).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (narrow2s.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -287,7 +287,7 @@ namespace dradaVia.NarrowTools.PK10
             }
 
             //处理 质合
-            narrow2s = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect == true).Select(a => Regex.Replace(a.EName.ToString(), "和值尾_", "")).ToList();
+            narrow2s = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect == true).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (narrow2s.Count >= 1)
             {
                 var zhiShous = new int[] { 1, 2, 3, 5, 7 };
@@ -302,7 +302,7 @@ namespace dradaVia.NarrowTools.PK10
             }
 
             //处理 路数
-            narrow2s = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect == true).Select(a => Regex.Replace(a.EName.ToString(), "和值尾_", "")).ToList();
+            narrow2s = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect == true).Select(a => Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList();
             if (narrow2s.Count >= 1)
             {
                 // Empty names are dropped, so a selection made only of empty names leaves this
@@ -348,7 +348,7 @@ namespace dradaVia.NarrowTools.PK10
             ResourceNum(_narrowItem.DaDiHaoMa6);
 
             //获取收窄的值
-            var errorIndexs = new List<int> { AppCoreProject.NarrowThreePK10Project.NarrowResult.ErrorIndexA, AppCoreProject.NarrowThreePK10Project.NarrowResult.ErrorIndexB }.
+            var errorIndexs = new List<int> { NarrowThreePK10Project.NarrowResult.ErrorIndexA, NarrowThreePK10Project.NarrowResult.ErrorIndexB }.
                                                Select(a => _nseNarrowLength - a).ToList();
             int maxIndex = errorIndexs.Max();
             int minIndex = errorIndexs.Min();
@@ -364,13 +364,13 @@ namespace dradaVia.NarrowTools.PK10
 
             // Unless single numbers are requested, the kept combinations are reduced to groups.
             // This means the stored length can be smaller than the number of matches.
-            if (AppCoreProject.NarrowThreePK10Project.NarrowResult.IsSengleNum == false)
+            if (NarrowThreePK10Project.NarrowResult.IsSengleNum == false)
             {
                 results = _cpApi.SingleToGroup(results);
             }
 
-            AppCoreProject.NarrowThreePK10Project.NarrowResult.NarrowResultList = results;
-            AppCoreProject.NarrowThreePK10Project.NarrowResult.NarrowResultListLength = results.Count;
+            NarrowThreePK10Project.NarrowResult.NarrowResultList = results;
+            NarrowThreePK10Project.NarrowResult.NarrowResultListLength = results.Count;
         }
 
         /// <summary>

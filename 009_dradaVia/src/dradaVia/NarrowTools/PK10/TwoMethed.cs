@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using zendaRen.Method;
 using lanleTor;
 using zenleNo.Classs;
-using zenleNo.PK10.Comm;
 using zenleNo.PK10.Enums;
-using zendaRen.Extended;
 using zalvaVia;
 using zalvaVia.NarrowTools.PK10;
 
@@ -161,10 +158,10 @@ namespace dradaVia.NarrowTools.PK10
 
                         switch (lianhaoList[j])
                         {
-                            case ENarrow2D.无连号:
+                            case ENarrow2D.LianHao_L0:
                                 flag = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
-                            case ENarrow2D.一连号:
+                            case ENarrow2D.LianHao_L2:
                                 flag = LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
                             default:
@@ -205,10 +202,10 @@ namespace dradaVia.NarrowTools.PK10
                         // enough, and flag is then compared with IsSure.
                         switch (xingtaiList[j])
                         {
-                            case ENarrow2D.上山:
+                            case ENarrow2D.XinTai_123:
                                 flag = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
-                            case ENarrow2D.下山:
+                            case ENarrow2D.XinTai_321:
                                 flag = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
                             default:
@@ -229,7 +226,7 @@ namespace dradaVia.NarrowTools.PK10
             #endregion
 
             #region 大小选择
-            List<string> daxiaovalue = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"\d", "")).ToList();
+            List<string> daxiaovalue = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
 
             if (daxiaovalue.Count >= 1)
             {
@@ -237,8 +234,8 @@ namespace dradaVia.NarrowTools.PK10
                 for (int i = 0; i < _allIntLottery.Count; i++)
                 {
                     // Each position becomes '1' when it is 6 or more and '0' otherwise. For
-                    // example, 3 and 8 give "01". Selected options are compared by their enum name
-                    // with digits stripped.
+                    // example, 3 and 8 give "01". Selected options are compared by the digits of
+                    // their enum name.
                     if (daxiaovalue.Contains(string.Concat(_allIntLottery[i].Select(a => a >= 6 ? '1' : '0'))) == _narrowItem.DaXiao.IsSure)
                     {
                         _narrowResultIndex[i]++;
@@ -248,7 +245,7 @@ namespace dradaVia.NarrowTools.PK10
             #endregion
 
             #region 奇偶选择
-            List<string> jioouvalue = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"\d", "")).ToList();
+            List<string> jioouvalue = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
 
             if (jioouvalue.Count >= 1)
             {
@@ -265,7 +262,7 @@ namespace dradaVia.NarrowTools.PK10
 
             #region 质合选择
 
-            List<string> zhiheList = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"\d", "")).ToList();
+            List<string> zhiheList = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
 
             if (zhiheList.Count >= 1)
             {
@@ -282,11 +279,11 @@ namespace dradaVia.NarrowTools.PK10
             }
             #endregion
             #region 冷热选择
-            List<string> louSouList = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"\d", "")).ToList();
+            List<string> louSouList = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
 
             if (louSouList.Count >= 1)
             {
-                // Names made only of digits become empty after stripping. They are dropped here,
+                // Names without digits become empty after stripping. They are dropped here,
                 // and if nothing is left the filter does not count as active.
                 louSouList.RemoveAll(a => string.IsNullOrEmpty(a));
             }
@@ -306,7 +303,7 @@ namespace dradaVia.NarrowTools.PK10
             #endregion
 
             #region 大中小选择
-            List<string> daZhongXiaoNarrow = _narrowItem.DaZhongXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"\d", "")).ToList();
+            List<string> daZhongXiaoNarrow = _narrowItem.DaZhongXiao.ValueList.Where(a => a.IsSelect).Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
             if (daZhongXiaoNarrow.Count >= 1)
             {
                 daZhongXiaoNarrow.RemoveAll(a => string.IsNullOrEmpty(a));

@@ -4,6 +4,7 @@ using zenleNo.SSC.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace dradaVia.NarrowTools.SSC
 {
@@ -155,13 +156,13 @@ namespace dradaVia.NarrowTools.SSC
                     {
                         switch (narrow5ds[j])
                         {
-                            case ENarrow5D.C:
+                            case ENarrow5D.XinTai_123:
                                 isChecked = this.IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
-                            case ENarrow5D.D:
+                            case ENarrow5D.XinTai_321:
                                 isChecked = this.IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
-                            case ENarrow5D.A:
+                            case ENarrow5D.XinTai_W:
                                 // Highs sit at positions 1, 3 and 5, with lows at 2 and 4. For
                                 // example, 51402 matches: 5>1, 4>1, 4>0 and 2>0.
                                 isChecked = _allIntLottery[i][0] > _allIntLottery[i][1]
@@ -169,7 +170,7 @@ namespace dradaVia.NarrowTools.SSC
                                     && _allIntLottery[i][2] > _allIntLottery[i][3]
                                     && _allIntLottery[i][4] > _allIntLottery[i][3];
                                 break;
-                            case ENarrow5D.B:
+                            case ENarrow5D.XinTai_M:
                                 // The mirror of shape A, with lows at positions 1, 3 and 5. 15041
                                 // matches.
                                 isChecked = _allIntLottery[i][0] < _allIntLottery[i][1]
@@ -203,21 +204,21 @@ namespace dradaVia.NarrowTools.SSC
                     {
                         switch (narrow5ds[j])
                         {
-                            case ENarrow5D.E:
+                            case ENarrow5D.LianHao_L0:
                                 // LianHaoCount only returns 0, 2, 3, 4 or 5, so no choice maps to
                                 // a count of 1.
                                 isChecked = this.LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
-                            case ENarrow5D.F:
+                            case ENarrow5D.LianHao_L2:
                                 isChecked = this.LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
-                            case ENarrow5D.G:
+                            case ENarrow5D.LianHao_L3:
                                 isChecked = this.LianHaoCount(_allIntLottery[i]) == 3;
                                 break;
-                            case ENarrow5D.H:
+                            case ENarrow5D.LianHao_L4:
                                 isChecked = this.LianHaoCount(_allIntLottery[i]) == 4;
                                 break;
-                            case ENarrow5D.I:
+                            case ENarrow5D.LianHao_L5:
                                 isChecked = this.LianHaoCount(_allIntLottery[i]) == 5;
                                 break;
                         }
@@ -246,12 +247,12 @@ namespace dradaVia.NarrowTools.SSC
                     {
                         switch (narrow5ds[j])
                         {
-                            case ENarrow5D.J:
+                            case ENarrow5D.ChongHao_AAAAA:
                                 // Max equal to Min means all five digits are the same, for example
                                 // 77777.
                                 isChecked = _allIntLottery[i].Max() == _allIntLottery[i].Min();//豹子
                                 break;
-                            case ENarrow5D.K:
+                            case ENarrow5D.ChongHao_AAAAB:
                                 //鸡二
                                 hezhiInts = _allIntLottery[i].Distinct().ToList();
                                 if (hezhiInts.Count == 2)
@@ -260,7 +261,7 @@ namespace dradaVia.NarrowTools.SSC
                                     isChecked = count == 1 || count == 4;
                                 }
                                 break;
-                            case ENarrow5D.L:
+                            case ENarrow5D.ChongHao_AAABB:
                                 //鸭二
                                 hezhiInts = _allIntLottery[i].Distinct().ToList();
                                 if (hezhiInts.Count == 2)
@@ -270,23 +271,23 @@ namespace dradaVia.NarrowTools.SSC
                                     isChecked = count == 2 || count == 3;
                                 }
                                 break;
-                            case ENarrow5D.M:
+                            case ENarrow5D.ChongHao_AAABC:
                                 //组三
                                 hezhiInts = _allIntLottery[i].GroupBy(p => p).Select(p => p.Count()).ToList();
                                 isChecked = hezhiInts.Count == 3 && hezhiInts.Max() == 3;
                                 break;
-                            case ENarrow5D.N:
+                            case ENarrow5D.ChongHao_AABBC:
                                 //组六
                                 hezhiInts = _allIntLottery[i].GroupBy(p => p).Select(p => p.Count()).ToList();
                                 // Three groups with a largest of 2 means a 2+2+1 split, such as
                                 // 11223.
                                 isChecked = hezhiInts.Count == 3 && hezhiInts.Max() == 2;
                                 break;
-                            case ENarrow5D.O:
+                            case ENarrow5D.ChongHao_AABCD:
                                 //单号
                                 isChecked = _allIntLottery[i].Distinct().Count() == 4;
                                 break;
-                            case ENarrow5D.P:
+                            case ENarrow5D.ChongHao_ABCDE:
                                 //全号
                                 isChecked = _allIntLottery[i].Distinct().Count() == 5;
                                 break;
@@ -314,22 +315,22 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (item)
                 {
-                    case ENarrow5D.AD:
+                    case ENarrow5D.DaXiaoBi_50:
                         hezhiInts.Add(5);
                         break;
-                    case ENarrow5D.AC:
+                    case ENarrow5D.DaXiaoBi_41:
                         hezhiInts.Add(4);
                         break;
-                    case ENarrow5D.AB:
+                    case ENarrow5D.DaXiaoBi_32:
                         hezhiInts.Add(3);
                         break;
-                    case ENarrow5D.AA:
+                    case ENarrow5D.DaXiaoBi_23:
                         hezhiInts.Add(2);
                         break;
-                    case ENarrow5D.Z:
+                    case ENarrow5D.DaXiaoBi_14:
                         hezhiInts.Add(1);
                         break;
-                    case ENarrow5D.Y:
+                    case ENarrow5D.DaXiaoBi_05:
                         hezhiInts.Add(0);
                         break;
                 }
@@ -354,22 +355,22 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (item)
                 {
-                    case ENarrow5D.AJ:
+                    case ENarrow5D.JiOuBi_50:
                         hezhiInts.Add(5);
                         break;
-                    case ENarrow5D.AI:
+                    case ENarrow5D.JiOuBi_41:
                         hezhiInts.Add(4);
                         break;
-                    case ENarrow5D.AH:
+                    case ENarrow5D.JiOuBi_32:
                         hezhiInts.Add(3);
                         break;
-                    case ENarrow5D.AG:
+                    case ENarrow5D.JiOuBi_23:
                         hezhiInts.Add(2);
                         break;
-                    case ENarrow5D.AF:
+                    case ENarrow5D.JiOuBi_14:
                         hezhiInts.Add(1);
                         break;
-                    case ENarrow5D.AE:
+                    case ENarrow5D.JiOuBi_05:
                         hezhiInts.Add(0);
                         break;
                 }
@@ -394,22 +395,22 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (item)
                 {
-                    case ENarrow5D.AP:
+                    case ENarrow5D.ZhiHeBi_50:
                         hezhiInts.Add(5);
                         break;
-                    case ENarrow5D.AO:
+                    case ENarrow5D.ZhiHeBi_41:
                         hezhiInts.Add(4);
                         break;
-                    case ENarrow5D.AN:
+                    case ENarrow5D.ZhiHeBi_32:
                         hezhiInts.Add(3);
                         break;
-                    case ENarrow5D.AM:
+                    case ENarrow5D.ZhiHeBi_23:
                         hezhiInts.Add(2);
                         break;
-                    case ENarrow5D.AL:
+                    case ENarrow5D.ZhiHeBi_14:
                         hezhiInts.Add(1);
                         break;
-                    case ENarrow5D.AK:
+                    case ENarrow5D.ZhiHeBi_05:
                         hezhiInts.Add(0);
                         break;
                 }
@@ -698,8 +699,8 @@ namespace dradaVia.NarrowTools.SSC
                 if (value.ValueList.Count(p => p.IsSelect) >= 1)//选择了才进行筛选
                 {
                     _nseNarrowLength++;
-                    // Position choices are one-based in their descriptions, so 1 maps to index 0.
-                    List<int> position = value.PositionList.Where(p => p.IsSelect).Select(p => int.Parse(p.EName.ToDescription()) - 1).ToList();
+                    // Position choices are one-based in their names, so Num_1 maps to index 0.
+                    List<int> position = value.PositionList.Where(p => p.IsSelect).Select(p => int.Parse(Regex.Replace(p.EName.ToString(), "[^0-9]", "")) - 1).ToList();
                     List<int> hezhiInts = value.ValueList.Where(p => p.IsSelect).Select(p => int.Parse(p.EName.ToDescription())).ToList();
                     for (int i = 0; i < _allIntLottery.Count; i++)
                     {
@@ -727,7 +728,7 @@ namespace dradaVia.NarrowTools.SSC
                 if (value.ValueList.Count(p => p.IsSelect) >= 1)//选择了才进行筛选
                 {
                     _nseNarrowLength++;
-                    List<int> position = value.PositionList.Where(p => p.IsSelect).Select(p => int.Parse(p.EName.ToDescription()) - 1).ToList();
+                    List<int> position = value.PositionList.Where(p => p.IsSelect).Select(p => int.Parse(Regex.Replace(p.EName.ToString(), "[^0-9]", "")) - 1).ToList();
                     List<char> heweiChars = value.ValueList.Where(p => p.IsSelect).Select(p => p.EName.ToDescription().First()).ToList();
                     for (int i = 0; i < _allIntLottery.Count; i++)
                     {
@@ -766,7 +767,7 @@ namespace dradaVia.NarrowTools.SSC
                     string.IsNullOrEmpty(value.Number4) ? new int[]{ 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 } : value.Number4.Where(p => "0123456789".Contains(p)).Select(p => int.Parse(p.ToString())).ToArray() ,
                     string.IsNullOrEmpty(value.Number5) ? new int[]{ 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 } : value.Number5.Where(p => "0123456789".Contains(p)).Select(p => int.Parse(p.ToString())).ToArray() ,
                 };
-                    List<int> hezhiInts = value.ValueList.Where(p => p.IsSelect).Select(p => int.Parse(p.EName.ToDescription())).ToList();
+                    List<int> hezhiInts = value.ValueList.Where(p => p.IsSelect).Select(p => int.Parse(Regex.Replace(p.EName.ToString(), "[^0-9]", ""))).ToList();
                     int count = -1;
                     for (int i = 0; i < _allIntLottery.Count; i++)
                     {

@@ -131,33 +131,33 @@ namespace dradaVia.NarrowTools.SSC
                     {
                         switch (decCylerXinTais[j])
                         {
-                            case ENarrow4D.上下山123:
+                            case ENarrow4D.XinTai_123:
                                 // 123 asks for strictly rising digits and 321 for strictly falling
                                 // ones; see IsShangXiaShan.
                                 isIn = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
-                            case ENarrow4D.上下山321:
+                            case ENarrow4D.XinTai_321:
                                 isIn = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
-                            case ENarrow4D.大山峰:
+                            case ENarrow4D.XinTai_TuXin:
                                 tempValue = _allIntLottery[i].Max();
                                 // The maximum must be higher than both ends, so it lies in an
                                 // inner position. For example, 1,7,3,2 passes, but 7,1,3,2 does
                                 // not.
                                 isIn = tempValue > _allIntLottery[i].First() && tempValue > _allIntLottery[i].Last();
                                 break;
-                            case ENarrow4D.小山谷:
+                            case ENarrow4D.XinTai_AoXin:
                                 tempValue = _allIntLottery[i].Min();
                                 // The minimum must be lower than both ends. For example, 5,0,3,4
                                 // passes.
                                 isIn = tempValue < _allIntLottery[i].First() && tempValue < _allIntLottery[i].Last();
                                 break;
-                            case ENarrow4D.两头小:
+                            case ENarrow4D.XinTai_NXin:
                                 // This is the zigzag rise-fall-rise pattern. For example, 1,5,2,8
                                 // passes.
                                 isIn = _allIntLottery[i][0] < _allIntLottery[i][1] && _allIntLottery[i][1] > _allIntLottery[i][2] && _allIntLottery[i][2] < _allIntLottery[i][3];
                                 break;
-                            case ENarrow4D.两头大:
+                            case ENarrow4D.XinTai_FanNXin:
                                 isIn = _allIntLottery[i][0] > _allIntLottery[i][1] && _allIntLottery[i][1] < _allIntLottery[i][2] && _allIntLottery[i][2] > _allIntLottery[i][3];
                                 break;
                         }
@@ -192,18 +192,18 @@ namespace dradaVia.NarrowTools.SSC
                     {
                         switch (decCylerXinTais[j])
                         {
-                            case ENarrow4D.无连号:
+                            case ENarrow4D.LianHao_L0:
                                 // LianHaoCount returns 0, 2, 3, 4 or 5. A 5 matches none of the
                                 // options here.
                                 isIn = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
-                            case ENarrow4D.二连号:
+                            case ENarrow4D.LianHao_L2:
                                 isIn = LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
-                            case ENarrow4D.三连号:
+                            case ENarrow4D.LianHao_L3:
                                 isIn = LianHaoCount(_allIntLottery[i]) == 3;
                                 break;
-                            case ENarrow4D.四连号:
+                            case ENarrow4D.LianHao_L4:
                                 isIn = LianHaoCount(_allIntLottery[i]) == 4;
                                 break;
 
@@ -237,11 +237,11 @@ namespace dradaVia.NarrowTools.SSC
                     {
                         switch (decCylerXinTais[j])
                         {
-                            case ENarrow4D.豹子:
+                            case ENarrow4D.ChongHao_AAAA:
                                 // Max equal to Min means all four digits are the same.
                                 isIn = _allIntLottery[i].Max() == _allIntLottery[i].Min();
                                 break;
-                            case ENarrow4D.组三:
+                            case ENarrow4D.ChongHao_AAAB:
                                 intList = _allIntLottery[i].Distinct().ToList();
                                 // Two distinct digits, with the first one appearing once or three
                                 // times, means a 3+1 split. For example, 1,1,1,5 gives a count of
@@ -254,7 +254,7 @@ namespace dradaVia.NarrowTools.SSC
                                     isIn = count == 1 || count == 3;
                                 }
                                 break;
-                            case ENarrow4D.组六:
+                            case ENarrow4D.ChongHao_AABB:
                                 intList = _allIntLottery[i].Distinct().ToList();
                                 if (intList.Count == 2)
                                 {
@@ -264,12 +264,12 @@ namespace dradaVia.NarrowTools.SSC
                                     isIn = count == 2;
                                 }
                                 break;
-                            case ENarrow4D.单6:
+                            case ENarrow4D.ChongHao_AABC:
                                 // Three distinct digits means exactly one pair. For example,
                                 // 1,1,4,6 passes.
                                 isIn = _allIntLottery[i].Distinct().Count() == 3;
                                 break;
-                            case ENarrow4D.双3:
+                            case ENarrow4D.ChongHao_ABCD:
                                 // Four distinct digits means there are no repeats.
                                 isIn = _allIntLottery[i].Distinct().Count() == 4;
                                 break;
@@ -297,19 +297,19 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (xx)
                 {
-                    case ENarrow4D.零大:
+                    case ENarrow4D.DaXiaoBi_04:
                         intList.Add(0);
                         break;
-                    case ENarrow4D.一大:
+                    case ENarrow4D.DaXiaoBi_13:
                         intList.Add(1);
                         break;
-                    case ENarrow4D.二大:
+                    case ENarrow4D.DaXiaoBi_22:
                         intList.Add(2);
                         break;
-                    case ENarrow4D.三大:
+                    case ENarrow4D.DaXiaoBi_31:
                         intList.Add(3);
                         break;
-                    case ENarrow4D.四大:
+                    case ENarrow4D.DaXiaoBi_40:
                         intList.Add(4);
                         break;
                 }
@@ -336,19 +336,19 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (xx)
                 {
-                    case ENarrow4D.零偶:
+                    case ENarrow4D.JiOuBi_04:
                         intList.Add(0);
                         break;
-                    case ENarrow4D.一偶:
+                    case ENarrow4D.JiOuBi_13:
                         intList.Add(1);
                         break;
-                    case ENarrow4D.二偶:
+                    case ENarrow4D.JiOuBi_22:
                         intList.Add(2);
                         break;
-                    case ENarrow4D.三偶:
+                    case ENarrow4D.JiOuBi_31:
                         intList.Add(3);
                         break;
-                    case ENarrow4D.四偶:
+                    case ENarrow4D.JiOuBi_40:
                         intList.Add(4);
                         break;
                 }
@@ -375,19 +375,19 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (xx)
                 {
-                    case ENarrow4D.零质:
+                    case ENarrow4D.ZhiHeBi_04:
                         intList.Add(0);
                         break;
-                    case ENarrow4D.一质:
+                    case ENarrow4D.ZhiHeBi_13:
                         intList.Add(1);
                         break;
-                    case ENarrow4D.二质:
+                    case ENarrow4D.ZhiHeBi_22:
                         intList.Add(2);
                         break;
-                    case ENarrow4D.三质:
+                    case ENarrow4D.ZhiHeBi_31:
                         intList.Add(3);
                         break;
-                    case ENarrow4D.四质:
+                    case ENarrow4D.ZhiHeBi_40:
                         intList.Add(4);
                         break;
                 }
@@ -637,8 +637,8 @@ namespace dradaVia.NarrowTools.SSC
                     _nseNarrowLength += 1;
 
                     // The position index is the number left in the enum name after removing
-                    // App.NumberValue matches, minus 2. The result must land in 0 to 3.
-                    List<int> intList = value.PositionList.Where(x => x.IsSelect).Select(x => int.Parse(Regex.Replace(x.EName.ToString(), App.NumberValue, "")) - 2).ToList();
+                    // its non-digits, minus 2. The result must land in 0 to 3.
+                    List<int> intList = value.PositionList.Where(x => x.IsSelect).Select(x => int.Parse(Regex.Replace(x.EName.ToString(), "[^0-9]", "")) - 2).ToList();
                     List<int> intList1 = value.ValueList.Where(x => x.IsSelect).Select(x => int.Parse(PublicExtendedFun.ToDescription(x.EName))).ToList();
 
                     for (int i = 0; i < _allIntLottery.Count; i++)
@@ -667,7 +667,7 @@ namespace dradaVia.NarrowTools.SSC
                 {
                     _nseNarrowLength += 1;
 
-                    List<int> intList = value.PositionList.Where(x => x.IsSelect).Select(x => int.Parse(Regex.Replace(x.EName.ToString(), App.NumberValue, "")) - 2).ToList();
+                    List<int> intList = value.PositionList.Where(x => x.IsSelect).Select(x => int.Parse(Regex.Replace(x.EName.ToString(), "[^0-9]", "")) - 2).ToList();
                     List<char> charList = value.ValueList.Where(x => x.IsSelect).Select(x => PublicExtendedFun.ToDescription(x.EName).First()).ToList();
 
                     for (int i = 0; i < _allIntLottery.Count; i++)
@@ -691,8 +691,8 @@ namespace dradaVia.NarrowTools.SSC
         void FuShi(CompoundMatc_NumbType value)
         {
             // The filter is active only when at least one of the four position fields still has
-            // text after the App.NumberValue replace.
-            if (!string.IsNullOrEmpty(Regex.Replace(value.Number1 + value.Number2 + value.Number3 + value.Number4, App.NumberValue, "")))
+            // a digit.
+            if (!string.IsNullOrEmpty(Regex.Replace(value.Number1 + value.Number2 + value.Number3 + value.Number4, "[^0-9]", "")))
             {
                 if (value.ValueList.Count(x => x.IsSelect) >= 1)
                 {
@@ -706,7 +706,7 @@ namespace dradaVia.NarrowTools.SSC
                     positionList.Add(string.IsNullOrEmpty(value.Number3) ? new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 } : value.Number3.Where(x => "0123456789".Contains(x)).Select(x => int.Parse(x.ToString())).ToArray());
                     positionList.Add(string.IsNullOrEmpty(value.Number4) ? new int[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 } : value.Number4.Where(x => "0123456789".Contains(x)).Select(x => int.Parse(x.ToString())).ToArray());
 
-                    List<int> intList = value.ValueList.Where(x => x.IsSelect).Select(x => int.Parse(Regex.Replace(x.EName.ToString(), App.NumberValue, ""))).ToList();//号码
+                    List<int> intList = value.ValueList.Where(x => x.IsSelect).Select(x => int.Parse(Regex.Replace(x.EName.ToString(), "[^0-9]", ""))).ToList();//号码
 
                     int count = -1;
                     for (int i = 0; i < _allIntLottery.Count; i++)

@@ -121,14 +121,14 @@ namespace dradaVia.NarrowTools.SSC
                     {
                         switch (chonghaoToCheck[j])
                         {
-                            case ENarrow3D.CH_ZHH:
+                            case ENarrow3D.ChongHao_3:
                                 // Equal maximum and minimum means all three digits are the same.
                                 isCond = (_allIntLottery[i].Max() == _allIntLottery[i].Min());
                                 break;
-                            case ENarrow3D.CH_ZLH:
+                            case ENarrow3D.ChongHao_2:
                                 isCond = (_allIntLottery[i].Distinct().Count() == 2);
                                 break;
-                            case ENarrow3D.CH_ZSH:
+                            case ENarrow3D.ChongHao_0:
                                 isCond = (_allIntLottery[i].Distinct().Count() == 3);
                                 break;
                             default:
@@ -159,13 +159,13 @@ namespace dradaVia.NarrowTools.SSC
                     {
                         switch (lianhaoToCheck[j])
                         {
-                            case ENarrow3D.LH_LHBLH:
+                            case ENarrow3D.LianHao_L0:
                                 isCond = (LianHaoCount(_allIntLottery[i]) == 0);
                                 break;
-                            case ENarrow3D.LH_LRL:
+                            case ENarrow3D.LianHao_L2:
                                 isCond = (LianHaoCount(_allIntLottery[i]) == 2);
                                 break;
-                            case ENarrow3D.LH_LSL:
+                            case ENarrow3D.LianHao_L3:
                                 isCond = (LianHaoCount(_allIntLottery[i]) == 3);
                                 break;
                             default:
@@ -200,20 +200,20 @@ namespace dradaVia.NarrowTools.SSC
                             // The largest value must be strictly greater than both the first and
                             // the last digit, so it can only sit in the middle. A tie with an end
                             // fails.
-                            case ENarrow3D.XT_ZD:
+                            case ENarrow3D.XinTai_TuXin:
                                 temp = _allIntLottery[i].Max();
                                 isCond = (temp > _allIntLottery[i].First() && temp > _allIntLottery[i].Last());
                                 break;
-                            case ENarrow3D.XT_ZX:
+                            case ENarrow3D.XinTai_OuXin:
                                 temp = _allIntLottery[i].Min();
                                 isCond = (temp < _allIntLottery[i].First() && temp < _allIntLottery[i].Last());
                                 break;
-                            case ENarrow3D.XT_SXS:
+                            case ENarrow3D.XinTai_123:
                                 // Strictly rising or strictly falling run. Any equal neighbours
                                 // fail it.
                                 isCond = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
-                            case ENarrow3D.XT_XSS:
+                            case ENarrow3D.XinTai_321:
                                 isCond = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
                             default:
@@ -239,16 +239,16 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (item)
                 {
-                    case ENarrow3D.DXB_0DA:
+                    case ENarrow3D.DaXiaoBi_03:
                         hezhiToCheckb.Add(0);
                         break;
-                    case ENarrow3D.DXB_1DA:
+                    case ENarrow3D.DaXiaoBi_12:
                         hezhiToCheckb.Add(1);
                         break;
-                    case ENarrow3D.DXB_2DA:
+                    case ENarrow3D.DaXiaoBi_21:
                         hezhiToCheckb.Add(2);
                         break;
-                    case ENarrow3D.DXB_3DA:
+                    case ENarrow3D.DaXiaoBi_30:
                         hezhiToCheckb.Add(3);
                         break;
                     default:
@@ -275,16 +275,16 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (item)
                 {
-                    case ENarrow3D.JOB_0JI:
+                    case ENarrow3D.JiOuBi_03:
                         hezhiToCheckb.Add(0);
                         break;
-                    case ENarrow3D.JOB_1JI:
+                    case ENarrow3D.JiOuBi_12:
                         hezhiToCheckb.Add(1);
                         break;
-                    case ENarrow3D.JOB_2JI:
+                    case ENarrow3D.JiOuBi_21:
                         hezhiToCheckb.Add(2);
                         break;
-                    case ENarrow3D.JOB_3JI:
+                    case ENarrow3D.JiOuBi_30:
                         hezhiToCheckb.Add(3);
                         break;
                     default:
@@ -310,16 +310,16 @@ namespace dradaVia.NarrowTools.SSC
             {
                 switch (item)
                 {
-                    case ENarrow3D.ZHB_0ZHI:
+                    case ENarrow3D.ZhiHeBi_03:
                         hezhiToCheckb.Add(0);
                         break;
-                    case ENarrow3D.ZHB_1ZHI:
+                    case ENarrow3D.ZhiHeBi_12:
                         hezhiToCheckb.Add(1);
                         break;
-                    case ENarrow3D.ZHB_2ZHI:
+                    case ENarrow3D.ZhiHeBi_21:
                         hezhiToCheckb.Add(2);
                         break;
-                    case ENarrow3D.ZHB_3ZHI:
+                    case ENarrow3D.ZhiHeBi_30:
                         hezhiToCheckb.Add(3);
                         break;
                     default:

@@ -4,15 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using zenleNo.SSC.Enums;
-using zendaRen.Classs;
-using zalvaVia.SSC;
-using zalvaVia.SSC.NarrowRule;
-using zalvaVia.NarrowTools.SelectNumb;
-using zenleNo.SSC.Collects;
-using zenleNo.Expand;
 using zenleNo.Classs;
 using lanleTor;
-using zalvaVia.Classs;
 
 namespace dradaVia.NarrowTools.SSC
 {
@@ -119,9 +112,9 @@ namespace dradaVia.NarrowTools.SSC
                         switch (e2dList[j])
                         {
                             // For two digits this means a pair, such as 5,5.
-                            case ENarrow2D.形态22: isSelect = _allIntLottery[i].Distinct().Count() == 1; break;
-                            case ENarrow2D.形态23: isSelect = IsShangXiaShan(_allIntLottery[i], 123); break;
-                            case ENarrow2D.形态24: isSelect = IsShangXiaShan(_allIntLottery[i], 321); break;
+                            case ENarrow2D.XinTai_99: isSelect = _allIntLottery[i].Distinct().Count() == 1; break;
+                            case ENarrow2D.XinTai_123: isSelect = IsShangXiaShan(_allIntLottery[i], 123); break;
+                            case ENarrow2D.XinTai_321: isSelect = IsShangXiaShan(_allIntLottery[i], 321); break;
                         }
                         // A single match is enough; later shapes cannot unset it.
                         if (isSelect == true) break;
@@ -147,8 +140,8 @@ namespace dradaVia.NarrowTools.SSC
                         {
                             // LianHaoCount returns 0 or 2 for a two-digit number, so only these
                             // two cases can match.
-                            case ENarrow2D.形态20: isSelect = this.LianHaoCount(_allIntLottery[i]) == 0; break;
-                            case ENarrow2D.形态21: isSelect = this.LianHaoCount(_allIntLottery[i]) == 2; break;
+                            case ENarrow2D.LianHao_L0: isSelect = this.LianHaoCount(_allIntLottery[i]) == 0; break;
+                            case ENarrow2D.LianHao_L2: isSelect = this.LianHaoCount(_allIntLottery[i]) == 2; break;
                         }
                         if (isSelect == true) break;
                     }
@@ -160,7 +153,7 @@ namespace dradaVia.NarrowTools.SSC
             }
 
             var strList = _narrowItem.DaXiao.ValueList.Where(a => a.IsSelect)
-                .Select(a => Regex.Replace(a.EName.ToString(), @"[\d]", "")).ToList();
+                .Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
 
             if (strList.Count >= 1)
             {
@@ -168,7 +161,7 @@ namespace dradaVia.NarrowTools.SSC
                 for (var i = 0; i < _allIntLottery.Count; i++)
                 {
                     // Builds a size pattern with 5 to 9 as '1' and 0 to 4 as '0'; for example, 7,3
-                    // gives "10". Option names are compared after their digits are stripped out.
+                    // gives "10". Option names are compared by their digits alone.
                     if (strList.Contains(string.Concat(_allIntLottery[i].Select(a => a >= 5 ? '1' : '0')))
 
                         == _narrowItem.DaXiao.IsSure)
@@ -179,7 +172,7 @@ namespace dradaVia.NarrowTools.SSC
             }
 
             strList = _narrowItem.JiOu.ValueList.Where(a => a.IsSelect)
-                .Select(a => Regex.Replace(a.EName.ToString(), @"[\d]", "")).ToList();
+                .Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
             if (strList.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -195,7 +188,7 @@ namespace dradaVia.NarrowTools.SSC
             }
 
             strList = _narrowItem.ZhiHe.ValueList.Where(a => a.IsSelect)
-                .Select(a => Regex.Replace(a.EName.ToString(), @"[\d]", "")).ToList();
+                .Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
             if (strList.Count >= 1)
             {
                 _nseNarrowLength++;
@@ -212,10 +205,10 @@ namespace dradaVia.NarrowTools.SSC
             }
 
             strList = _narrowItem.LouSou.ValueList.Where(a => a.IsSelect)
-                .Select(a => Regex.Replace(a.EName.ToString(), @"[\d]", "")).ToList();
+                .Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
             if (strList.Count >= 1)
             {
-                // Options whose names are only digits reduce to empty strings and are dropped. The
+                // Options whose names hold no digits reduce to empty strings and are dropped. The
                 // condition is applied only if a real pattern remains.
                 strList.RemoveAll(a => string.IsNullOrEmpty(a));
             }
@@ -235,7 +228,7 @@ namespace dradaVia.NarrowTools.SSC
 
             //以下单独处理
             strList = _narrowItem.DaZhongXiao.ValueList.Where(a => a.IsSelect)
-                .Select(a => Regex.Replace(a.EName.ToString(), @"[\d]", "")).ToList();
+                .Select(a => Regex.Replace(a.EName.ToString(), @"[^\d]", "")).ToList();
             if (strList.Count >= 1)
             {
                 // As above, empty patterns are dropped before the condition is counted.
@@ -416,7 +409,7 @@ namespace dradaVia.NarrowTools.SSC
                         Where(a => "0123456789".Contains(a)).Select(a => int.Parse(a.ToString())).ToArray());
                     //整理选中的中奖条件
                     var whList = value.ValueList.Where(a => a.IsSelect)
-                        .Select(a => int.Parse(Regex.Replace(a.EName.ToString(), @"[\d]", "")))
+                        .Select(a => int.Parse(Regex.Replace(a.EName.ToString(), @"[^\d]", "")))
                         .ToList();
 
                     var helpInt = -1;
