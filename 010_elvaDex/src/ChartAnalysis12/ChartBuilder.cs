@@ -5,11 +5,9 @@ using System.Windows;
 using zenleNo.Classs;
 using lanleTor;
 using zalvaVia;
-using zalvaVia.ClassTool;
-using zalvaVia.Classs;
 using zenleNo.KL8.Classs;
 using zenleNo.KL8.Enums;
-using LottoChartTools;
+using elvaDex.ChartAllSee;
 
 namespace ChartAnalysis12
 {
@@ -34,10 +32,10 @@ namespace ChartAnalysis12
             foreach (var item in drawItems)
             {
                 row = new CAllChart();
-                row.LottNumb = ChartHelper.BuildNumberRow(item, 7, true);
+                row.LottNumb = AnalyHelper.GetFormatLottery(item, 7, true);
                 // Draw numbers are 1-80 and are shifted to zero-based column indexes. Each hash
                 // row is derived from the one before it, so draws must stay in their given order.
-                hashRow = ChartHelper.CPrimitiveNumberToArrayHashEx(labels, hashRows.Last().ToArray(), item.LottNumb.Select(a => a - 1).ToList(), out bindData);
+                hashRow = AnalyHelper.SetLottNumbHash(labels, hashRows.Last().ToArray(), item.LottNumb.Select(a => a - 1).ToList(), out bindData);
                 hashRows.Add(hashRow);
                 row.LottNumbHash = bindData;
                 rows.Add(row);
@@ -84,7 +82,7 @@ namespace ChartAnalysis12
                         ,
                         IsMerge = true,
                     };
-                    row.LottNumbHash = ChartHelper.BuildIssuePoints(numbers, true);
+                    row.LottNumbHash = AnalyHelper.ForecastFormat(numbers, true);
                     rows.Add(row);
                 }
             }
@@ -95,7 +93,7 @@ namespace ChartAnalysis12
                 Nmuber = "今天",
                 IsMerge = true,
             };
-            row.LottNumbHash = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(hashRows));
+            row.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(hashRows));
             rows.Add(row);
 
             row = new CAllChart();
@@ -104,7 +102,7 @@ namespace ChartAnalysis12
                 Nmuber = "昨天",
                 IsMerge = true,
             };
-            row.LottNumbHash = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(hashRows));
+            row.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(hashRows));
             rows.Add(row);
 
             row = new CAllChart();
@@ -113,7 +111,7 @@ namespace ChartAnalysis12
                 Nmuber = "前天",
                 IsMerge = true,
             };
-            row.LottNumbHash = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(hashRows));
+            row.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(hashRows));
             rows.Add(row);
 
             // The saved rows above are read from this list, so they must be cloned before it is

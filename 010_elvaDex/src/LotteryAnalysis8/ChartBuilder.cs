@@ -36,7 +36,7 @@ namespace LotteryAnalysis8
                              (zalvaVia.App.IndexSumProject.SumDataCount + zalvaVia.App.IndexSumProject.DelayDataCount);
 
             // 根据数据源情况，填充数据集合对象
-            List<CLottDataItem> lotteryItems = LotteryUtilities.LotteryExtensions.ProjectNumbersAndTrimIssue(
+            List<CLottDataItem> lotteryItems = elvaDex.ExtendedFun.FormatLottData(
                 zalvaVia.App.AppCoreProject.LotteryData.GetRange(startIndex, zalvaVia.App.IndexSumProject.SumDataCount),
                 analyPosition,
                 7);
@@ -51,39 +51,39 @@ namespace LotteryAnalysis8
             // 选择对应的统计菜单
             switch ((EChoiceItemList_Group)analyPositionItem.GroupItem.GroupName)
             {
-                case EChoiceItemList_Group.G_百位_统计_单双:
+                case EChoiceItemList_Group.LouSou:
                     resultData = CountModThree(lotteryItems);
                     break;
-                case EChoiceItemList_Group.G_号码和_统计_单双:
+                case EChoiceItemList_Group.HeZhi:
                     resultData = CountSum(lotteryItems);
                     break;
-                case EChoiceItemList_Group.G_定义_号码区间统计:
+                case EChoiceItemList_Group.DaXiao:
                     resultData = CountBigSmall(lotteryItems);
                     break;
-                case EChoiceItemList_Group.G_定义_号码特征统计:
+                case EChoiceItemList_Group.XinTai:
                     resultData = CountNumberFeatures(lotteryItems);
                     break;
-                case EChoiceItemList_Group.G_定义_全类否统计:
+                case EChoiceItemList_Group.DanShuang:
                     resultData = CountOddEven(lotteryItems);
                     break;
-                case EChoiceItemList_Group.G_百位_二八转定义_统计:
+                case EChoiceItemList_Group.RuShou:
                     resultData = CountModulo(lotteryItems);
                     break;
-                case EChoiceItemList_Group.G_百位_三五转定义_统计:
+                case EChoiceItemList_Group.ZhiHe:
                     resultData = CountDefinedSet(lotteryItems);
                     break;
-                case EChoiceItemList_Group.G_百位_二八转定义_统计五:
+                case EChoiceItemList_Group.RenXianDanMa:
                     break;
-                case EChoiceItemList_Group.G_百位取正整百_统计:
+                case EChoiceItemList_Group.BuTongHao:
                     break;
-                case EChoiceItemList_Group.G_百位_分三区_统计:
+                case EChoiceItemList_Group.KuaDou:
                     resultData = CountSpan(lotteryItems);
                     break;
-                case EChoiceItemList_Group.G_百位_分三区_统计X:
+                case EChoiceItemList_Group.DinZouZhiXian:
                     break;
-                case EChoiceItemList_Group.G_百位_散点图_十位:
+                case EChoiceItemList_Group.DanXianDaDi:
                     break;
-                case EChoiceItemList_Group.G_两位_号码尾和_统计:
+                case EChoiceItemList_Group.HeWei:
                     resultData = CountSumTail(lotteryItems);
                     break;
                 default: break;
@@ -92,9 +92,9 @@ namespace LotteryAnalysis8
             // 按数据排序方式处理结果
             switch (zalvaVia.App.IndexSumProject.DataSort)
             {
-                case EDataSost.短期:
+                case EDataSost.Number:
                     break;
-                case EDataSost.中期:
+                case EDataSost.ColdHeat:
                     // 按大小排序
                     resultData = resultData.OrderBy(x => x.YValue).ToList();
                     break;

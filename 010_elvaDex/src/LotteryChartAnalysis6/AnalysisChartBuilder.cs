@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using zenleNo.C11X5.Classs;
 using zenleNo.C11X5.Enums;
 using zenleNo.Classs;
-using LottoChartTools;
+using elvaDex.ChartAllSee;
 
 namespace LotteryChartAnalysis6
 {
@@ -43,34 +43,34 @@ namespace LotteryChartAnalysis6
             foreach (var item in lottDatas)
             {
                 ins = new CFitsAnaly();
-                ins.LottNumb = ChartHelper.BuildNumberRow(item, 6, true);
+                ins.LottNumb = AnalyHelper.GetFormatLottery(item, 6, true);
                 // Numbers are shifted down by one so they act as zero-based column indices into
                 // c1s, where number 1 maps to column 0 and number 11 to column 10.
-                code = ChartHelper.UpdateNumberMissCounts(c1s, Enumerable.ToArray(Enumerable.Last(codeFrist)), Enumerable.ToList(Enumerable.Select(item.LottNumb, a => a - 1)), out chbind);
+                code = AnalyHelper.SetLottNumbHash(c1s, Enumerable.ToArray(Enumerable.Last(codeFrist)), Enumerable.ToList(Enumerable.Select(item.LottNumb, a => a - 1)), out chbind);
                 codeFrist.Add(code);
                 ins.LottNumbHash = chbind;
                 sum = item.LottNumb.FindAll(a => a >= 6).Count;
-                code = ChartHelper.UpdateMissCounts(c4s, Enumerable.ToArray(Enumerable.Last(code3f)), sum, out chbind);
+                code = AnalyHelper.SetMissList(c4s, Enumerable.ToArray(Enumerable.Last(code3f)), sum, out chbind);
                 code3f.Add(code);
                 ins.SizeThan = chbind;
                 sum = item.LottNumb.FindAll(a => a % 2 == 1).Count;
-                code = ChartHelper.UpdateMissCounts(c5s, Enumerable.ToArray(Enumerable.Last(code4f)), sum, out chbind);
+                code = AnalyHelper.SetMissList(c5s, Enumerable.ToArray(Enumerable.Last(code4f)), sum, out chbind);
                 code4f.Add(code);
                 ins.SingleDoubleThan = chbind;
                 sum = item.LottNumb.FindAll(a => primeNumber.Contains(a)).Count;
-                code = ChartHelper.UpdateMissCounts(c6s, Enumerable.ToArray(Enumerable.Last(code5f)), sum, out chbind);
+                code = AnalyHelper.SetMissList(c6s, Enumerable.ToArray(Enumerable.Last(code5f)), sum, out chbind);
                 code5f.Add(code);
                 ins.PrimeNumberThan = chbind;
                 // The spread is the count of values strictly between the lowest and highest
                 // number. For example, a draw of 02, 05, 09 gives 9 - 2 - 1 = 6.
                 sum = Enumerable.Max(item.LottNumb) - Enumerable.Min(item.LottNumb) - 1;
-                code = ChartHelper.UpdateMissCounts(c2s, Enumerable.ToArray(Enumerable.Last(codeSecond)), sum, out chbind);
+                code = AnalyHelper.SetMissList(c2s, Enumerable.ToArray(Enumerable.Last(codeSecond)), sum, out chbind);
                 codeSecond.Add(code);
                 ins.Spacing = chbind;
                 // This keeps only the last decimal digit of the sum, so a sum of 27 gives 7. The
                 // sum is never negative, so the last character is always a digit.
                 sum = int.Parse(Enumerable.Last(Enumerable.Sum(item.LottNumb).ToString()).ToString());
-                code = ChartHelper.UpdateMissCounts(c3s, Enumerable.ToArray(Enumerable.Last(codeThree)), sum, out chbind);
+                code = AnalyHelper.SetMissList(c3s, Enumerable.ToArray(Enumerable.Last(codeThree)), sum, out chbind);
                 codeThree.Add(code);
                 ins.SumTial = chbind;
                 rtns.Add(ins);
@@ -82,8 +82,8 @@ namespace LotteryChartAnalysis6
             code4f.RemoveAt(0);
             code5f.RemoveAt(0);
             code6f.RemoveAt(0);
-            ChartHelper.DrawChartPoints(Enumerable.ToArray(Enumerable.Select(rtns, a => a.Spacing)), 2);
-            ChartHelper.DrawChartPoints(Enumerable.ToArray(Enumerable.Select(rtns, a => a.SumTial)), 1);
+            AnalyHelper.SetChartLinePath(Enumerable.ToArray(Enumerable.Select(rtns, a => a.Spacing)), 2);
+            AnalyHelper.SetChartLinePath(Enumerable.ToArray(Enumerable.Select(rtns, a => a.SumTial)), 1);
             // The stored list always ends with five preview rows and then three summary rows. With
             // at least 8 rows, Count - 8 is where the previous preview rows begin, so they are
             // reused as clones before the stored list is cleared below.
@@ -104,42 +104,42 @@ namespace LotteryChartAnalysis6
                 {
                     ins = new CFitsAnaly();
                     ins.LottNumb = new ChartLottNumber { Nmuber = string.Format("{0}熱門參考，歷史平均資料參考。", data[i]), IsMerge = true };
-                    ins.LottNumbHash = ChartHelper.BuildIssuePoints(initDatas, true);
-                    ins.Spacing = ChartHelper.BuildIssuePoints(initDatas, true);
-                    ins.SumTial = ChartHelper.BuildIssuePoints(initDatas, true);
-                    ins.SizeThan = ChartHelper.BuildIssuePoints(Enumerable.ToList(Enumerable.Take(initDatas, 4)), true);
-                    ins.SingleDoubleThan = ChartHelper.BuildIssuePoints(Enumerable.ToList(Enumerable.Take(initDatas, 4)), true);
-                    ins.PrimeNumberThan = ChartHelper.BuildIssuePoints(Enumerable.ToList(Enumerable.Take(initDatas, 4)), true);
+                    ins.LottNumbHash = AnalyHelper.ForecastFormat(initDatas, true);
+                    ins.Spacing = AnalyHelper.ForecastFormat(initDatas, true);
+                    ins.SumTial = AnalyHelper.ForecastFormat(initDatas, true);
+                    ins.SizeThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(initDatas, 4)), true);
+                    ins.SingleDoubleThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(initDatas, 4)), true);
+                    ins.PrimeNumberThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(initDatas, 4)), true);
                     rtns.Add(ins);
                 }
             }
             // With an empty lottDatas, every history list is empty at this point.
             ins = new CFitsAnaly();
             ins.LottNumb = new ChartLottNumber { Nmuber = "双数参考，历史平均资料参考。", IsMerge = true };
-            ins.LottNumbHash = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(codeFrist));
-            ins.Spacing = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(codeSecond));
-            ins.SumTial = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(codeThree));
-            ins.SizeThan = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(code3f));
-            ins.SingleDoubleThan = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(code4f));
-            ins.PrimeNumberThan = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(code5f));
+            ins.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(codeFrist));
+            ins.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(codeSecond));
+            ins.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(codeThree));
+            ins.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(code3f));
+            ins.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(code4f));
+            ins.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(code5f));
             rtns.Add(ins);
             ins = new CFitsAnaly();
             ins.LottNumb = new ChartLottNumber { Nmuber = "叁零参考，历史平均资料参考。", IsMerge = true };
-            ins.LottNumbHash = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(codeFrist));
-            ins.Spacing = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(codeSecond));
-            ins.SumTial = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(codeThree));
-            ins.SizeThan = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(code3f));
-            ins.SingleDoubleThan = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(code4f));
-            ins.PrimeNumberThan = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(code5f));
+            ins.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(codeFrist));
+            ins.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(codeSecond));
+            ins.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(codeThree));
+            ins.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(code3f));
+            ins.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(code4f));
+            ins.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(code5f));
             rtns.Add(ins);
             ins = new CFitsAnaly();
             ins.LottNumb = new ChartLottNumber { Nmuber = "陆零参考，历史平均资料参考。", IsMerge = true };
-            ins.LottNumbHash = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(codeFrist));
-            ins.Spacing = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(codeSecond));
-            ins.SumTial = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(codeThree));
-            ins.SizeThan = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(code3f));
-            ins.SingleDoubleThan = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(code4f));
-            ins.PrimeNumberThan = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(code5f));
+            ins.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(codeFrist));
+            ins.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(codeSecond));
+            ins.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(codeThree));
+            ins.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(code3f));
+            ins.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(code4f));
+            ins.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(code5f));
             rtns.Add(ins);
             // The stored list is cleared and refilled in place, so the same list instance is kept.
             zalvaVia.App.AllSeeProject.AnalyDataDic[chartType].Clear();

@@ -6,7 +6,6 @@ using zalvaVia.ClassTypes;
 using zenleNo.Classs;
 using zenleNo.K3.Enums;
 using zenleNo.Structs;
-using LotteryUtilities;
 using Patterns;
 
 namespace LotteryTrendCharts;
@@ -33,7 +32,7 @@ internal class TrendChartBuilder
 
         // The projection keeps only the numbers at the positions in realyItem, so every measure
         // below sees just those positions.
-        List<CLottDataItem> allData = LotteryExtensions.ProjectNumbersAndTrimIssue(
+        List<CLottDataItem> allData = elvaDex.ExtendedFun.FormatLottData(
             zalvaVia.App.AppCoreProject.LotteryData.GetRange(intCount, indexTrend.SumDataCount), realyItem, 7);
         // First and Last throw on an empty list, so SumDataCount must be positive.
         string minData = allData.First().LottIssue;

@@ -13,7 +13,7 @@ namespace elvaDex
     {
         public void SetAnalyChart(EGameTypeGroup gameGroup, ListViewChoiceItem chartType)
         {
-            new ChoiceAnalysis.ChoiceAnalysisRouter().RouteChoiceAnalysis(gameGroup, chartType);
+            new ChartAllSee.ChartAnaly().SetChart(gameGroup, chartType);
         }
 
 
@@ -35,19 +35,19 @@ namespace elvaDex
         /// </summary>
         public SChartAnalyResult AnalyColdHeat(EGameTypeGroup gameGroup)
         {
-            return ChartApp.ChartFacade.BuildAnalyResult(gameGroup);
+            return ChartAnaly.ColdHeat.MainMeth.StartAnaly(gameGroup);
         }
         public SChartAnalyResult AnalyMissing(EGameTypeGroup gameGroup)
         {
-            return ChartAnalysis9.ChartAnalyzerFacade.AnalyzeChart(gameGroup);
+            return ChartAnaly.Missing.MainMeth.StartAnaly(gameGroup);
         }
         public SChartAnalyResult AnalyIndexTrend(EGameTypeGroup gameGroup)
         {
-            return GameChartAnalysis.ChartAnalysisFactory.CreateChartAnalysis(gameGroup);
+            return ChartAnaly.IndexTrend.MainMeth.StartAnaly(gameGroup);
         }
         public SChartAnalyResult AnalyIndexSum(EGameTypeGroup gameGroup)
         {
-            return ChartAnalysis4.ChartAnalyzer.BuildAnalysis(gameGroup);
+            return ChartAnaly.IndexSum.MainMeth.StartAnaly(gameGroup);
         }
     }
 }

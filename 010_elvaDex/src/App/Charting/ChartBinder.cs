@@ -61,7 +61,7 @@ namespace AppCharting
                         {
                             PropertyInfo ts = pro[n];
                             {
-                                if (ts.PropertyType.FullName != "System.String") continue;
+                                if (ts.PropertyType != typeof(ChartBindData)) continue;
 
                                 ChartBindData a;
                                 

@@ -9,7 +9,7 @@ namespace elvaDex.ChartAllSee
     ///<summary>
     ///     图表分析数据处理
     ///</summary>
-    internal class AnalyHelper
+    internal static class AnalyHelper
     {
         private static ICpApi cpApi;
 
@@ -38,7 +38,7 @@ namespace elvaDex.ChartAllSee
         /// <param name="isNumberPadLeft0"></param>
         /// <param name="separator"></param>
         /// <returns></returns>
-        internal static ChartLottNumber GetFormatLottery(CLottDataItem item, int issueLength, bool isNumberPadLeft0,
+        internal static ChartLottNumber GetFormatLottery(this CLottDataItem item, int issueLength, bool isNumberPadLeft0,
             string separator)
         {
             return new ChartLottNumber
@@ -62,7 +62,7 @@ namespace elvaDex.ChartAllSee
         /// <param name="issueLength"></param>
         /// <param name="isNumberPadLeft0"></param>
         /// <returns></returns>
-        internal static ChartLottNumber GetFormatLottery(CLottDataItem item, int issueLength, bool isNumberPadLeft0)
+        internal static ChartLottNumber GetFormatLottery(this CLottDataItem item, int issueLength, bool isNumberPadLeft0 = false)
         {
             return new ChartLottNumber
             {
@@ -85,7 +85,7 @@ namespace elvaDex.ChartAllSee
         /// <param name="disValues"></param>
         /// <param name="numberItemX"></param>
         /// <returns></returns>
-        internal static int[] SetMissList(List<string> disValues, int[] oldMissValues, int thanValue,
+        internal static int[] SetMissList(this List<string> disValues, int[] oldMissValues, int thanValue,
             out ChartBindData numberItemX)
         {
             for (int i = 0; i < oldMissValues.Length; i++)
@@ -111,7 +111,7 @@ namespace elvaDex.ChartAllSee
         /// <param name="lottNumb"></param>
         /// <param name="numberItemX"></param>
         /// <returns></returns>
-        internal static int[] SetLottNumbHash(List<string> disValues, int[] oldNHashValues, List<int> lottNumb,
+        internal static int[] SetLottNumbHash(this List<string> disValues, int[] oldNHashValues, List<int> lottNumb,
             out ChartBindData numberItemX)
         {
             // Hot/cold counters. A number drawn k times this draw gets -k; a number not drawn
@@ -145,7 +145,7 @@ namespace elvaDex.ChartAllSee
         ///     遗漏、一码与多码处理
         /// </summary>
         /// <param name="valueItem"></param>
-        internal static void SetChartLinePath(ChartBindData[] valueItem, int addInt)
+        internal static void SetChartLinePath(this ChartBindData[] valueItem, int addInt)
         {
             ChartBindData x0 = new ChartBindData();
             ChartBindData x1 = new ChartBindData();
@@ -186,7 +186,7 @@ namespace elvaDex.ChartAllSee
         /// </summary>
         /// <param name="missList"></param>
         /// <returns></returns>
-        internal static List<int> GetIndexCount(List<int[]> missList)
+        internal static List<int> GetIndexCount(this List<int[]> missList)
         {
             List<int> count = new List<int>();
             int where = 0;
@@ -205,7 +205,7 @@ namespace elvaDex.ChartAllSee
         /// </summary>
         /// <param name="missList"></param>
         /// <returns></returns>
-        internal static List<int> GetMaxConnect(List<int[]> missList)
+        internal static List<int> GetMaxConnect(this List<int[]> missList)
         {
             List<int> count = new List<int>();
             for (int i = 0; i < missList[0].Length; i++)
@@ -236,16 +236,13 @@ namespace elvaDex.ChartAllSee
         /// </summary>
         /// <param name="missList"></param>
         /// <returns></returns>
-        internal static List<int> GetMaxMissing(List<int[]> missList)
+        internal static List<int> GetMaxMissing(this List<int[]> missList)
         {
             List<int> count = new List<int>();
             List<int> c;
-            // max is declared outside the loop and is never reset. A column with no positive
-            // values therefore repeats the previous column's result, and 0 only when no earlier
-            // column had any.
-            int max = 0;
             for (int i = 0; i < missList[0].Length; i++)
             {
+                int max = 0;
                 c = missList.Where(a => a[i] >= 1).Select(a => a[i]).ToList();
                 if (c.Count >= 1)
                 {
@@ -353,7 +350,7 @@ namespace elvaDex.ChartAllSee
         /// </summary>
         /// <param name="values"></param>
         /// <returns></returns>
-        internal static ChartBindData SumDataFormat(List<int> values)
+        internal static ChartBindData SumDataFormat(this List<int> values)
         {
             ChartBindData item = new ChartBindData
             {
@@ -614,7 +611,7 @@ namespace elvaDex.ChartAllSee
         /// </summary>
         /// <param name="values"></param>
         /// <returns></returns>
-        internal static ChartBindData ForecastFormat(List<int> values, bool isUserUse)
+        internal static ChartBindData ForecastFormat(this List<int> values, bool isUserUse)
         {
             ChartBindData item = new ChartBindData
             {

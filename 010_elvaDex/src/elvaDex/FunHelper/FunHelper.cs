@@ -23,39 +23,39 @@ namespace elvaDex.FunHelper
 
             switch (gameTypeGroup)
             {
-                case EGameTypeGroup.Ssc:
+                case EGameTypeGroup.SSC:
                     minNumb = 0;
                     maxNumb = 9;
                     break;
-                case EGameTypeGroup.Pk10:
+                case EGameTypeGroup.PK10:
                     minNumb = 1;
                     maxNumb = 10;
                     break;
-                case EGameTypeGroup.Syxw:
+                case EGameTypeGroup.C11X5:
                     minNumb = 1;
                     maxNumb = 11;
                     break;
-                case EGameTypeGroup.Ks:
+                case EGameTypeGroup.K3:
                     minNumb = 1;
                     maxNumb = 6;
                     break;
-                case EGameTypeGroup.Klsf:
+                case EGameTypeGroup.KL10:
                     minNumb = 1;
                     maxNumb = 20;
                     break;
-                case EGameTypeGroup.Kl8:
+                case EGameTypeGroup.KL8:
                     minNumb = 1;
                     maxNumb = 80;
                     break;
-                case EGameTypeGroup.Pl3:
+                case EGameTypeGroup.SSL:
                     minNumb = 0;
                     maxNumb = 9;
                     break;
-                case EGameTypeGroup.Fc3d:
+                case EGameTypeGroup.XY28:
                     minNumb = 0;
                     maxNumb = 9;
                     break;
-                case EGameTypeGroup.Lhc:
+                case EGameTypeGroup.LHC:
                     minNumb = 1;
                     maxNumb = 49;
                     break;

@@ -97,7 +97,7 @@ namespace elvaDex.ChartAllSee.C11X5
                 {
                     // Each reused row is cloned so the new result list does not share row objects
                     // with the list that is cleared and refilled at the end of this method.
-                    ale_ResultChart.Add((CFiveChart)(((CFiveChart)zalvaVia.App.AllSeeProject.AnalyDataDic[eChoiceItem][i].Clone())));
+                    ale_ResultChart.Add((CFiveChart)(((CFiveChart)zalvaVia.App.AllSeeProject.AnalyDataDic[eChoiceItem][i]).Clone()));
                 }
             }
             else

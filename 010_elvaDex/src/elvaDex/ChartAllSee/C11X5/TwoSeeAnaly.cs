@@ -2,8 +2,6 @@ using zenleNo;
 using zenleNo.C11X5.Classs;
 using zenleNo.C11X5.Enums;
 using zenleNo.Classs;
-using zenleNo.Helper;
-using zenleNo.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq;

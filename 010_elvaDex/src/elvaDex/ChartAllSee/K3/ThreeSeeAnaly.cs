@@ -1,6 +1,4 @@
 using zalvaVia;
-using zalvaVia.Helpers;
-using zalvaVia.Models;
 using zenleNo.Classs;
 using zenleNo.K3.Classs;
 using zenleNo.K3.Enums;

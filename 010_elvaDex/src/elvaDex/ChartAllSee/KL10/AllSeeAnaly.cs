@@ -76,7 +76,7 @@ namespace elvaDex.ChartAllSee.KL10
                 // last time.
                 for (int i = zalvaVia.App.AllSeeProject.AnalyDataDic[eChoiceItem].Count - 8; i < zalvaVia.App.AllSeeProject.AnalyDataDic[eChoiceItem].Count - 3; i++)
                 {
-                    tempData.Add(((CAllSeeAnaly)zalvaVia.App.AllSeeProject.AnalyDataDic[eChoiceItem][i]).Clone());
+                    tempData.Add((CAllSeeAnaly)((CAllSeeAnaly)zalvaVia.App.AllSeeProject.AnalyDataDic[eChoiceItem][i]).Clone());
                 }
             }
             else

@@ -5,7 +5,6 @@ using zalvaVia;
 using zenleNo.Classs;
 using zenleNo.LHC.Classs;
 using zenleNo.LHC.Enums;
-using elvaDex.ChartAll;
 using lanleTor;
 
 namespace elvaDex.ChartAllSee.LHC

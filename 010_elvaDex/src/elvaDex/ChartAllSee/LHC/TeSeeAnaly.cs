@@ -1,8 +1,8 @@
 using zenleNo.Classs;
 using zenleNo.LHC.Classs;
 using zenleNo.LHC.Enums;
-using zenleNo.Untility;
 using static zalvaVia.App;
+using zalvaVia;
 using System;
 using System.Collections.Generic;
 using System.Linq;

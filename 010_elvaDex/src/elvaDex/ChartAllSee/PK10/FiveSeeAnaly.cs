@@ -8,9 +8,7 @@ using System.Linq;
 using System.Windows.Controls;
 using System.Windows;
 using System;
-using zenleNo.PK10.Datas;
 using zenleNo;
-using zalvaVia.Common;
 
 namespace elvaDex.ChartAllSee.PK10
 {

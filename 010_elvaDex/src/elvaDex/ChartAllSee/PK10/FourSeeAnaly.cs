@@ -1,15 +1,11 @@
 using zalvaVia;
-using zalvaVia.Core;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using zalvaVia.VL;
 using zenleNo.PK10.Classs;
 using zenleNo.PK10.Enums;
-using zenleNo.Behave;
 using static zalvaVia.App;
-using zenleNo.PK10.Settings;
 using zenleNo.Classs;
 
 namespace elvaDex.ChartAllSee.PK10

@@ -23,39 +23,39 @@ namespace elvaDex.ChartAllSee.PK10
             List<string> listTwo = Enumerable.Range(1, 10).Select(a => a.ToString().PadLeft(2, '0')).ToList();
             List<string> listThree = new List<string>
             {
-                App.LangDic["pkOne"],
-                App.LangDic["pkTwo"],
+                LangText.LangDic["pkOne"],
+                LangText.LangDic["pkTwo"],
             };
             List<string> listFour = new List<string>
             {
-                App.LangDic["pkThree"],
-                App.LangDic["pkFour"],
+                LangText.LangDic["pkThree"],
+                LangText.LangDic["pkFour"],
             };
             List<string> listFive = new List<string>
             {
-                App.LangDic["pkFive"],
-                App.LangDic["pkSix"],
+                LangText.LangDic["pkFive"],
+                LangText.LangDic["pkSix"],
             };
             List<string> listSix = new List<string>
             {
-                App.LangDic["pkSeven"],
-                App.LangDic["pkEight"],
-                App.LangDic["pkNine"],
+                LangText.LangDic["pkSeven"],
+                LangText.LangDic["pkEight"],
+                LangText.LangDic["pkNine"],
             };
             List<string> listSeven = new List<string>
             {
-                App.LangDic["pkSeven"],
-                App.LangDic["pkEight"],
-                App.LangDic["pkNine"],
-                App.LangDic["pkTen"],
+                LangText.LangDic["pkSeven"],
+                LangText.LangDic["pkEight"],
+                LangText.LangDic["pkNine"],
+                LangText.LangDic["pkTen"],
             };
             List<string> listEight = new List<string>
             {
-                App.LangDic["pkSeven"],
-                App.LangDic["pkEight"],
-                App.LangDic["pkNine"],
-                App.LangDic["pkTen"],
-                App.LangDic["pkOleven"],
+                LangText.LangDic["pkSeven"],
+                LangText.LangDic["pkEight"],
+                LangText.LangDic["pkNine"],
+                LangText.LangDic["pkTen"],
+                LangText.LangDic["pkOleven"],
             };
 
             List<CPositionAnaly> listAnaly = new List<CPositionAnaly>();
@@ -169,11 +169,11 @@ namespace elvaDex.ChartAllSee.PK10
             {
                 List<string> listMiss = new List<string>
                 {
-                    App.LangDic["pkOneText"],
-                    App.LangDic["pkTwoText"],
-                    App.LangDic["pkThreeText"],
-                    App.LangDic["pkFourText"],
-                    App.LangDic["pkFiveText"],
+                    LangText.LangDic["pkOneText"],
+                    LangText.LangDic["pkTwoText"],
+                    LangText.LangDic["pkThreeText"],
+                    LangText.LangDic["pkFourText"],
+                    LangText.LangDic["pkFiveText"],
                 };
                 // Each forecast column offers as many choices as its column has slots: 10, 2, 2,
                 // 2, 3, 4, 5 and 10.
@@ -197,7 +197,7 @@ namespace elvaDex.ChartAllSee.PK10
             // The three summary rows must stay last and in this order, because the reuse branch
             // above counts back eight rows from the end.
             positionAnaly = new CPositionAnaly();
-            positionAnaly.LottNumb = new ChartLottNumber { Nmuber = App.LangDic["pkSum"], IsMerge = true };
+            positionAnaly.LottNumb = new ChartLottNumber { Nmuber = LangText.LangDic["pkSum"], IsMerge = true };
             positionAnaly.PositonNumber = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(listOneMiss));
             positionAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(listTwoMiss));
             positionAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(listThreeMiss));
@@ -209,7 +209,7 @@ namespace elvaDex.ChartAllSee.PK10
             listAnaly.Add(positionAnaly);
 
             positionAnaly = new CPositionAnaly();
-            positionAnaly.LottNumb = new ChartLottNumber { Nmuber = App.LangDic["pkMaxContinue"], IsMerge = true };
+            positionAnaly.LottNumb = new ChartLottNumber { Nmuber = LangText.LangDic["pkMaxContinue"], IsMerge = true };
             positionAnaly.PositonNumber = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(listOneMiss));
             positionAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(listTwoMiss));
             positionAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(listThreeMiss));
@@ -221,7 +221,7 @@ namespace elvaDex.ChartAllSee.PK10
             listAnaly.Add(positionAnaly);
 
             positionAnaly = new CPositionAnaly();
-            positionAnaly.LottNumb = new ChartLottNumber { Nmuber = App.LangDic["pkMaxMiss"], IsMerge = true };
+            positionAnaly.LottNumb = new ChartLottNumber { Nmuber = LangText.LangDic["pkMaxMiss"], IsMerge = true };
             positionAnaly.PositonNumber = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(listOneMiss));
             positionAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(listTwoMiss));
             positionAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(listThreeMiss));

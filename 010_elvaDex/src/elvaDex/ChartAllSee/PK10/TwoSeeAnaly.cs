@@ -64,7 +64,7 @@ namespace elvaDex.ChartAllSee.PK10
                 CurrLottNumbMiss.Add(FitleArr);
                 CurrSaveNumb.LottNumbHash = pmdm;
                 //设置开奖大小分析Hash
-                MissData = AnalyHelper.GetTwoSizeNumber(item.LottNumb, TwoType.Size);
+                MissData = AnalyHelper.GetTwoSizeNumber(item.LottNumb, 5);
                 // Each step passes a copy of the last miss row, so the arrays already stored in
                 // the history list are not changed when the new row is built.
                 FitleArr = AnalyHelper.SetMissList(SizeModel, CurrSizeMiss.Last().ToArray(), MissData, out pmdm);

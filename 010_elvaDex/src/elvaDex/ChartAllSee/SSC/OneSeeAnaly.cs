@@ -18,7 +18,7 @@ namespace elvaDex.ChartAllSee.SSC
             //重新设置数据
             var vLPosition = Enumerable.Range(0, 10).Select(a => a.ToString()).ToList();
             var vLNumberRange = Enumerable.Range(0, 10).Select(a => a.ToString()).ToList();
-            var vLSizeDefine = new List<string> { "太小", "太大" };
+            var vLSizeDefine = new List<string> { "太大", "太小" };
             var vLSingleDefine = new List<string> { "单和值", "双和值" };
             var vLPrimeDefine = new List<string> { "质和值", "合和值" };
             var vLOneTwoRoadDefine = new List<string> { "路长", "路1", "路2" };

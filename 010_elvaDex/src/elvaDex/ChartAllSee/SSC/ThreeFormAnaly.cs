@@ -5,7 +5,6 @@ using zenleNo.SSC.Enums;
 using zenleNo.Enums;
 using zalvaVia;
 using zenleNo.Classs;
-using zalvaVia.Datas;
 using zenleNo.SSC.Classs;
 
 namespace elvaDex.ChartAllSee.SSC
@@ -178,7 +177,7 @@ namespace elvaDex.ChartAllSee.SSC
                 {
                     // The rows are read and cloned before the stored list is cleared further down.
                     // Moving the Clear above this loop would leave nothing to copy.
-                    getList.Add(((CThreeForm)App.AllSeeProject.AnalyDataDic[eChoiceItem][i]).Clone());
+                    getList.Add((CThreeForm)((CThreeForm)App.AllSeeProject.AnalyDataDic[eChoiceItem][i]).Clone());
                 }
             }
             else

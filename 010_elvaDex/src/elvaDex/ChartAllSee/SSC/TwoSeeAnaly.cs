@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls;
-using elvaDex.Controls.SSC;
 using zenleNo.SSC.Classs;
 using static zalvaVia.App;
 using zenleNo.SSC.Enums;
-using zalvaVia.Common;
 using zenleNo.Classs;
 using System.Runtime.CompilerServices;
 
@@ -78,8 +76,8 @@ namespace elvaDex.ChartAllSee.SSC
             siechulist.RemoveAt(0);
             // Line paths are built before the forecast and summary rows are appended, so only draw
             // rows get lines.
-            AnalyHelper.SetChartLinePath(fitsAnalys.Select(a => a.Spacing).ToArray(), ECopetData.ECopetTwo);
-            AnalyHelper.SetChartLinePath(fitsAnalys.Select(a => a.SumTial).ToArray(), ECopetData.ECopetTwo); 
+            AnalyHelper.SetChartLinePath(fitsAnalys.Select(a => a.Spacing).ToArray(), 1);
+            AnalyHelper.SetChartLinePath(fitsAnalys.Select(a => a.SumTial).ToArray(), 1); 
             // Forecast rows are reused only for a user record that already holds at least the five
             // forecast rows and the three summary rows.
             if (zalvaVia.App.AllSeeProject.IsUserRecord && zalvaVia.App.AllSeeProject.AnalyDataDic[eChoiceItem].Count >= (8))

@@ -1,6 +1,4 @@
 using zenleNo.Classs;
-using lanleTor.Classs;
-using lanleTor.Router.Classs.Chart;
 using System;
 using System.Collections.Generic;
 using System.Linq;

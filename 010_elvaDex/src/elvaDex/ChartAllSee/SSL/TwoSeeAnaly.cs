@@ -5,7 +5,6 @@ using zalvaVia;
 using zenleNo.Classs;
 using zenleNo.SSL.Classs;
 using zenleNo.SSL.Enums;
-using elvaDex.ChartAll;
 using lanleTor;
 using zenleNo;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static zalvaVia.App;
+using zalvaVia;
 using zenleNo.Classs;
 using zenleNo.XY28.Classs;
 using zenleNo.XY28.Enums;

@@ -1,10 +1,8 @@
 using zenleNo.Classs;
-using lanleTor.Classs;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using lanleTor;
-using lanleTor.Sscct;
 using zenleNo.XY28;
 using zalvaVia;
 using zenleNo.XY28.Enums;

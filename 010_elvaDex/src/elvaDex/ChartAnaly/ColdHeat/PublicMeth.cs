@@ -60,9 +60,8 @@ namespace elvaDex.ChartAnaly.ColdHeat
                 }
                 switch (App.ColdHeatProject.DataSort)
                 {
-                    case EDataSost.DESC:
-                        // Despite the DESC label, this sorts counts ascending. Any other DataSort
-                        // keeps the dictionary's enumeration order.
+                    case EDataSost.ColdHeat:
+                        // Any other DataSort keeps the dictionary's enumeration order.
                         sRetnData = sRetnData.OrderBy(a => a.YValue).ToList();
                         break;
                 }

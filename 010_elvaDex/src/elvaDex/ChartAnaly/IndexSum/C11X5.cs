@@ -8,7 +8,6 @@ using zalvaVia.ClassTypes;
 using lanleTor;
 using zenleNo.Classs;
 using zenleNo.Structs;
-using zalvaVia.IndexSum;
 using zenleNo.Enums;
 using zenleNo.C11X5.Enums;
 
@@ -49,53 +48,53 @@ namespace elvaDex.ChartAnaly.IndexSum
 		    			 .GroupItem
 		    			 .GroupName)
 		    {
-		    		case EChoiceItemList_Group.定位单:
+		    		case EChoiceItemList_Group.DinWeiDan:
 		    			result = DinWeiDan(lottData);
 		    			break;
 		    			
-	    			case EChoiceItemList_Group.总和值:
+	    			case EChoiceItemList_Group.ZongHe:
 	    				result = ZongHe(lottData);
 	    				break;
 	    				
-	    			case EChoiceItemList_Group.大小:
+	    			case EChoiceItemList_Group.DaXiao:
 	    				result = DaXiao(lottData);
 	    				break;
 	    				
-    				case EChoiceItemList_Group.单双:
+    				case EChoiceItemList_Group.DanShuang:
     					result = DanShuang(lottData);
     					break;
     					
-					case EChoiceItemList_Group.质合:
+					case EChoiceItemList_Group.ZhiHe:
 						result = ZhiHe(lottData);
 						break;
 				
-					case EChoiceItemList_Group.号码遗漏:
+					case EChoiceItemList_Group.LouSou:
 						result = LouSou(lottData);
 						break;
 						
-					case EChoiceItemList_Group.尾数入手:
+					case EChoiceItemList_Group.RuShou:
 						result = RuShou(lottData);
 						break;
 						
-					case EChoiceItemList_Group.和值:
+					case EChoiceItemList_Group.HeZhi:
 						result = HeZhi(lottData);
 						break;
 						
-					case EChoiceItemList_Group.和尾:
+					case EChoiceItemList_Group.HeWei:
 						result = HeWei(lottData);
 						break;
 						
-					case EChoiceItemList_Group.龙虎:
+					case EChoiceItemList_Group.LongHu:
 						result = LongHu(lottData);
 						break;
 		    }
 		    
 		    // Only ascending order is applied. Any other sort value keeps the bucket order
 		    // produced above.
-		    if( App.IndexSumProject.DataSort != EDataSost.不排序 )
+		    if( App.IndexSumProject.DataSort != EDataSost.Number )
 		    	switch( App.IndexSumProject.DataSort ) 
 		    	{
-		    		case EDataSost.升序:
+		    		case EDataSost.ColdHeat:
 		    			result = result.OrderBy(value => value.YValue).ToList();
 		    			break;
 		    	}
@@ -117,7 +116,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 			var ChoiceItem = (EChoiceItemList)App.IndexSumProject.AnalyPositionItem.Name;
 			var data = new List<SChartResultData>();
 			
-			if( ChoiceItem == EChoiceItemList.总和值_大和小 )
+			if( ChoiceItem == EChoiceItemList.ZongHe_HeDaXiao )
 			{
 				var da_xiao = Enumerable.Range(0, 2).Select(calc => 0).ToList();
 				
@@ -134,7 +133,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 					data.Add( new SChartResultData{ XLabel = i > 0 ? "大" : "小", YValue = da_xiao[i], YLabel = da_xiao[i].ToString() } );
 			}
 			
-			else if( ChoiceItem == EChoiceItemList.总和值_单和双 )
+			else if( ChoiceItem == EChoiceItemList.ZongHe_HeDanShuang )
 			{
 				var dan_shuang = Enumerable.Range(0, 2).Select(calc => 0).ToList();
 				
@@ -146,11 +145,11 @@ namespace elvaDex.ChartAnaly.IndexSum
 				}
 	
 				for(var i=0; i<dan_shuang.Count; i++)
-					data.Add( new SChartResultData{ XLabel = i > 0 ? "双" : "单", YValue = dan_shuang[i], YLabel = dan_shuang[i].ToString() } );
+					data.Add( new SChartResultData{ XLabel = i > 0 ? "单" : "双", YValue = dan_shuang[i], YLabel = dan_shuang[i].ToString() } );
 				
 			}
 			
-			else if( ChoiceItem == EChoiceItemList.总和值_尾大和尾小 )
+			else if( ChoiceItem == EChoiceItemList.ZongHe_WeiDaXiao )
 			{
 				
 				var wei_daXiao = Enumerable.Range(0, 2).Select(calc => 0).ToList();
@@ -226,7 +225,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 			var result = new List<SChartResultData>();
 			
 			for( var i=0; i<count.Count; i++ )
-				result.Add( new SChartResultData{XLabel = i > 0 ? "双" : "单", YValue = count[i], YLabel = count[i].ToString() } );
+				result.Add( new SChartResultData{XLabel = i > 0 ? "单" : "双", YValue = count[i], YLabel = count[i].ToString() } );
 			
 			return result;
 		}
@@ -285,10 +284,10 @@ namespace elvaDex.ChartAnaly.IndexSum
 			
 			// "四" is tested before "五", and any other name keeps the default divisor of 5. The
 			// divisor sets both the bucket count and the remainder range 0 to max-1.
-			if( type.Contains("四") ) 
+			if( type.Contains("RuSi") ) 
 				max = 4;
 			
-			else if( type.Contains("五") )
+			else if( type.Contains("RuWu") )
 				max = 5;
 			
 		    var count = Enumerable.Range(0, max).Select(calc => 0).ToList();
@@ -310,12 +309,10 @@ namespace elvaDex.ChartAnaly.IndexSum
 		
 		private List<SChartResultData> HeZhi(List<CLottDataItem> sourceData)
 		{
-			// The sum itself is the array index, so every sum must stay below the length: 22 slots
-			// when each draw holds two numbers, otherwise 31. A draw with a larger sum throws
-			// IndexOutOfRangeException.
-			var sum_list = sourceData
-							.First()
-							.LottNumb.Count == 2 ? new int[22] : new int[31];
+			// The sum itself is the array index: one slot for each sum up to that of the highest
+			// numbers (11, 10, ...), so 22 slots when each draw holds two numbers, 31 for three.
+			int count = sourceData.First().LottNumb.Count;
+			var sum_list = new int[count * 11 - count * (count - 1) / 2 + 1];
 		    int sum;
 		    
 		    for( var i=0; i<sourceData.Count; i++ ) 

@@ -61,19 +61,19 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 // A group that is not listed leaves resultData as the empty list created above.
                 // The chart then gets no bars, but it still gets a title and issue range.
-                case EChoiceItemList_Group.第一球:resultData = DinWeiDan(sourceData); break;  
-                case EChoiceItemList_Group.大小:resultData = DaXiao(sourceData); break;                    // 分析项目-和值总数-大小
-                case EChoiceItemList_Group.单双:resultData = DanShuang(sourceData); break;                   // 分析项目-和值总数-单双
-                case EChoiceItemList_Group.质合:resultData = ZhiHe(sourceData); break;                                   // 分析项目-和值总数-质合
+                case EChoiceItemList_Group.DinWeiDan:resultData = DinWeiDan(sourceData); break;  
+                case EChoiceItemList_Group.DaXiao:resultData = DaXiao(sourceData); break;                    // 分析项目-和值总数-大小
+                case EChoiceItemList_Group.DanShuang:resultData = DanShuang(sourceData); break;                   // 分析项目-和值总数-单双
+                case EChoiceItemList_Group.ZhiHe:resultData = ZhiHe(sourceData); break;                                   // 分析项目-和值总数-质合
 
-                case EChoiceItemList_Group.各位:resultData = LouSou(sourceData); break;                 // 分析项目-和值尾数-输赢
+                case EChoiceItemList_Group.LouSou:resultData = LouSou(sourceData); break;                 // 分析项目-和值尾数-输赢
                     
-                case EChoiceItemList_Group.组三:resultData = RuShou(sourceData); break;                    // 分析项目-组合数-组三
+                case EChoiceItemList_Group.RuShou:resultData = RuShou(sourceData); break;                    // 分析项目-组合数-组三
                     
-                case EChoiceItemList_Group.和值:resultData = HeZhi(sourceData); break;                       // 分析项目-各位-和值
-                case EChoiceItemList_Group.合尾值:resultData = HeWei(sourceData); break;                 // 分析项目-各位
+                case EChoiceItemList_Group.HeZhi:resultData = HeZhi(sourceData); break;                       // 分析项目-各位-和值
+                case EChoiceItemList_Group.HeWei:resultData = HeWei(sourceData); break;                 // 分析项目-各位
                     
-                case EChoiceItemList_Group.龙虎:resultData = LongHu(sourceData); break;                        // 分析项目-龙虎
+                case EChoiceItemList_Group.LongHu:resultData = LongHu(sourceData); break;                        // 分析项目-龙虎
 
             }
             //----------------------------------------------------------------------------
@@ -83,8 +83,8 @@ namespace elvaDex.ChartAnaly.IndexSum
             //----------------------------------------------------------------------------
             switch (App.IndexSumProject.DataSort)        // 排序数据
             {
-                case EDataSost.none: break;
-                case EDataSost.sost:    // 升序
+                case EDataSost.Number: break;
+                case EDataSost.ColdHeat:    // 升序
                     // This sorts ascending by count. OrderBy is stable, so outcomes with equal
                     // counts keep their natural category order. EDataSost.none keeps that category
                     // order as it is.
@@ -259,11 +259,11 @@ namespace elvaDex.ChartAnaly.IndexSum
             string tempStr = App.IndexSumProject.AnalyPositionItem.Name.ToString();
             // "前" is tested first, so a name containing both characters uses modulus 4. A name
             // with neither keeps the default of 5.
-            if (tempStr.Contains("前"))
+            if (tempStr.Contains("RuSi"))
             {
                 WinLose = 4;
             }
-            else if (tempStr.Contains("后"))
+            else if (tempStr.Contains("RuWu"))
             {
                 WinLose = 5;
             }

@@ -6,6 +6,7 @@ using zalvaVia.ClassTypes;
 using zalvaVia;
 using zenleNo;
 using zenleNo.Classs;
+using zenleNo.Enums;
 using zenleNo.LHC.Enums;
 namespace elvaDex.ChartAnaly.IndexSum
 {
@@ -40,57 +41,57 @@ namespace elvaDex.ChartAnaly.IndexSum
             switch (App.IndexSumProject.AnalyPositionItem.Name)
             {
                 //特码——特码
-                case EChoiceItemList.Number:
+                case EChoiceItemList.TeMa_TeMa:
                     resultdata = TeMa_TeMa(sourceDatas);
                     break;
                 //特码——头数
-                case EChoiceItemList.Head:
+                case EChoiceItemList.TeMa_TuSou:
                     resultdata = TeMa_TuSou(sourceDatas);
                     break;
                 //特码——尾数
-                case EChoiceItemList.Rest:
+                case EChoiceItemList.TeMa_WeiSou:
                     resultdata = TeMa_WeiSou(sourceDatas);
                     break;
                 //特码——和数
-                case EChoiceItemList.Sum:
+                case EChoiceItemList.TeMa_HeSou:
                     resultdata = TeMa_HeSou(sourceDatas);
                     break;
                 //特码——段数
-                case EChoiceItemList.Section:
+                case EChoiceItemList.TeMa_DuanSou:
                     resultdata = TeMa_DuanSou(sourceDatas);
                     break;
                 //特码——波色
-                case EChoiceItemList.Color:
+                case EChoiceItemList.TeMa_BuoSe:
                     resultdata = TeMa_BuoSe(sourceDatas);
                     break;
                 //特码——大小
-                case EChoiceItemList.BigSmall:
+                case EChoiceItemList.TeMa_DaXiao:
                     resultdata = TeMa_DaXiao(sourceDatas);
                     break;
                 //特码——单双
-                case EChoiceItemList.OddEven:
+                case EChoiceItemList.TeMa_DanShuang:
                     resultdata = TeMa_DanShuang(sourceDatas);
                     break;
                 //特码——尾大小
-                case EChoiceItemList.RestBigSmall:
+                case EChoiceItemList.TeMa_WeiDaXiao:
                     resultdata = TeMa_WeiDaXiao(sourceDatas);
                     break;
                 //特码——尾单双
-                case EChoiceItemList.RestOddEven:
+                case EChoiceItemList.TeMa_WeiDanShuang:
                     resultdata = TeMa_WeiDanShuang(sourceDatas);
                     break;
                 //特码——和大小
-                case EChoiceItemList.SumBigSmall:
+                case EChoiceItemList.TeMa_HeDaXiao:
                     resultdata = TeMa_HeDaXiao(sourceDatas);
                     break;
                 //特码——和单双
-                case EChoiceItemList.SumOddEven:
+                case EChoiceItemList.TeMa_HeDanShuang:
                     resultdata = TeMa_HeDanShuang(sourceDatas);
                     break;
             }
             //排序
-            if (App.IndexSumProject.DataSort == EDataSost.Issue) { }
-            else if (App.IndexSumProject.DataSort == EDataSost.SumValue)
+            if (App.IndexSumProject.DataSort == EDataSost.Number) { }
+            else if (App.IndexSumProject.DataSort == EDataSost.ColdHeat)
             {
                 // Sorting is ascending by count. OrderBy is stable, so categories with equal
                 // counts keep their natural order. The Issue setting leaves the category order

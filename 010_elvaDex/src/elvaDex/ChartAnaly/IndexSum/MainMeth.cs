@@ -28,7 +28,7 @@ namespace elvaDex.ChartAnaly.IndexSum
                     schartResultData = new C11X5().Start();          //分析十一选五数据
                     break;
                 case EGameTypeGroup.K3:
-                    schartResultData = new K3().Start();             //分析快三数据
+                    schartResultData = new LotteryAnalysis8.ChartBuilder().BuildAnalysisResult();             //分析快三数据
                     break;
                 case EGameTypeGroup.KL10:
                     schartResultData = new KL10().Start();           //分析快乐十分数据

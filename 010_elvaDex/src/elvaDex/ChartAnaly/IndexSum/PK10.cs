@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using zalvaVia.ClassTypes;
 using zalvaVia;
 using lanleTor;
+using zenleNo.Classs;
 
 namespace elvaDex.ChartAnaly.IndexSum
 {
@@ -39,45 +40,45 @@ namespace elvaDex.ChartAnaly.IndexSum
 				zenleNo.PK10.Enums.EChoiceItemList_Group lotteryItemID = (zenleNo.PK10.Enums.EChoiceItemList_Group)App.IndexSumProject.AnalyPositionItem.GroupItem.GroupName;
 				switch (lotteryItemID)
 				{
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_DingWeiDan:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.DinWeiDan:
 					resultData = this.DinWeiDan(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_GuanYaZouHuo:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.GuanYaZouHuo:
 					resultData = this.GuanYaZouHuo(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_XinTai:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.XinTai:
 					resultData = this.XinTai(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_DaXiao:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.DaXiao:
 					resultData = this.DaXiao(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_DanShuang:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.DanShuang:
 					resultData = this.DanShuang(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_ZhiHe:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.ZhiHe:
 					resultData = this.ZhiHe(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_LouSou:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.LouSou:
 					resultData = this.LouSou(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_RuShou:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.RuShou:
 					resultData = this.RuShou(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_HeZhi:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.HeZhi:
 					resultData = this.HeZhi(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_HeWei:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.HeWei:
 					resultData = this.HeWei(sourceData);
 					break;
-				case zenleNo.PK10.Enums.EChoiceItemList_Group.P_LongHu:
+				case zenleNo.PK10.Enums.EChoiceItemList_Group.LongHu:
 					resultData = this.LongHu(sourceData);
 					break;
 				}
 				switch (App.IndexSumProject.DataSort)
 				{
-				case zenleNo.Enums.EDataSost.Numeric:
+				case zenleNo.Enums.EDataSost.Number:
 					break;
-				case zenleNo.Enums.EDataSost.Frequency:
+				case zenleNo.Enums.EDataSost.ColdHeat:
 					// OrderBy sorts ascending by count and is stable, so bars with equal counts
 					// keep their numeric order. Numeric sorting keeps the order each counting
 					// method built.
@@ -108,7 +109,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 				// prime/composite branches. If the name matches none of the checked words, the
 				// result is an empty list.
 				List<int> sumValue = Enumerable.Range(0, 2).Select((int a) => 0).ToList<int>();
-				if (text.Contains("总和"))
+				if (text.Contains("HuoZhi"))
 				{
 					int maxCount = PublicExtendedFun.ToPlanFormulaDefaultSetUp(App.IndexSumProject.AnalyPositionItem.Name).MaxCount;
 					// There is one bucket per possible sum, from 0 to MaxCount. A draw whose
@@ -133,7 +134,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 						});
 					}
 				}
-				else if (text.Contains("大小"))
+				else if (text.Contains("DaXiao"))
 				{
 					using (List<zenleNo.Classs.CLottDataItem>.Enumerator enumerator = sourceData.GetEnumerator())
 					{
@@ -167,7 +168,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 						});
 					}
 				}
-				else if (text.Contains("单双"))
+				else if (text.Contains("DanShuang"))
 				{
 					using (List<zenleNo.Classs.CLottDataItem>.Enumerator enumerator2 = sourceData.GetEnumerator())
 					{
@@ -186,13 +187,13 @@ namespace elvaDex.ChartAnaly.IndexSum
 					{
 						list.Add(new SChartResultData
 						{
-							XLabel = (l > 0) ? "双" : "单",
+							XLabel = (l > 0) ? "单" : "双",
 							YValue = sumValue[l],
 							YLabel = sumValue[l].ToString()
 						});
 					}
 				}
-				else if (text.Contains("质合"))
+				else if (text.Contains("ZhiHe"))
 				{
 					ICpApi cpApi = new CpApi();
 					using (List<zenleNo.Classs.CLottDataItem>.Enumerator enumerator3 = sourceData.GetEnumerator())
@@ -257,15 +258,15 @@ namespace elvaDex.ChartAnaly.IndexSum
 			string text = App.IndexSumProject.AnalyPositionItem.Name.ToString();
 			ICpApi cpApi = new CpApi();
 			string singleType = "";
-			if (text.Contains("大小"))
+			if (text.Contains("DaXiao"))
 			{
 				singleType = "大小";
 			}
-			else if (text.Contains("单双"))
+			else if (text.Contains("DanShuang"))
 			{
 				singleType = "单双";
 			}
-			else if (text.Contains("质合"))
+			else if (text.Contains("ZiHe"))
 			{
 				singleType = "质合";
 			}
@@ -280,7 +281,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 			{
 				sumValue.Add(a, 0);
 			});
-			if (text.Contains("大小"))
+			if (text.Contains("DaXiao"))
 			{
 				using (List<zenleNo.Classs.CLottDataItem>.Enumerator enumerator = sourceData.GetEnumerator())
 				{
@@ -298,14 +299,14 @@ namespace elvaDex.ChartAnaly.IndexSum
 					}
 				}
 			}
-			else if (text.Contains("单双"))
+			else if (text.Contains("DanShuang"))
 			{
 				using (List<zenleNo.Classs.CLottDataItem>.Enumerator enumerator = sourceData.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						string text2 = string.Concat((from a in enumerator.Current.LottNumb
-						select (a % 2 == 0) ? "单" : "双").ToArray<string>());
+						select (a % 2 == 0) ? "双" : "单").ToArray<string>());
 						if (sumValue.Keys.Contains(text2))
 						{
 							sumValue[text2]++;
@@ -313,7 +314,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 					}
 				}
 			}
-			else if (text.Contains("质合"))
+			else if (text.Contains("ZiHe"))
 			{
 				using (List<zenleNo.Classs.CLottDataItem>.Enumerator enumerator = sourceData.GetEnumerator())
 				{
@@ -400,7 +401,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 			{
 				list2.Add(new SChartResultData
 				{
-					XLabel = ((i > 0) ? "双" : "单"),
+					XLabel = ((i > 0) ? "单" : "双"),
 					YValue = sumValue[i],
 					YLabel = sumValue[i].ToString()
 				});
@@ -477,11 +478,11 @@ namespace elvaDex.ChartAnaly.IndexSum
 			string text = App.IndexSumProject.AnalyPositionItem.Name.ToString();
 			// The divisor comes from the item name. 初 gives 4 buckets, and any other name gives 5.
 			// The modulus is always smaller than the bucket count, so the index stays in range.
-			if (text.Contains("初"))
+			if (text.Contains("RuSi"))
 			{
 				num = 4;
 			}
-			else if (text.Contains("复"))
+			else if (text.Contains("RuWu"))
 			{
 				num = 5;
 			}

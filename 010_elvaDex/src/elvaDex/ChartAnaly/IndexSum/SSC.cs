@@ -33,67 +33,67 @@ namespace elvaDex.ChartAnaly.IndexSum
             // title and the issue range.
             switch ((EChoiceItemList_Group)App.IndexSumProject.AnalyPositionItem.GroupItem.GroupName)
             {
-                case EChoiceItemList_Group.组选择_定位胆:
+                case EChoiceItemList_Group.DinWeiDan:
                     resultData = DinWeiDan(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_大小定位胆:
+                case EChoiceItemList_Group.DaXiaoDin:
                     resultData = DaXiaoDin(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_大小单双_黑:
+                case EChoiceItemList_Group.DaXiaoHei:
                     resultData = DaXiaoHei(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_大小单双_微:
+                case EChoiceItemList_Group.DaXiaoWei:
                     resultData = DaXiaoWei(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_单双定位胆:
+                case EChoiceItemList_Group.DanShuangDin:
                     resultData = DanShuangDin(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_单双单双_黑:
+                case EChoiceItemList_Group.DanShuangHei:
                     resultData = DanShuangHei(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_质合单双_红:
+                case EChoiceItemList_Group.ZhiHeDin:
                     resultData = ZhiHeDin(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_质合单双_微:
+                case EChoiceItemList_Group.ZhiHeWei:
                     resultData = ZhiHeWei(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_合尾单双_红:
+                case EChoiceItemList_Group.HeWei:
                     resultData = HeWei(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_合值单双_红:
+                case EChoiceItemList_Group.HeZhi:
                     resultData = HeZhi(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_龙虎:
+                case EChoiceItemList_Group.LongHu:
                     resultData = LongHu(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_幸运彩:
+                case EChoiceItemList_Group.XinTai:
                     resultData = XinTai(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_跨度:
+                case EChoiceItemList_Group.KuaDou:
                     resultData = KuaDou(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_三星镂空剔除:
+                case EChoiceItemList_Group.LouSou:
                     resultData = LouSou(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_如手形态:
+                case EChoiceItemList_Group.RuShou:
                     resultData = RuShou(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_合位如手形态:
+                case EChoiceItemList_Group.HeWeiRuShou:
                     resultData = HeWeiRuShou(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_转值:
+                case EChoiceItemList_Group.ZhuenZhi:
                     resultData = ZhuenZhi(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_极值:
+                case EChoiceItemList_Group.JiZhi:
                     resultData = JiZhi(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_尾积合值:
+                case EChoiceItemList_Group.WeiJiHe:
                     resultData = WeiJiHe(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_合边值:
+                case EChoiceItemList_Group.HeBian:
                     resultData = HeBian(sourceData);
                     break;
-                case EChoiceItemList_Group.组选择_差边值:
+                case EChoiceItemList_Group.ChaBian:
                     resultData = ChaBian(sourceData);
                     break;
             }
@@ -101,11 +101,11 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 // OrderBy is a stable ascending sort, so buckets with equal counts keep their
                 // bucket order.
-                case zenleNo.Enums.EDataSost.值从小到大排序:
+                case zenleNo.Enums.EDataSost.ColdHeat:
                     resultData = resultData.OrderBy(a => a.YValue).ToList();
                     break;
                 // Leaves the buckets in the order the counting method built them.
-                case zenleNo.Enums.EDataSost.从未开始排序:
+                case zenleNo.Enums.EDataSost.Number:
 
                     break;
             }
@@ -164,7 +164,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 resultData.Add(new SChartResultData
                 {
-                    XLabel = x <= 0 ? "大" : "小",
+                    XLabel = x <= 0 ? "小" : "大",
                     YValue = data[x],
                     YLabel = $"{data[x]}"
                 });
@@ -179,13 +179,13 @@ namespace elvaDex.ChartAnaly.IndexSum
             // nothing matches, it stays -1 and every draw lands in bucket 1.
             var choiceItem = App.IndexSumProject.AnalyPositionItem.Name.ToString();
             int boundary = -1;
-            if (choiceItem.Contains("和值"))
+            if (choiceItem.Contains("ErXin"))
                 boundary = 10;
-            else if (choiceItem.Contains("和尾"))
+            else if (choiceItem.Contains("SanXin"))
                 boundary = 14;
-            else if (choiceItem.Contains("和值Tip"))
+            else if (choiceItem.Contains("SiXin"))
                 boundary = 19;
-            else if (choiceItem.Contains("和尾TIP"))
+            else if (choiceItem.Contains("WuXin"))
                 boundary = 23;
             var data = Enumerable.Range(0, 2).Select(a => 0).ToList();
             foreach (var item in sourceData)
@@ -204,7 +204,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 resultData.Add(new SChartResultData
                 {
-                    XLabel = x <= 0 ? "大" : "小",
+                    XLabel = x <= 0 ? "小" : "大",
                     YValue = data[x],
                     YLabel = $"{data[x]}"
                 });
@@ -233,7 +233,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 resultData.Add(new SChartResultData
                 {
-                    XLabel = x <= 0 ? "大" : "小",
+                    XLabel = x <= 0 ? "小" : "大",
                     YValue = data[x],
                     YLabel = $"{data[x]}"
                 });
@@ -256,7 +256,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 resultData.Add(new SChartResultData
                 {
-                    XLabel = x <= 0 ? "单" : "双",
+                    XLabel = x <= 0 ? "双" : "单",
                     YValue = data[x],
                     YLabel = $"{data[x]}"
                 });
@@ -280,7 +280,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 resultData.Add(new SChartResultData
                 {
-                    XLabel = x <= 0 ? "单" : "双",
+                    XLabel = x <= 0 ? "双" : "单",
                     YValue = data[x],
                     YLabel = $"{data[x]}"
                 });
@@ -430,11 +430,11 @@ namespace elvaDex.ChartAnaly.IndexSum
             // If the item name matches none of the three texts, singleType stays empty and no
             // key-building branch below runs.
             string singleType = "";
-            if (choiceItem.Contains("前五数"))
+            if (choiceItem.Contains("DaXiao"))
                 singleType = "1,2,3,5,7";
-            else if (choiceItem.Contains("前四数"))
+            else if (choiceItem.Contains("DanShuang"))
                 singleType = "3,4,5,7";
-            else if (choiceItem.Contains("后三数"))
+            else if (choiceItem.Contains("ZiHe"))
                 singleType = "0,1,2,3,4";
             var cyclePosition = 0;
             var analysisPosition = App.IndexSumProject.AnalyPositionItem;
@@ -444,7 +444,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             var multValue = cpApi.GetValueGroup(range);
             var sumValue = new Dictionary<string, int>();
             multValue.ForEach(a => { sumValue.Add(a, 0); });
-            if (choiceItem.Contains("前五数"))
+            if (choiceItem.Contains("DaXiao"))
             {
                 foreach (var item in sourceData)
                 {
@@ -459,7 +459,7 @@ namespace elvaDex.ChartAnaly.IndexSum
                     }
                 }
             }
-            else if (choiceItem.Contains("前四数"))
+            else if (choiceItem.Contains("DanShuang"))
             {
                 foreach (var item in sourceData)
                 {
@@ -471,7 +471,7 @@ namespace elvaDex.ChartAnaly.IndexSum
                     }
                 }
             }
-            else if (choiceItem.Contains("后三数"))
+            else if (choiceItem.Contains("ZiHe"))
             {
                 foreach (var item in sourceData)
                 {
@@ -554,9 +554,9 @@ namespace elvaDex.ChartAnaly.IndexSum
             // "四如手". The bucket count equals the divisor.
             var divisor = 5;
             var choiceItem = App.IndexSumProject.AnalyPositionItem.Name.ToString();
-            if (choiceItem.Contains("四如手"))
+            if (choiceItem.Contains("RuSi"))
                 divisor = 4;
-            else if (choiceItem.Contains("五如手"))
+            else if (choiceItem.Contains("RuWu"))
                 divisor = 5;
             var data = Enumerable.Range(0, divisor).Select(a => 0).ToList();
             var dataIndex = 0;
@@ -586,11 +586,11 @@ namespace elvaDex.ChartAnaly.IndexSum
             var choiceItem = App.IndexSumProject.AnalyPositionItem.Name.ToString();
             // Tests run in this order and the first match wins. If none match, the default of 5 is
             // kept.
-            if (choiceItem.Contains("三如手"))
+            if (choiceItem.Contains("RuSan"))
                 divisor = 3;
-            else if (choiceItem.Contains("四如手"))
+            else if (choiceItem.Contains("RuSi"))
                 divisor = 4;
-            else if (choiceItem.Contains("五如手"))
+            else if (choiceItem.Contains("RuWu"))
                 divisor = 5;
             var data = Enumerable.Range(0, divisor).Select(a => 0).ToList();
             var dataIndex = 0;
@@ -645,7 +645,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             var choiceItem = App.IndexSumProject.AnalyPositionItem;
             // When the item name contains neither text, no draw is counted and every bucket stays
             // 0.
-            if (choiceItem.Name.ToString().Contains("极大值"))
+            if (choiceItem.Name.ToString().Contains("DaZhi"))
             {
                 for (int x = 0; x < sourceData.Count; x++)
                 {
@@ -653,7 +653,7 @@ namespace elvaDex.ChartAnaly.IndexSum
                     data[dataIndex]++;
                 }
             }
-            else if (choiceItem.Name.ToString().Contains("极小值"))
+            else if (choiceItem.Name.ToString().Contains("XaoZhi"))
             {
                 for (int x = 0; x < sourceData.Count; x++)
                 {
@@ -681,7 +681,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             var choiceItem = App.IndexSumProject.AnalyPositionItem;
             // Weights rise with position, 1 for the first number. For 3,5,8: 3*1+5*2+8*3 = 37, so
             // bucket 7.
-            if (choiceItem.Name.ToString().Contains("大尾積"))
+            if (choiceItem.Name.ToString().Contains("Zhen"))
             {
                 foreach (var iterm in sourceData)
                 {

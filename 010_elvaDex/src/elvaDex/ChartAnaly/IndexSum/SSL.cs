@@ -32,26 +32,26 @@ namespace elvaDex.ChartAnaly.IndexSum
             // error.
             switch (IndexSumProject.AnalyPositionItem.GroupItem.GroupName)
             {
-                case EChoiceItemList_Group.定位胆: resultData = DinWeiDan(splitSourceData); break;
-                case EChoiceItemList_Group.形态: resultData = XinTai(splitSourceData); break;
-                case EChoiceItemList_Group.组选值: resultData = ZhuenZhi(splitSourceData); break;
-                case EChoiceItemList_Group.直选值: resultData = JiZhi(splitSourceData); break;
-                case EChoiceItemList_Group.大小: resultData = DaXiao(splitSourceData); break;
-                case EChoiceItemList_Group.单双: resultData = DanShuang(splitSourceData); break;
-                case EChoiceItemList_Group.质合: resultData = ZhiHe(splitSourceData); break;
-                case EChoiceItemList_Group.奇偶楼热冷: resultData = LouSou(splitSourceData); break;
-                case EChoiceItemList_Group.热码: resultData = RuShou(splitSourceData); break;
-                case EChoiceItemList_Group.热和: resultData = HeWeiRuShou(splitSourceData); break;
-                case EChoiceItemList_Group.跨度: resultData = KuaDou(splitSourceData); break;
-                case EChoiceItemList_Group.和值: resultData = HeZhi(splitSourceData); break;
-                case EChoiceItemList_Group.和尾: resultData = HeWei(splitSourceData); break;
-                case EChoiceItemList_Group.尾数合: resultData = WeiJiHe(splitSourceData); break;
-                case EChoiceItemList_Group.合边: resultData = HeBian(splitSourceData); break;
-                case EChoiceItemList_Group.差边: resultData = ChaBian(splitSourceData); break;
+                case EChoiceItemList_Group.DinWeiDan: resultData = DinWeiDan(splitSourceData); break;
+                case EChoiceItemList_Group.XinTai: resultData = XinTai(splitSourceData); break;
+                case EChoiceItemList_Group.ZhuenZhi: resultData = ZhuenZhi(splitSourceData); break;
+                case EChoiceItemList_Group.JiZhi: resultData = JiZhi(splitSourceData); break;
+                case EChoiceItemList_Group.DaXiao: resultData = DaXiao(splitSourceData); break;
+                case EChoiceItemList_Group.DanShuang: resultData = DanShuang(splitSourceData); break;
+                case EChoiceItemList_Group.ZhiHe: resultData = ZhiHe(splitSourceData); break;
+                case EChoiceItemList_Group.LouSou: resultData = LouSou(splitSourceData); break;
+                case EChoiceItemList_Group.RuShou: resultData = RuShou(splitSourceData); break;
+                case EChoiceItemList_Group.HeWeiRuShou: resultData = HeWeiRuShou(splitSourceData); break;
+                case EChoiceItemList_Group.KuaDou: resultData = KuaDou(splitSourceData); break;
+                case EChoiceItemList_Group.HeZhi: resultData = HeZhi(splitSourceData); break;
+                case EChoiceItemList_Group.HeWei: resultData = HeWei(splitSourceData); break;
+                case EChoiceItemList_Group.WeiJiHe: resultData = WeiJiHe(splitSourceData); break;
+                case EChoiceItemList_Group.HeBian: resultData = HeBian(splitSourceData); break;
+                case EChoiceItemList_Group.ChaBian: resultData = ChaBian(splitSourceData); break;
             }
             // Sorting happens after counting, so the order of labels on the X axis changes.
             // Otherwise the buckets stay in index order.
-            if (IndexSumProject.DataSort == EDataSost.升序)
+            if (IndexSumProject.DataSort == EDataSost.ColdHeat)
             {
                 resultData = resultData.OrderBy(a => a.YValue).ToList();
             }
@@ -352,7 +352,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 resultData.Add(new SChartResultData
                 {
-                    XLabel = i <= 0 ? DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_HeShu : DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_ZhiShu,
+                    XLabel = i <= 0 ? DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_ZhiShu : DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_HeShu,
                     YValue = sumCount[i],
                     YLabel = sumCount[i].ToString()
                 });
@@ -399,11 +399,11 @@ namespace elvaDex.ChartAnaly.IndexSum
             string name = IndexSumProject.AnalyPositionItem.Name.ToString();
             // The 专码 match is checked first and wins if a name holds both markers. With no match
             // the default divider of 5 applies.
-            if (name.Contains("专码"))
+            if (name.Contains("RuSi"))
             {
                 divider = 4;
             }
-            else if (name.Contains("二码"))
+            else if (name.Contains("RuWu"))
             {
                 divider = 5;
             }
@@ -438,15 +438,15 @@ namespace elvaDex.ChartAnaly.IndexSum
             int divider = 5;//除数
             string name = IndexSumProject.AnalyPositionItem.Name.ToString();
             // The markers are checked in order, so 三码 takes priority over the others.
-            if (name.Contains("三码"))
+            if (name.Contains("RuSan"))
             {
                 divider = 3;
             }
-            else if (name.Contains("专码"))
+            else if (name.Contains("RuSi"))
             {
                 divider = 4;
             }
-            else if (name.Contains("二码"))
+            else if (name.Contains("RuWu"))
             {
                 divider = 5;
             }
@@ -563,7 +563,7 @@ namespace elvaDex.ChartAnaly.IndexSum
         {
             List<int> sumCount = (from t in Enumerable.Range(0, 10) select 0).ToList();
             int count;
-            if (IndexSumProject.AnalyPositionItem.Name.ToString().Contains("组三"))
+            if (IndexSumProject.AnalyPositionItem.Name.ToString().Contains("Zhen"))
             {
                 foreach (CLottDataItem item in sourceData)
                 {

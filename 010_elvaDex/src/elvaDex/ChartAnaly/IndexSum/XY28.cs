@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using zalvaVia;
 using lanleTor;
 
-using zenleNo.Kit;
 using zenleNo.Enums;
 using zenleNo.Classs;
 using zenleNo.Structs;
@@ -82,7 +81,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             // order, such as sum 0..27 or remainder 0..n-1.
             switch (App.IndexSumProject.DataSort)
             {
-                case EDataSost.DCH:
+                case EDataSost.ColdHeat:
                     analyResult = analyResult.OrderBy(a => a.YValue).ToList();
                     break;
             }

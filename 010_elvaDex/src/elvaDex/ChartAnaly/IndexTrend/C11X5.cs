@@ -31,34 +31,34 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // carries the issue range and a null Error.
             switch (App.IndexTrendProject.AnalyPositionItem.GroupItem.GroupName)
             {
-                case EChoiceItemList_Group.一位单:
+                case EChoiceItemList_Group.DinWeiDan:
                     resultData = DinWeiDan(data);
                     break;
-                case EChoiceItemList_Group.总和:
+                case EChoiceItemList_Group.ZongHe:
                     resultData = ZongHe(data);
                     break;
-                case EChoiceItemList_Group.大小:
+                case EChoiceItemList_Group.DaXiao:
                     resultData = DaXiao(data);
                     break;
-                case EChoiceItemList_Group.单双:
+                case EChoiceItemList_Group.DanShuang:
                     resultData = DanShuang(data);
                     break;
-                case EChoiceItemList_Group.质合:
+                case EChoiceItemList_Group.ZhiHe:
                     resultData = ZhiHe(data);
                     break;
-                case EChoiceItemList_Group.统计:
+                case EChoiceItemList_Group.LouSou:
                     resultData = LouSou(data);
                     break;
-                case EChoiceItemList_Group.如数:
+                case EChoiceItemList_Group.RuShou:
                     resultData = RuShou(data);
                     break;
-                case EChoiceItemList_Group.和值:
+                case EChoiceItemList_Group.HeZhi:
                     resultData = HeZhi(data);
                     break;
-                case EChoiceItemList_Group.和尾:
+                case EChoiceItemList_Group.HeWei:
                     resultData = HeWei(data);
                     break;
-                case EChoiceItemList_Group.龙虎:
+                case EChoiceItemList_Group.LongHu:
                     resultData = LongHu(data);
                     break;
             }
@@ -83,7 +83,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             List<SChartResultData> resultData = new List<SChartResultData>();
             switch (App.IndexTrendProject.AnalyPositionItem.Name)
             {
-                case EChoiceItemList.总和_总和大小:
+                case EChoiceItemList.ZongHe_HeDaXiao:
                     foreach (var item in sourceData)
                     {
                         // The sum is split at 29 inclusive. For example, 1+2+3+4+5 = 15 gives 小
@@ -97,7 +97,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
                         });
                     }
                     break;
-                case EChoiceItemList.总和_总和单双:
+                case EChoiceItemList.ZongHe_HeDanShuang:
 
                     foreach (var item in sourceData)
                     {
@@ -112,7 +112,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
                         });
                     }
                     break;
-                case EChoiceItemList.总和_末尾大小:
+                case EChoiceItemList.ZongHe_WeiDaXiao:
 
                     foreach (var item in sourceData)
                     {
@@ -252,11 +252,11 @@ namespace elvaDex.ChartAnaly.IndexTrend
             var posName = App.IndexTrendProject.AnalyPositionItem.Name.ToString();
             // 四码 is tested first, so a name containing both markers uses 4. Any name with neither
             // marker keeps the default of 5.
-            if (posName.Contains("四码") == true)
+            if (posName.Contains("RuSi") == true)
             {
                 num = 4;
             }
-            else if (posName.Contains("五码") == true)
+            else if (posName.Contains("RuWu") == true)
             {
                 num = 5;
             }

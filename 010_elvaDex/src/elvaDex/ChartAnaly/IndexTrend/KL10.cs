@@ -6,7 +6,7 @@ using zalvaVia;
 using zalvaVia.ClassTypes;
 using zenleNo.Structs;
 using lanleTor;
-using static zenleNo.KL10.Enums;
+using zenleNo.KL10.Enums;
 
 namespace elvaDex.ChartAnaly.IndexTrend
 {
@@ -36,32 +36,32 @@ namespace elvaDex.ChartAnaly.IndexTrend
       {
         // An unmatched group leaves resultTable empty, yet the title and issue range are still
         // filled in.
-        case EChoiceItemList_Group.个位:
+        case EChoiceItemList_Group.DinWeiDan:
           resultTable = DinWeiDan(sumLottData);
           break;
-        case EChoiceItemList_Group.大小:
+        case EChoiceItemList_Group.DaXiao:
           resultTable = DaXiao(sumLottData);
           break;
-        case EChoiceItemList_Group.单双:
+        case EChoiceItemList_Group.DanShuang:
           resultTable = DanShuang(sumLottData);
           break;
-        case EChoiceItemList_Group.质合:
+        case EChoiceItemList_Group.ZhiHe:
           resultTable = ZhiHe(sumLottData);
           break;
-        case EChoiceItemList_Group.楼梭:
+        case EChoiceItemList_Group.LouSou:
           resultTable = LouSou(sumLottData);
           break;
         // The 奇偶 group is charted by RuShou, a remainder split, not by parity.
-        case EChoiceItemList_Group.奇偶:
+        case EChoiceItemList_Group.RuShou:
           resultTable = RuShou(sumLottData);
           break;
-        case EChoiceItemList_Group.和值:
+        case EChoiceItemList_Group.HeZhi:
           resultTable = HeZhi(sumLottData);
           break;
-        case EChoiceItemList_Group.和尾:
+        case EChoiceItemList_Group.HeWei:
           resultTable = HeWei(sumLottData);
           break;
-        case EChoiceItemList_Group.龙虎和:
+        case EChoiceItemList_Group.LongHu:
           resultTable = LongHu(sumLottData);
           break;
       }
@@ -159,9 +159,9 @@ namespace elvaDex.ChartAnaly.IndexTrend
       // keeps the same default.
       var x = 5;
       var type = App.IndexTrendProject.AnalyPositionItem.Name.ToString();
-      if (type.Contains("四码复式"))
+      if (type.Contains("RuSi"))
         x = 4;
-      else if (type.Contains("五码复式"))
+      else if (type.Contains("RuWu"))
         x = 5;
 
       var table = new List<SChartResultData>();

@@ -32,40 +32,40 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // returned.
             switch ((EChoiceItemList)zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name)
             {
-                case EChoiceItemList.TeMa:
+                case EChoiceItemList.TeMa_TeMa:
                     resultData = TeMa_TeMa(sourceData);
                     break;
-                case EChoiceItemList.TuShi:
+                case EChoiceItemList.TeMa_TuSou:
                     resultData = TeMa_TuSou(sourceData);
                     break;
-                case EChoiceItemList.WeiShi:
+                case EChoiceItemList.TeMa_WeiSou:
                     resultData = TeMa_WeiSou(sourceData);
                     break;
-                case EChoiceItemList.WuWei:
+                case EChoiceItemList.TeMa_HeSou:
                     resultData = TeMa_HeSou(sourceData);
                     break;
-                case EChoiceItemList.ShiWei:
+                case EChoiceItemList.TeMa_DuanSou:
                     resultData = TeMa_DuanSou(sourceData);
                     break;
-                case EChoiceItemList.ShenFen:
+                case EChoiceItemList.TeMa_BuoSe:
                     resultData = TeMa_BuoSe(sourceData);
                     break;
-                case EChoiceItemList.DaXiao:
+                case EChoiceItemList.TeMa_DaXiao:
                     resultData = TeMa_DaXiao(sourceData);
                     break;
-                case EChoiceItemList.DanShuang:
+                case EChoiceItemList.TeMa_DanShuang:
                     resultData = TeMa_DanShuang(sourceData);
                     break;
-                case EChoiceItemList.WeiShuDaXiao:
+                case EChoiceItemList.TeMa_WeiDaXiao:
                     resultData = TeMa_WeiDaXiao(sourceData);
                     break;
-                case EChoiceItemList.WeiShuDanShuang:
+                case EChoiceItemList.TeMa_WeiDanShuang:
                     resultData = TeMa_WeiDanShuang(sourceData);
                     break;
-                case EChoiceItemList.HeShuDaXiao:
+                case EChoiceItemList.TeMa_HeDaXiao:
                     resultData = TeMa_HeDaXiao(sourceData);
                     break;
-                case EChoiceItemList.HeShuDanShuang:
+                case EChoiceItemList.TeMa_HeDanShuang:
                     resultData = TeMa_HeDanShuang(sourceData);
                     break;
                 default:
@@ -161,7 +161,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
         private List<SChartResultData> TeMa_BuoSe(List<CLottDataItem> sourceData)
         {
             var redList = new List<string> { "01", "02", "07", "08", "12", "13", "18", "19", "23", "24", "29", "30", "34", "35", "40", "45", "46" };
-            var greenList = new List<string> { "05", "06", "11", "16", "17", "21", "22", "27", "28", "32", "33", "38", "39", "43", "44", "50" };
+            var greenList = new List<string> { "05", "06", "11", "16", "17", "21", "22", "27", "28", "32", "33", "38", "39", "43", "44", "49" };
             var blueList = new List<string> { "03", "04", "09", "10", "14", "15", "20", "25", "26", "31", "36", "37", "41", "42", "47", "48" };
             var strList = new List<string> { "红", "绿", "蓝" };
             var resultData = new List<SChartResultData>();

@@ -23,10 +23,10 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // itself, so only the group picks which analyser runs.
             switch (gameGroup)
             {
-                case zenleNo.Enums.EGameTypeGroup.Cq: result = new SSC().Start(); break;
-                case zenleNo.Enums.EGameTypeGroup.Pk10: result = new PK10().Start(); break;
-                case zenleNo.Enums.EGameTypeGroup.Js: result = new C11X5().Start(); break;
-                case zenleNo.Enums.EGameTypeGroup.PK3: result = new K3().Start(); break;
+                case zenleNo.Enums.EGameTypeGroup.SSC: result = new SSC().Start(); break;
+                case zenleNo.Enums.EGameTypeGroup.PK10: result = new PK10().Start(); break;
+                case zenleNo.Enums.EGameTypeGroup.C11X5: result = new C11X5().Start(); break;
+                case zenleNo.Enums.EGameTypeGroup.K3: result = new LotteryTrendCharts.TrendChartBuilder().BuildChart(); break;
                 case zenleNo.Enums.EGameTypeGroup.KL10: result = new KL10().Start(); break;
                 case zenleNo.Enums.EGameTypeGroup.XY28: result = new XY28().Start(); break;
                 case zenleNo.Enums.EGameTypeGroup.SSL: result = new SSL().Start(); break;

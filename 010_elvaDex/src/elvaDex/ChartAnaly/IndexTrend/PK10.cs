@@ -11,7 +11,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
 	{
 		internal SChartAnalyResult Start()
 		{
-			List<int> analyPosition = zenleNo.PK10.PublicExtendedFun.ToAnalyPosition(zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name);
+			List<int> analyPosition = PublicExtendedFun.ToAnalyPosition(zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name);
 			// Start index of the analysis window: it skips the newest DelayDataCount draws and
 			// takes the SumDataCount draws before them. Example: 500 draws, SumDataCount 100,
 			// DelayDataCount 10 gives index 390, so draws 390..489 are used. A negative index or a
@@ -27,40 +27,40 @@ namespace elvaDex.ChartAnaly.IndexTrend
 			EChoiceItemList_Group id = (EChoiceItemList_Group)zalvaVia.App.IndexTrendProject.AnalyPositionItem.GroupItem.GroupName;
 			switch (id)
 			{
-			case EChoiceItemList_Group.rdoPK10_DingWeiDan:
+			case EChoiceItemList_Group.DinWeiDan:
 				resultData = this.DinWeiDan(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_GuanYaZouHuo:
+			case EChoiceItemList_Group.GuanYaZouHuo:
 				resultData = this.GuanYaZouHuo(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_DaXiao:
+			case EChoiceItemList_Group.DaXiao:
 				resultData = this.DaXiao(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_DanShuang:
+			case EChoiceItemList_Group.DanShuang:
 				resultData = this.DanShuang(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_ZhiHe:
+			case EChoiceItemList_Group.ZhiHe:
 				resultData = this.ZhiHe(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_LouSou:
+			case EChoiceItemList_Group.LouSou:
 				resultData = this.LouSou(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_RuShou:
+			case EChoiceItemList_Group.RuShou:
 				resultData = this.RuShou(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_HeZhi:
+			case EChoiceItemList_Group.HeZhi:
 				resultData = this.HeZhi(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_HeWei:
+			case EChoiceItemList_Group.HeWei:
 				resultData = this.HeWei(sourceData);
 				break;
-			case EChoiceItemList_Group.rdoPK10_LongHu:
+			case EChoiceItemList_Group.LongHu:
 				resultData = this.LongHu(sourceData);
 				break;
 			}
 			return new SChartAnalyResult
 			{
-				Title = zenleNo.PK10.PublicExtendedFun.ToDescription(zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name),
+				Title = PublicExtendedFun.ToDescription(zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name),
 				StartIssue = startIssue,
 				LastIssue = lastIssue,
 				ResultData = resultData,

@@ -31,65 +31,65 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // resultList empty and the result still carries the issue range.
             switch ((EChoiceItemList_Group)zalvaVia.App.IndexTrendProject.AnalyPositionItem.GroupItem.GroupName)
             {
-                case EChoiceItemList_Group.数字:
+                case EChoiceItemList_Group.DinWeiDan:
                     resultList = DinWeiDan(sourceData);
                     break;
-                case EChoiceItemList_Group.大小单双:
+                case EChoiceItemList_Group.DaXiaoDin:
                     resultList = DaXiaoDin(sourceData);
                     break;
 
-                case EChoiceItemList_Group.大小黑:
+                case EChoiceItemList_Group.DaXiaoHei:
                     resultList = DaXiaoHei(sourceData);
                     break;
-                case EChoiceItemList_Group.大小尾:
+                case EChoiceItemList_Group.DaXiaoWei:
                     resultList = DaXiaoWei(sourceData);
                     break;
-                case EChoiceItemList_Group.单双定:
+                case EChoiceItemList_Group.DanShuangDin:
                     resultList = DanShuangDin(sourceData);
                     break;
-                case EChoiceItemList_Group.单双黑:
+                case EChoiceItemList_Group.DanShuangHei:
                     resultList = DanShuangHei(sourceData);
                     break;
-                case EChoiceItemList_Group.质合定:
+                case EChoiceItemList_Group.ZhiHeDin:
                     resultList = ZhiHeDin(sourceData);
                     break;
-                case EChoiceItemList_Group.质合尾:
+                case EChoiceItemList_Group.ZhiHeWei:
                     resultList = ZhiHeWei(sourceData);
                     break;
-                case EChoiceItemList_Group.和值尾:
+                case EChoiceItemList_Group.HeWei:
                     resultList = HeWei(sourceData);
                     break;
-                case EChoiceItemList_Group.和值:
+                case EChoiceItemList_Group.HeZhi:
                     resultList = HeZhi(sourceData);
                     break;
-                case EChoiceItemList_Group.龙虎:
+                case EChoiceItemList_Group.LongHu:
                     resultList = LongHu(sourceData);
                     break;
-                case EChoiceItemList_Group.跨度:
+                case EChoiceItemList_Group.KuaDou:
                     resultList = KuaDou(sourceData);
                     break;
-                case EChoiceItemList_Group.楼数:
+                case EChoiceItemList_Group.LouSou:
                     resultList = LouSou(sourceData);
                     break;
-                case EChoiceItemList_Group.乳数:
+                case EChoiceItemList_Group.RuShou:
                     resultList = RuShou(sourceData);
                     break;
-                case EChoiceItemList_Group.和尾乳数:
+                case EChoiceItemList_Group.HeWeiRuShou:
                     resultList = HeWeiRuShou(sourceData);
                     break;
-                case EChoiceItemList_Group.砖石和值:
+                case EChoiceItemList_Group.ZhuenZhi:
                     resultList = ZhuenZhi(sourceData);
                     break;
-                case EChoiceItemList_Group.鸡子和值:
+                case EChoiceItemList_Group.JiZhi:
                     resultList = JiZhi(sourceData);
                     break;
-                case EChoiceItemList_Group.尾积和:
+                case EChoiceItemList_Group.WeiJiHe:
                     resultList = WeiJiHe(sourceData);
                     break;
-                case EChoiceItemList_Group.和边:
+                case EChoiceItemList_Group.HeBian:
                     resultList = HeBian(sourceData);
                     break;
-                case EChoiceItemList_Group.差边:
+                case EChoiceItemList_Group.ChaBian:
                     resultList = ChaBian(sourceData);
                     break;
             }
@@ -133,7 +133,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
                 {
                     XLabel = item.LottIssue,
                     YValue = type,
-                    YLabel = type <= 0 ? zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiDa : zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiXiao
+                    YLabel = type <= 0 ? zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiXiao : zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiDa
                 });
             }
             return resultList;
@@ -149,19 +149,19 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // matches, n stays -1, every non-negative sum is at least n, and every point becomes
             // type 1.
             int n = -1;
-            if (positoion.Contains("二星"))
+            if (positoion.Contains("ErXin"))
             {
                 n = 10;
             }
-            else if (positoion.Contains("三星"))
+            else if (positoion.Contains("SanXin"))
             {
                 n = 14;
             }
-            else if (positoion.Contains("后四星"))
+            else if (positoion.Contains("SiXin"))
             {
                 n = 19;
             }
-            else if (positoion.Contains("后五星"))
+            else if (positoion.Contains("WuXin"))
             {
                 n = 23;
             }
@@ -175,7 +175,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
                 {
                     XLabel = item.LottIssue,
                     YValue = type,
-                    YLabel = type <= 0 ? zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiDa : zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiXiao
+                    YLabel = type <= 0 ? zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiXiao : zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiDa
                 });
             }
             return resultList;
@@ -197,7 +197,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
                 {
                     XLabel = item.LottIssue,
                     YValue = type,
-                    YLabel = type <= 0 ? zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiDa : zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiXiao
+                    YLabel = type <= 0 ? zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiXiao : zenleNo.Classs.SysClass_ObvonexData.TwSscObvonex.TaiDa
                 });
             }
             return resultList;
@@ -396,11 +396,11 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // lowers it to 4.
             int a = 5;
             var positoion = zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name.ToString();
-            if (positoion.Contains("三星"))
+            if (positoion.Contains("RuSi"))
             {
                 a = 4;
             }
-            else if (positoion.Contains("后四星"))
+            else if (positoion.Contains("RuWu"))
             {
                 a = 5;
             }
@@ -427,15 +427,15 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // tests below; the result is always in 0 to a-1.
             int a = 5;
             var positoion = zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name.ToString();
-            if (positoion.Contains("两星"))
+            if (positoion.Contains("RuSan"))
             {
                 a = 3;
             }
-            else if (positoion.Contains("三星"))
+            else if (positoion.Contains("RuSi"))
             {
                 a = 4;
             }
-            else if (positoion.Contains("后四星"))
+            else if (positoion.Contains("RuWu"))
             {
                 a = 5;
             }
@@ -481,7 +481,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             var positoion = zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name.ToString();
             // The position name picks the highest or the lowest digit; a name with neither text
             // yields an empty list and the chart shows no points.
-            if (positoion.Contains("高"))
+            if (positoion.Contains("DaZhi"))
             {
                 return sourceData.Select(a => new SChartResultData
                 {
@@ -490,7 +490,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
                     YLabel = a.LottNumb.Max().ToString()
                 }).ToList();
             }
-            if (positoion.Contains("低"))
+            if (positoion.Contains("XaoZhi"))
             {
                 return sourceData.Select(a => new SChartResultData
                 {
@@ -511,7 +511,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             int val, type;
             // The position name decides the weighting direction: a name containing this text
             // weights forward, any other name weights backward.
-            if (zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("尾积和"))
+            if (zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("Zhen"))
             {
                 foreach (var item in sourceData)
                 {

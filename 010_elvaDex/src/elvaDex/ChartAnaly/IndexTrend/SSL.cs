@@ -28,7 +28,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             //开始索引
             int txtStartIndex = zalvaVia.App.AppCoreProject.LotteryData.Count - (zalvaVia.App.IndexTrendProject.SumDataCount + zalvaVia.App.IndexTrendProject.DelayDataCount);
             //原始号码数据并进行格式化
-            List<CLottDataItem> tempSourceData = zalvaVia.ExtendedFun.FormatLottData(zalvaVia.App.AppCoreProject.LotteryData.GetRange(txtStartIndex, zalvaVia.App.IndexTrendProject.SumDataCount), analyPosition, 7);
+            List<CLottDataItem> tempSourceData = ExtendedFun.FormatLottData(zalvaVia.App.AppCoreProject.LotteryData.GetRange(txtStartIndex, zalvaVia.App.IndexTrendProject.SumDataCount), analyPosition, 7);
             //起始期号
             string startIssue = tempSourceData.First().LottIssue;
             //最后期号
@@ -40,77 +40,77 @@ namespace elvaDex.ChartAnaly.IndexTrend
             switch (zalvaVia.App.IndexTrendProject.AnalyPositionItem.GroupItem.GroupName)
             {
                 #region
-                case EChoiceItemList_Group.定位单:
+                case EChoiceItemList_Group.DinWeiDan:
                     {
                         result = DinWeiDan(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.转置制:
+                case EChoiceItemList_Group.ZhuenZhi:
                     {
                         result = ZhuenZhi(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.积值:
+                case EChoiceItemList_Group.JiZhi:
                     {
                         result = JiZhi(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.大小:
+                case EChoiceItemList_Group.DaXiao:
                     {
                         result = DaXiao(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.单双:
+                case EChoiceItemList_Group.DanShuang:
                     {
                         result = DanShuang(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.质合:
+                case EChoiceItemList_Group.ZhiHe:
                     {
                         result = ZhiHe(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.楼梭:
+                case EChoiceItemList_Group.LouSou:
                     {
                         result = LouSou(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.如龅:
+                case EChoiceItemList_Group.RuShou:
                     {
                         result = RuShou(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.和尾如龅:
+                case EChoiceItemList_Group.HeWeiRuShou:
                     {
                         result = HeWeiRuShou(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.跨度:
+                case EChoiceItemList_Group.KuaDou:
                     {
                         result = KuaDou(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.和值:
+                case EChoiceItemList_Group.HeZhi:
                     {
                         result = HeZhi(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.和尾值:
+                case EChoiceItemList_Group.HeWei:
                     {
                         result = HeWei(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.尾积和:
+                case EChoiceItemList_Group.WeiJiHe:
                     {
                         result = WeiJiHe(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.和边:
+                case EChoiceItemList_Group.HeBian:
                     {
                         result = HeBian(tempSourceData);
                         break;
                     }
-                case EChoiceItemList_Group.差边:
+                case EChoiceItemList_Group.ChaBian:
                     {
                         result = ChaBian(tempSourceData);
                         break;
@@ -166,7 +166,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // A name containing neither gives an empty series.
             string lastSelectedItem = App.IndexTrendProject.AnalyPositionItem.Name.ToString();
 
-            if (lastSelectedItem.Contains("最大"))
+            if (lastSelectedItem.Contains("DaZhi"))
             {
                 return sourceData.Select(x => new SChartResultData()
                 {
@@ -175,7 +175,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
                     YLabel = x.LottNumb.Max().ToString(),
                 }).ToList();
             }
-            else if (lastSelectedItem.Contains("最小"))
+            else if (lastSelectedItem.Contains("XaoZhi"))
             {
                 return sourceData.Select(x => new SChartResultData()
                 {
@@ -198,7 +198,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             int yLabel;
             // Names containing "和尾" classify the sum's units digit; all other names classify the
             // first analysed number.
-            if (App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("和尾"))
+            if (App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("HeWei"))
             {
                 foreach (var t in sourceData)
                 {
@@ -248,7 +248,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             List<SChartResultData> result = new List<SChartResultData>();
 
             int yLabel;
-            if (App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("和尾"))
+            if (App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("HeWei"))
             {
                 foreach (var t in sourceData)
                 {
@@ -287,7 +287,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             List<SChartResultData> result = new List<SChartResultData>();
             string whichOne;
             int yLabel;
-            if (App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("和尾"))
+            if (App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("HeWei"))
             {
                 foreach (var t in sourceData)
                 {
@@ -356,11 +356,11 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // that same value.
             int devider = 5;
             string strCurSelectedPositem = App.IndexTrendProject.AnalyPositionItem.Name.ToString();
-            if (strCurSelectedPositem.Contains("三尾连"))
+            if (strCurSelectedPositem.Contains("RuSi"))
             {
                 devider = 4;
             }
-            else if (strCurSelectedPositem.Contains("五尾连"))
+            else if (strCurSelectedPositem.Contains("RuWu"))
             {
                 devider = 5;
             }
@@ -387,15 +387,15 @@ namespace elvaDex.ChartAnaly.IndexTrend
             // Names are matched in order, so a name containing both "二尾连" and "三尾连" uses 3.
             int devider = 5;
             string strCurSelectedPositem = App.IndexTrendProject.AnalyPositionItem.Name.ToString();
-            if (strCurSelectedPositem.Contains("二尾连"))
+            if (strCurSelectedPositem.Contains("RuSan"))
             {
                 devider = 3;
             }
-            else if (strCurSelectedPositem.Contains("三尾连"))
+            else if (strCurSelectedPositem.Contains("RuSi"))
             {
                 devider = 4;
             }
-            else if (strCurSelectedPositem.Contains("五尾连"))
+            else if (strCurSelectedPositem.Contains("RuWu"))
             {
                 devider = 5;
             }
@@ -472,7 +472,7 @@ namespace elvaDex.ChartAnaly.IndexTrend
             int sum, yLabel;
             char whichOne;
 
-            if (App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("正向"))
+            if (App.IndexTrendProject.AnalyPositionItem.Name.ToString().Contains("Zhen"))
             {
                 foreach (var t in sourceData)
                 {

@@ -1,4 +1,5 @@
 using zalvaVia.ClassTypes;
+using zenleNo.Classs;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -100,7 +100,7 @@ namespace elvaDex.ChartAnaly.Missing
 
                 // Sorting by missing count only happens for this sort option; otherwise numbers
                 // stay in ascending key order.
-                if (MissingProject.DataSort == EDataSost.Select)
+                if (MissingProject.DataSort == EDataSost.ColdHeat)
                 {
                     resultData = resultData.OrderBy(a => a.YValue).ToList<SChartResultData>();
                 }

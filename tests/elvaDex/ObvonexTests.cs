@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using elvaDex;
+using zalvaVia;
+using zalvaVia.ClassTypes;
+using zenleNo.Classs;
+using zenleNo.Enums;
+using zenleNo.Structs;
+using Xunit;
+using SSC = zenleNo.SSC.Enums;
+using K3 = zenleNo.K3.Enums;
+using CPositionAnaly = zenleNo.SSC.Classs.CPositionAnaly;
+
+namespace Tests.elvaDex
+{
+    /// <summary>
+    /// Every chart job through ObvonexMeth, as ixdaDex calls it, on draws set into
+    /// App.AppCoreProject.LotteryData the way the program does after a download. The window is
+    /// the 4 draws before the newest one (SumDataCount 4, DelayDataCount 1).
+    /// </summary>
+    public class ObvonexTests
+    {
+        private readonly IObvonex obvonex = new ObvonexMeth();
+
+        private static void SetDraws(EGameTypeGroup group, params int[][] numbers)
+        {
+            App.AppCoreProject.GameTypeGroup = group;
+            App.AppCoreProject.LotteryData = numbers.Select((n, i) => new CLottDataItem
+            {
+                LottIssue = "20240101" + (i + 1).ToString("000"),
+                LottNumb = n.ToList(),
+                OpenTime = new DateTime(2024, 1, 1)
+            }).ToList();
+        }
+
+        // The newest draw (issue 006) lies outside every window.
+        private static void SetSscDraws()
+        {
+            SetDraws(EGameTypeGroup.SSC,
+                new[] { 1, 2, 3, 4, 5 }, new[] { 9, 3, 0, 0, 1 }, new[] { 9, 3, 4, 2, 2 },
+                new[] { 9, 5, 6, 1, 3 }, new[] { 9, 5, 3, 2, 8 }, new[] { 0, 0, 0, 0, 0 });
+        }
+
+        private static ListViewChoiceItem Item(Enum name, Enum group)
+        {
+            return new ListViewChoiceItem { Name = name, GroupItem = new ListViewChoiceItemGroup { GroupName = group } };
+        }
+
+        private static int[] Values(SChartAnalyResult result)
+        {
+            Assert.Null(result.Error);
+            return result.ResultData.Select(a => a.YValue).ToArray();
+        }
+
+        private ObservableCollection<object> BuildSscOverview(ListViewChoiceItem item)
+        {
+            SetSscDraws();
+            App.AllSeeProject.SumDataCount = 4;
+            App.AllSeeProject.DelayDataCount = 1;
+            App.AllSeeProject.IsUserRecord = false;
+            App.AllSeeProject.AnalyDataDic = new Dictionary<Enum, ObservableCollection<object>>
+            {
+                { item.Name, new ObservableCollection<object>() },
+                { SSC.EChoiceAnalyChart.YiXin_2, new ObservableCollection<object> { new object() } }
+            };
+            App.AllSeeProject.NowChoiceAnalyType = item;
+            obvonex.SetAnalyChart(EGameTypeGroup.SSC, item);
+            return App.AllSeeProject.AnalyDataDic[item.Name];
+        }
+
+        [Fact]
+        public void OverviewTableHasDrawForecastAndStatisticRows()
+        {
+            var rows = BuildSscOverview(Item(SSC.EChoiceAnalyChart.YiXin_1, SSC.EChoiceAnalyChart_Group.YiXin))
+                .Cast<CPositionAnaly>().ToList();
+
+            // 4 draws, 5 forecast rows, then occurrences, longest run, longest miss.
+            Assert.Equal(12, rows.Count);
+            Assert.Equal(new[] { "0101002", "0101003", "0101004", "0101005" }, rows.Take(4).Select(r => r.LottNumb.Issue));
+            // The first digit is 9 in every draw: its column is hit, digit 0 misses 1, 2, 3, 4.
+            Assert.Equal(new[] { "-1", "9" }, new[] { rows[3].PositonNumber.PT10is, rows[3].PositonNumber.PT10 });
+            Assert.Equal("4", rows[3].PositonNumber.PT1);
+            // 9 is big: the first size column, which is the big one.
+            Assert.Equal("太大", rows[0].SizeThan.PT1);
+            Assert.True(rows.Skip(4).Take(5).All(r => r.LottNumb.IsMerge && r.PositonNumber.IsUserUse && r.PositonNumber.PT1is == "0"));
+            Assert.Equal(new[] { "出现次数", "最大连出", "最大遗漏" }, rows.Skip(9).Select(r => r.LottNumb.Nmuber));
+            Assert.Equal(new[] { "0", "4" }, new[] { rows[9].PositonNumber.PT1, rows[9].PositonNumber.PT10 });
+            Assert.Equal("4", rows[10].PositonNumber.PT10);
+            // The longest miss of a column that never missed is 0, not the column before it.
+            Assert.Equal(new[] { "4", "4", "0" }, new[] { rows[11].PositonNumber.PT1, rows[11].PositonNumber.PT9, rows[11].PositonNumber.PT10 });
+        }
+
+        [Fact]
+        public void ClearingForecastMarkersBlanksOnlyTheForecastRows()
+        {
+            var item = Item(SSC.EChoiceAnalyChart.YiXin_1, SSC.EChoiceAnalyChart_Group.YiXin);
+            var rows = BuildSscOverview(item).Cast<CPositionAnaly>().ToList();
+
+            obvonex.ClearUserForcastChart(item);
+            Assert.True(rows.Skip(4).Take(5).All(r => r.PositonNumber.PT1is == "" && r.SizeThan.PT2is == "" && r.NumberRange.PT10is == ""));
+            Assert.Equal("-1", rows[3].PositonNumber.PT10is);
+
+            // Clearing all keeps the rows of the chosen chart and empties every other chart.
+            obvonex.ClearAllUserForcastChart();
+            Assert.Equal(12, App.AllSeeProject.AnalyDataDic[item.Name].Count);
+            Assert.Empty(App.AllSeeProject.AnalyDataDic[SSC.EChoiceAnalyChart.YiXin_2]);
+        }
+
+        [Fact]
+        public void ColdHeatCountsEachNumberInTheWindow()
+        {
+            SetSscDraws();
+            App.ColdHeatProject.AnalyPositionItems = new List<Enum> { SSC.EChoiceItemPositionAnaly.WanWeiFenXi, SSC.EChoiceItemPositionAnaly.QianWeiFenXi };
+            App.ColdHeatProject.SumDataCount = 4;
+            App.ColdHeatProject.DelayDataCount = 1;
+            App.ColdHeatProject.DataSort = EDataSost.Number;
+
+            SChartAnalyResult result = obvonex.AnalyColdHeat(EGameTypeGroup.SSC);
+            Assert.Equal(Enumerable.Range(0, 10).Select(a => a.ToString()), result.ResultData.Select(a => a.XLabel));
+            Assert.Equal(new[] { 0, 0, 0, 2, 0, 2, 0, 0, 0, 4 }, Values(result));
+            Assert.Equal(new[] { "20240101002", "20240101005", "4" }, new[] { result.StartIssue, result.LastIssue, result.AnalyDataCount.ToString() });
+
+            // The cold/heat order sorts the numbers by their count.
+            App.ColdHeatProject.DataSort = EDataSost.ColdHeat;
+            Assert.Equal(new[] { 0, 0, 0, 0, 0, 0, 2, 2, 4 }, Values(obvonex.AnalyColdHeat(EGameTypeGroup.SSC)).Skip(1));
+
+            App.ColdHeatProject.AnalyPositionItems = new List<Enum>();
+            Assert.NotNull(obvonex.AnalyColdHeat(EGameTypeGroup.SSC).Error);
+        }
+
+        [Fact]
+        public void MissingCountsDrawsSinceEachNumberLastCame()
+        {
+            SetSscDraws();
+            App.MissingProject.AnalyPositionItems = new List<Enum> { SSC.EChoiceItemPositionAnaly.QianWeiFenXi };
+            App.MissingProject.DelayDataCount = 1;
+            App.MissingProject.DataSort = EDataSost.Number;
+
+            // Second digits, newest kept first: 5, 5, 3, 3, 2. A number never drawn shows 0.
+            SChartAnalyResult result = obvonex.AnalyMissing(EGameTypeGroup.SSC);
+            Assert.Equal(new[] { 0, 0, 4, 2, 0, 0, 0, 0, 0, 0 }, Values(result));
+            Assert.Equal(new[] { "20240101001", "20240101005" }, new[] { result.StartIssue, result.LastIssue });
+        }
+
+        [Fact]
+        public void IndexTrendGivesOnePointPerDraw()
+        {
+            SetSscDraws();
+            App.IndexTrendProject.SumDataCount = 4;
+            App.IndexTrendProject.DelayDataCount = 1;
+            App.IndexTrendProject.AnalyPositionItem = Item(SSC.EChoiceItemList.DinWeiDan_BaiWei, SSC.EChoiceItemList_Group.DinWeiDan);
+            SChartAnalyResult result = obvonex.AnalyIndexTrend(EGameTypeGroup.SSC);
+            Assert.Equal(new[] { "0101002", "0101003", "0101004", "0101005" }, result.ResultData.Select(a => a.XLabel));
+            Assert.Equal(new[] { 0, 4, 6, 3 }, Values(result));
+
+            // K3 (brought in from the restructured copy): the sum of the three dice.
+            SetDraws(EGameTypeGroup.K3, new[] { 1, 1, 1 }, new[] { 1, 2, 3 }, new[] { 6, 6, 5 }, new[] { 2, 2, 4 }, new[] { 3, 5, 6 }, new[] { 1, 1, 2 });
+            App.IndexTrendProject.AnalyPositionItem = Item(K3.EChoiceItemList.HeZhi_QianSan, K3.EChoiceItemList_Group.HeZhi);
+            Assert.Equal(new[] { 6, 17, 8, 14 }, Values(obvonex.AnalyIndexTrend(EGameTypeGroup.K3)));
+        }
+
+        [Fact]
+        public void IndexSumCountsEachCategory()
+        {
+            SetSscDraws();
+            App.IndexSumProject.SumDataCount = 4;
+            App.IndexSumProject.DelayDataCount = 1;
+            App.IndexSumProject.DataSort = EDataSost.Number;
+            // Hundreds digits 0, 4, 6, 3: three small ones, one big one.
+            App.IndexSumProject.AnalyPositionItem = Item(SSC.EChoiceItemList.DaXiaoDin_BaiWei, SSC.EChoiceItemList_Group.DaXiaoDin);
+            SChartAnalyResult result = obvonex.AnalyIndexSum(EGameTypeGroup.SSC);
+            Assert.Equal(new[] { "小:3", "大:1" }, result.ResultData.Select(a => a.XLabel + ":" + a.YValue));
+            // The front-three sums 12, 16, 20, 17 against the three-star line 14, read from the item name.
+            App.IndexSumProject.AnalyPositionItem = Item(SSC.EChoiceItemList.DaXiaoHei_SanXin_123, SSC.EChoiceItemList_Group.DaXiaoHei);
+            result = obvonex.AnalyIndexSum(EGameTypeGroup.SSC);
+            Assert.Equal(new[] { "小:1", "大:3" }, result.ResultData.Select(a => a.XLabel + ":" + a.YValue));
+
+            // K3 (brought in from the restructured copy): one bar per sum 3..18.
+            SetDraws(EGameTypeGroup.K3, new[] { 1, 1, 1 }, new[] { 1, 2, 3 }, new[] { 6, 6, 5 }, new[] { 2, 2, 4 }, new[] { 3, 5, 6 }, new[] { 1, 1, 2 });
+            App.IndexSumProject.AnalyPositionItem = Item(K3.EChoiceItemList.HeZhi_QianSan, K3.EChoiceItemList_Group.HeZhi);
+            result = obvonex.AnalyIndexSum(EGameTypeGroup.K3);
+            Assert.Equal(Enumerable.Range(3, 16).Select(a => a.ToString()), result.ResultData.Select(a => a.XLabel));
+            Assert.Equal(new[] { "6", "8", "14", "17" }, result.ResultData.Where(a => a.YValue == 1).Select(a => a.XLabel));
+        }
+    }
+}
