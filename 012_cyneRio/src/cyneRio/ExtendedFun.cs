@@ -92,5 +92,13 @@ namespace cyneRio
                 return text;
             }
         }
+
+        /// <summary>
+        /// 以分隔符连接各项
+        /// </summary>
+        internal static string ToJoinString<T>(this IEnumerable<T> values, string separator)
+        {
+            return string.Join(separator, values);
+        }
     }
 }

@@ -273,156 +273,43 @@ namespace cyneRio
             string _maxIssue = null;
             switch (type)
             {
-                case EGameType.重庆欢乐生肖:
-                    _maxIssue = "20";
-                    break;
-                case EGameType.五分彩:
-                case EGameType.五分时时彩:
-                    _maxIssue = "288";
-                    break;
-                case EGameType.分分彩:
-                    _maxIssue = "960";
-                    break;
-                case EGameType.分分时时彩:
-                    _maxIssue = "1440";
-                    break;
-                case EGameType.北京PK10:
+                case EGameType.bjpk10:
                     _maxIssue = "179";
                     break;
-                case EGameType.三分彩:
-                    _maxIssue = "480";
-                    break;
-                case EGameType.重庆时时彩:
+                case EGameType.cqssc:
                     _maxIssue = "120";
                     break;
-                case EGameType.新疆时时彩:
+                case EGameType.xjssc:
                     _maxIssue = "96";
                     break;
-                case EGameType.天津时时彩:
+                case EGameType.tjssc:
                     _maxIssue = "83";
                     break;
-                case EGameType.韩国分分彩:
-                    _maxIssue = "288";
-                    break;
-                case EGameType.流吉分分彩:
-                    _maxIssue = "480";
-                    break;
-                case EGameType.极速PK10:
-                    _maxIssue = "1440";
-                    break;
-                case EGameType.重庆快乐8:
-                    _maxIssue = "84";
-                    break;
-                case EGameType.北京快乐8:
-                case EGameType.广东快乐10:
+                case EGameType.gdklsf:
                     _maxIssue = "80";
                     break;
-                case EGameType.极速赛车:
-                    _maxIssue = "1440";
-                    break;
-                case EGameType.广东十分快三:
-                case EGameType.福彩3D:
+                case EGameType.fc3d:
                     _maxIssue = "179";
                     break;
-                case EGameType.广东5分彩:
-                case EGameType.极速快三:
-                    _maxIssue = "288";
-                    break;
-                case EGameType.极速时时彩:
-                    _maxIssue = "576";
-                    break;
-                case EGameType.江西时时彩:
-                case EGameType.广东十分快乐10分:
-                case EGameType.广东快三:
-                    _maxIssue = "84";
-                    break;
-                case EGameType.贵州五分彩:
-                    _maxIssue = "118";
-                    break;
-                case EGameType.广东11选5:
-                case EGameType.排列三:
+                case EGameType.gd11x5:
+                case EGameType.pl3:
                     _maxIssue = "179";
                     break;
-                case EGameType.上海十一选五:
+                case EGameType.sh11x5:
                     _maxIssue = "75";
                     break;
-                case EGameType.辽宁十一选五:
+                case EGameType.ln11x5:
                     _maxIssue = "84";
                     break;
-                case EGameType.时时乐11选5:
-                    _maxIssue = "80";
-                    break;
-                case EGameType.江苏十一选五:
+                case EGameType.js11x5:
                     _maxIssue = "40";
                     break;
-                case EGameType.全分快三:
-                    _maxIssue = "1440";
-                    break;
-                case EGameType.全分PK10:
-                    _maxIssue = "1080";
-                    break;
-                case EGameType.台湾宾果:
-                    _maxIssue = "288";
-                    break;
-                case EGameType.分分赛车:
-                    _maxIssue = "1440";
-                    break;
-                case EGameType.XXC极速赛车:
-                    _maxIssue = "360";
-                    break;
-                case EGameType.XXW极速赛车:
-                    _maxIssue = "1440";
-                    break;
-                case EGameType.重庆新时时彩:
+                case EGameType.hljssc:
+                case EGameType.sd11x5:
                     _maxIssue = "120";
                     break;
-                case EGameType.台湾5分彩:
-                    _maxIssue = "360";
-                    break;
-                case EGameType.老重庆时时彩:
-                    _maxIssue = "96";
-                    break;
-                case EGameType.黑龙江快乐扑克3:
-                    _maxIssue = "60";
-                    break;
-                case EGameType.广东快乐扑克3:
-                    _maxIssue = "96";
-                    break;
-                case EGameType.黑龙江时时彩:
-                case EGameType.湖南五分彩:
-                case EGameType.山东十一选五:
-                case EGameType.幸运农场:
-                    _maxIssue = "120";
-                    break;
-                case EGameType.黑龙江2分彩:
-                    _maxIssue = "960";
-                    break;
-                case EGameType.广西快三:
+                case EGameType.gxk3:
                     _maxIssue = "80";
-                    break;
-                case EGameType.河北十分快三:
-                    _maxIssue = "96";
-                    break;
-                case EGameType.青海十分快三:
-                    _maxIssue = "84";
-                    break;
-                case EGameType.广东快乐扑克10分:
-                    _maxIssue = "120";
-                    break;
-                case EGameType.极速飞艇:
-                    _maxIssue = "720";
-                    break;
-                case EGameType.北京极速赛车:
-                    _maxIssue = "600";
-                    break;
-                case EGameType.JND28:
-                    _maxIssue = "1430";
-                    break;
-                case EGameType.一分彩:
-                    _maxIssue = "1440";
-                    break;
-                case EGameType.香港六合彩:
-                    _maxIssue = "17";
                     break;
                 default:
                     break;

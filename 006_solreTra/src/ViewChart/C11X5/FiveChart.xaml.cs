@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using zenleNo.C11X5.Enums;
 using zalvaVia;
+using zenleNo.Classs;
 
 
 namespace solreTra.ViewChart.C11X5
@@ -56,19 +57,19 @@ namespace solreTra.ViewChart.C11X5
                 switch (strColumNo)
                 {
                     case "1":
-                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.DX);
+                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.Position_1);
                         break;
                     case "2":
-                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.NW);
+                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.Position_2);
                         break;
                     case "3":
-                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.SZ);
+                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.Position_3);
                         break;
                     case "4":
-                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.WW);
+                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.Position_4);
                         break;
                     case "5":
-                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.QOZ);
+                        temp = PublicExtendedFun.ToDescription(EChoiceItemPositionAnaly.Position_5);
                         break;
                     default:
                         temp = string.Empty;

@@ -7,6 +7,7 @@ using TextBoxSRC = System.Windows.Controls.TextBox;
 using ButtonSRC = System.Windows.Controls.Button;
 using zenleNo.C11X5.Enums;
 using zalvaVia;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.C11X5
 {

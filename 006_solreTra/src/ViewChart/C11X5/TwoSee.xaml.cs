@@ -2,6 +2,7 @@ using zalvaVia;
 using System.Windows.Controls;
 using zenleNo.C11X5.Enums;
 using lanleTor;
+using zenleNo.Classs;
 namespace solreTra.ViewChart.C11X5
 {
     /// <summary>

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using zalvaVia;
-using zalvaVia.KL10;
 using zenleNo.K3;
 using zenleNo.K3.Enums;
-using kwCex.WindowChart.K3.KL10Analy;
-using dradaVia.Control;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.K3
 {

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using zalvaVia;
 using zenleNo.K3.Enums;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.K3 {
     /// <summary>

@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using zenleNo.Classs;
 namespace solreTra.ViewChart.K3
 {
     /// <summary>

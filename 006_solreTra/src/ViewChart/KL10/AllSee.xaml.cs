@@ -2,6 +2,7 @@ using zalvaVia;
 using zenleNo.KL10.Enums;
 using System.Collections.Generic;
 using System.Windows.Controls;
+using zenleNo.Classs;
 using N=zalvaVia.App;
 using W=zalvaVia.MenuAllSee;
 using DGC=System.Windows.Controls.DataGridColumn;

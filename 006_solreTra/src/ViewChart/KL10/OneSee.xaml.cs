@@ -1,6 +1,7 @@
 using System.Windows.Controls;
 using zalvaVia;
 using zenleNo.KL10.Enums;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.KL10
 {

@@ -1,7 +1,5 @@
 using zenleNo.KL10.Enums;
-using zenleNo.KL10.Events.Utility;
 using zalvaVia;
-using solreTra.KL10;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -9,13 +7,14 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.KL10
 {
     /// <summary>
     /// 显示资料操作汇总
     /// </summary>
-    public class ThreeSee : UserControl, System.Windows.Markup.IComponentConnector
+    public partial class ThreeSee : UserControl
     {
         public ThreeSee(EChoiceAnalyChart eChoiceAnalyChart)
         {
@@ -67,35 +66,8 @@ namespace solreTra.ViewChart.KL10
         #endregion
 
         #region 组件引用结构
-        [System.Diagnostics.DebuggerNonUserCode()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            this._contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/solreTra;component/viewchart/kl10/threesee.xaml", System.UriKind.Relative);
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-        }
 
-        [System.Diagnostics.DebuggerNonUserCode()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    this.DG_DisChart = ((System.Windows.Controls.DataGrid)(target));
-                    return;
-            }
-            this._contentLoaded = true;
-        }
         #endregion
 
-        internal System.Windows.Controls.DataGrid DG_DisChart;
-        private bool _contentLoaded;
     }
 }

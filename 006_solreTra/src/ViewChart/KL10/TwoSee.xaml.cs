@@ -4,13 +4,9 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using zalvaVia;
-using zalvaVia.KL10;
 using zenleNo.KL10;
 using zenleNo.KL10.Enums;
-using kwCex.WindowChart.KL10;
-using dradaVia.Control;
-using kwCex.WindowChart.KL10.KL10Analy;
-using solreTra.View.DataGridViewDirectory;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.KL10
 {

@@ -2,6 +2,7 @@ namespace solreTra.ViewChart.PK10 {
     using zenleNo.PK10.Enums;
     using zalvaVia;
     using System.Windows.Controls;
+    using zenleNo.Classs;
 
     /// <summary>
     /// 五星组选统计 的走势图
@@ -52,10 +53,10 @@ namespace solreTra.ViewChart.PK10 {
 
             #region 数据加载完成，开始给标题赋值
 
-            // Common charts map the five positions to EChoiceItemPositionAnaly values 0 through 4;
-            // big-or-small charts map them to 5 through 9. Any other chart type leaves the headers
+            // The front-five chart maps the five positions to EChoiceItemPositionAnaly values 0 through 4;
+            // the back-five chart maps them to 5 through 9. Any other chart type leaves the headers
             // unchanged.
-            if (eChoiceAnalyChart == EChoiceAnalyChart.TrendChartCommon)
+            if (eChoiceAnalyChart == EChoiceAnalyChart.五星图表_前五走势)
             {
                 foreach (var column in this.DG_DisChart.Columns)
                 {
@@ -110,7 +111,7 @@ namespace solreTra.ViewChart.PK10 {
                 return;
             }
 
-            if (eChoiceAnalyChart == EChoiceAnalyChart.TrendChartBigOrSmall)
+            if (eChoiceAnalyChart == EChoiceAnalyChart.五星图表_后五走势)
             {
                 foreach (var column in this.DG_DisChart.Columns)
                 {
@@ -121,7 +122,7 @@ namespace solreTra.ViewChart.PK10 {
                         continue;
                     }
 
-                    // Same tag rules as the common branch; only the enum offset differs, so for
+                    // Same tag rules as the front-five branch; only the enum offset differs, so for
                     // example "千位ON" maps to value 6 instead of 1.
                     var s = (column.Header as Label).Tag.ToString();
                     switch (s)

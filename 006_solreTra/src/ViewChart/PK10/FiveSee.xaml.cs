@@ -8,6 +8,7 @@ using zalvaVia;
 using zenleNo.PK10.Enums;
 using lanleTor;
 using dradaVia;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.PK10
 {

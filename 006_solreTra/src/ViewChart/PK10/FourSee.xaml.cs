@@ -4,12 +4,8 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using solreTra.ElementMenuGrid;
-using zalvaVia.Control.EditableComboBox;
-using zalvaVia.Control;
 using lanleTor;
-using ModelLayer.PK10;
-using solreTra.PK10;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.PK10
 {

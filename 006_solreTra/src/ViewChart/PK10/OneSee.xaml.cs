@@ -1,10 +1,10 @@
 using zalvaVia;
 using zenleNo.PK10.Enums;
-using ssOppFun;
 using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.PK10
 {

@@ -5,7 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using zalvaVia;
 using zenleNo.PK10.Enums;
-using zenleNo.Extensions;
+using zenleNo.Classs;
 
 namespace solreTra.ViewChart.PK10
 {

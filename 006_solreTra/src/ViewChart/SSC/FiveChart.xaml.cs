@@ -1,6 +1,5 @@
 using zalvaVia;
 using zenleNo.SSC.Enums;
-using lanroNo.Classes;
 using System.Windows.Controls;
 
 namespace solreTra.ViewChart.SSC

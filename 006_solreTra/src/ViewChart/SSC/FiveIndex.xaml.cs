@@ -1,6 +1,5 @@
 using zalvaVia;
 using zenleNo.SSC.Enums;
-using lanroNo.Classes;
 using System;
 using System.Linq;
 using System.Windows.Controls;

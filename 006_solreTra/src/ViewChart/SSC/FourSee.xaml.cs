@@ -3,6 +3,7 @@ using zalvaVia;
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using zenleNo.Classs;
 
 // 分析图表
 namespace solreTra.ViewChart.SSC {

@@ -13,16 +13,14 @@ namespace solreTra.ViewChart.SSC {
     using System.Windows.Media.Animation;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
-    using lanroNo.ControlSet;
     using System.Linq;
     using zenleNo;
+    using zenleNo.Classs;
     
     
-    public class OneSee : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
+    public partial class OneSee : System.Windows.Controls.UserControl {
         
-        internal System.Windows.Controls.DataGrid DG_DisChart;
         
-        private bool _contentLoaded;
         
         /// <summary>
         /// 一个及两个的Chart
@@ -67,48 +65,15 @@ namespace solreTra.ViewChart.SSC {
                 _mainScrollViewer.ScrollToEnd();
         }
         
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [DebuggerNonUserCode()]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/solreTra;component/viewchart/ssc/onesee.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\ViewChart\SSC\OneSee.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [DebuggerNonUserCode()]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            if ((connectionId == 1))
-            {
-                this.DG_DisChart = ((System.Windows.Controls.DataGrid)(target));
-                return;
-            }
-            this._contentLoaded = true;
-        }
     }
 
     /// <summary>
     /// UserControl_ThreeForm
     /// </summary>
-    public class ThreeForm : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector {
+    public partial class ThreeForm : System.Windows.Controls.UserControl {
         
-        internal System.Windows.Controls.DataGrid DG_DisChart;
         
-        private bool _contentLoaded;
         
         /// <summary>
         /// ThreeForm
@@ -132,38 +97,7 @@ namespace solreTra.ViewChart.SSC {
                 _mainScrollViewer.ScrollToEnd();
         }
         
-        /// <summary>
-        /// InitializeComponent
-        /// </summary>
-        [DebuggerNonUserCode()]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (_contentLoaded) {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/solreTra;component/viewchart/ssc/threeform.xaml", System.UriKind.Relative);
-            
-            #line 1 "..\..\ViewChart\SSC\ThreeForm.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            
-            #line default
-            #line hidden
-        }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [DebuggerNonUserCode()]
-        [GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            if ((connectionId == 1))
-            {
-                this.DG_DisChart = ((System.Windows.Controls.DataGrid)(target));
-                return;
-            }
-            this._contentLoaded = true;
-        }
     }
 }
 

@@ -10,6 +10,7 @@ namespace solreTra.ViewChart.SSC
     using System.Windows.Ink;
     using System.Windows.Markup;
     using System.Windows.Media.Animation;
+    using zenleNo.Classs;
 
 
     public partial class ThreeSee : UserControl
@@ -52,7 +53,7 @@ namespace solreTra.ViewChart.SSC
                     }
 
                     // Columns whose tag holds the total key keep their tag unprefixed.
-                    if (colName.Contains(zenleNo.SSC.Db.SSC_Project_SQL.PD_TotalKey))
+                    if (colName.Contains("\r\n"))
                     {
                         continue;
                     }

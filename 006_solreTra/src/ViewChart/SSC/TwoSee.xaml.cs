@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using zenleNo.Classs;
 namespace solreTra.ViewChart.SSC
 {
     /// <summary>
@@ -42,7 +43,7 @@ namespace solreTra.ViewChart.SSC
                         continue;
                     }
                     // Total columns keep their original tag.
-                    if (colName.Contains(zenleNo.SSC.Db.SSC_Project_SQL.PD_TotalKey))
+                    if (colName.Contains("\r\n"))
                     {
                         continue;
                     }

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using zalvaVia;
 using zenleNo.SSL;
+using zenleNo.Classs;
 using System.Windows.Controls.Primitives;
 
 namespace solreTra.ViewChart.SSL
@@ -16,7 +17,7 @@ namespace solreTra.ViewChart.SSL
         /// <summary>
         /// 分析-表格 创建
         /// </summary>
-        public OneSee(Enums.EChoiceAnalyChart eChoiceAnalyChart)
+        public OneSee(zenleNo.SSL.Enums.EChoiceAnalyChart eChoiceAnalyChart)
         {
             this.InitializeComponent();
 

@@ -14,7 +14,7 @@ namespace solreTra.ViewChart.SSL
         /// <summary>
         /// 分析-图表 创建
         /// </summary>
-        public ThreeChart(Enums.EChoiceAnalyChart eChoiceAnalyChart)
+        public ThreeChart(zenleNo.SSL.Enums.EChoiceAnalyChart eChoiceAnalyChart)
         {
             this.InitializeComponent();
 

@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using System.Windows.Controls.Primitives;
+using zenleNo.Classs;
 
 
 namespace solreTra.ViewChart.SSL

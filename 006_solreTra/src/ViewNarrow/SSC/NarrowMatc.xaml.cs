@@ -43,7 +43,7 @@ namespace solreTra.ViewNarrow.SSC
 
         internal void void_ClearControllers()
         {
-            ControllerCleaner.Clear(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace cyneRio.PlanFormula
             planSearch.YesRate = new PlanSearchItem()
             {
                 IsUse = true,
-                Option = EPlanSearchOption.大于等于,
+                Option = EPlanSearchOption.BigAndEqual,
                 Values = 100,
             };
 

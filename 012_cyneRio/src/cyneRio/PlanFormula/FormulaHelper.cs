@@ -4,7 +4,6 @@ using System.Linq;
 using zenleNo.Enums;
 using zenleNo.Structs;
 using zenleNo.Classs;
-using zalvaVia.InstrumentSetUp;
 
 namespace cyneRio.PlanFormula
 {
@@ -14,6 +13,16 @@ namespace cyneRio.PlanFormula
     /// </summary>
     internal class FormulaHelper
     {
+        // Texts of the SSL plan lines (SSL/FormatSendData).
+        internal const string Fun_Str_Fw_Six = "{0} {1}";
+        internal const string Fun_Str_Normal_LR = " {0}{1}";
+        internal const string Fun_Str_Randomize = "[{0}个]{1}";
+        internal const string Fun_Str_Fw_One = "[{0}]";
+        internal const string Fun_Str_Fw_Five = "({0}期)";
+        internal const string Fun_Str_Fw_Seven = "开";
+        internal const string Fun_Str_Normal_Two = " ";
+        internal const string Fun_Str_Fw_Four = "({0})";
+
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static List<string> SetTitleText(List<string> valueList, bool isLott)
         {

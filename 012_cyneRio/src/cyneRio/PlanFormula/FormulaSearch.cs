@@ -7,7 +7,6 @@ using zenleNo.Enums;
 using zenleNo.Structs;
 using zenleNo.Classs;
 using System.Threading;
-using zalvaVia.InstrumentSetUp;
 using zenleNo.SSC.Enums;
 
 namespace cyneRio.PlanFormula
@@ -29,7 +28,7 @@ namespace cyneRio.PlanFormula
             // below reads.
             this.SearchIndex(gameGroup, planSearch, int.MaxValue);
 
-            if (planSearch.ChoiceItemGroupName.Equals(EChoiceItemList_Group.龙虎斗))
+            if (planSearch.ChoiceItemGroupName.Equals(EChoiceItemList_Group.LongHu))
             {
                 Dictionary<string, int> countData = new Dictionary<string, int>();
                 List<string> countDataList = new List<string>();
@@ -265,7 +264,7 @@ namespace cyneRio.PlanFormula
             // Only cycles with a decided IsWin count here. Cycles whose IsWin is null are left out
             // of the rate.
             int completeCycle = searchResultItem.Where(x => x.IsWin != null).Count();
-            string defSplit = _searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.龙虎斗) ? "/" : " ";
+            string defSplit = _searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.LongHu) ? "/" : " ";
             // For example, 7 wins in 10 completed cycles gives 70. With no completed cycle this is
             // 0/0, which is NaN, and the yesRate > 0 check below turns NaN into 0.
             double yesRate = (double)searchResultItem.Where(x => x.IsWin == true).Count() / completeCycle * 100;
@@ -354,19 +353,19 @@ namespace cyneRio.PlanFormula
             // option not listed rejects the value.
             switch (eOption)
             {
-                case EPlanSearchOption.等于:
+                case EPlanSearchOption.Equal:
                     if (testValue != setUpValue)
                     {
                         return false;
                     }
                     break;
-                case EPlanSearchOption.小于等于:
+                case EPlanSearchOption.SmallAndEqual:
                     if (!(testValue <= setUpValue))
                     {
                         return false;
                     }
                     break;
-                case EPlanSearchOption.大于等于:
+                case EPlanSearchOption.BigAndEqual:
                     if (!(testValue >= setUpValue))
                     {
                         return false;

@@ -210,7 +210,7 @@ namespace cyneRio.PlanFormula
 
             // Group selection (组选) joins forecast numbers with spaces; every other selection uses
             // commas.
-            string formatJoin = formulaSearchData.ChoiceItemGroup.Equals(zenleNo.SSC.Enums.EChoiceItemList_Group.组选) ? " " : ",";
+            string formatJoin = formulaSearchData.ChoiceItemGroup.Equals(zenleNo.SSC.Enums.EChoiceItemList_Group.ZouXianDaDi) ? " " : ",";
 
             foreach (CPlanData number in planItem.NowFormulaData)
             {
@@ -265,9 +265,9 @@ namespace cyneRio.PlanFormula
             var searchStatic = string.Format("当前方案统计数据，已出现 {0} 期", planCnt);
             // The denominator counts only settled periods; pending ones are left out. With no
             // settled periods this is 0/0 in double, which formats as NaN instead of throwing.
-            var planYied = string.Format("历史命中准确率：{0}%", (double)planItem.NowFormulaData.Where(p => p.IsWin == true).Count() / planCnt);
+            var planYied = string.Format("历史命中准确率：{0}%", (double)planItem.NowFormulaData.Where(p => p.IsWin == true).Count() / planCnt * 100);
             searchStatic += string.Format("，历史{0}", planYied);
-            searchStatic += string.Format("，历史最高中 {0} 期", planItem.NowFormulaData.Where(p => p.IsWin == false).Count());
+            searchStatic += string.Format("，历史最高中 {0} 期", planItem.NowFormulaData.Where(p => p.IsWin == true).Count());
             searchStatic += string.Format("，历史连中 {0} 期", SearchHelper.GetMaxCycle(planItem.NowFormulaData, true));
             searchStatic += string.Format("，当前连中 {0} 期", SearchHelper.GetNowCycle(planItem.NowFormulaData, true));
             searchStatic += string.Format("，历史最多错 {0} 期", SearchHelper.GetMaxCycle(planItem.NowFormulaData, false));

@@ -29,13 +29,13 @@ namespace cyneRio.PlanFormula
                 // empty list.
                 switch (gameGroup)
                 {
-                    case EGameTypeGroup.时时彩:
+                    case EGameTypeGroup.SSC:
                         formatSendData = new SSC.FormatInterfaceData().InterfaceFormatText(planData);
                         break;
-                    case EGameTypeGroup.极速赛车:
+                    case EGameTypeGroup.PK10:
                         formatSendData = new PK10.FormatInterfaceData().InterfaceFormatText(planData);
                         break;
-                    case EGameTypeGroup.十一选五:
+                    case EGameTypeGroup.C11X5:
                         formatSendData = new C11X5.FormatInterfaceData().InterfaceFormatText(planData);
                         break;
                 }
@@ -62,31 +62,31 @@ namespace cyneRio.PlanFormula
                 // failure.
                 switch (gameGroup)
                 {
-                    case EGameTypeGroup.时时彩:
+                    case EGameTypeGroup.SSC:
                         formatSendText = new SSC.FormatSendData().FormulaFormatSendText(planData);
                         break;
-                    case EGameTypeGroup.极速赛车:
+                    case EGameTypeGroup.PK10:
                         formatSendText = new PK10.FormatSendData().FormulaFormatSendText(planData);
                         break;
-                    case EGameTypeGroup.十一选五:
+                    case EGameTypeGroup.C11X5:
                         formatSendText = new C11X5.FormatSendData().FormulaFormatSendText(planData);
                         break;
-                    case EGameTypeGroup.快三彩:
+                    case EGameTypeGroup.K3:
                         formatSendText = new K3.FormatSendData().FormulaFormatSendText(planData);
                         break;
-                    case EGameTypeGroup.快乐十分:
+                    case EGameTypeGroup.KL10:
                         formatSendText = new KL10.FormatSendData().FormulaFormatSendText(planData);
                         break;
-                    case EGameTypeGroup.快乐八彩:
+                    case EGameTypeGroup.KL8:
                         formatSendText = new KL8.FormatSendData().FormulaFormatSendText(planData);
                         break;
-                    case EGameTypeGroup.幸运飞艇:
+                    case EGameTypeGroup.XY28:
                         formatSendText = new XY28.FormatSendData().FormulaFormatSendText(planData);
                         break;
-                    case EGameTypeGroup.上海时时乐:
+                    case EGameTypeGroup.SSL:
                         formatSendText = new SSL.FormatSendData().FormulaFormatSendText(planData);
                         break;
-                    case EGameTypeGroup.六合彩:
+                    case EGameTypeGroup.LHC:
                         formatSendText = new LHC.FormatSendData().FormulaFormatSendText(planData);
                         break;
                 }
@@ -113,31 +113,31 @@ namespace cyneRio.PlanFormula
                 BitmapSource formatSendData = null;
                 switch (gameGroup)
                 {
-                    case EGameTypeGroup.时时彩:
+                    case EGameTypeGroup.SSC:
                         formatSendData = new SSC.FormatSendData().FormulaFormatSendImg(planData);
                         break;
-                    case EGameTypeGroup.极速赛车:
+                    case EGameTypeGroup.PK10:
                         formatSendData = new PK10.FormatSendData().FormulaFormatSendImg(planData);
                         break;
-                    case EGameTypeGroup.十一选五:
+                    case EGameTypeGroup.C11X5:
                         formatSendData = new C11X5.FormatSendData().FormulaFormatSendImg(planData);
                         break;
-                    case EGameTypeGroup.快三彩:
+                    case EGameTypeGroup.K3:
                         formatSendData = new K3.FormatSendData().FormulaFormatSendImg(planData);
                         break;
-                    case EGameTypeGroup.快乐十分:
+                    case EGameTypeGroup.KL10:
                         formatSendData = new KL10.FormatSendData().FormulaFormatSendImg(planData);
                         break;                   
-                    case EGameTypeGroup.快乐八彩:
+                    case EGameTypeGroup.KL8:
                         formatSendData = new KL8.FormatSendData().FormulaFormatSendImg(planData);
                         break;
-                    case EGameTypeGroup.幸运飞艇:
+                    case EGameTypeGroup.XY28:
                         formatSendData = new XY28.FormatSendData().FormulaFormatSendImg(planData);
                         break;
-                    case EGameTypeGroup.上海时时乐:
+                    case EGameTypeGroup.SSL:
                         formatSendData = new SSL.FormatSendData().FormulaFormatSendImg(planData);
                         break;
-                    case EGameTypeGroup.六合彩:
+                    case EGameTypeGroup.LHC:
                         formatSendData = new LHC.FormatSendData().FormulaFormatSendImg(planData);
                         break;
                 }

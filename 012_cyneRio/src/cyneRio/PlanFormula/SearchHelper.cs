@@ -6,7 +6,7 @@ using zenleNo.Enums;
 
 namespace cyneRio.PlanFormula
 {
-    internal class SearchHelper
+    internal static class SearchHelper
     {
         // 获取随机号码
 
@@ -59,7 +59,7 @@ namespace cyneRio.PlanFormula
                         return false;
                     }
                     break;
-                case EPlanSearchOption.LessEqual:
+                case EPlanSearchOption.SmallAndEqual:
 
                     if (!(testValue <= setUpValue))
                     {
@@ -67,7 +67,7 @@ namespace cyneRio.PlanFormula
                     }
 
                     break;
-                case EPlanSearchOption.MoreEqual:
+                case EPlanSearchOption.BigAndEqual:
 
                     if (!(testValue >= setUpValue))
                     {
@@ -86,7 +86,7 @@ namespace cyneRio.PlanFormula
         // 获取方案内中(非中)的最大连中(错)期数
         // isRight | true: 连中, false: 连错
 
-        internal static int GetMaxCycle(List<CPlanData> searchResultItem, bool isRight)
+        internal static int GetMaxCycle(this List<CPlanData> searchResultItem, bool isRight)
         {
             int maxCycle = 0;
             int cycle = 0;
@@ -113,7 +113,7 @@ namespace cyneRio.PlanFormula
         // 获取方案内中(非中)的当前连中(错)期数
         // isRight | true: 连中, false: 连错
 
-        internal static int GetNowCycle(List<CPlanData> searchResultItem, bool isRight)
+        internal static int GetNowCycle(this List<CPlanData> searchResultItem, bool isRight)
         {
             int cycle = 0;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using zalvaVia;
 using zenleNo.Enums;
-using zendaRen.GeneralFun;
 using System.Linq;
 namespace cyneRio.PlanTesting
 {

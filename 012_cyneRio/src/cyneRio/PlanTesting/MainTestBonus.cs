@@ -5,7 +5,6 @@ using System.Windows;
 using zalvaVia;
 using zenleNo.Classs;
 using zenleNo.Enums;
-using zendaRen.GeneralFun;
 using cyneRio.PlanTesting.C11X5;
 using cyneRio.PlanTesting.PK10;
 using cyneRio.PlanTesting.SSC;
@@ -47,13 +46,7 @@ namespace cyneRio.PlanTesting
                         break;
                     case EGameTypeGroup.K3:
                         break;
-                    case EGameTypeGroup.QLC:
-                        break;
-                    case EGameTypeGroup.Lottery11Choose5:
-                        break;
-                    case EGameTypeGroup.JNND:
-                        break;
-                    case EGameTypeGroup.PCDD:
+                    case EGameTypeGroup.XY28:
                         break;
                 }
             }
@@ -86,13 +79,7 @@ namespace cyneRio.PlanTesting
                         break;
                     case EGameTypeGroup.K3:
                         break;
-                    case EGameTypeGroup.QLC:
-                        break;
-                    case EGameTypeGroup.Lottery11Choose5:
-                        break;
-                    case EGameTypeGroup.JNND:
-                        break;
-                    case EGameTypeGroup.PCDD:
+                    case EGameTypeGroup.XY28:
                         break;
                 }
                 // Stays empty for families without a formatter.
@@ -131,13 +118,7 @@ namespace cyneRio.PlanTesting
                         break;
                     case EGameTypeGroup.K3:
                         break;
-                    case EGameTypeGroup.QLC:
-                        break;
-                    case EGameTypeGroup.Lottery11Choose5:
-                        break;
-                    case EGameTypeGroup.JNND:
-                        break;
-                    case EGameTypeGroup.PCDD:
+                    case EGameTypeGroup.XY28:
                         break;
                 }
                 return bmsSource;
@@ -173,13 +154,7 @@ namespace cyneRio.PlanTesting
                         break;
                     case EGameTypeGroup.K3:
                         break;
-                    case EGameTypeGroup.QLC:
-                        break;
-                    case EGameTypeGroup.Lottery11Choose5:
-                        break;
-                    case EGameTypeGroup.JNND:
-                        break;
-                    case EGameTypeGroup.PCDD:
+                    case EGameTypeGroup.XY28:
                         break;
                 }
                 return bmsSource;

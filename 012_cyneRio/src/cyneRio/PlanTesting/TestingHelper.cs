@@ -1,5 +1,5 @@
 using zalvaVia;
-using zendaRen.GeneralFun;
+using zenleNo.Classs;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;

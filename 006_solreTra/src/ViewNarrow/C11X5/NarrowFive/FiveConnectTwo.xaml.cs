@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using dradaVia;
-using OpenControl;
 
 namespace solreTra.ViewNarrow.C11X5.NarrowFive
 {
@@ -25,7 +24,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFive
         internal void LoadCustomControls()
         {
             // P_CustomCotrols is the empty grid declared in the markup.
-            ControlLoader.Load(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

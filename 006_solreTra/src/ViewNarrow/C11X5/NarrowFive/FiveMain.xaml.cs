@@ -65,7 +65,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFive
                 {
                     case "ResourceHandle":
 
-                        CT_ResourceHandle.ShowData(NarrowTool.NarrowResult.NarrowResultList);
+                        CT_ResourceHandle.LoadMatchDataA(NarrowTool.NarrowResult.NarrowResultList);
 
                         break;
                     case "Template":
@@ -85,14 +85,14 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFive
                         // The decoded result is copied to the clipboard rather than shown in the
                         // panel.
                         Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(
-                            ((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.解码, _chk, _lotteryNumberList, NarrowTool.NarrowResult.NarrowResultList)));
+                            ((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, _chk, _lotteryNumberList, NarrowTool.NarrowResult.NarrowResultList)));
 
                         Messages.ShowTip("已复制预览内容！", TB_TabControl);
 
                         break;
                     case "ResourceLoad":
 
-                        CT_ResourceHandle.LoadData(NarrowTool.NarrowResult.NarrowResultList);
+                        CT_ResourceHandle.LoadMatchDataB(NarrowTool.NarrowResult.NarrowResultList);
 
                         break;
 
@@ -161,7 +161,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFive
         /// <param name="a"></param>
         private void ThreadingResumeHanling(object a)
         {
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.恢复默认);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow5D_11X5);
 
             // Pager and text box belong to the UI thread, so the display update is marshalled back
             // through the dispatcher.
@@ -348,11 +348,11 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFive
             NarrowTool.NarrowResult.ErrorIndexB = 0;
 
             CT_FiveBasics.HandleAutoFeedMemory();
-            CT_FiveMatc.HandleAutoFeedMemory();
-            CT_FiveConnectTwo.HandleAutoFeedMemory();
+            CT_FiveMatc.ClearCustomControls();
+            CT_FiveConnectTwo.LoadCustomControls();
             CT_FiveConnectThree.HandleAutoFeedMemory();
             CT_FiveConnectFour.HandleAutoFeedMemory();
-            CT_ResourceNums.HandleAutoFeedMemory();
+            CT_ResourceNums.ControlDisabled();
 
             // Forced collection after the tabs release their stored conditions.
             GC.Collect();

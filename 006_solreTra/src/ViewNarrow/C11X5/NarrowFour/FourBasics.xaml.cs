@@ -33,7 +33,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
 		internal void ExecFunc()
 		{
 			// Passes the XAML-named grid P_CustomCotrols; the loader receives only this grid.
-			solreTra.ViewNarrow.C11X5.ExecFunc.StionCtrLoaded(P_CustomCotrols);
+			Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
 		}
 		#endregion
 	}

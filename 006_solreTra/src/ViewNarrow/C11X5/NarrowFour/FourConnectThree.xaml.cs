@@ -34,7 +34,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
 		{
 			// Relies on the grid named P_CustomCotrols in FourConnectThree.xaml, shared with the
 			// other panels.
-			solreTra.ViewNarrow.C11X5.ExecFunc.StionCtrLoaded(P_CustomCotrols);
+			Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
 		}
 		#endregion
 	}

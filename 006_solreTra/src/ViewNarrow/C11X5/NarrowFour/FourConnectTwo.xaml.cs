@@ -34,7 +34,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
 		{
 			// The shared loader gets this view's host grid; keep the XAML name P_CustomCotrols in
 			// step.
-			solreTra.ViewNarrow.C11X5.ExecFunc.StionCtrLoaded(P_CustomCotrols);
+			Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
 		}
 		#endregion
 	}

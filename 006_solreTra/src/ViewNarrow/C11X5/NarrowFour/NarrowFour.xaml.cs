@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using zalvaVia;
 using zenleNo.Enums;
+using zenleNo.Classs;
 using lanroNo;
 using dradaVia;
 using lanleTor;
@@ -87,7 +88,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
                 var strTag = ((MenuItem)sender).Tag.ToString();
                 if (strTag == "ChangColor")
                 {
-                    CT_ResourceHandle.ResourceHandle_ShowNumber(((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.NarrowResultList);
+                    CT_ResourceHandle.LoadMatchDataA(((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.NarrowResultList);
                     return;
                 }
                 else if (strTag == "QiuoBian1GeShi") ///这个是组选
@@ -97,13 +98,13 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
                     var blnFlag = ((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.IsSengleNum;  ///是否是单式的标记
                     var NumberStrList = PublicExtendedFun.GetBaseNumberString(((AppCore)App.AppCoreProject).GameTypeGroup, 4);
                     var ListNum = new lanleTor.CpApi().GetLotteryNumberList(true, !blnFlag, NumberStrList);
-                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.QiuGroupQ1GeShi, blnFlag, ListNum, ((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.NarrowResultList)));
+                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, blnFlag, ListNum, ((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.NarrowResultList)));
                     Messages.ShowTip("复制成功！", TB_TabControl);
                     return;
                 }
                 else if (strTag == "Push")
                 {
-                    CT_ResourceHandle.ResourceHandle_Push(((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.NarrowResultList);
+                    CT_ResourceHandle.LoadMatchDataB(((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.NarrowResultList);
                     return;
                 }
             }
@@ -163,7 +164,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
         private void Button_DxykResult_Click(object sender, RoutedEventArgs e)
         {
             ///这个是简单的检索，用户可随意输入结果，作为查询的依据
-            var NumberStrList = PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.F11X5, 4);
+            var NumberStrList = PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.C11X5, 4);
             List<string[]> numberList = new CpApi().LotteryFormat(TB_MoneyNum.Text, true, NumberStrList);
             // If the input cannot be parsed, an empty array is used instead of throwing.
             var numberArray = numberList.Count > 0 ? numberList[0] : new string[0];
@@ -234,7 +235,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
         private void Thread_NarrowToolRun(object p_Param)
         {
             ///初始化窄式操作
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.User);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow4D_11X5);
             ///处理数据
             Application.Current.Dispatcher.Invoke(new Action(NarrowGo_Sign), null);
         }
@@ -302,11 +303,11 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
             ((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.ErrorIndexB = 0x00;
             // Each tab control resets its own filter state, while the two error indexes above are
             // reset on the shared project.
-            CT_FourBasics.InitializationCenterTextData();
+            CT_FourBasics.ExecFunc();
             CT_FourMatc.DrawNumberEmpty();
-            CT_FourConnectTwo.DrawButtonNumberUnChenge();
-            CT_FourConnectThree.DrawButtonNumberUnChange();
-            CT_ResourceNums.NumberEmpty();
+            CT_FourConnectTwo.ExecFunc();
+            CT_FourConnectThree.ExecFunc();
+            CT_ResourceNums.ControlDisabled();
             System.GC.Collect();
         }
 

@@ -82,19 +82,19 @@ namespace solreTra.ViewNarrow.C11X5.NarrowThree
                     // The third argument is the negation of the single-number flag, so it is false
                     // whenever single-number mode is on.
                     List<string[]> lotNumber = new CpApi { }.GetLotteryNumberList(true, !isSengleNum, baseNumbers);
-                    // Reverse handling against the full number set gives the numbers that the
+                    // ExceptB handling against the full number set gives the numbers that the
                     // current result set leaves out.
                     Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(
-                        ENarrowResourHandleType.Reverse, isSengleNum, lotNumber, this.NarrowResult.NarrowResultList)));
+                        ENarrowResourHandleType.ExceptB, isSengleNum, lotNumber, this.NarrowResult.NarrowResultList)));
                     Messages.ShowTip("复制成功!", TB_TabControl);
                 }
                 else if (tag == "HandleOne")
                 {
-                    CT_ResourceHandle.xwZFmwDvI(this.NarrowResult.NarrowResultList);
+                    CT_ResourceHandle.LoadMatchDataA(this.NarrowResult.NarrowResultList);
                 }
                 else if (tag == "HandleTwo")
                 {
-                    CT_ResourceHandle.mLVdcUZM9(this.NarrowResult.NarrowResultList);
+                    CT_ResourceHandle.LoadMatchDataB(this.NarrowResult.NarrowResultList);
                 }
             }
             catch (Exception) { Messages.ShowTip("操作异常!", TB_TabControl); }
@@ -141,7 +141,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowThree
 
         private void NarrowThreeToThreeResolve()
         {
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.ThreeResolve);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow3D_11X5);
             // The pager and text box belong to the UI thread, so this runs through the dispatcher
             // once the background work ends.
             Application.Current.Dispatcher.Invoke(new Action(() =>
@@ -291,13 +291,13 @@ namespace solreTra.ViewNarrow.C11X5.NarrowThree
 
             //设置所有的配置区域值为默认值
 
-            this.CT_ThreeBasics.z0Zdr5RKwi();
+            this.CT_ThreeBasics.Reset_Grid();
 
-            CT_FourMatc.Af50qNKPy0();
+            CT_FourMatc.ExecFunc();
 
-            CT_ThreeConnectTwo.xOPd1B4Iqp();
+            CT_ThreeConnectTwo.Reset_Grid();
 
-            this.CT_ResourceNums.mhqILR8Eo();
+            this.CT_ResourceNums.ControlDisabled();
 
             //释放内存
             System.GC.Collect();

@@ -33,7 +33,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowThree
 		{
 			// P_CustomCotrols is the host grid named in the XAML; renaming it there breaks this
 			// call.
-			solreTra.ViewNarrow.C11X5.ExecFunc.StionCtrLoaded(P_CustomCotrols);
+			Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
 		}
 		#endregion
 	}

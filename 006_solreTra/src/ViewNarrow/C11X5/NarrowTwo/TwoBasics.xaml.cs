@@ -8,7 +8,6 @@ namespace solreTra.ViewNarrow.C11X5.NarrowTwo
     {
         public TwoBasics()
         {
-            InitializeControl(this);
             InitializeComponent();
         }
 
@@ -23,7 +22,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowTwo
         {
             // P_CustomCotrols is assigned by InitializeComponent, so calling this earlier in the
             // constructor would pass null.
-            CustomControlLoader.Load(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

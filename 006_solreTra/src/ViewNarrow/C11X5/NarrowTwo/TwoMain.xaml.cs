@@ -59,20 +59,20 @@ namespace solreTra.ViewNarrow.C11X5.NarrowTwo
                         // The complement is taken against every number of the current game, built
                         // with two-number bases and single or group matching as the current result
                         // uses.
-                        string[] strBaseNum = PublicExtendedFun.GetBaseNumberString(App.AppCoreProject.GameTypeGroup, 2);
+                        List<string[]> strBaseNum = PublicExtendedFun.GetBaseNumberString(App.AppCoreProject.GameTypeGroup, 2);
                         myList = (new CpApi()).GetLotteryNumberList(true, !isSingle, strBaseNum);
 
-                        Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.Complement, isSingle, myList, ((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).NarrowResultList)));
+                        Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, isSingle, myList, ((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).NarrowResultList)));
 
                         Messages.ShowTip(ShowMsg.ST4, TB_TabControl);
 
                         break;
                     case "Recover":
                         // Recover and Clear pass the current result list to the resource tab.
-                        CT_ResourceHandle.RecoverResult(((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).NarrowResultList);
+                        CT_ResourceHandle.LoadMatchDataA(((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).NarrowResultList);
                         break;
                     case "Clear":
-                        CT_ResourceHandle.ClearResult(((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).NarrowResultList);
+                        CT_ResourceHandle.LoadMatchDataB(((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).NarrowResultList);
                         break;
                 }
             }
@@ -124,7 +124,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowTwo
 
         private void ThreadNarrowStart(object sender)
         {
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.EleventhFiveTwo);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow2D_11X5);
             // Paging touches the pager and text box, so it has to run on the UI thread once the
             // filter finishes.
             Application.Current.Dispatcher.Invoke(new Action(GoPageHandle));
@@ -241,7 +241,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowTwo
         {
             List<string[]> myFormatList = new List<string[]>();
 
-            string[] strBaseNum = PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.EleventhFive, 2);
+            List<string[]> strBaseNum = PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.C11X5, 2);
 
             myFormatList = (new CpApi()).LotteryFormat(TB_MoneyNum.Text, true, strBaseNum);
 
@@ -290,8 +290,8 @@ namespace solreTra.ViewNarrow.C11X5.NarrowTwo
             ((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).ErrorIndexA = 0;
             ((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).ErrorIndexB = 0;
 
-            CT_TwoBasics.ClearAll();
-            CT_ResourceNums.ClearAll();
+            CT_TwoBasics.LoadCustomControls();
+            CT_ResourceNums.ControlDisabled();
 
             System.GC.Collect();
         }

@@ -3,11 +3,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-using lanleTor.symEngagement;
-using lanleTor.symEventMaster;
-using lanleTor.symClass;
 
-using lanroNo.lanroNoMethods;
 
 namespace solreTra.ViewNarrow.K3.NarrowThree
 {
@@ -35,7 +31,7 @@ namespace solreTra.ViewNarrow.K3.NarrowThree
         /// </summary>
         internal void RebindCustomControls()
         {
-            P_CustomCotrols.symDataExtra();
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
 using zalvaVia;
+using zenleNo.Classs;
 
 namespace solreTra.ViewNarrow.K3.NarrowThree
 {
@@ -20,10 +21,7 @@ namespace solreTra.ViewNarrow.K3.NarrowThree
             /*
              * 初始化界面
              */
-            App.SetCoreTheme();
             this.InitializeComponent();
-            // The resource number panel opens on its tab at index 3.
-            this.CT_ResourceNums.SetTabSelectedIndex(3);
             /*
              * 绑定全局配置类
              */
@@ -70,21 +68,21 @@ namespace solreTra.ViewNarrow.K3.NarrowThree
                             List<string[]> baseNumber = PublicExtendedFun.GetBaseNumberString(App.AppCoreProject.GameTypeGroup, 3);
                             List<string[]> newNarrowResult = new lanleTor.CpApi().GetLotteryNumberList(false, !DESC, baseNumber);
                             // The whole number space is combined with the current results through
-                            // the Default handle type, and the output is copied. The stored
+                            // the ExceptB handle type, and the output is copied. The stored
                             // results are not changed.
-                            string CopyText = PublicExtendedFun.LotteryToSpiltGroup(((dradaVia.ICore)new dradaVia.CoreMeth()).NarrowResourceHandle(zenleNo.Enums.ENarrowResourHandleType.Default, DESC, newNarrowResult, ((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).NarrowResultList));
+                            string CopyText = PublicExtendedFun.LotteryToSpiltGroup(((dradaVia.ICore)new dradaVia.CoreMeth()).NarrowResourceHandle(zenleNo.Enums.ENarrowResourHandleType.ExceptB, DESC, newNarrowResult, ((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).NarrowResultList));
                             Clipboard.SetDataObject(CopyText);
                             lanroNo.Messages.ShowTip("复制成功!", TB_TabControl);
                         }
                         break;
                     case "M2":
                         {
-                            CT_ResourceHandle.Sort_Method(((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).NarrowResultList);
+                            CT_ResourceHandle.LoadMatchDataA(((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).NarrowResultList);
                         }
                         break;
                     case "M3":
                         {
-                            CT_ResourceHandle.UserDefinedMehtod(((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).NarrowResultList);
+                            CT_ResourceHandle.LoadMatchDataB(((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).NarrowResultList);
                         }
                         break;
                 }
@@ -144,7 +142,7 @@ namespace solreTra.ViewNarrow.K3.NarrowThree
         /// </summary>
         private void NarrowThreadMethod(object obj)
         {
-            ((dradaVia.ICore)new dradaVia.CoreMeth()).StartNarrow(zenleNo.Enums.ENarrowToolType.K3NarrowThree);
+            ((dradaVia.ICore)new dradaVia.CoreMeth()).StartNarrow(zenleNo.Enums.ENarrowToolType.Narrow3D_K3);
             // The background thread can't touch WPF controls, so the pager and text box are
             // updated through the dispatcher. Invoke blocks this thread until the refresh is done.
             Application.Current.Dispatcher.Invoke(new Action(() => { Task_NarrowResultDataRefresh(); }), new object[0]);
@@ -240,8 +238,8 @@ namespace solreTra.ViewNarrow.K3.NarrowThree
             ((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).ErrorIndexB = 0;
             // Clearing the conditions leaves the current result list and the displayed page as
             // they are.
-            CT_ThreeBasics.ConditionClear();
-            CT_ResourceNums.Clear();
+            CT_ThreeBasics.RebindCustomControls();
+            CT_ResourceNums.ControlDisabled();
             GC.Collect();
         }
         /// <summary>

@@ -1,5 +1,4 @@
 using zalvaVia;
-using zalvaVia.NarrowTranin.KL10;
 using dradaVia;
 using lanleTor;
 using System;
@@ -60,8 +59,7 @@ namespace solreTra.ViewNarrow.KL10.NarrowThree
         {
             try
             {
-                // The menu Tag picks the action. "One" has to match the name of
-                // ENarrowResourHandleType.One.
+                // The menu Tag picks the action; the strings match the Tag values in the XAML.
                 string copyType = (sender as MenuItem).Tag.ToString();
 
                 if (copyType == "CopyLatelyResult")
@@ -72,18 +70,18 @@ namespace solreTra.ViewNarrow.KL10.NarrowThree
                     var getRes = new CpApi().GetLotteryNumberList(true, !isOneTimes, LotteryNum);
                     // This only puts the reworked list on the clipboard. The shown results stay as
                     // they are.
-                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.Lately, isOneTimes, getRes, App.NarrowThreeKL10Project.NarrowResult.NarrowResultList)));
+                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, isOneTimes, getRes, App.NarrowThreeKL10Project.NarrowResult.NarrowResultList)));
                     Messages.ShowTip("已将信息拷贝至剪切板上", this.TB_TabControl);
                 }
-                else if (copyType == ENarrowResourHandleType.One.ToString())
+                else if (copyType == "One")
                 {
                     // A copy of the list is passed, so the handler is not working on the list that
                     // RunDataThread later clears.
-                    this.CT_ResourceHandle.ResourceHandle_Event(App.NarrowThreeKL10Project.NarrowResult.NarrowResultList.ToList());
+                    this.CT_ResourceHandle.LoadMatchDataA(App.NarrowThreeKL10Project.NarrowResult.NarrowResultList.ToList());
                 }
                 else if (copyType == "CopyLatelyTrueResult")
                 {
-                    this.CT_ResourceHandle.ResourceHandle_TrueEvent(App.NarrowThreeKL10Project.NarrowResult.NarrowResultList.ToList());
+                    this.CT_ResourceHandle.LoadMatchDataB(App.NarrowThreeKL10Project.NarrowResult.NarrowResultList.ToList());
                 }
             }
             catch (Exception)
@@ -107,7 +105,7 @@ namespace solreTra.ViewNarrow.KL10.NarrowThree
         /// <param name="e"></param>
         private void Btn_SelNum(object sender, RoutedEventArgs e)
         {
-            List<string[]> LotteryNum = new CpApi().LotteryFormat(this.TB_MoneyNum.Text, true, PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.Forth, 3));
+            List<string[]> LotteryNum = new CpApi().LotteryFormat(this.TB_MoneyNum.Text, true, PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.KL10, 3));
             // If the input cannot be parsed, an empty string is searched for. A result entry only
             // matches it when it also joins to an empty string.
             string[] funNum = LotteryNum.Count > 0 ? LotteryNum[0] : new string[0];
@@ -147,7 +145,7 @@ namespace solreTra.ViewNarrow.KL10.NarrowThree
             App.NarrowThreeKL10Project.NarrowResult.ErrorIndexA = 0;
             App.NarrowThreeKL10Project.NarrowResult.ErrorIndexB = 0;
             this.CT_ThreeBasics.clearResult();
-            this.CT_ResourceNums.clearResult();
+            this.CT_ResourceNums.ControlDisabled();
             System.GC.Collect();
         }
         #endregion
@@ -211,7 +209,7 @@ namespace solreTra.ViewNarrow.KL10.NarrowThree
         /// <param name="o"></param>
         private void StartNarrowData(object o)
         {
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.NarrowThree);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow3D_KL10);
             // The pager and text box belong to the UI thread, so showData is marshalled there
             // after the background work finishes.
             Application.Current.Dispatcher.Invoke(new Action(showData));

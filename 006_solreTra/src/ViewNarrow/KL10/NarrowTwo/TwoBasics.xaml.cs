@@ -39,7 +39,7 @@ namespace solreTra.ViewNarrow.KL10.NarrowTwo
         /// </summary>
         internal void ClearControls()
         {
-            CustomControlHelper.ClearValues(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

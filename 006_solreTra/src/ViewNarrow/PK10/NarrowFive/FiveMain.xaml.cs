@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Threading;
+using zenleNo.Classs;
 namespace solreTra.ViewNarrow.PK10.NarrowFive
 {
     public partial class FiveMain : UserControl
@@ -64,25 +65,25 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive
                 {
                     // The current results are handed to the resource tab. Nothing on this screen
                     // is changed.
-                    this.CT_ResourceHandle.AddResult(((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataA(((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList);
                 }
                 else if (PT_MenuIndex == "独胆")
                 {
                     PT_IsSengleNum = ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).IsSengleNum;
-                    // This builds the full number set for the game group at 5 positions. 反选
+                    // This builds the full number set for the game group at 5 positions. ExceptB
                     // against the current results then yields the numbers not in them. Only that
                     // complement goes to the clipboard; the results stay unchanged.
                     List<string[]> PT_NumList = new lanleTor.CpApi().GetLotteryNumberList(true, !PT_IsSengleNum,
                                                 PublicExtendedFun.GetBaseNumberString(zalvaVia.App.AppCoreProject.GameTypeGroup, 5));
                     Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(
-                                ((dradaVia.ICore)new dradaVia.CoreMeth()).NarrowResourceHandle(zenleNo.Enums.ENarrowResourHandleType.反选,
+                                ((dradaVia.ICore)new dradaVia.CoreMeth()).NarrowResourceHandle(zenleNo.Enums.ENarrowResourHandleType.ExceptB,
                                 PT_IsSengleNum, PT_NumList, ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList)));
                     lanroNo.Messages.ShowTip("复制成功", this.TB_TabControl);
 
                 }
                 else if (PT_MenuIndex == "交换") 
                 {
-                    this.CT_ResourceHandle.ExchangeResult(((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataB(((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList);
                 }
             }
             catch (Exception)
@@ -132,7 +133,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive
 
             ThreadStart PT_RefreshPager = new ThreadStart(() => { this.PR_RefreshPager(); });
             dradaVia.ICore IT_Core = new dradaVia.CoreMeth();
-            IT_Core.StartNarrow(zenleNo.Enums.ENarrowToolType.PK10PBBK5);
+            IT_Core.StartNarrow(zenleNo.Enums.ENarrowToolType.Narrow5D_PK10);
             // The pager and text box belong to the UI thread. Invoke blocks this worker until the
             // refresh has run there.
             Application.Current.Dispatcher.Invoke(PT_RefreshPager);
@@ -276,12 +277,12 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive
         {
             ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).ErrorIndexA = 0;
             ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).ErrorIndexB = 0;
-            this.CT_FiveBasics.SetDefault();
-            this.CT_FiveMatc.SetDefault();
-            this.CT_FiveConnectTwo.SetDefault();
-            this.CT_FiveConnectThree.SetDefault();
-            this.CT_FiveConnectFour.SetDefault();
-            this.CT_ResourceNums.SetDefault();
+            this.CT_FiveBasics.ClearCustomControls();
+            this.CT_FiveMatc.ClearControls();
+            this.CT_FiveConnectTwo.ViewExchange();
+            this.CT_FiveConnectThree.ClearCustomControls();
+            this.CT_FiveConnectFour.ClearCustomControls();
+            this.CT_ResourceNums.ControlDisabled();
             GC.Collect();
         }
         #endregion

@@ -38,7 +38,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive
 
         internal void ClearControls()
         {
-            CustomControlHelper.ClearValues(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

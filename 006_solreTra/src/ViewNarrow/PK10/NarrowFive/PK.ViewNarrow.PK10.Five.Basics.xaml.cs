@@ -1,14 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using zenleNo.Common;
-using telrinia;
 using lanroNo;
-using zalvaVia.Model.ModelView;
 using zenleNo;
-using lanroNo.Common;
-using zalvaVia.Model.ModelFive;
-using zalvaVia.Model.ModelView.Five;
 
 namespace solreTra.ViewNarrow.PK10.NarrowFive
 {
@@ -30,7 +24,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive
 		
 		internal void ClearCustomControls()
 		{
-			ControlHelper.ClearControls(P_CustomCotrols);
+			Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
 		}
 	}
 }

@@ -13,8 +13,6 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
         public
              FourBasics()
         {
-            // Runs before InitializeComponent, while P_CustomCotrols is not yet assigned.
-            PrepareControl(this);
             InitializeComponent();
         }
         private
@@ -29,7 +27,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
         internal
              void ResetControls()
         {
-            ControlHelper.ResetControls(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

@@ -14,9 +14,6 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
         public
              FourConnectThree()
         {
-            // Called before InitializeComponent, so named elements from the XAML are still null
-            // here.
-            PrepareControl(this);
             InitializeComponent();
         }
 
@@ -31,7 +28,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
         internal
              void ResetControls()
         {
-            ControlHelper.ResetControls(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

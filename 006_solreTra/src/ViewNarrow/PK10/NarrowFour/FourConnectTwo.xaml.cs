@@ -14,8 +14,6 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
         public
              FourConnectTwo()
         {
-            // Runs before InitializeComponent, while P_CustomCotrols is still unassigned.
-            PrepareControl(this);
             InitializeComponent();
         }
         private
@@ -33,7 +31,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
         internal
              void ResetControls()
         {
-            ControlHelper.ResetControls(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

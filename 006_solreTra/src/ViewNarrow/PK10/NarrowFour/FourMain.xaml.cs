@@ -9,7 +9,6 @@ using zalvaVia;
 using zenleNo.Enums;
 using zenleNo.Classs;
 using lanroNo;
-using lanroNo.Views;
 using lanroNo.Controls;
 using dradaVia;
 using lanleTor;
@@ -67,7 +66,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
 
                 if (menuTag == KWString.StartUp)
                 {
-                    this.CT_ResourceHandle.SetThisArr(App.NarrowFourPK10Project.NarrowResult.NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataA(App.NarrowFourPK10Project.NarrowResult.NarrowResultList);
                 }
                 else if (menuTag == KWString.MallTocls_Statistics)
                 {
@@ -76,12 +75,12 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
                     // numbers left out.
                     List<string[]> baseNumberOj = PublicExtendedFun.GetBaseNumberString(App.AppCoreProject.GameTypeGroup, 4);
                     List<string[]> newListStr = new CpApi().GetLotteryNumberList(true, !App.NarrowFourPK10Project.NarrowResult.IsSengleNum, baseNumberOj);
-                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.Clone, App.NarrowFourPK10Project.NarrowResult.IsSengleNum, newListStr, App.NarrowFourPK10Project.NarrowResult.NarrowResultList)));
+                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, App.NarrowFourPK10Project.NarrowResult.IsSengleNum, newListStr, App.NarrowFourPK10Project.NarrowResult.NarrowResultList)));
                     Messages.ShowTip(KWString.ClipboardPicking, this.TB_TabControl);
                 }
                 else if (menuTag == KWString.Statistics)
                 {
-                    this.CT_ResourceHandle.SetOtherArr(App.NarrowFourPK10Project.NarrowResult.NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataB(App.NarrowFourPK10Project.NarrowResult.NarrowResultList);
                 }
             }
             catch (Exception)
@@ -158,7 +157,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
 
         private void IsNarrowType(object obj)
         {
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType._4Lus);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow4D_PK10);
 
             Application.Current.Dispatcher.Invoke(new Action(delegate
             {
@@ -277,11 +276,11 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
             // tab to clear its own state.
             App.NarrowFourPK10Project.NarrowResult.ErrorIndexA = 0;
             App.NarrowFourPK10Project.NarrowResult.ErrorIndexB = 0;
-            this.CT_FourBasics.ResourceHandle();
-            this.CT_FourMatc.ResourceHandle_Copy();
-            this.CT_FourConnectTwo.ResourceHandle_Copy();
-            this.CT_FourConnectThree.ResourceHandleCopy();
-            this.CT_ResourceNums.ResourceHandleCopy();
+            this.CT_FourBasics.ResetControls();
+            this.CT_FourMatc.ClearCustomControls();
+            this.CT_FourConnectTwo.ResetControls();
+            this.CT_FourConnectThree.ResetControls();
+            this.CT_ResourceNums.ControlDisabled();
             GC.Collect();
         }
         #endregion

@@ -1,14 +1,8 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using zenleNo.Common;
-using telrinia;
-using zalvaVia.Model.ModelView;
 using lanroNo;
 using zenleNo;
-using lanroNo.Common;
-using zalvaVia.Model.ModelFour;
-using zalvaVia.Model.ModelView.Four;
 
 namespace solreTra.ViewNarrow.PK10.NarrowFour
 {
@@ -30,7 +24,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
 		
 		internal void ClearCustomControls()
 		{
-			ControlHelper.ClearControls(P_CustomCotrols);
+			Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
 		}
 	}
 }

@@ -101,9 +101,9 @@ namespace solreTra.ViewNarrow.PK10.NarrowThree
      // groups and the results use the same form.
      var groupNumbers = new CpApi().GetLotteryNumberList(true, !isSengle, baseNumbers);
 
-     // The two-number groups are built from the current three-number results and go straight to
+     // The base groups outside the current three-number results (ExceptB) go straight to
      // the clipboard; the displayed results are not changed.
-     var lotteryResult = PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ABC_FourGroupAutoTwo, isSengle, groupNumbers, App.NarrowThreePK10Project.NarrowResult.NarrowResultList));
+     var lotteryResult = PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, isSengle, groupNumbers, App.NarrowThreePK10Project.NarrowResult.NarrowResultList));
      Clipboard.SetDataObject(lotteryResult);
 
      Messages.ShowTip(oPH7WJI4SVRWXVwKOf.NR19K1OR09no2exbZd.ASVqAMwKrY(430), this.TB_TabControl);
@@ -112,11 +112,11 @@ namespace solreTra.ViewNarrow.PK10.NarrowThree
     {
      // The two resource actions hand over the current result list; a later
      // ResourceHandleClickEvent is what starts the resource thread.
-     this.CT_ResourceHandle.xwZFmwDvI(App.NarrowThreePK10Project.NarrowResult.NarrowResultList);
+     this.CT_ResourceHandle.LoadMatchDataA(App.NarrowThreePK10Project.NarrowResult.NarrowResultList);
     }
     else if (groupName == ResourceSecondTag)
     {
-     this.CT_ResourceHandle.mLVdcUZM9(App.NarrowThreePK10Project.NarrowResult.NarrowResultList);
+     this.CT_ResourceHandle.LoadMatchDataB(App.NarrowThreePK10Project.NarrowResult.NarrowResultList);
     }
    }
    catch (Exception ex)
@@ -209,7 +209,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowThree
   {
    #region [ 启动号码来源核心,生成投注注码 ]
    // 根核心数据号码来源和排裁结果进行重新筛选，得到投注结果
-   ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.ThreePK10_ResourceHandle);
+   ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow3D_PK10);
    #endregion
 
    #region [ 将生成结果显示在界面上 ]
@@ -422,16 +422,16 @@ namespace solreTra.ViewNarrow.PK10.NarrowThree
    #endregion
 
    #region [ 基本功能初始化 ]
-   this.CT_ThreeBasics.GhDaIHgsOP();
+   this.CT_ThreeBasics.ResetControls();
    #endregion
 
    #region [ 三码组合初始化默认值 ]
-   this.CT_FourMatc.I88aHZnCy5();
-   this.CT_ThreeConnectTwo.Pora4yLLo9();
+   this.CT_FourMatc.ResetControls();
+   this.CT_ThreeConnectTwo.ResetControls();
    #endregion
 
    #region [ 资源号码初始化 ]
-   this.CT_ResourceNums.mhqILR8Eo();
+   this.CT_ResourceNums.ControlDisabled();
    #endregion
 
    #region [ 释放内存 ]

@@ -11,14 +11,9 @@ namespace solreTra.ViewNarrow.PK10.NarrowThree
     /// </summary>
     public partial class ThreeMatc : UserControl
     {
-        /// <summary>
-        /// PrepareControl runs before InitializeComponent, so P_CustomCotrols and other named
-        /// elements are still null at that point.
-        /// </summary>
         public
              ThreeMatc()
         {
-            PrepareControl(this);
             InitializeComponent();
         }
         private
@@ -36,7 +31,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowThree
         internal
              void ResetControls()
         {
-            ControlHelper.ResetControls(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowTwo
         /// <param name="a"></param>
         private void m_StartNarrow(object a)
         {
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.NarrowTwoPK10);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow2D_PK10);
             Application.Current.Dispatcher.Invoke(new Action(this.m_ResourceNums), new object[0]);
         }
 
@@ -194,18 +194,18 @@ namespace solreTra.ViewNarrow.PK10.NarrowTwo
                     List<string[]> a = PublicExtendedFun.GetBaseNumberString(((AppCore)zalvaVia.App.AppCoreProject).GameTypeGroup, 2);
                     // The single-number flag is inverted when building the full number set.
                     List<string[]> a3 = new CpApi().GetLotteryNumberList(true, !boluo, a);
-                    // The DownLine operation takes away the current results from that full set
+                    // The ExceptB operation takes away the current results from that full set
                     // before it is copied.
-                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.DownLine, boluo, a3, ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList)));
+                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, boluo, a3, ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList)));
                     Messages.ShowTip("拷贝成功", this.TB_TabControl);
                 }
                 else if (a2 == "4")
                 {
-                    this.CT_ResourceHandle.xwZFmwDvI(((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataA(((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList);
                 }
                 else if (a2 == "1")
                 {
-                    this.CT_ResourceHandle.mLVdcUZM9(((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataB(((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList);
                 }
             }
             catch (Exception)
@@ -286,8 +286,8 @@ namespace solreTra.ViewNarrow.PK10.NarrowTwo
             ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).ErrorIndexA = 0;
             ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).ErrorIndexB = 0;
             // Resets the condition panels together with the error counters above.
-            this.CT_TwoBasics.JGBmMAY9Xt();
-            this.CT_ResourceNums.mhqILR8Eo();
+            this.CT_TwoBasics.ResetControls();
+            this.CT_ResourceNums.ControlDisabled();
             GC.Collect();
         }
     }

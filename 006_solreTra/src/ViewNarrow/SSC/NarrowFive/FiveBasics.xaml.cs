@@ -29,7 +29,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFive
         /// </summary>
         internal void ReleaseCustomControls()
         {
-            ControlHelper.ReleaseChildren(P_CustomCotrols);
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
 
         #endregion

@@ -25,7 +25,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFive
             InitializeComponent();
 
             // Sets up the combination tab for five positions before the project data is bound.
-            CT_NarrowMatc.DefaultGroupI(5);
+            CT_NarrowMatc.void_PaintCombomatType(5);
             this.DataContext = App.NarrowFiveSSCProject;
 
             CT_ResourceHandle.ResourceHandleClickEvent += CT_ResourceHandle_ResourceHandleClickEvent;
@@ -64,22 +64,22 @@ namespace solreTra.ViewNarrow.SSC.NarrowFive
                 {
                     isSengleNum = ((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).IsSengleNum;
                     // Builds the full five-digit base set and removes the current result from it
-                    // through the FiveC operation, so the clipboard gets the numbers outside the
+                    // through the ExceptB operation, so the clipboard gets the numbers outside the
                     // result. Singles or groups follow IsSengleNum.
                     List<string[]> narrowResultList = PublicExtendedFun.GetBaseNumberString(App.AppCoreProject.GameTypeGroup, 5);
                     List<string[]> tempnarrowResultList = new CpApi().GetLotteryNumberList(false, !isSengleNum, narrowResultList);
 
                     Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(
-                        ((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.FiveC, isSengleNum, tempnarrowResultList, ((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).NarrowResultList)));
+                        ((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, isSengleNum, tempnarrowResultList, ((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).NarrowResultList)));
                     Messages.ShowTip(((string)this.Resources["P_数据已经复制到剪贴板"]), this.TB_TabControl);
                 }
                 else if (itemTag == ((string)this.Resources["Arg2"]))
                 {
-                    this.CT_ResourceHandle.ResourceHandleBench(((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataA(((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).NarrowResultList);
                 }
                 else if (itemTag == ((string)this.Resources["Arg3"]))
                 {
-                    this.CT_ResourceHandle.UnResourceHandleBench(((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataB(((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).NarrowResultList);
                 }
             }
             catch (System.Exception)
@@ -125,7 +125,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFive
 
         private void AsyncNarrowResourceHandle(object sender)
         {
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.SSCFive);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow5D_SSC);
             // StartNarrow fills the shared result object on this thread; the pager is rebuilt on
             // the UI thread only after it returns.
             Application.Current.Dispatcher.Invoke(new Action(AsyncResourceHandle_ResourceHandleInsertOverEvent), new object[] { });
@@ -215,7 +215,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFive
             // The search text is normalised through LotteryFormat so that it matches the
             // concatenated form used for comparison; if it yields nothing, an empty string is
             // searched for.
-            List<string[]> narrowResultList = PublicExtendedFun.GetBaseNumberString(default(EGameTypeGroup), 5);
+            List<string[]> narrowResultList = PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.SSC, 5);
             List<string[]> tempnarrowResultList = new CpApi().LotteryFormat(this.TB_MoneyNum.Text, false, narrowResultList);
             var resultarry = tempnarrowResultList.Count > 0 ? tempnarrowResultList[0] : new string[] { };
             this.TB_MoneyNum.Text = string.Concat(resultarry);
@@ -246,12 +246,12 @@ namespace solreTra.ViewNarrow.SSC.NarrowFive
         {
             ((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).ErrorIndexA = 0;
             ((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).ErrorIndexB = 0;
-            this.CT_FiveBasics.ClearButton_Click();
-            this.CT_NarrowMatc.ClearButton_Click();
-            this.CT_FiveConnectTwo.ClearButton_Click();
-            this.CT_FiveConnectThree.ClearButton_Click();
-            this.CT_FiveConnectFour.ClearButton_Click();
-            this.CT_ResourceNums.ClearButton_Click();
+            this.CT_FiveBasics.ReleaseCustomControls();
+            this.CT_NarrowMatc.void_ClearControllers();
+            this.CT_FiveConnectTwo.ReleaseCustomControls();
+            this.CT_FiveConnectThree.ReleaseCustomControls();
+            this.CT_FiveConnectFour.ReleaseCustomControls();
+            this.CT_ResourceNums.ControlDisabled();
             GC.Collect();
         }
     }

@@ -10,7 +10,6 @@ using lanleTor;
 using dradaVia;
 using lanroNo;
 using zenleNo.Enums;
-using zenleNo.Helps;
 using zalvaVia;
 using zenleNo.Classs;
 
@@ -38,7 +37,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
             InitializeComponent();
 
             // 初始化匹配方法
-            this.CT_NarrowMatc.N_LxxxNum(4);
+            this.CT_NarrowMatc.void_PaintCombomatType(4);
 
             // 绑定数据
             this.DataContext = App.NarrowFourSSCProject;
@@ -87,7 +86,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
 
                     StringNumList = new CpApi().GetLotteryNumberList(false, !IsSengleNum, StringNumList);
 
-                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle((ENarrowResourHandleType.SengleNumS), IsSengleNum, StringNumList, ((NarrowFourProject)App.NarrowFourSSCProject).NarrowResult.NarrowResultList)));
+                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle((ENarrowResourHandleType.ExceptB), IsSengleNum, StringNumList, ((NarrowFourProject)App.NarrowFourSSCProject).NarrowResult.NarrowResultList)));
 
                     Messages.ShowTip("CopyLottySucceed", this.TB_TabControl);
                 }
@@ -95,11 +94,11 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
                 {
                     // The SengleNumX and ResourceHandle modes hand the list to the child control
                     // and show no tip here.
-                    this.CT_ResourceHandle.HandleSengleNumX(((NarrowFourProject)App.NarrowFourSSCProject).NarrowResult.NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataA(((NarrowFourProject)App.NarrowFourSSCProject).NarrowResult.NarrowResultList);
                 }
                 else
                 {
-                    this.CT_ResourceHandle.HandleResultList(((NarrowFourProject)App.NarrowFourSSCProject).NarrowResult.NarrowResultList);
+                    this.CT_ResourceHandle.LoadMatchDataB(((NarrowFourProject)App.NarrowFourSSCProject).NarrowResult.NarrowResultList);
                 }
             }
             catch (Exception exp)
@@ -164,7 +163,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
         // 开启(线程)
         private void ThreadStart(object o)
         {
-            ((ICore)new CoreMeth()).StartNarrow((ENarrowToolType.NarrowFourSSC));
+            ((ICore)new CoreMeth()).StartNarrow((ENarrowToolType.Narrow4D_SSC));
 
             // The search runs off the UI thread, so the paging and text box updates are marshalled
             // back through the dispatcher.
@@ -247,15 +246,15 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
 
             this.NarrowResult.ErrorIndexB = 0;
 
-            this.CT_FourBasics.ClearData();
+            this.CT_FourBasics.CustomCotrols_SSSCFinish();
 
-            this.CT_NarrowMatc.ClearData();
+            this.CT_NarrowMatc.void_ClearControllers();
 
-            this.CT_FourConnectTwo.ClearData();
+            this.CT_FourConnectTwo.CustomCotrols_SSSCFinish();
 
-            this.CT_FourConnectThree.ClearData();
+            this.CT_FourConnectThree.CustomCotrols_SSSCFinish();
 
-            this.CT_ResourceNums.ClearData();
+            this.CT_ResourceNums.ControlDisabled();
 
             GC.Collect();
         }
@@ -284,9 +283,9 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
 
             string NarrowResultStringJoin = null;
 
-            // Locating always builds candidates from the four-digit group, whatever game type
+            // Locating always builds candidates from the SSC four-digit set, whatever game type
             // group the application currently uses.
-            List<string[]> NarrowResultList = PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.GameTypeFour, 4);
+            List<string[]> NarrowResultList = PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.SSC, 4);
 
             MatchingNumList = new CpApi().LotteryFormat(this.TB_MoneyNum.Text, false, NarrowResultList);
 

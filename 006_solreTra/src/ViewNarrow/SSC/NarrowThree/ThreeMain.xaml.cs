@@ -68,17 +68,17 @@ namespace solreTra.ViewNarrow.SSC.NarrowThree
                     // three-digit number set. The second flag is the inverse of the single-number
                     // setting.
                     List<string[]> machineList = new CpApi().GetLotteryNumberList(false, !isSengle, baseList);
-                    String groupstr = PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.HundredRan, isSengle, machineList, ((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).NarrowResultList));
+                    String groupstr = PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, isSengle, machineList, ((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).NarrowResultList));
                     Clipboard.SetDataObject(groupstr);
                     Messages.ShowTip(KWSResource.SuccessfuCopy as string, TB_TabControl);
                 }
                 else if (tag == KWSResource.ThreeADirectSelectNote as string)
                 {
-                    CT_ResourceHandle.NarrowResult(((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).NarrowResultList);
+                    CT_ResourceHandle.LoadMatchDataA(((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).NarrowResultList);
                 }
                 else if (tag == KWSResource.ThreeBDirectSelectNote as string)
                 {
-                    CT_ResourceHandle.LoadPlanState(((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).NarrowResultList);
+                    CT_ResourceHandle.LoadMatchDataB(((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).NarrowResultList);
                 }
             }
             catch (Exception) { Messages.ShowTip(KWSResource.CopyErro as string, TB_TabControl); }
@@ -121,7 +121,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowThree
         /// </summary>
         private void BeginNarrow(Object o)
         {
-            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.SSCThree);
+            ((ICore)new CoreMeth()).StartNarrow(ENarrowToolType.Narrow3D_SSC);
             // The worker thread cannot touch the pager or text box, so the reload is marshalled
             // back onto the UI dispatcher. Invoke blocks until the reload is done.
             Application.Current.Dispatcher.Invoke(new Action(() => ReLoad()), new object[0]);
@@ -254,9 +254,9 @@ namespace solreTra.ViewNarrow.SSC.NarrowThree
             ((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).ErrorIndexA = 0;
             ((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).ErrorIndexB = 0;
             CT_ThreeBasics.CM_SelectRedio();
-            CT_MatcSetUp.ClearSetUp();
+            CT_MatcSetUp.void_ClearControllers();
             CT_ThreeConnectTwo.BK_ButCreat();
-            CT_ResourceNums.ClearNums();
+            CT_ResourceNums.ControlDisabled();
             GC.Collect();
         }
 

@@ -23,7 +23,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowTwo
 
 		internal void void_ClearControllers()
 		{
-			ControllerCleaner.Clear(P_CustomCotrols);
+			Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
 		}
 	}
 }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 
 using zenleNo.Classs;
-using zenleNo.Enum;
 using zenleNo.C11X5.Enums;
 using lanleTor;
 using zalvaVia;
@@ -110,77 +108,77 @@ namespace cyneRio.PlanFormula.C11X5
             switch ((EChoiceItemList_Group)_planItem.ChoiceItemGroupName)
             {
                 //定位胆
-                case EChoiceItemList_Group.EDingWeiDan:
+                case EChoiceItemList_Group.DinWeiDan:
                     DinWeiDan(forecastValue);
                     break;
 
                 //不定位胆
-                case EChoiceItemList_Group.EBuDingWeiDan:
+                case EChoiceItemList_Group.BuDinWeiDan:
                     BuDinWeiDan(forecastValue);
                     break;
 
                 //任选
-                case EChoiceItemList_Group.ERenXuan:
+                case EChoiceItemList_Group.RenXian:
                     RenXian(forecastValue);
                     break;
 
                 //定走直选
-                case EChoiceItemList_Group.EDingZouZhiXuan:
+                case EChoiceItemList_Group.DinZouZhiXian:
                     DinZouZhiXian(forecastValue);
                     break;
 
                 //单选单挡
-                case EChoiceItemList_Group.EDanXianDaDi:
+                case EChoiceItemList_Group.DanXianDaDi:
                     DanXianDaDi(forecastValue);
                     break;
 
                 //走选单挡
-                case EChoiceItemList_Group.EZouXianDaDi:
+                case EChoiceItemList_Group.ZouXianDaDi:
                     ZouXianDaDi(forecastValue);
                     break;
 
                 //大小
-                case EChoiceItemList_Group.EDaXiao:
+                case EChoiceItemList_Group.DaXiao:
                     DaXiao(forecastValue);
                     break;
 
                 //单双
-                case EChoiceItemList_Group.EDanShuang:
+                case EChoiceItemList_Group.DanShuang:
                     DanShuang(forecastValue);
                     break;
 
                 //质合
-                case EChoiceItemList_Group.EZhiHe:
+                case EChoiceItemList_Group.ZhiHe:
                     ZhiHe(forecastValue );
                     break;
 
                 //楼梭
-                case EChoiceItemList_Group.ELouSou:
+                case EChoiceItemList_Group.LouSou:
                     LouSou( forecastValue );
                     break;
 
                 //8码择优
-                case EChoiceItemList_Group.EBaShou:
+                case EChoiceItemList_Group.RuShou:
                     RuShou(forecastValue );
                     break;
 
                 //求和值
-                case EChoiceItemList_Group.EHeZhi:
+                case EChoiceItemList_Group.HeZhi:
                     HeZhi(forecastValue );
                     break;
 
                 //求和尾
-                case EChoiceItemList_Group.EHeWei:
+                case EChoiceItemList_Group.HeWei:
                     HeWei(forecastValue );
                     break;
 
                 //龙虎
-                case EChoiceItemList_Group.ELongHu:
+                case EChoiceItemList_Group.LongHu:
                     LongHu(forecastValue );
                     break;
 
                 //总和
-                case EChoiceItemList_Group.EZongHe:
+                case EChoiceItemList_Group.ZongHe:
                     ZongHe(forecastValue );
                     break;
                 // An unlisted play group marks nothing, giving an empty result or a count of 0.
@@ -240,27 +238,27 @@ namespace cyneRio.PlanFormula.C11X5
             switch ((EChoiceItemList)_planItem.ChoiceItemName)
             {
                 //任选二
-                case EChoiceItemList.ERenXuan2:
+                case EChoiceItemList.RenXian_1:
                     ChioeItemRenShu = 1;
                     break;
 
                 //任选三
-                case EChoiceItemList.ERenXuan3:
+                case EChoiceItemList.RenXian_2:
                     ChioeItemRenShu = 2;
                     break;
 
                 //任选四
-                case EChoiceItemList.ERenXuan4:
+                case EChoiceItemList.RenXian_3:
                     ChioeItemRenShu = 3;
                     break;
 
                 //任选五
-                case EChoiceItemList.ERenXuan5:
+                case EChoiceItemList.RenXian_4:
                     ChioeItemRenShu = 4;
                     break;
 
                 //任选六
-                case EChoiceItemList.ERenXuan6:
+                case EChoiceItemList.RenXian_5:
                     ChioeItemRenShu = 5;
                     break;
             }
@@ -463,11 +461,11 @@ namespace cyneRio.PlanFormula.C11X5
             // If neither name matches, the divisor stays int.MaxValue and the residue is the
             // number itself, e.g. 7 gives "7".
             int divisor = int.MaxValue;
-            if (_planItem.ChoiceItemName.ToString().Contains("前一口8"))
+            if (_planItem.ChoiceItemName.ToString().Contains("RuSi"))
             {
                 divisor = 4;
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("后一口8"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("RuWu"))
             {
                 divisor = 5;
             }
@@ -492,7 +490,7 @@ namespace cyneRio.PlanFormula.C11X5
             string SumValue = string.Empty;
 
             //总和大小
-            if (_planItem.ChoiceItemName.Equals(EChoiceItemList.EZongHeDaXiao))
+            if (_planItem.ChoiceItemName.Equals(EChoiceItemList.ZongHe_HeDaXiao))
             {
                 for (int i = 0; i < _allLottNumb.Count; i++)
                 {
@@ -506,7 +504,7 @@ namespace cyneRio.PlanFormula.C11X5
             }
 
             //总和单双
-            else if (_planItem.ChoiceItemName.Equals(EChoiceItemList.EZongHeDanShuang))
+            else if (_planItem.ChoiceItemName.Equals(EChoiceItemList.ZongHe_HeDanShuang))
             {
                 for (int i = 0; i < _allLottNumb.Count; i++)
                 {
@@ -519,7 +517,7 @@ namespace cyneRio.PlanFormula.C11X5
             }
 
             //总和尾大小
-            else if (_planItem.ChoiceItemName.Equals(EChoiceItemList.EZongHeWeiDaXiao))
+            else if (_planItem.ChoiceItemName.Equals(EChoiceItemList.ZongHe_WeiDaXiao))
             {
                 for (int i = 0; i < _allLottNumb.Count; i++)
                 {

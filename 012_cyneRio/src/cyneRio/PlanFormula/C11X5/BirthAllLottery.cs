@@ -28,10 +28,10 @@ namespace cyneRio.PlanFormula.C11X5
             // in. The same object passed in is returned.
             switch (searchData.ChoiceItemGroup)
             {
-                case zenleNo.C11X5.Enums.EChoiceItemList_Group.DingWeiDan:
+                case zenleNo.C11X5.Enums.EChoiceItemList_Group.DinWeiDan:
                     DinWeiDan();
                     break;
-                case zenleNo.C11X5.Enums.EChoiceItemList_Group.BuDingWeiDan:
+                case zenleNo.C11X5.Enums.EChoiceItemList_Group.BuDinWeiDan:
                     BuDinWeiDan();
                     break;
                 case zenleNo.C11X5.Enums.EChoiceItemList_Group.ZongHe:
@@ -40,7 +40,7 @@ namespace cyneRio.PlanFormula.C11X5
                 case zenleNo.C11X5.Enums.EChoiceItemList_Group.RenXian:
                     RenXian();
                     break;
-                case zenleNo.C11X5.Enums.EChoiceItemList_Group.DingZouZhiXian:
+                case zenleNo.C11X5.Enums.EChoiceItemList_Group.DinZouZhiXian:
                     DinZouZhiXian();
                     break;
                 case zenleNo.C11X5.Enums.EChoiceItemList_Group.DanXianDaDi:
@@ -104,7 +104,7 @@ namespace cyneRio.PlanFormula.C11X5
         private void ZongHe()
         {
             string result = string.Empty;
-            if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.ZongHeDaXiao))
+            if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.ZongHe_HeDaXiao))
             {
                 _searchData.AllLottNumb = Enumerable.Range(0, 100).Select(a => a % 2 == 0 ? "小" : "大").ToList();
 
@@ -114,7 +114,7 @@ namespace cyneRio.PlanFormula.C11X5
                     v.AnalyLottNumbTrans = new List<string>() { result };
                 }
             }
-            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.ZongHeDanShuang))
+            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.ZongHe_HeDanShuang))
             {
                 _searchData.AllLottNumb = Enumerable.Range(0, 100).Select(a => a % 2 == 0 ? "双" : "单").ToList();
 
@@ -124,7 +124,7 @@ namespace cyneRio.PlanFormula.C11X5
                     v.AnalyLottNumbTrans = new List<string>() { result };
                 }
             }
-            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.ZongHeWeiShu))
+            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.ZongHe_WeiDaXiao))
             {
                 _searchData.AllLottNumb = Enumerable.Range(0, 100).Select(a => a % 2 == 0 ? "小" : "大").ToList();
 
@@ -253,11 +253,11 @@ namespace cyneRio.PlanFormula.C11X5
             // The remainder is then the drawn number itself.
             int denominator = int.MaxValue;
 
-            if (item.Contains("除4余下方式"))
+            if (item.Contains("RuSi"))
             {
                 denominator = 4;
             }
-            else if (item.Contains("除5余下方式"))
+            else if (item.Contains("RuWu"))
             {
                 denominator = 5;
             }
@@ -273,22 +273,22 @@ namespace cyneRio.PlanFormula.C11X5
         {
             int first = 0;
 
-            if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.前三和值尾数) || _searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.后三和值尾数))
+            if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.HeZhi_12) || _searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.HeZhi_45))
             {
                 first = 3;
             }
-            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.前四和值大小)
-                || _searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.前四和值单双)
-                || _searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.前四奇偶比))
+            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.HeZhi_123)
+                || _searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.HeZhi_234)
+                || _searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.HeZhi_345))
             {
                 first = 6;
             }
-            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.前四重号个数)
-                || _searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.前四连号个数))
+            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.HeZhi_1234)
+                || _searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.HeZhi_2345))
             {
                 first = 10;
             }
-            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.前四区间比))
+            else if (_searchData.ChoiceItemName.Equals(zenleNo.C11X5.Enums.EChoiceItemList.HeZhi_12345))
             {
                 first = 15;
             }

@@ -54,8 +54,8 @@ namespace cyneRio.PlanFormula.C11X5
                 IsFWGroupTemp = string.Empty;
                 // For the two positional two-number groups, the count of forecast numbers is shown
                 // instead of the numbers, and the grouped result is appended after the rows.
-                if (rulItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.分位两码冠亚和) ||
-                    rulItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.分位两码第1和第5))
+                if (rulItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.DanXianDaDi) ||
+                    rulItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.ZouXianDaDi))
                 {
                     IsFWGroup = true;
                     IsFWGroupTemp = "注数";

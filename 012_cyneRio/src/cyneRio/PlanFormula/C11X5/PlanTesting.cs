@@ -7,8 +7,6 @@ namespace cyneRio.PlanFormula.C11X5
 
   using zenleNo.Classs;
   using zenleNo.C11X5.Enums;
-  using zalvaVia.Extended;
-  using zalvaVia.Helper;
 
   /// <summary>
   /// 回归测试
@@ -24,7 +22,7 @@ namespace cyneRio.PlanFormula.C11X5
     internal static List<CPlanData> PlanTest(CFormulaSearchData searchData)
     {
       List<CPlanData> planDatas = new List<CPlanData>();
-      Random planRamd; string planLastIssue; int seed;
+      Random planRamd; int planLastIssue; int seed;
       string s_Issue = string.Empty; CPlanData s_Plan = null;
 
       // The extra pass after the last draw keeps one plan open for the next, still undrawn issue.
@@ -85,29 +83,29 @@ namespace cyneRio.PlanFormula.C11X5
         {
           bool bl = false;
 
-          if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.不定位))
+          if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.RenXian))
           {
             int hit = 0, sepcl = Int32.MaxValue;
             // Duplicates in the draw each add a hit.
             s_Plan.ForecastValue.ForEach(item => hit += searchData.LottAnalyData[i].AnalyLottNumbTrans.FindAll(a => a == item).Count);
 
-            if (searchData.ChoiceItemName.ToString().Contains("二中二"))
+            if (searchData.ChoiceItemName.ToString().Contains("RenXian_1"))
             {
               sepcl = 1;
             }
-            else if (searchData.ChoiceItemName.ToString().Contains("三中三"))
+            else if (searchData.ChoiceItemName.ToString().Contains("RenXian_2"))
             {
               sepcl = 2;
             }
-            else if (searchData.ChoiceItemName.ToString().Contains("四中四"))
+            else if (searchData.ChoiceItemName.ToString().Contains("RenXian_3"))
             {
               sepcl = 3;
             }
-            else if (searchData.ChoiceItemName.ToString().Contains("五中五"))
+            else if (searchData.ChoiceItemName.ToString().Contains("RenXian_4"))
             {
               sepcl = 4;
             }
-            else if (searchData.ChoiceItemName.ToString().Contains("六中五"))
+            else if (searchData.ChoiceItemName.ToString().Contains("RenXian_5"))
             {
               sepcl = 5;
             }
@@ -115,7 +113,7 @@ namespace cyneRio.PlanFormula.C11X5
             // IsSure is false, a miss counts as a win.
             bl = (hit >= sepcl) == searchData.IsSure;
           }
-          else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.定位))
+          else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DinZouZhiXian))
           {
             int sepcl = searchData.LottAnalyData[i].AnalyLottNumbTrans.Count;
             int hit = 0;
@@ -123,8 +121,8 @@ namespace cyneRio.PlanFormula.C11X5
             // Every transformed number of the draw must be matched.
             bl = (hit >= sepcl) == searchData.IsSure;
           }
-          else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.前三) ||
-            searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.后三))
+          else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DanXianDaDi) ||
+            searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.ZouXianDaDi))
           {
             // The numbers are joined into one string and compared with whole forecast entries.
             string item = string.Concat(searchData.LottAnalyData[i].AnalyLottNumbTrans);

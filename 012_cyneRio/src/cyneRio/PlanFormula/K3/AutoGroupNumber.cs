@@ -75,7 +75,7 @@ namespace cyneRio.PlanFormula.K3
         /// </summary>
         private void GetPositonForecastValue()
         {
-            EChoiceItemList_Group choiceItemGroupName = _planItem.ChoiceItemGroupName;
+            EChoiceItemList_Group choiceItemGroupName = (EChoiceItemList_Group)_planItem.ChoiceItemGroupName;
             switch (choiceItemGroupName)
             {
                 case EChoiceItemList_Group.RenXianDanMa:   //任选单码

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using lanleTor;
+using zenleNo.Classs;
 using zenleNo.K3.Enums;
 using static zalvaVia.App;
 
@@ -28,19 +29,19 @@ namespace cyneRio.PlanFormula.K3
             // A group not listed here leaves the data untouched and returns the same object.
             switch (searchData.ChoiceItemGroup)
             {
-                case EChoiceItemList_Group.和值和尾走势_2: HeZhi(); break;
-                case EChoiceItemList_Group.和尾走势_2: HeWei(); break;
-                case EChoiceItemList_Group.定走直选_2: DinZouZhiXian(); break;
-                case EChoiceItemList_Group.单选大底_2: DanXianDaDi(); break;
-                case EChoiceItemList_Group.形态_2: XinTai(); break;
-                case EChoiceItemList_Group.大小_2: DaXiao(); break;
-                case EChoiceItemList_Group.单双_2: DanShuang(); break;
-                case EChoiceItemList_Group.质合_2: ZhiHe(); break;
-                case EChoiceItemList_Group.楼苏_2: LouSou(); break;
-                case EChoiceItemList_Group.弱首_2: RuShou(); break;
-                case EChoiceItemList_Group.跨度_2: KuaDou(); break;
-                case EChoiceItemList_Group.人选单码_2: RenXianDanMa(); break;
-                case EChoiceItemList_Group.不同号_2: BuTongHao(); break;
+                case EChoiceItemList_Group.HeZhi: HeZhi(); break;
+                case EChoiceItemList_Group.HeWei: HeWei(); break;
+                case EChoiceItemList_Group.DinZouZhiXian: DinZouZhiXian(); break;
+                case EChoiceItemList_Group.DanXianDaDi: DanXianDaDi(); break;
+                case EChoiceItemList_Group.XinTai: XinTai(); break;
+                case EChoiceItemList_Group.DaXiao: DaXiao(); break;
+                case EChoiceItemList_Group.DanShuang: DanShuang(); break;
+                case EChoiceItemList_Group.ZhiHe: ZhiHe(); break;
+                case EChoiceItemList_Group.LouSou: LouSou(); break;
+                case EChoiceItemList_Group.RuShou: RuShou(); break;
+                case EChoiceItemList_Group.KuaDou: KuaDou(); break;
+                case EChoiceItemList_Group.RenXianDanMa: RenXianDanMa(); break;
+                case EChoiceItemList_Group.BuTongHao: BuTongHao(); break;
             }
             return _searchData;
         }
@@ -71,7 +72,7 @@ namespace cyneRio.PlanFormula.K3
             // two different numbers remain.
             _searchData.AllLottNumb.RemoveAll(a => a.Distinct().Count() < 2);
 
-            if (_searchData.ChoiceItemName.ToString().Contains("三球组选单式"))
+            if (_searchData.ChoiceItemName.ToString().Contains("QianSan"))
             {
                 foreach (var item in _searchData.LottAnalyData)
                 {
@@ -162,7 +163,7 @@ namespace cyneRio.PlanFormula.K3
             _searchData.AllLottNumb = Enumerable.Range(0, 100).Select(a => a % 2 == 0 ? "大" : "小").ToList();
             string choiceName = _searchData.ChoiceItemName.ToString();
             string planNumb = string.Empty;
-            if (choiceName.Contains("和尾"))
+            if (choiceName.Contains("HeZhi"))
             {
                 foreach (var item in _searchData.LottAnalyData)
                 {
@@ -191,7 +192,7 @@ namespace cyneRio.PlanFormula.K3
             _searchData.AllLottNumb = Enumerable.Range(0, 100).Select(a => a % 2 == 0 ? "双" : "单").ToList();
             string choiceName = _searchData.ChoiceItemName.ToString();
             string planNumb = string.Empty;
-            if (choiceName.Contains("和尾"))
+            if (choiceName.Contains("HeZhi"))
             {
                 foreach (var item in _searchData.LottAnalyData)
                 {
@@ -238,7 +239,7 @@ namespace cyneRio.PlanFormula.K3
             ICpApi cpApi = new CpApi();
             int groupState = 0;
 
-            if (choiceName.Contains("豹子对子有无"))
+            if (choiceName.Contains("ZouSanZouLui"))
             {
                 _searchData.AllLottNumb = new List<string> { "对子", "无" };
                 foreach (var item in _searchData.LottAnalyData)
@@ -261,7 +262,7 @@ namespace cyneRio.PlanFormula.K3
                     item.AnalyLottNumbTrans = new List<string> { planNumb };
                 }
             }
-            else if(choiceName.Contains("类豹子对子有无"))
+            else if(choiceName.Contains("DanShuang"))
             {
                 List<string> leiLot=Enumerable.Range(0, PublicExtendedFun.ToAnalyPosition(_searchData.ChoiceItemName).Count).Select(a => "类").ToList();
                 _searchData.AllLottNumb = cpApi.GetValueGroup(leiLot);
@@ -273,7 +274,7 @@ namespace cyneRio.PlanFormula.K3
                     item.AnalyLottNumbTrans = new List<string> { planNumb };
                 }
             }
-            else if (choiceName.Contains("组六组三"))
+            else if (choiceName.Contains("ZiHe"))
             {
                 List<string> leiLot = Enumerable.Range(0, PublicExtendedFun.ToAnalyPosition(_searchData.ChoiceItemName).Count).Select(a => "组").ToList();
                 _searchData.AllLottNumb = cpApi.GetValueGroup(leiLot);
@@ -314,11 +315,11 @@ namespace cyneRio.PlanFormula.K3
             // If the name contains neither keyword, the modulo by int.MaxValue leaves the first
             // number unchanged.
             int iInterval = int.MaxValue;
-            if (choiceName.Contains("质数"))
+            if (choiceName.Contains("RuSi"))
             {
                 iInterval = 4;
             }
-            else if (choiceName.Contains("合数"))
+            else if (choiceName.Contains("RuWu"))
             {
                 iInterval = 5;
             }

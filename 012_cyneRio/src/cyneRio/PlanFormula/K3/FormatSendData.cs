@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using zalvaVia.DataValue;
+using zalvaVia;
 using zenleNo.Enums;
 using zenleNo.Classs;
 using static zalvaVia.App;
 using zenleNo.K3.Enums;
 
-using zalvaVia.K3.Models;
 using System.Windows.Media.Imaging;
 using System.Windows;
 
@@ -66,7 +65,7 @@ namespace cyneRio.PlanFormula.K3 {
                 // For the 和值 group, summary mode starts when any listed entry's first value length
                 // times its value count exceeds 20, e.g. 11 two-character values give 22; only the
                 // first value's length is measured.
-                if (planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.和值)) {
+                if (planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.HeZhi)) {
                     for (var i = planCount; i < planItem.NowFormulaData.Count; i++) {
                         if (planItem.NowFormulaData[i].ForecastValue.Count > 0 &&
                             planItem.NowFormulaData[i].ForecastValue[0].Length * planItem.NowFormulaData[i].ForecastValue.Count > 20) {
@@ -78,7 +77,7 @@ namespace cyneRio.PlanFormula.K3 {
                 }
 
                 // Same length test for the 跨度 group, with its own summary label.
-                if (planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.跨度)) {
+                if (planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.KuaDou)) {
                     for (var i = planCount; i < planItem.NowFormulaData.Count; i++) {
                         if (planItem.NowFormulaData[i].ForecastValue.Count > 0 &&
                             planItem.NowFormulaData[i].ForecastValue[0].Length * planItem.NowFormulaData[i].ForecastValue.Count > 20) {
@@ -102,7 +101,7 @@ namespace cyneRio.PlanFormula.K3 {
                     contentBuilder.Append(string.Format("{0}{1}", formatStr_PlanCount, App.PlanProject.QQSendPlanBetSetUp.PlanStartStr));
 
                     //选项名
-                    formatStr = planItem.IsSure ? "" : "(" + planItem.OftenMiss + "/" + planItem.OftenMax + ")";
+                    formatStr = planItem.IsSure ? "" : "(" + planItem.NowFormulaData.GetNowCycle(false) + "/" + planItem.NowFormulaData.GetMaxCycle(false) + ")";
                     contentBuilder.Append(string.Format("{0}{1}", planItem.ChoiceItemName.ToDescription(), formatStr));
 
                     //预测值
@@ -127,13 +126,13 @@ namespace cyneRio.PlanFormula.K3 {
                     if (App.PlanProject.QQSendPlanBetSetUp.IsWinLottery) {
                         //全部号开
                         if (App.PlanProject.QQSendPlanBetSetUp.IsAllWinLottery) {
-                            // With no draw numbers nothing is appended, not even the
-                            // PlanLastLotter label.
-                            formatStr = planItem.NowFormulaData[i].LastNumb == null ? "" : App.PlanProject.QQSendPlanBetSetUp.PlanLastLotter + string.Concat(planItem.NowFormulaData[i].LastNumb);
+                            // With no draw numbers nothing is appended, not even the "开"
+                            // label.
+                            formatStr = planItem.NowFormulaData[i].LastNumb == null ? "" : "开" + string.Concat(planItem.NowFormulaData[i].LastNumb);
                             contentBuilder.Append(formatStr);
                         } else {
                             //分析号开
-                            formatStr = planItem.NowFormulaData[i].LastNumb_Analy == null ? "" : App.PlanProject.QQSendPlanBetSetUp.PlanLastLotter + string.Concat(planItem.NowFormulaData[i].LastNumb_Analy);
+                            formatStr = planItem.NowFormulaData[i].LastNumb_Analy == null ? "" : "开" + string.Concat(planItem.NowFormulaData[i].LastNumb_Analy);
                             contentBuilder.Append(formatStr);
                         }
                     }

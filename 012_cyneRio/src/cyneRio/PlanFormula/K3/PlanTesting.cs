@@ -62,7 +62,7 @@ namespace cyneRio.PlanFormula.K3
                 if (i < searchData.LottAnalyData.Count)
                 {
                     var IsGetWin = false;
-                    if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.和值))
+                    if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.RenXianDanMa))
                     {
                         var HitCount = 0;
                         foreach (var item in DealWithPlan.ForecastValue)
@@ -70,16 +70,16 @@ namespace cyneRio.PlanFormula.K3
                             HitCount += searchData.LottAnalyData[i].AnalyLottNumbTrans.FindAll(a => a == item).Count;
                         }
                         var HitCountValue = int.MaxValue;
-                        if (searchData.ChoiceItemName.ToString().Contains("大"))
+                        if (searchData.ChoiceItemName.ToString().Contains("RenYi"))
                             HitCountValue = 1;
-                        else if (searchData.ChoiceItemName.ToString().Contains("小"))
+                        else if (searchData.ChoiceItemName.ToString().Contains("RenEr"))
                             HitCountValue = 2;
                         // The hit test is compared with IsSure, so a false IsSure turns it into
                         // "does not hit". Names with 大 need one hit and names with 小 need two. Any
                         // other name keeps int.MaxValue, so it wins only when IsSure is false.
                         IsGetWin = (HitCount >= HitCountValue == searchData.IsSure);
                     }
-                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.大小单双))
+                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DinZouZhiXian))
                     {
                         // The threshold is the draw's own analysed-number count, so every analysed
                         // number must be matched.

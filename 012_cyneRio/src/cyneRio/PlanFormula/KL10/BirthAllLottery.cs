@@ -27,19 +27,19 @@ namespace cyneRio.PlanFormula.KL10
 
       switch ((EChoiceItemList_Group)searchData.ChoiceItemGroup)
       {
-        case EChoiceItemList_Group.DingWeiDan:
+        case EChoiceItemList_Group.DinWeiDan:
           DinWeiDan();
           break;
-        case EChoiceItemList_Group.BuDingWeiDan:
+        case EChoiceItemList_Group.BuDinWeiDan:
           BuDinWeiDan();
           break;
-        case EChoiceItemList_Group.RenXuan:
+        case EChoiceItemList_Group.RenXian:
           RenXian();
           break;
         case EChoiceItemList_Group.ZhongFaBai:
           ZhongFaBai();
           break;
-        case EChoiceItemList_Group.DingZuZhiXuan:
+        case EChoiceItemList_Group.DinZouZhiXian:
           DinZouZhiXian();
           break;
         case EChoiceItemList_Group.DaXiao:
@@ -48,19 +48,19 @@ namespace cyneRio.PlanFormula.KL10
         case EChoiceItemList_Group.DanShuang:
           DanShuang();
           break;
-        case EChoiceItemList_Group.ZhiHePanDuan:
+        case EChoiceItemList_Group.ZhiHe:
           ZhiHe();
           break;
-        case EChoiceItemList_Group.LouSouFenBu:
+        case EChoiceItemList_Group.LouSou:
           LouSou();
           break;
-        case EChoiceItemList_Group.QianHouShou:
+        case EChoiceItemList_Group.RuShou:
           RuShou();
           break;
-        case EChoiceItemList_Group.ZheZhongWeiZhi:
+        case EChoiceItemList_Group.HeZhi:
           HeZhi();
           break;
-        case EChoiceItemList_Group.ZhiHeChuLv:
+        case EChoiceItemList_Group.HeWei:
           HeWei();
           break;
         case EChoiceItemList_Group.LongHu:
@@ -225,12 +225,12 @@ namespace cyneRio.PlanFormula.KL10
       // A name containing neither text keeps int.MaxValue, so the remainder is the number itself.
       int cutNumb = int.MaxValue;
 
-      if (name.Contains("猜个位"))
+      if (name.Contains("RuSi"))
       {
         // e.g. with a divisor of 4, 13 gives "1".
         cutNumb = 4;
       }
-      else if (name.Contains("猜尾数"))
+      else if (name.Contains("RuWu"))
       {
         cutNumb = 5;
       }
@@ -249,13 +249,13 @@ namespace cyneRio.PlanFormula.KL10
     {
       int cut = 0;
 
-      if (_searchData.ChoiceItemName.Equals(EChoiceItemList.猜和值前三) ||
-          _searchData.ChoiceItemName.Equals(EChoiceItemList.猜和值后三))
+      if (_searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_12) ||
+          _searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_78))
       {
         cut = 3;
       }
-      else if (_searchData.ChoiceItemName.Equals(EChoiceItemList.猜和值前四) ||
-          _searchData.ChoiceItemName.Equals(EChoiceItemList.猜和值后四))
+      else if (_searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_123) ||
+          _searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_678))
       {
         cut = 6;
       }

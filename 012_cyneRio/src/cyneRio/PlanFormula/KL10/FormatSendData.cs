@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Media.Imaging;
 using zenleNo.Classs;
-using zenleNo.HelperClass;
 
 namespace cyneRio.PlanFormula.KL10
 {
@@ -16,11 +15,11 @@ namespace cyneRio.PlanFormula.KL10
     {
         private const string IssueRangeFormat = "{0}-{1}";
         private const string PlanTitleFormat = "{0}{1}";
-        private const string NotSureText = "[not]";
+        private const string NotSureText = "(拟)";
         private const string ItemNameFormat = "{0}{1}";
         private const string ValueFormat = "{0}";
         private const string LastIssueFormat = "{0}";
-        private const string LastNumbPrefix = "[result]";
+        private const string LastNumbPrefix = "开盘结果:";
         private const string Separator = " ";
         private const string NumberSeparator = ",";
         private const string IndexFormat = "{0}";
@@ -77,7 +76,7 @@ namespace cyneRio.PlanFormula.KL10
                     _issues = string.Format(IssueRangeFormat, ExtendedFun.ToEndStr(item.NowFormulaData[i].PlanIssues.First(), 3), ExtendedFun.ToEndStr(item.NowFormulaData[i].PlanIssues.Last(), 3));
                     _builder.Append(string.Format(PlanTitleFormat, _issues, zalvaVia.App.PlanProject.QQSendPlanBetSetUp.PlanStartStr));
 
-                    // Not-sure forecasts get [not] after the item name.
+                    // Not-sure forecasts get (拟) after the item name.
                     _text = item.IsSure ? "" : NotSureText;
                     _builder.Append(string.Format(ItemNameFormat, PublicExtendedFun.ToDescription(item.ChoiceItemName), _text));
 

@@ -65,7 +65,7 @@ namespace cyneRio.PlanFormula.KL10
         {
           bool isWin = false;
 
-          if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.RenXuan))
+          if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.RenXian))
           {
             int nowNumb = 0;
             // If the name contains none of 中1-中5, huit stays int.MaxValue and the count can never
@@ -76,23 +76,23 @@ namespace cyneRio.PlanFormula.KL10
               nowNumb += searchData.LottAnalyData[i].AnalyLottNumbTrans.FindAll((a) => a == item).Count;
             }
 
-            if (searchData.ChoiceItemName.ToString().Contains("中1"))
+            if (searchData.ChoiceItemName.ToString().Contains("kl1"))
             {
               huit = 1;
             }
-            else if (searchData.ChoiceItemName.ToString().Contains("中2"))
+            else if (searchData.ChoiceItemName.ToString().Contains("kl2"))
             {
               huit = 2;
             }
-            else if (searchData.ChoiceItemName.ToString().Contains("中3"))
+            else if (searchData.ChoiceItemName.ToString().Contains("kl3"))
             {
               huit = 3;
             }
-            else if (searchData.ChoiceItemName.ToString().Contains("中4"))
+            else if (searchData.ChoiceItemName.ToString().Contains("kl4"))
             {
               huit = 4;
             }
-            else if (searchData.ChoiceItemName.ToString().Contains("中5"))
+            else if (searchData.ChoiceItemName.ToString().Contains("kl5"))
             {
               huit = 5;
             }
@@ -101,7 +101,7 @@ namespace cyneRio.PlanFormula.KL10
             // the forecast falls short.
             isWin = nowNumb >= huit == searchData.IsSure;
           }
-          else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DingZuZhiXuan))
+          else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DinZouZhiXian))
           {
             // Every drawn value must be matched for a hit.
             int huit = searchData.LottAnalyData[i].AnalyLottNumbTrans.Count;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using zenleNo.Classs;
-using zenleNo.HelperClass;
 
 namespace cyneRio.PlanFormula.KL8
 {
@@ -197,7 +196,7 @@ namespace cyneRio.PlanFormula.KL8
 
             switch ((zenleNo.KL8.Enums.EChoiceItemList)_searchData.ChoiceItemName)
             {
-                case zenleNo.KL8.Enums.EChoiceItemList.跨度:
+                case zenleNo.KL8.Enums.EChoiceItemList.拓展_跨度:
                     // Candidates run from 19 to _maxCount inclusive. A _maxCount below 18 makes
                     // Range throw, and 18 gives an empty list. Spans are padded to two digits so
                     // they compare equal to these candidates.
@@ -211,7 +210,7 @@ namespace cyneRio.PlanFormula.KL8
                         item.AnalyLottNumbTrans = new List<string>() { _span.ToString().PadLeft(2, '0') };
                     }
                     break;
-                case zenleNo.KL8.Enums.EChoiceItemList.和值尾数:
+                case zenleNo.KL8.Enums.EChoiceItemList.拓展_和值尾数:
                     _searchData.AllLottNumb = Enumerable.Range(0, _maxCount).Select(n => n.ToString()).ToList();
                     _value = string.Empty;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using zenleNo.Classs;
-using zenleNo.HelperClass;
 
 namespace cyneRio.PlanFormula.KL8
 {
@@ -79,34 +78,34 @@ namespace cyneRio.PlanFormula.KL8
 
                         switch ((zenleNo.KL8.Enums.EChoiceItemList)searchData.ChoiceItemName)
                         {
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选一:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选一:
                                 _minCount = 1;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选二:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选二:
                                 _minCount = 2;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选三中二:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选三中二:
                                 _minCount = 2;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选四中二:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选四中二:
                                 _minCount = 2;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选三:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选三:
                                 _minCount = 3;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选四中三:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选四中三:
                                 _minCount = 3;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选四:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选四:
                                 _minCount = 4;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选五中四:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选五中四:
                                 _minCount = 4;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选五:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选五:
                                 _minCount = 5;
                                 break;
-                            case zenleNo.KL8.Enums.EChoiceItemList.任选十:
+                            case zenleNo.KL8.Enums.EChoiceItemList.任选_任选十:
                                 _minCount = 10;
                                 break;
                         }

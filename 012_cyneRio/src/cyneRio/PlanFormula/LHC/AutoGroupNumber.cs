@@ -40,42 +40,42 @@ namespace cyneRio.PlanFormula.LHC
             _allStrLottNumb = _iCpApi.GetLotteryNumberList(true, false, new List<string[]>() { (from a in Enumerable.Range(1, 49) select a.ToString().PadLeft(2, '0')).ToArray() });
 
             List<string[]> ResultList = new List<string[]>();
-            if (_planItem.ChoiceItemGroupName == (int)EChoiceItemList_Group.连码选项 || _planItem.ChoiceItemGroupName == (int)EChoiceItemList_Group.不中选项)
+            if (_planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.LianMa) || _planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.BuZhong))
             {
                 // Stays -1 for any item not listed in the switch below.
                 int groupCount = -1;
                 switch ((EChoiceItemList)_planItem.ChoiceItemName)
                 {
                     //连码选项
-                    case EChoiceItemList.连肖二全中:
+                    case EChoiceItemList.LianMa_ReQianZhong:
                         groupCount = 2;
                         break;
-                    case EChoiceItemList.连肖三全中:
+                    case EChoiceItemList.LianMa_SanQianZhong:
                         groupCount = 3;
                         break;
-                    case EChoiceItemList.连肖二中特:
+                    case EChoiceItemList.LianMa_ReZhongTe:
                         groupCount = 2;
                         break;
-                    case EChoiceItemList.连肖通中:
+                    case EChoiceItemList.LianMa_TeChuan:
                         groupCount = 2;
                         break;
                     //不中选项
-                    case EChoiceItemList.五不中:
+                    case EChoiceItemList.BuZhong_WuBuZhong:
                         groupCount = 5;
                         break;
-                    case EChoiceItemList.六不中:
+                    case EChoiceItemList.BuZhong_LiuBuZhong:
                         groupCount = 6;
                         break;
-                    case EChoiceItemList.七不中:
+                    case EChoiceItemList.BuZhong_QiBuZhong:
                         groupCount = 7;
                         break;
-                    case EChoiceItemList.八不中:
+                    case EChoiceItemList.BuZhong_BaBuZhong:
                         groupCount = 8;
                         break;
-                    case EChoiceItemList.九不中:
+                    case EChoiceItemList.BuZhong_JouBuZhong:
                         groupCount = 9;
                         break;
-                    case EChoiceItemList.十不中:
+                    case EChoiceItemList.BuZhong_ShiBuZhong:
                         groupCount = 10;
                         break;
                 }
@@ -122,88 +122,88 @@ namespace cyneRio.PlanFormula.LHC
             switch ((EChoiceItemList)_planItem.ChoiceItemName)
             {
                 //特码选项
-                case EChoiceItemList.特码:
+                case EChoiceItemList.TeMa_TeMa:
                     TeMa_TeMa(forecastValue);
                     break;
-                case EChoiceItemList.特尾:
+                case EChoiceItemList.TeMa_TuSou:
                     TeMa_TuSou(forecastValue);
                     break;
-                case EChoiceItemList.特头:
+                case EChoiceItemList.TeMa_WeiSou:
                     TeMa_WeiSou(forecastValue);
                     break;
-                case EChoiceItemList.特合数:
+                case EChoiceItemList.TeMa_HeSou:
                     TeMa_HeSou(forecastValue);
                     break;
-                case EChoiceItemList.特段数:
+                case EChoiceItemList.TeMa_DuanSou:
                     TeMa_DuanSou(forecastValue);
                     break;
-                case EChoiceItemList.特色:
+                case EChoiceItemList.TeMa_BuoSe:
                     TeMa_BuoSe(forecastValue);
                     break;
-                case EChoiceItemList.特大小:
+                case EChoiceItemList.TeMa_DaXiao:
                     TeMa_DaXiao(forecastValue);
                     break;
-                case EChoiceItemList.特单双:
+                case EChoiceItemList.TeMa_DanShuang:
                     TeMa_DanShuang(forecastValue);
                     break;
-                case EChoiceItemList.特头大小:
+                case EChoiceItemList.TeMa_WeiDaXiao:
                     TeMa_WeiDaXiao(forecastValue);
                     break;
-                case EChoiceItemList.特头单双:
+                case EChoiceItemList.TeMa_WeiDanShuang:
                     TeMa_WeiDanShuang(forecastValue);
                     break;
-                case EChoiceItemList.特合大小:
+                case EChoiceItemList.TeMa_HeDaXiao:
                     TeMa_HeDaXiao(forecastValue);
                     break;
-                case EChoiceItemList.特合单双:
+                case EChoiceItemList.TeMa_HeDanShuang:
                     TeMa_HeDanShuang(forecastValue);
                     break;
                 //平码选项
-                case EChoiceItemList.平码:
+                case EChoiceItemList.PinMa_PinMa:
                     PinMa_PinMa(forecastValue);
                     break;
                 //连码选项
-                case EChoiceItemList.连肖二全中:
+                case EChoiceItemList.LianMa_ReQianZhong:
                     LianMa_ReQianZhong(forecastValue);
                     break;
-                case EChoiceItemList.连肖三全中:
+                case EChoiceItemList.LianMa_SanQianZhong:
                     LianMa_SanQianZhong(forecastValue);
                     break;
-                case EChoiceItemList.连肖二中特:
+                case EChoiceItemList.LianMa_ReZhongTe:
                     LianMa_ReZhongTe(forecastValue);
                     break;
-                case EChoiceItemList.连肖通中:
+                case EChoiceItemList.LianMa_TeChuan:
                     LianMa_TeChuan(forecastValue);
                     break;
                 //不中选项
-                case EChoiceItemList.五不中:
+                case EChoiceItemList.BuZhong_WuBuZhong:
                     BuZhong_WuBuZhong(forecastValue);
                     break;
-                case EChoiceItemList.六不中:
+                case EChoiceItemList.BuZhong_LiuBuZhong:
                     BuZhong_LiuBuZhong(forecastValue);
                     break;
-                case EChoiceItemList.七不中:
+                case EChoiceItemList.BuZhong_QiBuZhong:
                     BuZhong_QiBuZhong(forecastValue);
                     break;
-                case EChoiceItemList.八不中:
+                case EChoiceItemList.BuZhong_BaBuZhong:
                     BuZhong_BaBuZhong(forecastValue);
                     break;
-                case EChoiceItemList.九不中:
+                case EChoiceItemList.BuZhong_JouBuZhong:
                     BuZhong_JouBuZhong(forecastValue);
                     break;
-                case EChoiceItemList.十不中:
+                case EChoiceItemList.BuZhong_ShiBuZhong:
                     BuZhong_ShiBuZhong(forecastValue);
                     break;
-                case EChoiceItemList.一个特头尾数:
+                case EChoiceItemList.PinTeWei_1:
                     PinTeWei_1(forecastValue);
                     break;
-                case EChoiceItemList.二个特头尾数:
+                case EChoiceItemList.PinTeWei_2:
                     PinTeWei_2(forecastValue);
                     break;
-                case EChoiceItemList.三个特头尾数:
+                case EChoiceItemList.PinTeWei_3:
                     PinTeWei_3(forecastValue);
                     break;
-                case EChoiceItemList.四个特头尾数:
+                case EChoiceItemList.PinTeWei_4:
                     PinTeWei_4(forecastValue);
                     break;
             }

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using static zalvaVia.App;
 using zenleNo.Classs;
-using cyneRio.PlanFormula.DynamicPlan;
 using System.Windows.Documents;
 
 namespace cyneRio.PlanFormula.LHC

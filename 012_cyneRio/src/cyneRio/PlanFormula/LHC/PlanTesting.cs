@@ -70,47 +70,47 @@ namespace cyneRio.PlanFormula.LHC
                     // Each rule compares the count of shared values with a threshold. Comparing
                     // that result with IsSure inverts the rule when IsSure is false, so failing
                     // the condition counts as a win. Intersect counts a repeated value once.
-                    if(searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.特肖類))//特注規則判斷
+                    if(searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.LianMa))//特注規則判斷
                     {
                         switch ((EChoiceItemList)searchData.ChoiceItemName)
                         {
-                            case EChoiceItemList.特肖類_連二:
+                            case EChoiceItemList.LianMa_ReQianZhong:
                                 isWin = searchData.LottAnalyData[i].AnalyLottNumbTrans.Intersect(WinItem.ForecastValue).Count() >= 2 == searchData.IsSure;
                                 break;
-                            case EChoiceItemList.特肖類_連三:
+                            case EChoiceItemList.LianMa_SanQianZhong:
                                 isWin = searchData.LottAnalyData[i].AnalyLottNumbTrans.Intersect(WinItem.ForecastValue).Count() >= 3 == searchData.IsSure;
                                 break;
-                            case EChoiceItemList.特肖類_二肖連中:
+                            case EChoiceItemList.LianMa_ReZhongTe:
                                 isWin = searchData.LottAnalyData[i].AnalyLottNumbTrans.Intersect(WinItem.ForecastValue).Count() >= 2 == searchData.IsSure;
                                 break;
-                            case EChoiceItemList.特肖類_特肖連中:
+                            case EChoiceItemList.LianMa_TeChuan:
                                 // Needs at least one hit among the first six values and at least
                                 // one among the rest.
                                 isWin = (searchData.LottAnalyData[i].AnalyLottNumbTrans.Take(6).Intersect(WinItem.ForecastValue).Count() >= 1 && searchData.LottAnalyData[i].AnalyLottNumbTrans.Skip(6).Intersect(WinItem.ForecastValue).Count() >= 1) == searchData.IsSure;
                                 break;
                         }
                     }
-                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.不中類))//不中類規則判斷
+                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.BuZhong))//不中類規則判斷
                     {
                         int startIndex = int.MaxValue;
                         switch ((EChoiceItemList)searchData.ChoiceItemName)
                         {
-                            case EChoiceItemList.不中_五不中:
+                            case EChoiceItemList.BuZhong_WuBuZhong:
                                 startIndex = 5;
                                 break;
-                            case EChoiceItemList.不中_六不中:
+                            case EChoiceItemList.BuZhong_LiuBuZhong:
                                 startIndex = 6;
                                 break;
-                            case EChoiceItemList.不中_七不中:
+                            case EChoiceItemList.BuZhong_QiBuZhong:
                                 startIndex = 7;
                                 break;
-                            case EChoiceItemList.不中_八不中:
+                            case EChoiceItemList.BuZhong_BaBuZhong:
                                 startIndex = 8;
                                 break;
-                            case EChoiceItemList.不中_九不中:
+                            case EChoiceItemList.BuZhong_JouBuZhong:
                                 startIndex = 9;
                                 break;
-                            case EChoiceItemList.不中_十不中:
+                            case EChoiceItemList.BuZhong_ShiBuZhong:
                                 startIndex = 10;
                                 break;
                         }
@@ -118,21 +118,21 @@ namespace cyneRio.PlanFormula.LHC
                         // Example: 10 forecast values under 五不中 allow up to 5 hits.
                         isWin = searchData.LottAnalyData[i].AnalyLottNumbTrans.Intersect(WinItem.ForecastValue).Count() <= WinItem.ForecastValue.Count-startIndex == searchData.IsSure;
                     }
-                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.連肖類))//連肖類規則判斷
+                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.PinTeWei))//連肖類規則判斷
                     {
                         int startIndex = int.MaxValue;
                         switch ((EChoiceItemList)searchData.ChoiceItemName)
                         {
-                            case EChoiceItemList.連肖類_二連肖:
+                            case EChoiceItemList.PinTeWei_1:
                                 startIndex = 1;
                                 break;
-                            case EChoiceItemList.連肖類_三連肖:
+                            case EChoiceItemList.PinTeWei_2:
                                 startIndex = 2;
                                 break;
-                            case EChoiceItemList.連肖類_四連肖:
+                            case EChoiceItemList.PinTeWei_3:
                                 startIndex = 3;
                                 break;
-                            case EChoiceItemList.連肖類_五連肖:
+                            case EChoiceItemList.PinTeWei_4:
                                 startIndex = 4;
                                 break;
                         }

@@ -1,7 +1,6 @@
 using zalvaVia;
 using zenleNo.Classs;
 using zenleNo.PK10.Enums;
-using zendaRen.Enums;
 using lanleTor;
 using System;
 using System.Collections.Generic;
@@ -116,56 +115,22 @@ namespace cyneRio.PlanFormula.PK10
             #region 
             switch ((EChoiceItemList_Group)_planItem.ChoiceItemGroupName)
             {
-                case EChoiceItemList_Group.单码:
+                case EChoiceItemList_Group.DinWeiDan:
                     codeLength = 1;
                     break;
-                case EChoiceItemList_Group.定位胆:
-                    codeLength = 1;
+                case EChoiceItemList_Group.DanXianDaDi:
                     break;
-                case EChoiceItemList_Group.开奖之第一名冠军:
-                    codeLength = 1;
+                case EChoiceItemList_Group.DinZouZhiXian:
                     break;
-                case EChoiceItemList_Group.开奖之第二名亚军:
-                    codeLength = 1;
+                case EChoiceItemList_Group.XinTai:
                     break;
-                case EChoiceItemList_Group.开奖之第三名季军:
-                    codeLength = 1;
+                case EChoiceItemList_Group.LouSou:
                     break;
-                case EChoiceItemList_Group.开奖之第四名殿军:
-                    codeLength = 1;
+                case EChoiceItemList_Group.RuShou:
                     break;
-                case EChoiceItemList_Group.开奖之第五名探花:
-                    codeLength = 1;
+                case EChoiceItemList_Group.HeZhi:
                     break;
-                case EChoiceItemList_Group.开奖之第六名榜眼:
-                    codeLength = 1;
-                    break;
-                case EChoiceItemList_Group.开奖之第七名状元:
-                    codeLength = 1;
-                    break;
-                case EChoiceItemList_Group.开奖之第八名状元:
-                    codeLength = 1;
-                    break;
-                case EChoiceItemList_Group.开奖之第九名状元:
-                    codeLength = 1;
-                    break;
-                case EChoiceItemList_Group.开奖之第十名样状元:
-                    codeLength = 1;
-                    break;
-
-                case EChoiceItemList_Group.单选大底:
-                    break;
-                case EChoiceItemList_Group.定座直选:
-                    break;
-                case EChoiceItemList_Group.形态:
-                    break;
-                case EChoiceItemList_Group.漏数:
-                    break;
-                case EChoiceItemList_Group.余数:
-                    break;
-                case EChoiceItemList_Group.合值:
-                    break;
-                case EChoiceItemList_Group.合尾:
+                case EChoiceItemList_Group.HeWei:
                     break;
                 default:
                     break;
@@ -186,77 +151,43 @@ namespace cyneRio.PlanFormula.PK10
             #region
             switch ((EChoiceItemList_Group)_planItem.ChoiceItemGroupName)
             {
-                case EChoiceItemList_Group.单码:
+                case EChoiceItemList_Group.DinWeiDan:
                     SetDanMa(forecastValue);
                     break;
-                case EChoiceItemList_Group.大小:
+                case EChoiceItemList_Group.DaXiao:
                     DaXiao(forecastValue);
                     break;
-                case EChoiceItemList_Group.单双:
+                case EChoiceItemList_Group.DanShuang:
                     DanShuang(forecastValue);
                     break;
-                case EChoiceItemList_Group.质合:
+                case EChoiceItemList_Group.ZhiHe:
                     ZhiHe(forecastValue);
                     break;
-                case EChoiceItemList_Group.龙虎:
+                case EChoiceItemList_Group.LongHu:
                     LongHu(forecastValue);
                     break;
-                case EChoiceItemList_Group.冠亚和:
+                case EChoiceItemList_Group.GuanYaZouHuo:
                     GuanYaZouHuo(forecastValue);
                     break;
-                case EChoiceItemList_Group.定位胆:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第一名冠军:
-                    SetDanMa(forecastValue);
-                    break;
-
-                case EChoiceItemList_Group.开奖之第二名亚军:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第三名季军:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第四名殿军:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第五名探花:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第六名榜眼:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第七名状元:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第八名状元:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第九名状元:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.开奖之第十名样状元:
-                    SetDanMa(forecastValue);
-                    break;
-                case EChoiceItemList_Group.单选大底:
+                case EChoiceItemList_Group.DanXianDaDi:
                     DanXianDaDi(forecastValue);
                     break;
-                case EChoiceItemList_Group.定座直选:
+                case EChoiceItemList_Group.DinZouZhiXian:
                     DinZouZhiXian(forecastValue);
                     break;
-                case EChoiceItemList_Group.形态:
+                case EChoiceItemList_Group.XinTai:
                     XinTai(forecastValue);
                     break;
-                case EChoiceItemList_Group.漏数:
+                case EChoiceItemList_Group.LouSou:
                     LouSou(forecastValue);
                     break;
-                case EChoiceItemList_Group.余数:
+                case EChoiceItemList_Group.RuShou:
                     RuShou(forecastValue);
                     break;
-                case EChoiceItemList_Group.合值:
+                case EChoiceItemList_Group.HeZhi:
                     HeZhi(forecastValue);
                     break;
-                case EChoiceItemList_Group.合尾:
+                case EChoiceItemList_Group.HeWei:
                     HeWei(forecastValue);
                     break;
                 default:
@@ -379,7 +310,7 @@ namespace cyneRio.PlanFormula.PK10
             EChoiceItemList choiceItemName = (EChoiceItemList)_planItem.ChoiceItemName;
             switch (choiceItemName)
             {
-                case EChoiceItemList.冠亚和_直码:
+                case EChoiceItemList.GuanYaZouHuo_HuoZhi:
                     //转换数值
                     int[] codeArray = forecastValue.Select(x => int.Parse(x)).ToArray();
 
@@ -393,7 +324,7 @@ namespace cyneRio.PlanFormula.PK10
                         }
                     }
                     break;
-                case EChoiceItemList.冠亚和_大小:
+                case EChoiceItemList.GuanYaZouHuo_DaXiao:
                     for (int i = 0; i < _allLottNumb.Count; i++)
                     {
                         // The split point is 12: 5+7=12 gives 大 and 4+7=11 gives 小.
@@ -404,7 +335,7 @@ namespace cyneRio.PlanFormula.PK10
                         }
                     }
                     break;
-                case EChoiceItemList.冠亚和_单双:
+                case EChoiceItemList.GuanYaZouHuo_DanShuang:
                     for (int i = 0; i < _allLottNumb.Count; i++)
                     {
                         lottResult = _allLottNumb[i].Sum() % 2 == 0 ? "双" : "单";
@@ -414,7 +345,7 @@ namespace cyneRio.PlanFormula.PK10
                         }
                     }
                     break;
-                case EChoiceItemList.冠亚和_质合:
+                case EChoiceItemList.GuanYaZouHuo_ZhiHe:
                     CpApi cpapi = new CpApi();
                     for (int i = 0; i < _allLottNumb.Count; i++)
                     {
@@ -480,7 +411,7 @@ namespace cyneRio.PlanFormula.PK10
             string lottResult;
             // The name is tested by substring in this order, and the first branch that matches
             // wins. A name containing none of the three leaves the list unchanged.
-            if (_planItem.ChoiceItemName.ToString().Contains("奇偶"))
+            if (_planItem.ChoiceItemName.ToString().Contains("DaXiao"))
             {
                 for (int i = 0; i < _allLottNumb.Count; i++)
                 {
@@ -493,7 +424,7 @@ namespace cyneRio.PlanFormula.PK10
                     }
                 }
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("大小"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("DanShuang"))
             {
                 for (int i = 0; i < _allLottNumb.Count; i++)
                 {
@@ -545,11 +476,11 @@ namespace cyneRio.PlanFormula.PK10
         {
             int remainder = int.MaxValue;
             // "4" is checked before "5", so a name containing both digits uses 4.
-            if (_planItem.ChoiceItemName.ToString().Contains("4"))
+            if (_planItem.ChoiceItemName.ToString().Contains("RuSi"))
             {
                 remainder = 4;
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("5"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("RuWu"))
             {
                 remainder = 5;
             }

@@ -36,72 +36,72 @@ namespace cyneRio.PlanFormula.PK10
             switch ((EChoiceItemList_Group)searchData.ChoiceItemGroup)
             {
                //定位胆
-                case EChoiceItemList_Group.定位胆:
+                case EChoiceItemList_Group.DinWeiDan:
                     DinWeiDan();
                     break;
                //不定位胆
-                case EChoiceItemList_Group.任选二不定位:
-                case EChoiceItemList_Group.任选三不定位:
-                case EChoiceItemList_Group.任选四不定位:
-                case EChoiceItemList_Group.任选五不定位:
-                case EChoiceItemList_Group.任选六不定位:
-                case EChoiceItemList_Group.任选七不定位:
-                case EChoiceItemList_Group.任选八不定位:
+                case EChoiceItemList_Group.BuDinWeiDan2:
+                case EChoiceItemList_Group.BuDinWeiDan3:
+                case EChoiceItemList_Group.BuDinWeiDan4:
+                case EChoiceItemList_Group.BuDinWeiDan5:
+                case EChoiceItemList_Group.BuDinWeiDan6:
+                case EChoiceItemList_Group.BuDinWeiDan7:
+                case EChoiceItemList_Group.BuDinWeiDan8:
                     BuDinWeiDan();
                     break;
                //冠亚走势
-                case EChoiceItemList_Group.冠亚走势:
+                case EChoiceItemList_Group.GuanYaZouHuo:
                     GuanYaZouHuo();
                     break;
                //定走直选
-                case EChoiceItemList_Group.定走直选:
+                case EChoiceItemList_Group.DinZouZhiXian:
                     DinZouZhiXian();
                     break;
                //任选单
-                case EChoiceItemList_Group.任选二单:
-                case EChoiceItemList_Group.任选三单:
-                case EChoiceItemList_Group.任选四单:
-                case EChoiceItemList_Group.任选五单:
+                case EChoiceItemList_Group.RenXianDan2:
+                case EChoiceItemList_Group.RenXianDan3:
+                case EChoiceItemList_Group.RenXianDan4:
+                case EChoiceItemList_Group.RenXianDan5:
                     RenXianDan();
                     break;
                   //单现大底
-                case EChoiceItemList_Group.单现大底:
+                case EChoiceItemList_Group.DanXianDaDi:
                     DanXianDaDi();
                     break;
                //新太单双
-                case EChoiceItemList_Group.新太单双:
+                case EChoiceItemList_Group.XinTai:
                     XinTai();
                     break;
                //龙虎
-                case EChoiceItemList_Group.龙虎:
+                case EChoiceItemList_Group.LongHu:
                     LongHu();
                     break;
                //冠亚大小
-                case EChoiceItemList_Group.冠亚大小:
+                case EChoiceItemList_Group.DaXiao:
                     DaXiao();
                     break;
                //冠亚单双
-                case EChoiceItemList_Group.冠亚单双:
+                case EChoiceItemList_Group.DanShuang:
                     DanShuang();
                     break;
                //冠亚质合
-                case EChoiceItemList_Group.冠亚质合:
+                case EChoiceItemList_Group.ZhiHe:
                     ZhiHe();
                     break;
                //冠亚和尾数
-                case EChoiceItemList_Group.冠亚和尾数:
+                case EChoiceItemList_Group.HeWei:
                     HeWei();
                     break;
                //冠亚和值
-                case EChoiceItemList_Group.冠亚和值:
+                case EChoiceItemList_Group.HeZhi:
                     HeZhi();
                     break;
                //龙头如首
-                case EChoiceItemList_Group.龙头如首:
+                case EChoiceItemList_Group.LouSou:
                     LouSou();
                     break;
                //龙头牛首
-                case EChoiceItemList_Group.龙头牛首:
+                case EChoiceItemList_Group.RuShou:
                     RuShou();
                     break;
             }
@@ -155,7 +155,7 @@ namespace cyneRio.PlanFormula.PK10
             var choiceName = _searchData.ChoiceItemName.ToString();
             // Branches are tested in this order and the first name fragment found wins, so a name
             // matching several fragments takes the earliest branch.
-            if (choiceName.Contains("冠亚和大"))
+            if (choiceName.Contains("HuoZhi"))
             {
                 const int min = 3;
                 // Lists every possible sum from 3 up to _maxCount inclusive, padded to two digits
@@ -172,7 +172,7 @@ namespace cyneRio.PlanFormula.PK10
                         };
                 }
             }
-            else if (choiceName.Contains("冠亚和单"))
+            else if (choiceName.Contains("DaXiao"))
             {
                 _searchData.AllLottNumb =
                     new List<string>
@@ -189,7 +189,7 @@ namespace cyneRio.PlanFormula.PK10
                     lottAnalyData.AnalyLottNumbTrans = new List<string> { lottRuleRegex };
                 }
             }
-            else if (choiceName.Contains("冠亚和双"))
+            else if (choiceName.Contains("DanShuang"))
             {
                 _searchData.AllLottNumb =
                      new List<string>
@@ -205,7 +205,7 @@ namespace cyneRio.PlanFormula.PK10
                     lottAnalyData.AnalyLottNumbTrans = new List<string> { lottRuleRegex };
                 }
             }
-            else if (choiceName.Contains("冠亚和质"))
+            else if (choiceName.Contains("ZhiHe"))
             {
                 ICpApi cpApi = new CpApi();
 
@@ -287,7 +287,7 @@ namespace cyneRio.PlanFormula.PK10
             var choiceName = _searchData.ChoiceItemName.ToString();
             ICpApi cpApi = new CpApi();
 
-            if (choiceName.Contains("冠亚和单"))
+            if (choiceName.Contains("DaXiao"))
             {
                 var numb = "冠军";
                 // The outcome list is built from one copy of the position name for each analysed
@@ -307,7 +307,7 @@ namespace cyneRio.PlanFormula.PK10
                     };
                 }
             }
-            else if (choiceName.Contains("冠亚和双"))
+            else if (choiceName.Contains("DanShuang"))
             {
                 var numb = "亚军";
                 _searchData.AllLottNumb = cpApi.GetValueGroup(
@@ -324,7 +324,7 @@ namespace cyneRio.PlanFormula.PK10
                     };
                 }
             }
-            else if (choiceName.Contains("第三名"))
+            else if (choiceName.Contains("ZiHe"))
             {
                 var numb = "第三名";
                 _searchData.AllLottNumb = cpApi.GetValueGroup(
@@ -444,11 +444,11 @@ namespace cyneRio.PlanFormula.PK10
             // remainder equals the first number itself.
             int min = int.MaxValue;
 
-            if (choiceName.Contains("龙头"))
+            if (choiceName.Contains("RuSi"))
             {
                 min = 4;
             }
-            else if (choiceName.Contains("虎头"))
+            else if (choiceName.Contains("RuWu"))
             {
                 min = 5;
             }
@@ -472,24 +472,24 @@ namespace cyneRio.PlanFormula.PK10
 
             // The lower bound depends on which of the four sum ranges was chosen; any other choice
             // name leaves it at 0, so the list then starts at "00".
-            if (_searchData.ChoiceItemName.Equals(EChoiceItemList._11_5选2_冠亚和值1)
-                || _searchData.ChoiceItemName.Equals(EChoiceItemList._11_5选3_冠亚和值1))
+            if (_searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_12)
+                || _searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_910))
             {
                 min = 3;
 
             }
-            else if (_searchData.ChoiceItemName.Equals(EChoiceItemList._11_5选2_冠亚和值2)
-                || _searchData.ChoiceItemName.Equals(EChoiceItemList._11_5选3_冠亚和值2))
+            else if (_searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_123)
+                || _searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_8910))
             {
                 min = 6;
             }
-            else if (_searchData.ChoiceItemName.Equals(EChoiceItemList._11_5选2_冠亚和值3)
-               || _searchData.ChoiceItemName.Equals(EChoiceItemList._11_5选3_冠亚和值3))
+            else if (_searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_1234)
+               || _searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_78910))
             {
                 min = 10;
             }
-            else if (_searchData.ChoiceItemName.Equals(EChoiceItemList._11_5选2_冠亚和值4)
-               || _searchData.ChoiceItemName.Equals(EChoiceItemList._11_5选3_冠亚和值4))
+            else if (_searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_12345)
+               || _searchData.ChoiceItemName.Equals(EChoiceItemList.HeZhi_678910))
             {
                 min = 15;
             }

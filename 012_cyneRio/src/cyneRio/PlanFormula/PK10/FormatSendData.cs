@@ -45,7 +45,7 @@ namespace cyneRio.PlanFormula.PK10
                 //---判段是否傳送的為組選統計數量----------------
                 lIsSetGroup = false;
                 lSetGroupText = string.Empty;
-                if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.组选统计))
+                if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.DinZouZhiXian))
                 {
                     // For 组选统计, the forecast size is estimated as the first value's length times
                     // the value count. For example, 8 values of 3 characters make 24. If any sent

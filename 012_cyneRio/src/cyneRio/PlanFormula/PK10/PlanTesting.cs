@@ -4,8 +4,6 @@ using System.Linq;
 using zenleNo.Classs;
 using zenleNo.PK10.Enums;
 using static zalvaVia.App;
-using cyneRio.Logic;
-using cyneRio.PlanFormula.DynamicPlan;
 
 namespace cyneRio.PlanFormula.PK10
 {
@@ -92,7 +90,7 @@ namespace cyneRio.PlanFormula.PK10
                     bool isright = false;
 
                     //追3码
-                    if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.追3码))
+                    if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DinZouZhiXian))
                     {
                         // Every drawn number must be covered. Duplicates in the draw and in the
                         // forecast each count separately.
@@ -104,24 +102,24 @@ namespace cyneRio.PlanFormula.PK10
                         }
                         isright = rightCount >= count == searchData.IsSure;
                     }
-                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.追全)) //追全
+                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DanXianDaDi)) //追全
                     {
                         // The whole draw, concatenated in order, must equal one forecast string.
                         string str = string.Concat(searchData.LottAnalyData[i].AnalyLottNumbTrans);
                         isright = nowPlan.ForecastValue.Contains(str) == searchData.IsSure;
                     }
                     //追2--追5
-                    else if (searchData.ChoiceItemGroup.ToString().Contains("追"))
+                    else if (searchData.ChoiceItemGroup.ToString().Contains("RenXianDan"))
                     {
                         // A group not listed keeps int.MaxValue, so its condition can never be
                         // met.
                         int count = int.MaxValue;
                         switch (searchData.ChoiceItemGroup)
                         {
-                            case EChoiceItemList_Group.追2码: count = 2; break;
-                            case EChoiceItemList_Group.追3码: count = 3; break;
-                            case EChoiceItemList_Group.追4码: count = 4; break;
-                            case EChoiceItemList_Group.追5码: count = 5; break;
+                            case EChoiceItemList_Group.RenXianDan2: count = 2; break;
+                            case EChoiceItemList_Group.RenXianDan3: count = 3; break;
+                            case EChoiceItemList_Group.RenXianDan4: count = 4; break;
+                            case EChoiceItemList_Group.RenXianDan5: count = 5; break;
                         }
 
                         int rightCount = 0;

@@ -38,11 +38,11 @@ namespace cyneRio.PlanFormula.SSC
             if (_planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.RenXianDanShi) || _planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.RenXianZouXian))
             { //如果選取的是人選 直接更正碼長為2或3
                 var s = _planItem.ChoiceItemName.ToString();
-                if (s.Contains("四星"))
+                if (s.Contains("RenEr"))
                 {
                     codeLength = 2;
                 }
-                else if (s.Contains("五星"))
+                else if (s.Contains("RenSan"))
                 {
                     codeLength = 3;
                 }
@@ -116,11 +116,11 @@ namespace cyneRio.PlanFormula.SSC
             if (_planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.RenXianDanShi) || _planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.RenXianZouXian))
             { //如果選取的是人選 直接更正碼長為2或3
                 var s = _planItem.ChoiceItemName.ToString();
-                if (s.Contains("四星"))
+                if (s.Contains("RenEr"))
                 {
                     codeLength = 2;
                 }
-                else if (s.Contains("五星"))
+                else if (s.Contains("RenSan"))
                 {
                     codeLength = 3;
                 }
@@ -323,15 +323,15 @@ namespace cyneRio.PlanFormula.SSC
             // The tests must stay in this order: a name holding "四星" also holds "四", so testing
             // "四" first would give 4 instead of 2. A name matching none keeps int.MaxValue, and
             // then no number is flagged.
-            if (_planItem.ChoiceItemName.ToString().Contains("四星"))
+            if (_planItem.ChoiceItemName.ToString().Contains("RenEr"))
             {
                 check = 2;
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("五星"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("RenSan"))
             {
                 check = 3;
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("四"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("RenSi"))
             {
                 check = 4;
             }
@@ -445,11 +445,11 @@ namespace cyneRio.PlanFormula.SSC
         {
             var codeLength = -1;
             var s = _planItem.ChoiceItemName.ToString();
-            if (s.Contains("四星"))
+            if (s.Contains("RenEr"))
             {
                 codeLength = 2;
             }
-            else if (s.Contains("五星"))
+            else if (s.Contains("RenSan"))
             {
                 codeLength = 3;
             }
@@ -477,11 +477,11 @@ namespace cyneRio.PlanFormula.SSC
         {
             var codeLength = -1;
             var s = _planItem.ChoiceItemName.ToString();
-            if (s.Contains("四星"))
+            if (s.Contains("RenEr"))
             {
                 codeLength = 2;
             }
-            else if (s.Contains("五星"))
+            else if (s.Contains("RenSan"))
             {
                 codeLength = 3;
             }
@@ -539,19 +539,19 @@ namespace cyneRio.PlanFormula.SSC
             // The first matching character decides the sum threshold, tested in this order. A name
             // with none of these characters flags nothing. Example: with checkNumb 14, the digits
             // 5,5,4 sum to 14, which gives "大".
-            if (s.Contains("二"))
+            if (s.Contains("ErXin"))
             {
                 checkNumb = 10;
             }
-            else if (s.Contains("三"))
+            else if (s.Contains("SanXin"))
             {
                 checkNumb = 14;
             }
-            else if (s.Contains("四"))
+            else if (s.Contains("SiXin"))
             {
                 checkNumb = 19;
             }
-            else if (s.Contains("五"))
+            else if (s.Contains("WuXin"))
             {
                 checkNumb = 23;
             }
@@ -776,7 +776,7 @@ namespace cyneRio.PlanFormula.SSC
             // The name is tested for "後", then "前", then "中", and the first match wins. A name
             // with none of these flags nothing. The result is one label per digit, joined: under
             // "後" the digits 7,2 give "大小".
-            if (_planItem.ChoiceItemName.ToString().Contains("後"))
+            if (_planItem.ChoiceItemName.ToString().Contains("DaXiao"))
             {
                 for (int i = 0; i < _allLottNumb.Length; i++)
                 {
@@ -787,7 +787,7 @@ namespace cyneRio.PlanFormula.SSC
                     }
                 }
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("前"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("DanShuang"))
             {
                 for (int i = 0; i < _allLottNumb.Length; i++)
                 {
@@ -798,7 +798,7 @@ namespace cyneRio.PlanFormula.SSC
                     }
                 }
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("中"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("ZiHe"))
             {
                 for (int i = 0; i < _allLottNumb.Length; i++)
                 {
@@ -873,11 +873,11 @@ namespace cyneRio.PlanFormula.SSC
             int checkNumb = int.MaxValue;
             // "四" is tested before "五". A name with neither keeps int.MaxValue, and then the
             // result is the leftmost digit itself.
-            if (_planItem.ChoiceItemName.ToString().Contains("四"))
+            if (_planItem.ChoiceItemName.ToString().Contains("RuSi"))
             {
                 checkNumb = 4;
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("五"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("RuWu"))
             {
                 checkNumb = 5;
             }
@@ -904,15 +904,15 @@ namespace cyneRio.PlanFormula.SSC
             var codeLength = _planItem.ChoiceItemName.ToAnalyPosition().Count;
             int checkNumb = int.MaxValue;
             // Tested in the order 三, 四, 五, and the first match wins.
-            if (_planItem.ChoiceItemName.ToString().Contains("三"))
+            if (_planItem.ChoiceItemName.ToString().Contains("RuSan"))
             {
                 checkNumb = 3;
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("四"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("RuSi"))
             {
                 checkNumb = 4;
             }
-            else if (_planItem.ChoiceItemName.ToString().Contains("五"))
+            else if (_planItem.ChoiceItemName.ToString().Contains("RuWu"))
             {
                 checkNumb = 5;
             }
@@ -994,7 +994,7 @@ namespace cyneRio.PlanFormula.SSC
             // With "首" in the name, the weights run 1..n left to right; otherwise they run n..1.
             // Only the last digit of the weighted sum counts. Example for 1,2,3: with "首" it is
             // 1+4+9 = 14, giving "4"; otherwise 3+4+3 = 10, giving "0".
-            if (_planItem.ChoiceItemName.ToString().Contains("首"))
+            if (_planItem.ChoiceItemName.ToString().Contains("Zhen"))
             {
                 for (int i = 0; i < _allLottNumb.Length; i++)
                 {

@@ -305,21 +305,21 @@ namespace cyneRio.PlanFormula.SSC
         {
             string choiceItemName = _searchData.ChoiceItemName.ToString();
             int analyCount = 0;
-            if (choiceItemName.Contains("任二"))
+            if (choiceItemName.Contains("RenEr_"))
             {
                 analyCount = 2;
             }
-            else if (choiceItemName.Contains("任三"))
+            else if (choiceItemName.Contains("RenSan_"))
             {
                 analyCount = 3;
             }
-            else if (choiceItemName.Contains("1+2+4+5"))
+            else if (choiceItemName.Contains("RenErQH"))
             {
                 // 1245 and 12345 are branch markers, not digit counts. Only 2 and 3 are passed to
                 // GetCombination.
                 analyCount = 1245;
             }
-            else if (choiceItemName.Contains("全五"))
+            else if (choiceItemName.Contains("RenSanQZH"))
             {
                 analyCount = 12345;
             }
@@ -330,11 +330,11 @@ namespace cyneRio.PlanFormula.SSC
 
                 int count = 0;
                 // count stays 0 unless the name holds 任二 or 任三.
-                if (choiceItemName.Contains("任二"))
+                if (choiceItemName.Contains("RenEr_"))
                 {
                     count = 2;
                 }
-                else if (choiceItemName.Contains("任三"))
+                else if (choiceItemName.Contains("RenSan_"))
                 {
                     count = 3;
                 }
@@ -389,19 +389,19 @@ namespace cyneRio.PlanFormula.SSC
         {
             string choiceItemName = _searchData.ChoiceItemName.ToString();
             int analyCount = 0;
-            if (choiceItemName.Contains("任二"))
+            if (choiceItemName.Contains("RenEr_"))
             {
                 analyCount = 2;
             }
-            else if (choiceItemName.Contains("任三"))
+            else if (choiceItemName.Contains("RenSan_"))
             {
                 analyCount = 3;
             }
-            else if (choiceItemName.Contains("1+2+4+5"))
+            else if (choiceItemName.Contains("RenErQH"))
             {
                 analyCount = 1245;
             }
-            else if (choiceItemName.Contains("全五"))
+            else if (choiceItemName.Contains("RenSanQZH"))
             {
                 analyCount = 12345;
             }
@@ -411,11 +411,11 @@ namespace cyneRio.PlanFormula.SSC
                 #region 生成的字符串数组
 
                 int count = 0;
-                if (choiceItemName.Contains("任二"))
+                if (choiceItemName.Contains("RenEr_"))
                 {
                     count = 2;
                 }
-                else if (choiceItemName.Contains("任三"))
+                else if (choiceItemName.Contains("RenSan_"))
                 {
                     count = 3;
                 }
@@ -496,19 +496,19 @@ namespace cyneRio.PlanFormula.SSC
 
             // Threshold for 大 depends on the window named in the item. For 前3和位, a sum of 14 is 大
             // and 13 is 小. With no matching name n stays -1 and no item is converted.
-            if (choiceItemName.Contains("前2和位"))
+            if (choiceItemName.Contains("ErXin"))
             {
                 n = 10;
             }
-            else if (choiceItemName.Contains("前3和位"))
+            else if (choiceItemName.Contains("SanXin"))
             {
                 n = 14;
             }
-            else if (choiceItemName.Contains("中3和位"))
+            else if (choiceItemName.Contains("SiXin"))
             {
                 n = 19;
             }
-            else if (choiceItemName.Contains("后3和位"))
+            else if (choiceItemName.Contains("WuXin"))
             {
                 n = 23;
             }
@@ -674,7 +674,7 @@ namespace cyneRio.PlanFormula.SSC
             string guid;
             string choiceItemName = _searchData.ChoiceItemName.ToString();
             ICpApi cpApi = new CpApi();
-            if (choiceItemName.Contains("前三形态"))
+            if (choiceItemName.Contains("DaXiao"))
             {
                 //最终的号码集合
                 guid = "0123456789";
@@ -694,7 +694,7 @@ namespace cyneRio.PlanFormula.SSC
                     item.AnalyLottNumbTrans = new List<string> { tempStr };
                 }
             }
-            else if (choiceItemName.Contains("中三形态"))
+            else if (choiceItemName.Contains("DanShuang"))
             {
                 //最终的号码集合
                 guid = "0123456789";
@@ -714,7 +714,7 @@ namespace cyneRio.PlanFormula.SSC
                     item.AnalyLottNumbTrans = new List<string> { tempStr };
                 }
             }
-            else if (choiceItemName.Contains("后三形态"))
+            else if (choiceItemName.Contains("ZiHe"))
             {
                 //最终的号码集合
                 guid = "0123456789";
@@ -781,11 +781,11 @@ namespace cyneRio.PlanFormula.SSC
             // With no matching name the modulus is int.MaxValue, so the first digit passes through
             // unchanged.
             int ruShouValue = int.MaxValue;
-            if (choiceItemName.Contains("3乳首"))
+            if (choiceItemName.Contains("RuSi"))
             {
                 ruShouValue = 4;
             }
-            else if (choiceItemName.Contains("4乳首"))
+            else if (choiceItemName.Contains("RuWu"))
             {
                 ruShouValue = 5;
             }
@@ -810,15 +810,15 @@ namespace cyneRio.PlanFormula.SSC
             // The checks run in order, and the first match wins. With no match, int.MaxValue
             // leaves the tail digit unchanged.
             int ruShouValue = int.MaxValue;
-            if (choiceItemName.Contains("2乳首"))
+            if (choiceItemName.Contains("RuSan"))
             {
                 ruShouValue = 3;
             }
-            else if (choiceItemName.Contains("3乳首"))
+            else if (choiceItemName.Contains("RuSi"))
             {
                 ruShouValue = 4;
             }
-            else if (choiceItemName.Contains("4乳首"))
+            else if (choiceItemName.Contains("RuWu"))
             {
                 ruShouValue = 5;
             }
@@ -860,14 +860,14 @@ namespace cyneRio.PlanFormula.SSC
             string choiceItemName = _searchData.ChoiceItemName.ToString();
 
             // With neither 极大值 nor 极小值 in the name, the converted lists are left as they were.
-            if (choiceItemName.Contains("极大值"))
+            if (choiceItemName.Contains("DaZhi"))
             {
                 foreach (var item in _searchData.LottAnalyData)
                 {
                     item.AnalyLottNumbTrans = new List<string> { item.AnalyLottNumb.Max().ToString() };
                 }
             }
-            else if (choiceItemName.Contains("极小值"))
+            else if (choiceItemName.Contains("XaoZhi"))
             {
                 foreach (var item in _searchData.LottAnalyData)
                 {
@@ -886,7 +886,7 @@ namespace cyneRio.PlanFormula.SSC
             int tempValue;
             string tempStr;
             // Any name without 顺序 takes the reverse weighting.
-            if (_searchData.ChoiceItemName.ToString().Contains("顺序"))
+            if (_searchData.ChoiceItemName.ToString().Contains("Zhen"))
             {
                 //数据转换
                 foreach (var item in _searchData.LottAnalyData)

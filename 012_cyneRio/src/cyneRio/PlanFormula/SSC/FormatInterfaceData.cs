@@ -1,12 +1,10 @@
 using static zalvaVia.App;
 using zenleNo.Classs;
 using zenleNo.SSC.Enums;
-using zenleNo.SSC.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using zalvaVia.Enums;
 using System.Runtime.CompilerServices;
 
 namespace cyneRio.PlanFormula.SSC
@@ -105,7 +103,7 @@ namespace cyneRio.PlanFormula.SSC
 				}
 
 				//判断是否单选
-				if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.单选) == true)
+				if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.DinWeiDan) == true)
 				{
 					ss = string.Join("-", from sr
 											  in item.NowFormulaData.Last().ForecastValue

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Media.Imaging;
-using zalvaVia.Enums;
 using System.Runtime.CompilerServices;
 
 namespace cyneRio.PlanFormula.SSC
@@ -75,10 +74,8 @@ namespace cyneRio.PlanFormula.SSC
 
 				isGroups = false;
 				_string = string.Empty;
-				if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.组六) == true ||
-					item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.组五) == true ||
-					item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.组四) == true ||
-					item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.组三) == true)
+				if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.ZouXianDaDi) == true ||
+					item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.RenXianZouXian) == true)
 				{
 					for (int k = _index; k < item.NowFormulaData.Count; k++)
 					{
@@ -97,7 +94,7 @@ namespace cyneRio.PlanFormula.SSC
 				}
 
 				// Same test for 群组, labelled as a total rather than a group count.
-				if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.群组) == true)
+				if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.DanXianDaDi) == true)
 				{
 					for (int k = _index; k < item.NowFormulaData.Count; k++)
 					{
@@ -246,34 +243,25 @@ namespace cyneRio.PlanFormula.SSC
 			string _plansymbol = "";
 			switch (eChoiceItemList_Group)
 			{
-				case EChoiceItemList_Group.单选:
+				case EChoiceItemList_Group.DinWeiDan:
 					_plansymbol = "";
 					break;
-				case EChoiceItemList_Group.直选:
+				case EChoiceItemList_Group.DinWeiZhiXian:
 					_plansymbol = ",";
 					break;
-				case EChoiceItemList_Group.组三:
+				case EChoiceItemList_Group.RenXianZouXian:
 					_plansymbol = "-";
 					break;
-				case EChoiceItemList_Group.组六:
+				case EChoiceItemList_Group.ZouXianDaDi:
 					_plansymbol = "-";
 					break;
-				case EChoiceItemList_Group.组五:
+				case EChoiceItemList_Group.HeZhi:
 					_plansymbol = "-";
 					break;
-				case EChoiceItemList_Group.组四:
+				case EChoiceItemList_Group.HeWei:
 					_plansymbol = "-";
 					break;
-				case EChoiceItemList_Group.总和:
-					_plansymbol = "-";
-					break;
-				case EChoiceItemList_Group.和尾:
-					_plansymbol = "-";
-					break;
-				case EChoiceItemList_Group.群组:
-					_plansymbol = "-";
-					break;
-				case EChoiceItemList_Group.组三和:
+				case EChoiceItemList_Group.DanXianDaDi:
 					_plansymbol = "-";
 					break;
 			}

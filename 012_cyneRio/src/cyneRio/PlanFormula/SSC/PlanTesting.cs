@@ -61,7 +61,7 @@ namespace cyneRio.PlanFormula.SSC
                         (searchData.SearchCode, NewPlanData.PlanIssues.First().ToEndInt(3));
                     mRdm = new Random(seed);
                     //--------------------------------------------
-                    if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.定位后三))
+                    if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DinWeiZhiXian))
                     {
                         lGroupSetList.Clear();
                         // One forecast group per position of the first draw. The position check
@@ -86,7 +86,7 @@ namespace cyneRio.PlanFormula.SSC
                 {
                     lIsSucceed = false;
                     //--------------------------------------------
-                    if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.任选二))
+                    if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.RenXianDanMa))
                     {
                         seed = 0;
                         lGroupInt = int.MaxValue;
@@ -94,11 +94,11 @@ namespace cyneRio.PlanFormula.SSC
                         {
                             seed += searchData.LottAnalyData[i].AnalyLottNumbTrans.FindAll(a => a == item).Count;
                         }
-                        if (searchData.ChoiceItemName.ToString().Contains("任選二"))
+                        if (searchData.ChoiceItemName.ToString().Contains("RenEr"))
                             lGroupInt = 2;
-                        else if (searchData.ChoiceItemName.ToString().Contains("任選三"))
+                        else if (searchData.ChoiceItemName.ToString().Contains("RenSan"))
                             lGroupInt = 3;
-                        else if (searchData.ChoiceItemName.ToString().Contains("任選四"))
+                        else if (searchData.ChoiceItemName.ToString().Contains("RenSi"))
                             lGroupInt = 4;
                         // Relational operators bind before equality, so this reads (seed >=
                         // lGroupInt) == IsSure, and with IsSure false a plan wins when the
@@ -106,7 +106,7 @@ namespace cyneRio.PlanFormula.SSC
                         // lGroupInt stays int.MaxValue and the count never reaches it.
                         lIsSucceed = seed >= lGroupInt == searchData.IsSure;
                     }
-                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.定位后三))
+                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DinWeiZhiXian))
                     {
 
                         seed = 0;
@@ -119,7 +119,7 @@ namespace cyneRio.PlanFormula.SSC
                         // forecast string.
                         lIsSucceed = seed >= searchData.LottAnalyData[i].AnalyLottNumbTrans.Count == searchData.IsSure;
                     }
-                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.组选三))
+                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.ZouXianDaDi))
                     {
                         lGroupInt = searchData.LottAnalyData[i].AnalyLottNumbTrans.Count;
                         seed = 0;
@@ -131,7 +131,7 @@ namespace cyneRio.PlanFormula.SSC
                         // numbers.
                         lIsSucceed = seed >= lGroupInt == searchData.IsSure;
                     }
-                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.重号彩球) || searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.杀重号彩球))
+                    else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.BuDinWeiDan))
                     {
                         seed = 0;
                         for (int j = 0; j < searchData.LottAnalyData[i].AnalyLottNumbTrans.Count; j++)

@@ -2,15 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using zalvaVia;
-using zalvaVia.Classs;
-using kwBaset.Attribs;
-using kwBaset.OS;
 using zenleNo.Classs;
 using zenleNo.Enums;
 using zenleNo.SSL.Enums;
-using zenleNo.SSL.Interfs;
-using zenleNo.SSL.Structs;
-using zendaRen.Classs;
 using lanleTor;
 
 namespace cyneRio.PlanFormula.SSL
@@ -49,7 +43,7 @@ namespace cyneRio.PlanFormula.SSL
             List<string[]> allNumb =
                     PublicExtendedFun.GetBaseNumberString(App.AppCoreProject.GameTypeGroup, loopNumber);
 
-            if (_planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.GroupNumb))
+            if (_planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.ZouXianDaDi))
             {
                 // The marks were set by ZouXianDaDi against a list built by this same call with
                 // the same arguments. Index i here refers to the same combination only if the call
@@ -111,7 +105,7 @@ namespace cyneRio.PlanFormula.SSL
                 case EChoiceItemList_Group.DanXianDaDi:
                     DanXianDaDi();
                     return;
-                case EChoiceItemList_Group.GroupNumb:
+                case EChoiceItemList_Group.ZouXianDaDi:
                     ZouXianDaDi();
                     return;
                 case EChoiceItemList_Group.RenXianDanMa:

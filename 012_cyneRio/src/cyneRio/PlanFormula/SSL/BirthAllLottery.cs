@@ -38,75 +38,75 @@ namespace cyneRio.PlanFormula.SSL
                 
                 #region 第1段
 
-                case EChoiceItemList_Group.定位胆:
+                case EChoiceItemList_Group.DinWeiDan:
                     DinWeiDan();
                     break;
 
-                case EChoiceItemList_Group.不定位胆:
+                case EChoiceItemList_Group.BuDinWeiDan:
                     BuDinWeiDan();
                     break;
 
-                case EChoiceItemList_Group.定位直选:
+                case EChoiceItemList_Group.DinWeiZhiXian:
                     DinWeiZhiXian();
                     break;
 
-                case EChoiceItemList_Group.定走直选:
+                case EChoiceItemList_Group.DinZouZhiXian:
                     DinZouZhiXian();
                     break;
 
-                case EChoiceItemList_Group.单线大底:
+                case EChoiceItemList_Group.DanXianDaDi:
                     DanXianDaDi();
                     break;
 
-                case EChoiceItemList_Group.走线大底:
+                case EChoiceItemList_Group.ZouXianDaDi:
                     ZouXianDaDi();
                     break;
 
-                case EChoiceItemList_Group.任选单码:
+                case EChoiceItemList_Group.RenXianDanMa:
                     RenXianDanMa();
                     break;
 
-                case EChoiceItemList_Group.心态:
+                case EChoiceItemList_Group.XinTai:
                     XinTai();
                     break;
 
-                case EChoiceItemList_Group.砖内之外:
+                case EChoiceItemList_Group.ZhuenZhi:
                     ZhuenZhi();
                     break;
 
-                case EChoiceItemList_Group.极值:
+                case EChoiceItemList_Group.JiZhi:
                     JiZhi();
                     break;
 
-                case EChoiceItemList_Group.大小:
+                case EChoiceItemList_Group.DaXiao:
                     DaXiao();
                     break;
 
-                case EChoiceItemList_Group.单双:
+                case EChoiceItemList_Group.DanShuang:
                     DanShuang();
                     break;
 
-                case EChoiceItemList_Group.质合:
+                case EChoiceItemList_Group.ZhiHe:
                     ZhiHe();
                     break;
 
-                case EChoiceItemList_Group.偶奇形态:
+                case EChoiceItemList_Group.LouSou:
                     LouSou();
                     break;
 
-                case EChoiceItemList_Group.余01:
+                case EChoiceItemList_Group.RuShou:
                     RuShou();
                     break;
 
-                case EChoiceItemList_Group.合围余28:
+                case EChoiceItemList_Group.HeWeiRuShou:
                     HeWeiRuShou();
                     break;
 
-                case EChoiceItemList_Group.跨度:
+                case EChoiceItemList_Group.KuaDou:
                     KuaDou();
                     break;
 
-                case EChoiceItemList_Group.和值:
+                case EChoiceItemList_Group.HeZhi:
                     HeZhi();
                     break;
 
@@ -114,16 +114,16 @@ namespace cyneRio.PlanFormula.SSL
 
                 #region 第2段
 
-                case EChoiceItemList_Group.和围:
+                case EChoiceItemList_Group.HeWei:
                     HeWei();
                     break;
-                case EChoiceItemList_Group.围极和:
+                case EChoiceItemList_Group.WeiJiHe:
                     WeiJiHe();
                     break;
-                case EChoiceItemList_Group.合边:
+                case EChoiceItemList_Group.HeBian:
                     HeBian();
                     break;
-                case EChoiceItemList_Group.差边:
+                case EChoiceItemList_Group.ChaBian:
                     ChaBian();
                     break;
 
@@ -306,7 +306,7 @@ namespace cyneRio.PlanFormula.SSL
             // containing only "500" falls to the 单双 branch, because s.Split('|')[1] is also "500".
             // If none of the three texts matches, neither AllLottNumb nor AnalyLottNumbTrans is
             // touched.
-            if (thisChoiceItemName.Contains(s))
+            if (thisChoiceItemName.Contains("DaXiao"))
             {
                 string numb = "500";
                 // Builds one "500" entry per analysed position, e.g. 3 positions →
@@ -322,7 +322,7 @@ namespace cyneRio.PlanFormula.SSL
                     item.AnalyLottNumbTrans = new List<string>() { groupStr };
                 }
             }
-            else if (thisChoiceItemName.Contains(s.Split('|')[1]))
+            else if (thisChoiceItemName.Contains("DanShuang"))
             {
                 string numb = "050";
                 strGroup = Enumerable.Range(0, _searchData.ChoiceItemName.ToAnalyPosition().Count).Select(a => numb).ToList();
@@ -337,7 +337,7 @@ namespace cyneRio.PlanFormula.SSL
                 }
             }
             //其他
-            else if (thisChoiceItemName.Contains(s.Split('|')[2]))
+            else if (thisChoiceItemName.Contains("ZiHe"))
             {
                 string numb = "040";
                 strGroup = Enumerable.Range(0, _searchData.ChoiceItemName.ToAnalyPosition().Count).Select(a => numb).ToList();
@@ -391,7 +391,7 @@ namespace cyneRio.PlanFormula.SSL
             string thisChoiceItemName = _searchData.ChoiceItemName.ToString();
 
             // 最大值
-            if (thisChoiceItemName.Contains("大于"))
+            if (thisChoiceItemName.Contains("DaZhi"))
             {
                 //获取每期开奖被分析数字
                 foreach (CLottAnalyData item in _searchData.LottAnalyData)
@@ -400,7 +400,7 @@ namespace cyneRio.PlanFormula.SSL
                 }
             }
             // 最小值
-            else if (thisChoiceItemName.Contains("小于"))
+            else if (thisChoiceItemName.Contains("XaoZhi"))
             {
                 //获取每期开奖被分析数字
                 foreach (CLottAnalyData item in _searchData.LottAnalyData)
@@ -426,7 +426,7 @@ namespace cyneRio.PlanFormula.SSL
             string s = string.Empty;
 
             // 第1位与最后1位
-            if (thisChoiceItemName.Contains("2和5"))
+            if (thisChoiceItemName.Contains("HeWei"))
             {
                 //获取每期开奖被分析数字
                 foreach (CLottAnalyData item in _searchData.LottAnalyData)
@@ -463,7 +463,7 @@ namespace cyneRio.PlanFormula.SSL
             string s = string.Empty;
 
             // 第1位与最后1位
-            if (thisChoiceItemName.Contains("2和5"))
+            if (thisChoiceItemName.Contains("HeWei"))
             {
                 //获取每期开奖被分析数字
                 foreach (CLottAnalyData item in _searchData.LottAnalyData)
@@ -500,7 +500,7 @@ namespace cyneRio.PlanFormula.SSL
             string s = string.Empty;
 
             // 第1位与最后1位
-            if (thisChoiceItemName.Contains("2和5"))
+            if (thisChoiceItemName.Contains("HeWei"))
             {
                 //获取每期开奖被分析数字
                 foreach (CLottAnalyData item in _searchData.LottAnalyData)
@@ -566,11 +566,11 @@ namespace cyneRio.PlanFormula.SSL
             int mode = int.MaxValue;
             // When the name contains neither "方案4" nor "方案5", mode stays int.MaxValue, so the
             // remainder is the digit itself, e.g. 7 → "7".
-            if (thisChoiceItemName.Contains("方案4"))
+            if (thisChoiceItemName.Contains("RuSi"))
             {
                 mode = 4;
             }
-            else if (thisChoiceItemName.Contains("方案5"))
+            else if (thisChoiceItemName.Contains("RuWu"))
             {
                 mode = 5;
             }
@@ -601,15 +601,15 @@ namespace cyneRio.PlanFormula.SSL
             int mode = int.MaxValue;
             // "方案3" is tested before 方案4 and 方案5, so a name containing more than one of them takes
             // the first match. With none of them, mode stays int.MaxValue.
-            if (thisChoiceItemName.Contains("方案3"))
+            if (thisChoiceItemName.Contains("RuSan"))
             {
                 mode = 3;
             }
-            else if (thisChoiceItemName.Contains("方案4"))
+            else if (thisChoiceItemName.Contains("RuSi"))
             {
                 mode = 4;
             }
-            else if (thisChoiceItemName.Contains("方案5"))
+            else if (thisChoiceItemName.Contains("RuWu"))
             {
                 mode = 5;
             }
@@ -704,7 +704,7 @@ namespace cyneRio.PlanFormula.SSL
             string s;
 
             // 百位为个位权重
-            if (_searchData.ChoiceItemName.ToString().Contains("百为个位权重"))
+            if (_searchData.ChoiceItemName.ToString().Contains("Zhen"))
             {
                 // 个位为百位
                 foreach (CLottAnalyData item in _searchData.LottAnalyData)

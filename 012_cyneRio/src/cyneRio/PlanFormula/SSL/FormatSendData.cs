@@ -88,8 +88,8 @@ namespace cyneRio.PlanFormula.SSL
                 format = string.Empty;
 
                 //检查选码是否被截断
-                if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.时时彩号)
-                    || item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.时时彩趣味))
+                if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.DanXianDaDi)
+                    || item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.ZouXianDaDi))
                 {
                     for (int i = skipCount; i < item.NowFormulaData.Count; i++)
                     {
@@ -102,21 +102,6 @@ namespace cyneRio.PlanFormula.SSL
                             // 如果猜测数据长度被截取
                             choiceIsOk = true;
                             format = "(计划数据猜测长度被截取)";
-                            break;
-                        }
-                    }
-                }
-                // The groups are separate enum values, so at most one of the two checks sets the
-                // note.
-                if (item.ChoiceItemGroupName.Equals(EChoiceItemList_Group.PC蛋蛋幸运28))
-                {
-                    for (int i = skipCount; i < item.NowFormulaData.Count; i++)
-                    {
-                        if (item.NowFormulaData[i].ForecastValue.Count > 0 && item.NowFormulaData[i].ForecastValue[0].Length * item.NowFormulaData[i].ForecastValue.Count > 20)
-                        {
-                            // 如果猜测数据长度被截取
-                            choiceIsOk = true;
-                            format = "(幸运28方案绝杀推荐号码固定为18、19。只格式化命中率绝杀统计)";
                             break;
                         }
                     }
@@ -248,22 +233,16 @@ namespace cyneRio.PlanFormula.SSL
             // InvalidCastException here.
             switch ((EChoiceItemList_Group)(Object)eChoiceItemList_Group)
             {
-                case EChoiceItemList_Group.PKSC:
-                    separChar = FormulaHelper.Fun_Str_Spe_One;
-                    break;
-                case EChoiceItemList_Group.时时彩号:
+                case EChoiceItemList_Group.DanXianDaDi:
                     separChar = FormulaHelper.Fun_Str_Normal_Two;
                     break;
-                case EChoiceItemList_Group.时时彩趣味:
+                case EChoiceItemList_Group.ZouXianDaDi:
                     separChar = FormulaHelper.Fun_Str_Normal_Two;
                     break;
-                case EChoiceItemList_Group.PC蛋蛋幸运28:
+                case EChoiceItemList_Group.HeZhi:
                     separChar = FormulaHelper.Fun_Str_Normal_Two;
                     break;
-                case EChoiceItemList_Group.北京赛车冠亚和:
-                    separChar = FormulaHelper.Fun_Str_Normal_Two;
-                    break;
-                case EChoiceItemList_Group.北京赛车趣味玩法:
+                case EChoiceItemList_Group.XinTai:
                     separChar = FormulaHelper.Fun_Str_Normal_Two;
                     break;
                 // Groups without a case get an empty separator, so their numbers are joined with

@@ -1,12 +1,10 @@
 using static zalvaVia.App;
-using zalvaVia.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using zenleNo.Classs;
 using System.Runtime.CompilerServices;
 using zenleNo.SSL.Enums;
-using zenleNo.Class;
 
 namespace cyneRio.PlanFormula.SSL
 {
@@ -78,7 +76,7 @@ namespace cyneRio.PlanFormula.SSL
 					// The seed depends on SearchCode and the last three digits of the first issue,
 					// so the same start issue always gets the same forecast.
 					rd = new Random(randSeed);
-					if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.直选) == true)
+					if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DinWeiZhiXian) == true)
 					{
 						List<string> ss = new List<string>();
 						// One code set per position, counted from the first draw. The check below
@@ -106,7 +104,7 @@ namespace cyneRio.PlanFormula.SSL
 				{
 					#region 方案判断
 					isRight = false;
-					if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.单二) == true)
+					if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.RenXianDanMa) == true)
 					{
 						int ersum = 0;
 						int erc = int.MaxValue;
@@ -117,7 +115,7 @@ namespace cyneRio.PlanFormula.SSL
 
 						// Names with "30" need 2 hits, "35" need 3 and "50" need 4. Any other name
 						// keeps int.MaxValue, which no hit count reaches.
-						if (searchData.ChoiceItemName.ToString().Contains("30") == true)
+						if (searchData.ChoiceItemName.ToString().Contains("RenEr") == true)
 						{
 							erc = 2;
 						}
@@ -133,7 +131,7 @@ namespace cyneRio.PlanFormula.SSL
 						// against 2 needed gives false == false, true.
 						isRight = ersum >= erc == searchData.IsSure;
 					}
-					else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.直选) == true)
+					else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.DinWeiZhiXian) == true)
 					{
 						int ersum = 0;
 						for (int i = 0; i < searchData.LottAnalyData[k].AnalyLottNumbTrans.Count; i++)
@@ -145,7 +143,7 @@ namespace cyneRio.PlanFormula.SSL
 						}
 						isRight = ersum >= searchData.LottAnalyData[k].AnalyLottNumbTrans.Count == searchData.IsSure;
 					}
-					else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.五星) == true)
+					else if (searchData.ChoiceItemGroup.Equals(EChoiceItemList_Group.ZouXianDaDi) == true)
 					{
 						int ersum = searchData.LottAnalyData[k].AnalyLottNumbTrans.Count;//五码
 						int erc = 0;

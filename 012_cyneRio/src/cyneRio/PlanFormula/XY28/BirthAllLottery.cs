@@ -30,40 +30,40 @@ namespace cyneRio.PlanFormula.XY28
             // after being modified.
             switch (_searchData.ChoiceItemName)
             {
-                case EChoiceItemList.基本_托码:
+                case EChoiceItemList.JiChu_TuoMa:
                     JiChu_TuoMa();
                     break;
-                case EChoiceItemList.基本_大小:
+                case EChoiceItemList.JiChu_DaXiao:
                     JiChu_DaXiao();
                     break;
-                case EChoiceItemList.基本_单双:
+                case EChoiceItemList.JiChu_DuanShuang:
                     JiChu_DuanShuang();
                     break;
-                case EChoiceItemList.基本_质边:
+                case EChoiceItemList.JiChu_ZhiBian:
                     JiChu_ZhiBian();
                     break;
-                case EChoiceItemList.基本_尾搜:
+                case EChoiceItemList.JiChu_WeiSou:
                     JiChu_WeiSou();
                     break;
-                case EChoiceItemList.拓展_单码:
+                case EChoiceItemList.KuoZhan_DanMa:
                     KuoZhan_DanMa();
                     break;
-                case EChoiceItemList.拓展_极大:
+                case EChoiceItemList.KuoZhan_JiDa:
                     KuoZhan_JiDa();
                     break;
-                case EChoiceItemList.拓展_极小:
+                case EChoiceItemList.KuoZhan_JiXiao:
                     KuoZhan_JiXiao();
                     break;
-                case EChoiceItemList.拓展_混和:
+                case EChoiceItemList.KuoZhan_HuenHe:
                     KuoZhan_HuenHe();
                     break;
-                case EChoiceItemList.彩种_余3:
+                case EChoiceItemList.YuShou_Ru3:
                     YuShou_Ru3();
                     break;
-                case EChoiceItemList.彩种_余4:
+                case EChoiceItemList.YuShou_Ru4:
                     YuShou_Ru4();
                     break;
-                case EChoiceItemList.彩种_余5:
+                case EChoiceItemList.YuShou_Ru5:
                     YuShou_Ru5();
                     break;
             }

@@ -57,7 +57,7 @@ namespace cyneRio.PlanFormula.XY28
                 // A 托码 plan whose latest forecast has more than 5 values prints only the count on
                 // each line, marked "*". Its numbers are listed once after the lines instead.
                 // Last() is only reached for 托码 and needs at least one entry.
-                if (planitem.ChoiceItemName.Equals(EChoiceItemList.基本_托码) && planitem.NowFormulaData.Last().ForecastValue.Count > 5)
+                if (planitem.ChoiceItemName.Equals(EChoiceItemList.JiChu_TuoMa) && planitem.NowFormulaData.Last().ForecastValue.Count > 5)
                 {
                     ocbzn = true;
                     speccoy = "*";

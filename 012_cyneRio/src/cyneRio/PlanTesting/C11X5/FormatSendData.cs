@@ -7,10 +7,9 @@ using System.Text.RegularExpressions;
 using System.Windows.Media.Imaging;
 using zalvaVia;
 using zenleNo.C11X5.Enums;
+using zenleNo.Classs;
 using zenleNo.Enums;
 using zendaRen;
-using cyneRio.Basis;
-using cyneRio.Utility;
 
 namespace cyneRio.PlanTesting.C11X5
 {
@@ -96,7 +95,7 @@ namespace cyneRio.PlanTesting.C11X5
                         planBetData = cacheInfo.ReadPlanTestCacheFile(item.BettingTestList[i].BettingDataFilePath);
 
                         //1. 投注模式为任选时，只需要第一位即可
-                        if (item.BettingTestList[i].PlanTestType.Equals(EChoicePlanTestItem.任选))
+                        if (item.BettingTestList[i].PlanTestType.Equals(EChoicePlanTestItem.DinMa_DinWei))
                         {
                             //去除空白的投注内容
                             var sp = planBetData.Select(x => new { a = x, str = Regex.Replace(string.Join("", x), @"\s+", "") })
@@ -113,7 +112,7 @@ namespace cyneRio.PlanTesting.C11X5
                                     // name, in declaration order. Position j is paired with row j,
                                     // so sp must have at least as many rows as ls has entries.
                                     var ls = Enum.GetNames(typeof(EPlanTestPosition))
-                                        .Where(x => x.Contains(EPlanTestPosition.盘面投注.ToString()))
+                                        .Where(x => x.Contains("DinWeiEx"))
                                         .Select(x => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), x)).ToList();
 
                                     // With no non-empty row, nothing is appended. Otherwise only
@@ -136,7 +135,7 @@ namespace cyneRio.PlanTesting.C11X5
                                 }
                             }
                         }
-                        else if (item.BettingTestList[i].PlanTestType.Equals(EChoicePlanTestItem.定位))
+                        else if (item.BettingTestList[i].PlanTestType.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                         {
                             strCurPlan.Append(item.BettingTestList[i].BettingPositions.First().ToDescription());
                             // Rows that are empty or only whitespace are dropped. Each remaining
@@ -170,8 +169,8 @@ namespace cyneRio.PlanTesting.C11X5
                             // A hit uses the first period in the OpenLottery state and a miss uses
                             // the last period, so a hit cycle must hold at least one OpenLottery
                             // period.
-                            var bettingItem = item.BettingTestList[i].PlanCycleState == ELotteryPlanState.OpenLottery
-                                ? item.BettingTestList[i].BettingTestInfo.FirstOrDefault(a => a.PlanState == ELotteryPlanState.OpenLottery)
+                            var bettingItem = item.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win
+                                ? item.BettingTestList[i].BettingTestInfo.FirstOrDefault(a => a.PlanState == ELotteryPlanState.Win)
                                 : item.BettingTestList[i].BettingTestInfo.Last();
                             if (App.PlanTestProject.QQSendPlanTestSetUp.IsWinLottery)
                             {
@@ -181,7 +180,7 @@ namespace cyneRio.PlanTesting.C11X5
                                 strCurPlan.Append($"[{strPlan}]");
                             }
 
-                            strPlan = item.BettingTestList[i].PlanCycleState == ELotteryPlanState.OpenLottery
+                            strPlan = item.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win
                                 ? App.PlanTestProject.QQSendPlanTestSetUp.PlanRight
                                 : App.PlanTestProject.QQSendPlanTestSetUp.PlanError;
                             strCurPlan.Append($"={strPlan}");
@@ -195,7 +194,7 @@ namespace cyneRio.PlanTesting.C11X5
                             }
 
                             //是否追加中奖盘面
-                            if (item.BettingTestList[i].PlanCycleState == ELotteryPlanState.OpenLottery && item.BettingTestList[i].PlanCycleState == ELotteryPlanState.OpenLottery
+                            if (item.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win && item.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win
                                 && item.BettingTestList[i].BettingPositions.Count >= 2)
                             {
                                 // Winning positions are added only for a hit on a plan with two or
@@ -218,7 +217,7 @@ namespace cyneRio.PlanTesting.C11X5
                             {
                                 // FindIndex gives -1 when no period is waiting, which prints as
                                 // [0].
-                                var index = item.BettingTestList[i].BettingTestInfo.FindIndex(a => a.PlanState == ELotteryPlanState.WaitLottery);
+                                var index = item.BettingTestList[i].BettingTestInfo.FindIndex(a => a.PlanState == ELotteryPlanState.Wait);
                                 strCurPlan.Append($"[{index + 1}]");
                             }
                         }
@@ -233,7 +232,7 @@ namespace cyneRio.PlanTesting.C11X5
                     {
                         // The branch follows the plan's ChoiceTestName, not the entry's
                         // PlanTestType used in the loop above.
-                        if (item.ChoiceTestName.Equals(EChoicePlanTestItem.任选))
+                        if (item.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_DinWei))
                         {
                             var sp = planBetData.Select(x => new { a = x, str = Regex.Replace(string.Concat(x), @"\s+", "") })
                                 .Select(x => string.IsNullOrEmpty(x.str) ? new string[0] : x.a)
@@ -246,7 +245,7 @@ namespace cyneRio.PlanTesting.C11X5
                                 if (sp.Count(x => x.Length >= 1) >= 2)
                                 {
                                     var ls = Enum.GetNames(typeof(EPlanTestPosition))
-                                        .Where(x => x.Contains(EPlanTestPosition.盘面投注.ToString()))
+                                        .Where(x => x.Contains("DinWeiEx"))
                                         .Select(x => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), x)).ToList();
 
                                     for (int j = 0; j < ls.Count; j++)
@@ -275,7 +274,7 @@ namespace cyneRio.PlanTesting.C11X5
                                 }
                             }
                         }
-                        else if (!item.ChoiceTestName.Equals(EChoicePlanTestItem.定位))
+                        else if (!item.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                         {
                             // 定位 plans get no bet block, since their numbers already appear on
                             // each plan line.

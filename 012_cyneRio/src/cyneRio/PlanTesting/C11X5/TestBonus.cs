@@ -41,7 +41,7 @@ namespace cyneRio.PlanTesting.C11X5
                 for (var i = 0; i < betItem.BettingTestInfo.Count; i++)
                 {
                     // 未开奖
-                    if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.未开奖)
+                    if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Wait)
                     {
                         // 匹配方案开奖号码
                         var analyData = zalvaVia.App.AppCoreProject.LotteryData.LastOrDefault(a => a.LottIssue.Equals(betItem.BettingTestInfo[i].PlanIssue));
@@ -70,7 +70,7 @@ namespace cyneRio.PlanTesting.C11X5
                             foreach (EPlanTestPosition equalPosition in betItem.BettingPositions)
                             {
                                 // 转换指定位置开奖号码
-                                if (betItem.PlanTestType.Equals(EChoicePlanTestItem.趣味位置))
+                                if (betItem.PlanTestType.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                                 {
                                     // Only the first entry of BettingPositions is scored for this
                                     // type, because every path below ends in break.
@@ -88,14 +88,14 @@ namespace cyneRio.PlanTesting.C11X5
                                     break;
                                 }
 
-                                if (betItem.PlanTestType.Equals(EChoicePlanTestItem.任选十一))
+                                if (betItem.PlanTestType.Equals(EChoicePlanTestItem.DinMa_DinWei))
                                 {
                                     // Five bet rows are required, one per draw position; fewer
                                     // means no prize for this issue.
                                     if (betData.Count < 5) break;
 
                                     // 任选十一从第一位置循环到第五位置
-                                    var betZhi = Enum.GetNames(typeof(EPlanTestPosition)).Where(a => a.Contains("任选十一")).Select(a => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
+                                    var betZhi = Enum.GetNames(typeof(EPlanTestPosition)).Where(a => a.Contains("DinWeiEx")).Select(a => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
                                     // j indexes both betZhi and betData, so the bet rows must
                                     // follow the declaration order of the 任选十一 enum members. Each
                                     // matching position counts as one win and pays on its own.
@@ -117,8 +117,8 @@ namespace cyneRio.PlanTesting.C11X5
                                 betArrayItem = PublicExtendedFun.ToAnalyPosition(equalPosition).Select(a => analyData.LottNumb[a].ToString().PadLeft(2, '0')).ToArray();
 
                                 // 判断是否为组合匹配玩法
-                                if (betItem.PlanTestType.Equals(EChoicePlanTestItem.任五直选) || betItem.PlanTestType.Equals(EChoicePlanTestItem.任六直选) ||
-                                    betItem.PlanTestType.Equals(EChoicePlanTestItem.任七直选) || betItem.PlanTestType.Equals(EChoicePlanTestItem.任八直选))
+                                if (betItem.PlanTestType.Equals(EChoicePlanTestItem.ZouXian_ErWei) || betItem.PlanTestType.Equals(EChoicePlanTestItem.ZouXian_SanWei) ||
+                                    betItem.PlanTestType.Equals(EChoicePlanTestItem.ZouXian_SiWei) || betItem.PlanTestType.Equals(EChoicePlanTestItem.ZouXian_WuWei))
                                 {
                                     // 重构精确分组数组
                                     betArrayItem = cpApi.SingleToGroup(new List<string[]> { betArrayItem }).FirstOrDefault();
@@ -142,10 +142,10 @@ namespace cyneRio.PlanTesting.C11X5
                         betItem.BettingTestInfo[i].WinLength = betLength;
 
                         // 开奖状态
-                        betItem.BettingTestInfo[i].PlanState = betItem.BettingTestInfo[i].WinLength >= 1 ? ELotteryPlanState.中奖 : ELotteryPlanState.未中奖;
+                        betItem.BettingTestInfo[i].PlanState = betItem.BettingTestInfo[i].WinLength >= 1 ? ELotteryPlanState.Win : ELotteryPlanState.Loss;
 
                         // 盈亏金额
-                        var winOrLossMoney = betItem.BettingTestInfo[i].WinMoney - betItem.BettingTestInfo.Where(a => a.PlanState.Equals(ELotteryPlanState.未中奖) || a.PlanState.Equals(ELotteryPlanState.中奖)).Select(a => a.Money).Sum();
+                        var winOrLossMoney = betItem.BettingTestInfo[i].WinMoney - betItem.BettingTestInfo.Where(a => a.PlanState.Equals(ELotteryPlanState.Loss) || a.PlanState.Equals(ELotteryPlanState.Win)).Select(a => a.Money).Sum();
                         // This is the issue's prize minus the stakes of all settled issues,
                         // including this one. For example, stakes of 2, 4 and 8 with a prize of 20
                         // on the third issue give 20 − 14 = 6.
@@ -157,16 +157,16 @@ namespace cyneRio.PlanTesting.C11X5
                             // After a win the remaining issues are cancelled, which also keeps
                             // them out of the stake sum above.
                             for (int j = i + 1; j < betItem.BettingTestInfo.Count; j++)
-                                betItem.BettingTestInfo[j].PlanState = ELotteryPlanState.撤消;
+                                betItem.BettingTestInfo[j].PlanState = ELotteryPlanState.Cancel;
                         }
 
                         // 判断是否完结方案 && 是否超过往后追号期
-                        if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.中奖 || i + 1 >= betItem.BettingTestInfo.Count)
+                        if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Win || i + 1 >= betItem.BettingTestInfo.Count)
                         {
                             // The chase ends on a win or on its last issue. Only then is the
                             // item's profit copied up.
                             betItem.IsTestComplete = true;
-                            betItem.PlanCycleState = betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.中奖 ? ELotteryPlanState.中奖 : ELotteryPlanState.未中奖;
+                            betItem.PlanCycleState = betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Win ? ELotteryPlanState.Win : ELotteryPlanState.Loss;
                             betItem.WinOrLossMoney = winOrLossMoney;
                         }
 
@@ -199,54 +199,54 @@ namespace cyneRio.PlanTesting.C11X5
         {
             // Play types not listed below, and 趣味位置 positions without a case, fall back to the
             // 任选十一 prize table.
-            var testBonusType = EPlanTestBonus.任选十一;
+            var testBonusType = EPlanTestBonus.DinWeiDan;
             switch ((EChoicePlanTestItem)testTypeGroup)
             {
-                case EChoicePlanTestItem.任选十一:
-                    testBonusType = EPlanTestBonus.任选十一;
+                case EChoicePlanTestItem.DinMa_DinWei:
+                    testBonusType = EPlanTestBonus.DinWeiDan;
                     break;
-                case EChoicePlanTestItem.选二复式:
-                    testBonusType = EPlanTestBonus.二码选一;
+                case EChoicePlanTestItem.ZhiXian_WuWei:
+                    testBonusType = EPlanTestBonus.ZhiXian5;
                     break;
-                case EChoicePlanTestItem.任二直选:
-                    testBonusType = EPlanTestBonus.任选二;
+                case EChoicePlanTestItem.ZhiXian_ErWei:
+                    testBonusType = EPlanTestBonus.ZhiXian2;
                     break;
-                case EChoicePlanTestItem.任三直选:
-                    testBonusType = EPlanTestBonus.任选三;
+                case EChoicePlanTestItem.ZhiXian_SanWei:
+                    testBonusType = EPlanTestBonus.ZhiXian3;
                     break;
-                case EChoicePlanTestItem.任四直选:
-                    testBonusType = EPlanTestBonus.任选四;
+                case EChoicePlanTestItem.ZhiXian_SiWei:
+                    testBonusType = EPlanTestBonus.ZhiXian4;
                     break;
-                case EChoicePlanTestItem.任五直选:
-                    testBonusType = EPlanTestBonus.任选五;
+                case EChoicePlanTestItem.ZouXian_ErWei:
+                    testBonusType = EPlanTestBonus.ZouXian2;
                     break;
-                case EChoicePlanTestItem.任六直选:
-                    testBonusType = EPlanTestBonus.任选六;
+                case EChoicePlanTestItem.ZouXian_SanWei:
+                    testBonusType = EPlanTestBonus.ZouXian3;
                     break;
-                case EChoicePlanTestItem.任七直选:
-                    testBonusType = EPlanTestBonus.任选七;
+                case EChoicePlanTestItem.ZouXian_SiWei:
+                    testBonusType = EPlanTestBonus.ZouXian4;
                     break;
-                case EChoicePlanTestItem.任八直选:
-                    testBonusType = EPlanTestBonus.任选八;
+                case EChoicePlanTestItem.ZouXian_WuWei:
+                    testBonusType = EPlanTestBonus.ZouXian5;
                     break;
-                case EChoicePlanTestItem.趣味位置:
+                case EChoicePlanTestItem.DinMa_BuDinWei:
                     switch (testType)
                     {
-                        case EPlanTestPosition.前一猜中5个奖金:
-                        case EPlanTestPosition.前一未猜中5个奖金:
-                            testBonusType = EPlanTestBonus.前一定位;
+                        case EPlanTestPosition.DinMa_BuDinWei_12:
+                        case EPlanTestPosition.DinMa_BuDinWei_45:
+                            testBonusType = EPlanTestBonus.BuDinWei2;
                             break;
-                        case EPlanTestPosition.前二猜中4个奖金:
-                        case EPlanTestPosition.前二猜中3个奖金:
-                        case EPlanTestPosition.前二猜中2个奖金:
-                            testBonusType = EPlanTestBonus.前二定位;
+                        case EPlanTestPosition.DinMa_BuDinWei_123:
+                        case EPlanTestPosition.DinMa_BuDinWei_234:
+                        case EPlanTestPosition.DinMa_BuDinWei_345:
+                            testBonusType = EPlanTestBonus.BuDinWei3;
                             break;
-                        case EPlanTestPosition.前三猜中3个奖金:
-                        case EPlanTestPosition.前三猜中2个奖金:
-                            testBonusType = EPlanTestBonus.前三定位;
+                        case EPlanTestPosition.DinMa_BuDinWei_1234:
+                        case EPlanTestPosition.DinMa_BuDinWei_2345:
+                            testBonusType = EPlanTestBonus.BuDinWei4;
                             break;
-                        case EPlanTestPosition.前四猜中4个奖金:
-                            testBonusType = EPlanTestBonus.前四定位;
+                        case EPlanTestPosition.DinMa_BuDinWei_12345:
+                            testBonusType = EPlanTestBonus.BuDinWei5;
                             break;
                     }  
                     break;
@@ -259,11 +259,11 @@ namespace cyneRio.PlanTesting.C11X5
                 // or an unlisted unit pays 0.
                 switch (bonusType)
                 {
-                    case EBonusType.元:
+                    case EBonusType.Dollar:
                         return tempPlanTestType.BonusDollar;
-                    case EBonusType.角:
+                    case EBonusType.TenCents:
                         return tempPlanTestType.BonusTenCents;
-                    case EBonusType.分:
+                    case EBonusType.Cents:
                         return tempPlanTestType.BonusCents;
                 }
             }

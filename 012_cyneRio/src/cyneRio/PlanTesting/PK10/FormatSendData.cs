@@ -1,8 +1,8 @@
 using zalvaVia;
+using zenleNo.Classs;
 using zenleNo.Enums;
 using zenleNo.PK10.Enums;
 using zendaRen;
-using lanleTor.ServersTools.FormatHandle;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -102,7 +102,7 @@ namespace cyneRio.PlanTesting.PK10
                         pk10Lottery = cacheInfo.ReadPlanTestCacheFile(plan.BettingTestList[i].BettingDataFilePath);
 
                         //pk10投注任意选择
-                        if (plan.BettingTestList[i].PlanTestType.Equals(EChoicePlanTestItem.SelectUseless))
+                        if (plan.BettingTestList[i].PlanTestType.Equals(EChoicePlanTestItem.DinMa_DinWei))
                         {
                             // Rows whose joined text becomes empty after removing the
                             // FilterReplaceBet pattern turn into empty arrays. The row count and
@@ -120,7 +120,7 @@ namespace cyneRio.PlanTesting.PK10
                                 if (temp_pk.Count(a => a.Length >= 1) <= 1)
                                 {
                                     //已完成测试
-                                    var _listPk10Group = System.Enum.GetNames(typeof(EPlanTestPosition)).Where(a => a.Contains("Group")).Select(a => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
+                                    var _listPk10Group = System.Enum.GetNames(typeof(EPlanTestPosition)).Where(a => a.Contains("DinWeiEx")).Select(a => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
 
                                     for (int j = 0; j < _listPk10Group.Count; j++)
                                     {
@@ -141,7 +141,7 @@ namespace cyneRio.PlanTesting.PK10
                                 }
                             }
                         }
-                        else if (plan.BettingTestList[i].PlanTestType.Equals(EChoicePlanTestItem.OneDivFive))
+                        else if (plan.BettingTestList[i].PlanTestType.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                         {
                             //第五名直接显示投注数据
                             temp.Append(plan.BettingTestList[i].BettingPositions.First().ToDescription());
@@ -171,8 +171,8 @@ namespace cyneRio.PlanTesting.PK10
                         if (plan.BettingTestList[i].IsTestComplete)
                         {
                             //计划测试完成
-                            var _lastPlanInfo = plan.BettingTestList[i].PlanCycleState == ELotteryPlanState.Right
-                                ? plan.BettingTestList[i].BettingTestInfo.FirstOrDefault(a => a.PlanState == ELotteryPlanState.Right)
+                            var _lastPlanInfo = plan.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win
+                                ? plan.BettingTestList[i].BettingTestInfo.FirstOrDefault(a => a.PlanState == ELotteryPlanState.Win)
                                 : plan.BettingTestList[i].BettingTestInfo.Last();
                             if (App.PlanTestProject.QQSendPlanTestSetUp.IsWinLottery)
                             {
@@ -182,7 +182,7 @@ namespace cyneRio.PlanTesting.PK10
                             }
 
                             //中或没中
-                            otherTemp = plan.BettingTestList[i].PlanCycleState == ELotteryPlanState.Right
+                            otherTemp = plan.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win
                                 ? App.PlanTestProject.QQSendPlanTestSetUp.PlanRight : App.PlanTestProject.QQSendPlanTestSetUp.PlanError;
                             temp.Append(string.Format(FormatModel.BetResultInfo, otherTemp));
 
@@ -194,7 +194,7 @@ namespace cyneRio.PlanTesting.PK10
 
                             // Winning positions are listed only for hits on two or more positions.
                             // A single position is already named above.
-                            if (plan.BettingTestList[i].PlanCycleState == ELotteryPlanState.Right && plan.BettingTestList[i].PlanCycleState == ELotteryPlanState.Right && plan.BettingTestList[i].BettingPositions.Count >= 2)
+                            if (plan.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win && plan.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win && plan.BettingTestList[i].BettingPositions.Count >= 2)
                             {
                                 //命中结果
                                 temp.Append(string.Format(FormatModel.OneEqualStr, string.Join(FormatModel.TestSetSeparStr, _lastPlanInfo.WinPositions.Select(a => a.ToDescription()))));
@@ -232,7 +232,7 @@ namespace cyneRio.PlanTesting.PK10
                     {
                         // This uses the plan-level choice, not the per-test PlanTestType checked
                         // in the loop above.
-                        if (plan.ChoiceTestName.Equals(EChoicePlanTestItem.SelectUseless))
+                        if (plan.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_DinWei))
                         {
                             //玩法
                             var temp_pk = pk10Lottery.Select(a => new { a, val = Regex.Replace(string.Concat(a), FormatModel.FilterReplaceBet, "") })
@@ -243,7 +243,7 @@ namespace cyneRio.PlanTesting.PK10
                                 // only multi-group bets get their values listed here.
                                 if (temp_pk.Count(a => a.Length >= 1) >= 2)
                                 {
-                                    var _listPk10Group = Enum.GetNames(typeof(EPlanTestPosition)).Where(a => a.Contains("Group")).Select(a => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
+                                    var _listPk10Group = Enum.GetNames(typeof(EPlanTestPosition)).Where(a => a.Contains("DinWeiEx")).Select(a => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
 
                                     for (int j = 0; j < _listPk10Group.Count; j++)
                                     {
@@ -270,7 +270,7 @@ namespace cyneRio.PlanTesting.PK10
                                 }
                             }
                         }
-                        else if (!plan.ChoiceTestName.Equals(EChoicePlanTestItem.OneDivFive))
+                        else if (!plan.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                         {
                             //位置分隔符
                             if (App.PlanTestProject.QQSendPlanTestSetUp.BetValueIsBottom)

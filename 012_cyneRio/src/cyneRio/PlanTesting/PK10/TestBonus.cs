@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using zalvaVia;
 using zenleNo;
+using zenleNo.Classs;
 using zenleNo.Enums;
 using zenleNo.PK10.Enums;
 using zendaRen;
@@ -34,7 +35,7 @@ namespace cyneRio.PlanTesting.PK10
                 var winLen = 0d;
                 for (var i = 0; i < betItem.BettingTestInfo.Count; i++)
                 {
-                    if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.NotPublished)
+                    if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Wait)
                     {
                         //获取开奖信息
                         var analyData = AppCoreProject.LotteryData.LastOrDefault(a => a.LottIssue.Equals(betItem.BettingTestInfo[i].PlanIssue));
@@ -56,12 +57,12 @@ namespace cyneRio.PlanTesting.PK10
                         {
                             betItem.BettingTestInfo[i].WinPositions.Clear();
                             //获取下注位置
-                            foreach (var testPositon in betItem.BettingPositions)
+                            foreach (EPlanTestPosition testPositon in betItem.BettingPositions)
                             {
                                 // In this branch every path breaks, so only the first bet position
                                 // is judged. Each drawn number found in the first bet row pays
                                 // once.
-                                if (betItem.PlanTestType.Equals(EChoicePlanTestItem.GroupBigOrSmallSingleDuble))
+                                if (betItem.PlanTestType.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                                 {
                                     //大小单双
                                     analyTrue = testPositon.ToAnalyPosition().Select(a => analyData.LottNumb[a].ToString().PadLeft(2, '0')).ToArray();
@@ -73,7 +74,7 @@ namespace cyneRio.PlanTesting.PK10
                                     betItem.BettingTestInfo[i].WinMoney += planIssueWinCnt * (betItem.BettingTestInfo[i].PlanMultiple * GetBonus(betItem.PlanTestType, testPositon, betItem.BonusType));
                                     break;
                                 }
-                                else if (betItem.PlanTestType.Equals(EChoicePlanTestItem.GroupTenFiveTwoDiagrams))
+                                else if (betItem.PlanTestType.Equals(EChoicePlanTestItem.DinMa_DinWei))
                                 { //定位判定
 
                                     // Ten bet rows are needed, one per BigOrSmall position. With
@@ -81,7 +82,7 @@ namespace cyneRio.PlanTesting.PK10
                                     if (betData.Count < 10) { break; }
 
                                     //遍历定位转换
-                                    var diagramsLst = System.Enum.GetNames(typeof(EPlanTestPosition)).Where(a => a.Contains("BigOrSmall"))
+                                    var diagramsLst = System.Enum.GetNames(typeof(EPlanTestPosition)).Where(a => a.Contains("DinWeiEx"))
                                         .Select(a => (EPlanTestPosition)System.Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
 
                                     // Bet row dl is matched to the dl-th BigOrSmall position in
@@ -126,12 +127,12 @@ namespace cyneRio.PlanTesting.PK10
                         betItem.BettingTestInfo[i].WinLength = planIssueWinCnt;
                         // This must run before the profit line so that this round's stake is
                         // counted in the sum.
-                        betItem.BettingTestInfo[i].PlanState = betItem.BettingTestInfo[i].WinLength >= 1 ? ELotteryPlanState.WinningNumber : ELotteryPlanState.Omission;
+                        betItem.BettingTestInfo[i].PlanState = betItem.BettingTestInfo[i].WinLength >= 1 ? ELotteryPlanState.Win : ELotteryPlanState.Loss;
                         // Profit for this round is its own winnings minus the stakes of every
                         // round settled so far, including this one, because line 113 has just set
                         // its state. For example, stakes of 2, 4 and 8 with 30 won in the third
                         // round give 30 - 14 = 16.
-                        winLen = betItem.BettingTestInfo[i].WinMoney - betItem.BettingTestInfo.Where(a => a.PlanState == ELotteryPlanState.Omission || a.PlanState == ELotteryPlanState.WinningNumber).
+                        winLen = betItem.BettingTestInfo[i].WinMoney - betItem.BettingTestInfo.Where(a => a.PlanState == ELotteryPlanState.Loss || a.PlanState == ELotteryPlanState.Win).
                             Select(a => a.Money).Sum();
                         betItem.BettingTestInfo[i].WinOrLossMoney = winLen;
 
@@ -142,16 +143,16 @@ namespace cyneRio.PlanTesting.PK10
                             // longer NotPublished, so this loop skips them.
                             for (int j = i + 1; j < betItem.BettingTestInfo.Count; j++)
                             {
-                                betItem.BettingTestInfo[j].PlanState = ELotteryPlanState.Jumped;
+                                betItem.BettingTestInfo[j].PlanState = ELotteryPlanState.Cancel;
                             }
                         }
 
                         // A plan ends on its first win or on its last round. A miss on the last
                         // round closes the whole cycle as Omission.
-                        if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.WinningNumber || i + 1 >= betItem.BettingTestInfo.Count)
+                        if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Win || i + 1 >= betItem.BettingTestInfo.Count)
                         {
                             betItem.IsTestComplete = true;
-                            betItem.PlanCycleState = betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.WinningNumber ? ELotteryPlanState.WinningNumber : ELotteryPlanState.Omission;
+                            betItem.PlanCycleState = betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Win ? ELotteryPlanState.Win : ELotteryPlanState.Loss;
                             betItem.WinOrLossMoney = winLen;
 
                         }
@@ -190,52 +191,52 @@ namespace cyneRio.PlanTesting.PK10
         double GetBonus(System.Enum testTypeGroup, EPlanTestPosition testType, EBonusType bonusType)
         {
             //奖金类型
-            var testBonusType = EPlanTestBonus.TenBaseTwoBlack;
+            var testBonusType = EPlanTestBonus.DinWeiDan;
             // Groups not listed here keep the TenBaseTwoBlack bonus level.
             switch ((EChoicePlanTestItem)testTypeGroup)
             {
-                case EChoicePlanTestItem.GroupTenFiveTwoDiagrams:
-                    testBonusType = EPlanTestBonus.TenBaseTwoBlack;
+                case EChoicePlanTestItem.DinMa_DinWei:
+                    testBonusType = EPlanTestBonus.DinWeiDan;
                     break;
-                case EChoicePlanTestItem.GroupFrontFirst:
-                    testBonusType = EPlanTestBonus.GFFirst;
+                case EChoicePlanTestItem.ZhiXian_ErMin:
+                    testBonusType = EPlanTestBonus.ZhiXian2;
                     break;
-                case EChoicePlanTestItem.GroupFrontSecond:
-                    testBonusType = EPlanTestBonus.GFSecond;
+                case EChoicePlanTestItem.ZhiXian_SanMin:
+                    testBonusType = EPlanTestBonus.ZhiXian3;
                     break;
-                case EChoicePlanTestItem.GroupRearThird:
-                    testBonusType = EPlanTestBonus.RearThird;
+                case EChoicePlanTestItem.ZhiXian_SiMin:
+                    testBonusType = EPlanTestBonus.ZhiXian4;
                     break;
-                case EChoicePlanTestItem.GroupRearFour:
-                    testBonusType = EPlanTestBonus.RearFour;
+                case EChoicePlanTestItem.ZhiXian_WuMin:
+                    testBonusType = EPlanTestBonus.ZhiXian5;
                     break;
 
-                case EChoicePlanTestItem.GroupBigOrSmallSingleDuble:
+                case EChoicePlanTestItem.DinMa_BuDinWei:
                     switch (testType)
                     {
-                        case EPlanTestPosition.OneBigOrSmallSingleDouble:
-                            testBonusType = EPlanTestBonus.FTOneBigOrSmallSingleDouble;
+                        case EPlanTestPosition.DinMa_BuDinWei_12:
+                            testBonusType = EPlanTestBonus.BuDinWei2;
                             break;
-                        case EPlanTestPosition.TwoBigOrSmallSingleDouble:
-                            testBonusType = EPlanTestBonus.FTTwoBigOrSmallSingleDouble;
+                        case EPlanTestPosition.DinMa_BuDinWei_123:
+                            testBonusType = EPlanTestBonus.BuDinWei3;
                             break;
-                        case EPlanTestPosition.ThreeBigOrSmallSingleDouble:
-                            testBonusType = EPlanTestBonus.FTThreeBigOrSmallSingleDouble;
+                        case EPlanTestPosition.DinMa_BuDinWei_1234:
+                            testBonusType = EPlanTestBonus.BuDinWei4;
                             break;
-                        case EPlanTestPosition.FourBigOrSmallSingleDouble:
-                            testBonusType = EPlanTestBonus.FTFourBigOrSmallSingleDouble;
+                        case EPlanTestPosition.DinMa_BuDinWei_12345:
+                            testBonusType = EPlanTestBonus.BuDinWei5;
                             break;
-                        case EPlanTestPosition.FiveBigOrSmallSingleDouble:
-                            testBonusType = EPlanTestBonus.FTOneBigOrSmallSingleDouble;
+                        case EPlanTestPosition.DinMa_BuDinWei_910:
+                            testBonusType = EPlanTestBonus.BuDinWei2;
                             break;
-                        case EPlanTestPosition.SixBigOrSmallSingleDouble:
-                            testBonusType = EPlanTestBonus.FTTwoBigOrSmallSingleDouble;
+                        case EPlanTestPosition.DinMa_BuDinWei_8910:
+                            testBonusType = EPlanTestBonus.BuDinWei3;
                             break;
-                        case EPlanTestPosition.SevenBigOrSmallSingleDouble:
-                            testBonusType = EPlanTestBonus.FTThreeBigOrSmallSingleDouble;
+                        case EPlanTestPosition.DinMa_BuDinWei_78910:
+                            testBonusType = EPlanTestBonus.BuDinWei4;
                             break;
-                        case EPlanTestPosition.EightBigOrSmallSingleDouble:
-                            testBonusType = EPlanTestBonus.FTFourBigOrSmallSingleDouble;
+                        case EPlanTestPosition.DinMa_BuDinWei_678910:
+                            testBonusType = EPlanTestBonus.BuDinWei5;
                             break;
                     }
                     break;
@@ -248,7 +249,7 @@ namespace cyneRio.PlanTesting.PK10
                 {
                     case EBonusType.Dollar:
                         return bonusSetUp.BonusDollar;
-                    case EBonusType.Ten:
+                    case EBonusType.TenCents:
                         return bonusSetUp.BonusTenCents;
                     case EBonusType.Cents:
                         return bonusSetUp.BonusCents;

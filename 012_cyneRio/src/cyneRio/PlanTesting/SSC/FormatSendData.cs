@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Media.Imaging;
 using zenleNo.SSC.Enums;
+using zenleNo.Classs;
 using zenleNo.Enums;
 using zendaRen;
 using zalvaVia;
@@ -65,7 +66,7 @@ namespace cyneRio.PlanTesting.SSC
                         sBuilderBatch.Clear();     
                         // The issue range comes from the item's first and last test records, so
                         // each item needs at least one record.
-                        var strStartEndIssue = string.Format(App.Lang["游戏.开始到结束"],
+                        var strStartEndIssue = string.Format("{0}-{1}",
                              planData.BettingTestList[j].BettingTestInfo.First().PlanIssue.ToEndStr(3),
                              planData.BettingTestList[j].BettingTestInfo.Last().PlanIssue.ToEndStr(3));
                         // The same format string is used either way. Only the argument order
@@ -73,19 +74,19 @@ namespace cyneRio.PlanTesting.SSC
                         // range.
                         if (App.PlanTestProject.QQSendPlanTestSetUp.PlanStartStrIsLeft)
                         {
-                            sBuilderBatch.Append(string.Format(App.Lang["游戏.看图里有小三角形"],
+                            sBuilderBatch.Append(string.Format("{0}{1}",
                                 App.PlanTestProject.QQSendPlanTestSetUp.PlanStartStr, strStartEndIssue));
                         }
                         else
                         {
-                            sBuilderBatch.Append(string.Format(App.Lang["游戏.看图里有小三角形"],
+                            sBuilderBatch.Append(string.Format("{0}{1}",
                                 strStartEndIssue, App.PlanTestProject.QQSendPlanTestSetUp.PlanStartStr));
                         }
                         //获取缓存文件数据
                         fileData = cInfo.ReadPlanTestCacheFile(planData.BettingTestList[j].BettingDataFilePath);
 
                         //判断命名 ->大、小、单、双
-                        if (planData.BettingTestList[j].PlanTestType.Equals(EChoicePlanTestItem.Size))
+                        if (planData.BettingTestList[j].PlanTestType.Equals(EChoicePlanTestItem.DinMa_DinWei))
                         {
                             // Rows that are empty once commas and parentheses are removed become
                             // empty arrays, not dropped rows. This keeps row index aligned with
@@ -106,18 +107,18 @@ namespace cyneRio.PlanTesting.SSC
                                 if(datalist0.Count(x => x.Length >= 1) <= 1)
                                 {
                                     List<EPlanTestPosition>  poslist = new List<EPlanTestPosition>() {
-                                        EPlanTestPosition.GWei,
-                                        EPlanTestPosition.BWei,
-                                        EPlanTestPosition.SWei,
-                                        EPlanTestPosition.QWei,
-                                        EPlanTestPosition.WWei,
+                                        EPlanTestPosition.DinMa_DinWeiEx_5,
+                                        EPlanTestPosition.DinMa_DinWeiEx_3,
+                                        EPlanTestPosition.DinMa_DinWeiEx_4,
+                                        EPlanTestPosition.DinMa_DinWeiEx_2,
+                                        EPlanTestPosition.DinMa_DinWeiEx_1,
                                     };
                                     for (int ij = 0; ij < poslist.Count; ij++)
                                     {
                                         if (datalist0[ij].Length >= 1)
                                         {
                                             sBuilderBatch.Append(poslist[ij].ToDescription());
-                                            sBuilderBatch.Append(string.Format(App.Lang["游戏.冒号空格"], string.Join("", datalist0[ij])));
+                                            sBuilderBatch.Append(string.Format(">{0}", string.Join("", datalist0[ij])));
                                             // Only the first position that has data is written.
                                             break;
                                         }
@@ -127,18 +128,18 @@ namespace cyneRio.PlanTesting.SSC
                                 else
                                 {
                                     sBuilderBatch.Append(planData.BettingTestList[j].PlanTestType.ToDescription());
-                                    sBuilderBatch.Append(string.Format(App.Lang["游戏.共多少期"], planData.BettingTestList[j].BettingDataCount));
+                                    sBuilderBatch.Append(string.Format(" 共{0}注", planData.BettingTestList[j].BettingDataCount));
                                 }
                             }
                         }
-                        else if (planData.BettingTestList[j].PlanTestType.Equals(EChoicePlanTestItem.ZuXuan))
+                        else if (planData.BettingTestList[j].PlanTestType.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                         {
                             sBuilderBatch.Append(planData.BettingTestList[j].BettingPositions.First().ToDescription());
                             //读取期号记录 并合并数据
                             List<string> datalist = fileData.Select(x => new { a = x, val = (System.Text.RegularExpressions.Regex.Replace(string.Concat(x), @"[,()]", "")) })
                                                             .Where(x => !string.IsNullOrEmpty(x.val))
                                                             .Select(x => string.Join("", x.a)).ToList();
-                            sBuilderBatch.Append(string.Format(App.Lang["游戏.冒号空格"], string.Join("", datalist)));
+                            sBuilderBatch.Append(string.Format(">{0}", string.Join("", datalist)));
                         }
                         else
                         {
@@ -149,21 +150,21 @@ namespace cyneRio.PlanTesting.SSC
                                 // the position names. GetGroupName returns an empty string for
                                 // types outside its switch, so only the names appear for those.
                                 strChoiceTittle = GetGroupName(planData.BettingTestList[j].PlanTestType);
-                                strChoiceTittle += string.Format(App.Lang["游戏.冒号空格"], string.Join( App.Lang["游戏.和值斜杆"], planData.BettingTestList[j].BettingPositions.Select(x => PublicExtendedFun.ToDescription(x))));
+                                strChoiceTittle += string.Format(">{0}", string.Join( "&", planData.BettingTestList[j].BettingPositions.Select(x => PublicExtendedFun.ToDescription(x))));
                                 sBuilderBatch.Append(strChoiceTittle);
                             }
                             else
                             {
                                 sBuilderBatch.Append(planData.BettingTestList[j].BettingPositions.First().ToDescription());
                             }
-                            sBuilderBatch.Append(string.Format(App.Lang["游戏.共多少期"], planData.BettingTestList[j].BettingDataCount));
+                            sBuilderBatch.Append(string.Format(" 共{0}注", planData.BettingTestList[j].BettingDataCount));
                         }
                         //如果方案测试完成
                         if (planData.BettingTestList[j].IsTestComplete)
                         {
                             //获取中奖号码缓存信息
-                            var m_WinData = planData.BettingTestList[j].PlanCycleState == ELotteryPlanState.WinLottery ?
-                                       planData.BettingTestList[j].BettingTestInfo.FirstOrDefault(x => x.PlanState == ELotteryPlanState.WinLottery) :
+                            var m_WinData = planData.BettingTestList[j].PlanCycleState == ELotteryPlanState.Win ?
+                                       planData.BettingTestList[j].BettingTestInfo.FirstOrDefault(x => x.PlanState == ELotteryPlanState.Win) :
                                        planData.BettingTestList[j].BettingTestInfo.Last();
 
                             //是否添加中奖号码
@@ -174,44 +175,44 @@ namespace cyneRio.PlanTesting.SSC
                                 // number or the display form.
                                 strChoiceTittle = App.PlanTestProject.QQSendPlanTestSetUp.IsAllWinLottery ?
                                        m_WinData.OpenLottery : m_WinData.DisLottery;
-                                sBuilderBatch.Append(string.Format(App.Lang["游戏.封锁中奖号码"], strChoiceTittle));
+                                sBuilderBatch.Append(string.Format("，开奖结果:{0}", strChoiceTittle));
                             }
                             //是否添加输赢期数
-                            strChoiceTittle = planData.BettingTestList[j].PlanCycleState == ELotteryPlanState.WinLottery ?
+                            strChoiceTittle = planData.BettingTestList[j].PlanCycleState == ELotteryPlanState.Win ?
                                 App.PlanTestProject.QQSendPlanTestSetUp.PlanRight : App.PlanTestProject.QQSendPlanTestSetUp.PlanError;
-                            sBuilderBatch.Append(string.Format(App.Lang["游戏.在第几期中奖或者不中奖"], strChoiceTittle));
+                            sBuilderBatch.Append(string.Format("，结果:{0}", strChoiceTittle));
                             if (App.PlanTestProject.QQSendPlanTestSetUp.IsWinIndex)
                             {
                                 // IndexOf is zero-based, so adding 1 gives the issue count shown.
                                 // For example, a win on the third record prints 3.
-                                sBuilderBatch.Append(string.Format(App.Lang["游戏.第几期中奖"],
+                                sBuilderBatch.Append(string.Format("，盈利第{0}期",
                                        (planData.BettingTestList[j].BettingTestInfo.IndexOf(m_WinData) + 1)));
                             }
                             //如果中奖 则添加中奖位置
-                            if (planData.BettingTestList[j].PlanCycleState == ELotteryPlanState.WinLottery &&
-                                         planData.BettingTestList[j].PlanCycleState == ELotteryPlanState.WinLottery &&
+                            if (planData.BettingTestList[j].PlanCycleState == ELotteryPlanState.Win &&
+                                         planData.BettingTestList[j].PlanCycleState == ELotteryPlanState.Win &&
                                          planData.BettingTestList[j].BettingPositions.Count >= 2)
                             {
-                                strChoiceTittle = string.Join(App.Lang["游戏.和值斜杆"], m_WinData.WinPositions.Select(x => PublicExtendedFun.ToDescription(x)));
-                                sBuilderBatch.Append(string.Format(App.Lang["游戏.冒号空格"], strChoiceTittle));
+                                strChoiceTittle = string.Join("&", m_WinData.WinPositions.Select(x => PublicExtendedFun.ToDescription(x)));
+                                sBuilderBatch.Append(string.Format(">{0}", strChoiceTittle));
                             }
                             //如果输赢 则添加输赢金额
                             if (App.PlanTestProject.QQSendPlanTestSetUp.IsWinOrLossMoneySum)
                             {
-                                sBuilderBatch.Append(string.Format(App.Lang["游戏.输赢总计"],
-                                    planData.BettingTestList[j].WinOrLossMoneySum.ToString(App.Lang["游戏.金额格式化字符"])));
+                                sBuilderBatch.Append(string.Format("，投资{0}",
+                                    planData.BettingTestList[j].WinOrLossMoneySum.ToString("F2")));
                             }
                         }
                         else
                         {
-                            sBuilderBatch.Append(string.Format(App.Lang["游戏.在第几期中奖或者不中奖"],App.PlanTestProject.QQSendPlanTestSetUp.PlanWait));
+                            sBuilderBatch.Append(string.Format("，结果:{0}",App.PlanTestProject.QQSendPlanTestSetUp.PlanWait));
                             if (App.PlanTestProject.QQSendPlanTestSetUp.IsWinIndex)
                             {
                                 // For an unfinished item, this shows the position of the first
                                 // not-winning record. FindIndex returns -1 when there is none, so
                                 // 0 is printed.
-                                int nIndex = planData.BettingTestList[j].BettingTestInfo.FindIndex(x => x.PlanState == ELotteryPlanState.NoWinLottery);
-                                sBuilderBatch.Append(string.Format(App.Lang["游戏.第几期中奖"], nIndex + 1));
+                                int nIndex = planData.BettingTestList[j].BettingTestInfo.FindIndex(x => x.PlanState == ELotteryPlanState.Wait);
+                                sBuilderBatch.Append(string.Format("，盈利第{0}期", nIndex + 1));
                             }
                         }
                         listGroupText.Add(sBuilderBatch.ToString());
@@ -222,7 +223,7 @@ namespace cyneRio.PlanTesting.SSC
                     if (m_textBetValue != null)
                     {
                         // This tests the plan's ChoiceTestName, not the item's PlanTestType.
-                        if (planData.ChoiceTestName.Equals(EChoicePlanTestItem.Size))
+                        if (planData.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_DinWei))
                         {
                             //字段中获取大小单双 不判断方案类型
                             List<string[]> datalist0 = fileData
@@ -238,11 +239,11 @@ namespace cyneRio.PlanTesting.SSC
                                 if (datalist0.Count(x => x.Length >= 1) >= 2)
                                 {
                                     List<EPlanTestPosition> poslist = new List<EPlanTestPosition>() {
-                                        EPlanTestPosition.GWei,
-                                        EPlanTestPosition.BWei,
-                                        EPlanTestPosition.SWei,
-                                        EPlanTestPosition.QWei,
-                                        EPlanTestPosition.WWei,
+                                        EPlanTestPosition.DinMa_DinWeiEx_5,
+                                        EPlanTestPosition.DinMa_DinWeiEx_3,
+                                        EPlanTestPosition.DinMa_DinWeiEx_4,
+                                        EPlanTestPosition.DinMa_DinWeiEx_2,
+                                        EPlanTestPosition.DinMa_DinWeiEx_1,
                                     };
                                     for (int ij = 0; ij < poslist.Count; ij++)
                                     {
@@ -250,7 +251,7 @@ namespace cyneRio.PlanTesting.SSC
                                         {
                                             // Unlike the per-item branch, every position that has
                                             // data is listed here.
-                                            sBuilderBatch.Append(string.Format(App.Lang["游戏.冒号空格可换行"],
+                                            sBuilderBatch.Append(string.Format("本期{0}方案:{1}",
                                                 poslist[ij].ToDescription(),
                                                 string.Join("", datalist0[ij])));
                                         }
@@ -273,7 +274,7 @@ namespace cyneRio.PlanTesting.SSC
                                 }
                             }
                         }
-                        else if (!planData.ChoiceTestName.Equals(EChoicePlanTestItem.ZuXuan))
+                        else if (!planData.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                         {
                             //字段中获取分组 不判断方案类型
                             if (App.PlanTestProject.QQSendPlanTestSetUp.BetValueIsBottom)
@@ -313,24 +314,6 @@ namespace cyneRio.PlanTesting.SSC
             // Several types share one title. Any type not listed gives an empty string.
             switch ((EChoicePlanTestItem)testItem)
             {
-                case EChoicePlanTestItem.SanXingZuXuanOM:
-                    strGroup = App.Lang["游戏.前三和值"];
-                    break;
-                case EChoicePlanTestItem.SanXingZuXuanNum:
-                    strGroup = App.Lang["游戏.前三和值"];
-                    break;
-                case EChoicePlanTestItem.SiXingZuXuanOM:
-                    strGroup = App.Lang["游戏.前三和值"];
-                    break;
-                case EChoicePlanTestItem.SiXingZuXuanNum:
-                    strGroup = App.Lang["游戏.前三和值"];
-                    break;
-                case EChoicePlanTestItem.QianWuZuXuanOM:
-                    strGroup = App.Lang["游戏.全五和值"];
-                    break;
-                case EChoicePlanTestItem.QuWuZuXuanNum:
-                    strGroup = App.Lang["游戏.全五和值"];
-                    break;
                 default:
                     break;
             }

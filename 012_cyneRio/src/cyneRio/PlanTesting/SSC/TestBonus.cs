@@ -40,7 +40,7 @@ namespace cyneRio.PlanTesting.SSC
 
                     while (i < betItem.BettingTestInfo.Count)
                     {
-                        if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.WaitingVerify)
+                        if (betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Wait)
                         {
                             // If an issue occurs more than once, the last record is used.
                             CLottDataItem analyData = AppCoreProject.LotteryData.LastOrDefault(a=>a.LottIssue.Equals(betItem.BettingTestInfo[i].PlanIssue));
@@ -64,7 +64,7 @@ namespace cyneRio.PlanTesting.SSC
 
                                 foreach (EPlanTestPosition testType in betItem.BettingPositions)
                                 {
-                                    if (betItem.PlanTestType.Equals(EChoicePlanTestItem.RenXuan))
+                                    if (betItem.PlanTestType.Equals(EChoicePlanTestItem.DinMa_BuDinWei))
                                     {
                                         // Distinct keeps a repeated drawn digit from being counted
                                         // twice.
@@ -81,7 +81,7 @@ namespace cyneRio.PlanTesting.SSC
                                             betItem.BettingTestInfo[i].WinMoney += WinCount * (betItem.BettingTestInfo[i].PlanMultiple * GetBonus(betItem.PlanTestType, testType, betItem.BonusType, analyzeNumber));
                                         }
                                     }
-                                    else if (betItem.PlanTestType.Equals(EChoicePlanTestItem.WuXing))
+                                    else if (betItem.PlanTestType.Equals(EChoicePlanTestItem.DinMa_DinWei))
                                     {
                                         // With fewer than five bet lines, no position is checked
                                         // and the round counts as lost.
@@ -89,11 +89,11 @@ namespace cyneRio.PlanTesting.SSC
                                         {
                                             List<EPlanTestPosition> positions = new List<EPlanTestPosition>()
                                             {
-                                              EPlanTestPosition.WXW,
-                                              EPlanTestPosition.WXQ,
-                                              EPlanTestPosition.WXB,
-                                              EPlanTestPosition.WMS,
-                                              EPlanTestPosition.WMG
+                                              EPlanTestPosition.DinMa_DinWeiEx_1,
+                                              EPlanTestPosition.DinMa_DinWeiEx_2,
+                                              EPlanTestPosition.DinMa_DinWeiEx_3,
+                                              EPlanTestPosition.DinMa_DinWeiEx_4,
+                                              EPlanTestPosition.DinMa_DinWeiEx_5
                                             };
 
                                             for (int j = 0; j < positions.Count; j++)
@@ -116,8 +116,8 @@ namespace cyneRio.PlanTesting.SSC
                                     {
                                         List<int> items = PublicExtendedFun.ToAnalyPosition(testType).Select(a => analyData.LottNumb[a]).ToList();
 
-                                        if (betItem.PlanTestType.Equals(EChoicePlanTestItem.WuXingZuXuan)
-                                            || betItem.PlanTestType.Equals(EChoicePlanTestItem.SanXingZuLiu))
+                                        if (betItem.PlanTestType.Equals(EChoicePlanTestItem.ZouXian_ErXin)
+                                            || betItem.PlanTestType.Equals(EChoicePlanTestItem.ZouXian_SanXin))
                                         {
                                             // These plays ignore digit order, so the digits are
                                             // sorted before the exact match; drawn 5,1,3 becomes
@@ -142,12 +142,12 @@ namespace cyneRio.PlanTesting.SSC
                             betItem.BettingTestInfo[i].WinLength = WinCount;
                             // This must stay before the sumMoney line, which picks settled rounds
                             // by this state.
-                            betItem.BettingTestInfo[i].PlanState = betItem.BettingTestInfo[i].WinLength >= 1 ? ELotteryPlanState.Win : ELotteryPlanState.Lose;
+                            betItem.BettingTestInfo[i].PlanState = betItem.BettingTestInfo[i].WinLength >= 1 ? ELotteryPlanState.Win : ELotteryPlanState.Loss;
                             // Net result after this round: its own winnings minus the stakes of
                             // every settled round. The current round is included because its state
                             // is set just above. Stakes of 2, 4 and 8 with a third-round win of
                             // 19.5 give 19.5 - 14 = 5.5.
-                            sumMoney = betItem.BettingTestInfo[i].WinMoney - betItem.BettingTestInfo.Where(a => a.PlanState == ELotteryPlanState.Lose || a.PlanState == ELotteryPlanState.Win).Sum(a => a.Money);
+                            sumMoney = betItem.BettingTestInfo[i].WinMoney - betItem.BettingTestInfo.Where(a => a.PlanState == ELotteryPlanState.Loss || a.PlanState == ELotteryPlanState.Win).Sum(a => a.Money);
                             betItem.BettingTestInfo[i].WinOrLossMoney = sumMoney;
 
 
@@ -158,7 +158,7 @@ namespace cyneRio.PlanTesting.SSC
                                 // longer WaitingVerify, so the loop skips them.
                                 for (int j = i + 1; j < betItem.BettingTestInfo.Count; j++)
                                 {
-                                    betItem.BettingTestInfo[j].PlanState = ELotteryPlanState.Suspending;
+                                    betItem.BettingTestInfo[j].PlanState = ELotteryPlanState.Cancel;
                                 }
                             }
                             
@@ -169,7 +169,7 @@ namespace cyneRio.PlanTesting.SSC
                                 || i + 1 >= betItem.BettingTestInfo.Count)
                             {
                                 betItem.IsTestComplete = true;
-                                betItem.PlanCycleState = betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Win ? ELotteryPlanState.Win : ELotteryPlanState.Lose;
+                                betItem.PlanCycleState = betItem.BettingTestInfo[i].PlanState == ELotteryPlanState.Win ? ELotteryPlanState.Win : ELotteryPlanState.Loss;
                                 betItem.WinOrLossMoney = sumMoney;
 
 
@@ -198,63 +198,63 @@ namespace cyneRio.PlanTesting.SSC
 
         private double GetBonus(Enum testTypeGroup, EPlanTestPosition testType, EBonusType bonusType, string winNumber)
         {
-            EPlanTestBonus testBonusType = EPlanTestBonus.ErXingZuXuan;
+            EPlanTestBonus testBonusType = EPlanTestBonus.ZhiXian2;
 
             // testTypeGroup must box an EChoicePlanTestItem, since unboxing any other enum type
             // throws InvalidCastException.
             switch ((EChoicePlanTestItem)testTypeGroup)
             {
-                case EChoicePlanTestItem.YiXingDanShi:
-                    testBonusType = EPlanTestBonus.YiXingDanShi;
+                case EChoicePlanTestItem.ZhiXian_WuXin:
+                    testBonusType = EPlanTestBonus.ZhiXian5;
                     break;
-                case EChoicePlanTestItem.ErXingZuXuan:
-                    testBonusType = EPlanTestBonus.ErXingZuXuan;
+                case EChoicePlanTestItem.ZhiXian_ErXin:
+                    testBonusType = EPlanTestBonus.ZhiXian2;
                     break;
-                case EChoicePlanTestItem.SanXingZuXuan:
-                    testBonusType = EPlanTestBonus.SanXingZuXuan;
+                case EChoicePlanTestItem.ZhiXian_SanXin:
+                    testBonusType = EPlanTestBonus.ZhiXian3;
                     break;
-                case EChoicePlanTestItem.SiXingZuXuan:
-                    testBonusType = EPlanTestBonus.SiXingZuXuan;
+                case EChoicePlanTestItem.ZhiXian_SiXin:
+                    testBonusType = EPlanTestBonus.ZhiXian4;
                     break;
-                case EChoicePlanTestItem.WuXingZuXuan:
-                    testBonusType = EPlanTestBonus.WuXingZuXuan;
+                case EChoicePlanTestItem.ZouXian_ErXin:
+                    testBonusType = EPlanTestBonus.ZouXian2;
                     break;
-                case EChoicePlanTestItem.SanXingZuLiu:
+                case EChoicePlanTestItem.ZouXian_SanXin:
                     // A repeated digit selects SanXingZuSan, so "337" pays SanXingZuSan and "137"
                     // pays SanXingZuLiu.
-                    testBonusType = winNumber.Distinct().Count() < winNumber.Length ? EPlanTestBonus.SanXingZuSan : EPlanTestBonus.SanXingZuLiu;
+                    testBonusType = winNumber.Distinct().Count() < winNumber.Length ? EPlanTestBonus.ZouXian33 : EPlanTestBonus.ZouXian36;
                     break;
-                case EChoicePlanTestItem.WuXing:
-                    testBonusType = EPlanTestBonus.WuXing;
+                case EChoicePlanTestItem.DinMa_DinWei:
+                    testBonusType = EPlanTestBonus.DinWeiDan;
                     break;
-                case EChoicePlanTestItem.RenXuan:
+                case EChoicePlanTestItem.DinMa_BuDinWei:
                     // Each RXREN position maps to the tier for its pick count; unlisted positions
                     // fall back to ErXingZuXuan.
                     switch (testType)
                     {
-                        case EPlanTestPosition.RXREN2:
-                        case EPlanTestPosition.RXREN3:
-                            testBonusType = EPlanTestBonus.DuZhuanRenXuanErXingZhiXuan;
+                        case EPlanTestPosition.DinMa_BuDinWei_12:
+                        case EPlanTestPosition.DinMa_BuDinWei_45:
+                            testBonusType = EPlanTestBonus.BuDinWei2;
                             break;
-                        case EPlanTestPosition.RXREN4:
-                        case EPlanTestPosition.RXREN5:
-                        case EPlanTestPosition.RXREN6:
-                            testBonusType = EPlanTestBonus.DuZhuanRenXuanSanXingZhiXuan;
+                        case EPlanTestPosition.DinMa_BuDinWei_123:
+                        case EPlanTestPosition.DinMa_BuDinWei_234:
+                        case EPlanTestPosition.DinMa_BuDinWei_345:
+                            testBonusType = EPlanTestBonus.BuDinWei3;
                             break;
-                        case EPlanTestPosition.RXREN7:
-                        case EPlanTestPosition.RXREN8:
-                            testBonusType = EPlanTestBonus.DuZhuanRenXuanSiXingZhiXuan;
+                        case EPlanTestPosition.DinMa_BuDinWei_1234:
+                        case EPlanTestPosition.DinMa_BuDinWei_2345:
+                            testBonusType = EPlanTestBonus.BuDinWei4;
                             break;
-                        case EPlanTestPosition.RXREN9:
-                            testBonusType = EPlanTestBonus.DuZhuanRenXuanWuXingZhiXuan;
+                        case EPlanTestPosition.DinMa_BuDinWei_12345:
+                            testBonusType = EPlanTestBonus.BuDinWei5;
                             break;
                         default:
-                            testBonusType = EPlanTestBonus.ErXingZuXuan;
+                            testBonusType = EPlanTestBonus.ZhiXian2;
                             break;
                     }
                     break;
                 default:
-                    testBonusType = EPlanTestBonus.ErXingZuXuan;
+                    testBonusType = EPlanTestBonus.ZhiXian2;
                     break;
             }
 
