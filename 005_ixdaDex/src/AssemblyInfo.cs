@@ -21,7 +21,7 @@ using System.Runtime.InteropServices;
 
 // The following GUID is for the ID of the typelib if this project is exposed to COM
 
-[assembly: Guid("e6main_0_1_0")]
+[assembly: Guid("3dbad628-d783-4391-b9ed-2930006924f6")]
 
 // Version information for an assembly consists of the following four values:
 //

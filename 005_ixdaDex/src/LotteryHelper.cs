@@ -132,7 +132,7 @@ namespace ixdaDex
       {
         if (isPlaySound)
         {
-          ((ICore)new CoreMeth()).PlaySound(EPlaySound.GetNewestData);
+          ((ICore)new CoreMeth()).PlaySound(EPlaySound.Remind);
         }
 
         // Issues are compared as strings, so "oldest" means lowest in ordinal text order, which

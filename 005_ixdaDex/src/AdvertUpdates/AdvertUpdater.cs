@@ -119,7 +119,7 @@ namespace AdvertUpdates {
         /// current one. Returns null when there is no match or nothing changed.
         /// </summary>
         private zenleNo.Classs.AppAdver GetChangedAdvert(zenleNo.Classs.AppAdver current, List<AppAdver> adverts) {
-            AppAdver match = adverts.FirstOrDefault(u => u.AdvType == current.AdvType);
+            AppAdver match = current != null ? adverts.FirstOrDefault(u => u.AdvType == current.AdvType) : null;
 
             if (match != null && current != null) {
                 // The three fields are joined into one string per side, so a change in any of

@@ -9,7 +9,6 @@ using System.Windows.Media.Animation;
 using zalvaVia;
 using elreTra;
 using lanroNo.Controls;
-using lanroNo.Models;
 using zenleNo.Classs;
 
 namespace ixdaDex.EjectWin

@@ -80,7 +80,7 @@ namespace ixdaDex.EjectWin
             // A null or empty address falls back to the default site.
             TB_CompanySite.Text = string.IsNullOrEmpty(contentUri) ? "http://www.vendor-site.example/green/" : contentUri;
             // The address is read when clicked, so later changes to the text are used.
-            TB_CompanySite.MouseDown += (s, e) => { kwCntx.ExtendedFun.OpenUri(TB_CompanySite.Text); };
+            TB_CompanySite.MouseDown += (s, e) => { elreTra.ExtendedFun.OpenUri(TB_CompanySite.Text); };
         }
     }
 }

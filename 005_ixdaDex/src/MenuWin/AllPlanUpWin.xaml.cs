@@ -19,7 +19,6 @@ namespace ixdaDex.MenuWin
 	{
         public AllPlanUpWin()
 		{
-			ELeDsw7JQOJ9O3B73Ey(this);
 			InitializeComponent();
 			Title = string.Format(ResourceStrings.XLjy9k0yey(7478), PublicExtendedFun.ToDescription(zalvaVia.App.AppCoreProject.GameType).Replace(ResourceStrings.XLjy9k0yey(6838), ""));
 			ContentRendered += OnContentRendered;

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using lanroNo.HelpWindow;
+using zenleNo.Classs;
 
 namespace ixdaDex.MenuWin
 {

@@ -3,10 +3,10 @@ namespace ixdaDex.MenuWin
     #region using
     
     using zalvaVia;
-    using zalvaVia.GameFunction;
     using ixdaDex.ViewPlan;
     using lanroNo;
     using lanroNo.HelpWindow;
+    using elreTra;
     using System;
     using System.ComponentModel;
     using System.Linq;

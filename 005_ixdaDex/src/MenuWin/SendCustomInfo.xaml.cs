@@ -9,6 +9,7 @@ using zalvaVia;
 using zenleNo;
 using elreTra.Tools;
 using lanroNo;
+using SendScheduling;
 
 using Clipboard = System.Windows.Clipboard;
 
@@ -18,7 +19,7 @@ namespace ixdaDex.MenuWin
     /// <summary>
     /// SendCustomInfo.xaml 的互動邏輯
     /// </summary>
-    public partial class SendCustomInfo : HelpWindow.HelpWindow
+    public partial class SendCustomInfo : lanroNo.HelpWindow.HelpWindow
     {
         public SendCustomInfo()
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows;
 using zalvaVia;
-using elvaDex.Common.Cplan;
 using cyneRio;
 
 namespace SendScheduling

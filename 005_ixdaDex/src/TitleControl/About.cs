@@ -1,6 +1,7 @@
 namespace ixdaDex.TitleControl
 {
     using lanroNo.HelpWindow;
+    using elreTra;
     using System;
     using System.Windows;
     using System.Windows.Controls;

@@ -1,10 +1,8 @@
 namespace ixdaDex.TitleControl
 {
     using System;
-    using zenleNo.Constants;
+    using zenleNo.Classs;
     using zenleNo.Enums;
-    using zenleNo.Models;
-    using zenleNo.Msgtys;
     using zalvaVia;
     using lanroNo.HelpWindow;
     using System.Windows;

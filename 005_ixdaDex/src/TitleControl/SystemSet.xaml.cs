@@ -25,7 +25,6 @@ namespace ixdaDex.TitleControl
             // dialog still opens with its default fonts.
             try
             {
-                Helper.AddFontSeatingToControl(this);
             }
             catch (System.Exception ex)
             {

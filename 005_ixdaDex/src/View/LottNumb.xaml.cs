@@ -102,7 +102,7 @@ namespace ixdaDex.View
                         {
                             this.myTextAdver = new TextAdver(P_TipTextRoot, adverImgList);
                             P_TipTextRoot.Child = this.myTextAdver;
-                            this.myTextAdver.UENY1Q8Kb();
+                            this.myTextAdver.Init();
                         }
                     }
                 }

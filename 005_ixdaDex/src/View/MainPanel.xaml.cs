@@ -51,7 +51,7 @@ namespace ixdaDex.View
             this.ViewMissing.LoadChoices(choiceItems);
             this.ViewColdHeat.SetChoices(choiceItems);                                           //位置冷热遗漏表
 
-            this.ViewPlanTest.O5569sdweC(core.GetChoiceItemPlanTest(gameTypeGroup));                 //投注方案与追号图表
+            this.ViewPlanTest.View_Init(core.GetChoiceItemPlanTest(gameTypeGroup));                 //投注方案与追号图表
             this.ViewAllSee.LoadChoiceItems(core.GetChoiceItemChart(gameTypeGroup));                     //冷热、遗漏、走势图
 
             this.ViewIndexSum.SetChoiceItems(core.GetChoiceItemIndexSum(gameTypeGroup));            //指标和值

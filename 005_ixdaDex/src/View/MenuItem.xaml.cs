@@ -18,7 +18,6 @@ namespace ixdaDex.View
         TitleAdver AdverInstance;
         public MenuItem()
         {
-            PrepareInstance(this);
             InitializeComponent();
             this.DataContext = App.AppCoreProject;
             this.Loaded += new RoutedEventHandler(MenuItem_Loaded);

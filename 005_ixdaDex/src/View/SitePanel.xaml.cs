@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using lanroNo.WebPanel;
 using System.Linq;
+using zalvaVia;
 
 namespace ixdaDex.View
 {
@@ -12,7 +13,6 @@ namespace ixdaDex.View
     {
         public SitePanel()
         {
-            PrepareInstance(this);
             InitializeComponent();
             this.Loaded += new RoutedEventHandler(SitePanel_Loaded);
         }

@@ -147,33 +147,33 @@ namespace ixdaDex.ViewAllSee
 
                     switch (_SSC_Type)
                     {
-                        case SSCType.EChoiceAnalyChart_Group.一字走势:
+                        case SSCType.EChoiceAnalyChart_Group.YiXin:
                             ShowObj = new SSCView.OneSee(_SSC);
                             break;
-                        case SSCType.EChoiceAnalyChart_Group.双字走势:
+                        case SSCType.EChoiceAnalyChart_Group.ErXin:
                             ShowObj = new SSCView.TwoSee(_SSC);
                             break;
-                        case SSCType.EChoiceAnalyChart_Group.三字走势:
+                        case SSCType.EChoiceAnalyChart_Group.SanXin:
                             ShowObj = new SSCView.ThreeSee(_SSC);
                             break;
-                        case SSCType.EChoiceAnalyChart_Group.四字走势:
+                        case SSCType.EChoiceAnalyChart_Group.SiXin:
                             ShowObj = new SSCView.FourSee(_SSC);
                             break;
-                        case SSCType.EChoiceAnalyChart_Group.三字形态:
+                        case SSCType.EChoiceAnalyChart_Group.ZongHe:
                             ShowObj = new SSCView.ThreeForm(_SSC);
                             break;
-                        case SSCType.EChoiceAnalyChart_Group.五星图表:
+                        case SSCType.EChoiceAnalyChart_Group.WuXin:
                             // Within the five-star group the concrete Name chooses the control. A
                             // Name not listed here leaves ShowObj null.
                             switch (_SSC)
                             {
-                                case SSCType.EChoiceAnalyChart.五星图表_五行走势:
+                                case SSCType.EChoiceAnalyChart.WuXin_12345:
                                     ShowObj = new SSCView.FiveSee(_SSC);
                                     break;
-                                case SSCType.EChoiceAnalyChart.五星图表_五行分布:
+                                case SSCType.EChoiceAnalyChart.WuXin_12345_2:
                                     ShowObj = new SSCView.FiveIndex(_SSC);
                                     break;
-                                case SSCType.EChoiceAnalyChart.五星图表_五航形态:
+                                case SSCType.EChoiceAnalyChart.WuXin_FenWeiTu:
                                     ShowObj = new SSCView.FiveChart(_SSC);
                                     break;
                             }
@@ -229,19 +229,19 @@ namespace ixdaDex.ViewAllSee
 
                     switch (_K3_Type)
                     {
-                        case K3Type.EChoiceAnalyChart_Group.一字走势:
+                        case K3Type.EChoiceAnalyChart_Group.YiXin:
                             ShowObj = new K3View.OneSee(_K3);
                             break;
-                        case K3Type.EChoiceAnalyChart_Group.双字走势:
+                        case K3Type.EChoiceAnalyChart_Group.ErXin:
                             ShowObj = new K3View.TwoSee(_K3);
                             break;
-                        case K3Type.EChoiceAnalyChart_Group.三字走势:
+                        case K3Type.EChoiceAnalyChart_Group.SanXin:
                             switch (_K3)
                             {
-                                case K3Type.EChoiceAnalyChart.三字走势_和值尾数:
+                                case K3Type.EChoiceAnalyChart.SanXin_123:
                                     ShowObj = new K3View.ThreeSee(_K3);
                                     break;
-                                case K3Type.EChoiceAnalyChart.三字走势_三军形态:
+                                case K3Type.EChoiceAnalyChart.SanXin_FenWeiTu:
                                     ShowObj = new K3View.ThreeChart(_K3);
                                     break;
                             }
@@ -254,16 +254,16 @@ namespace ixdaDex.ViewAllSee
 
                     switch (_KL10_Type)
                     {
-                        case KL10Type.EChoiceAnalyChart_Group.一字走势:
+                        case KL10Type.EChoiceAnalyChart_Group.DanWei:
                             ShowObj = new KL10View.OneSee(_KL10);
                             break;
-                        case KL10Type.EChoiceAnalyChart_Group.双字走势:
+                        case KL10Type.EChoiceAnalyChart_Group.QianEr:
                             ShowObj = new KL10View.TwoSee(_KL10);
                             break;
-                        case KL10Type.EChoiceAnalyChart_Group.三字走势:
+                        case KL10Type.EChoiceAnalyChart_Group.QianSan:
                             ShowObj = new KL10View.ThreeSee(_KL10);
                             break;
-                        case KL10Type.EChoiceAnalyChart_Group.综合图表:
+                        case KL10Type.EChoiceAnalyChart_Group.ZongHe:
                             ShowObj = new KL10View.AllSee(_KL10);
                             break;
                     }
@@ -289,10 +289,10 @@ namespace ixdaDex.ViewAllSee
                     XY28Type.EChoiceAnalyChart _XY28 = (XY28Type.EChoiceAnalyChart)ListChoice.Name;
                     switch (_XY28)
                     {
-                        case XY28Type.EChoiceAnalyChart.综合图表_周走势:
+                        case XY28Type.EChoiceAnalyChart.ZongHe_123:
                             ShowObj = new XY28View.ThreeSee(_XY28);
                             break;
-                        case XY28Type.EChoiceAnalyChart.综合图表_整周图表:
+                        case XY28Type.EChoiceAnalyChart.ZongHe_FenWeiTu:
                             ShowObj = new XY28View.ThreeChart(_XY28);
                             break;
                         default:
@@ -305,25 +305,25 @@ namespace ixdaDex.ViewAllSee
 
                     switch (_C11X5_Type)
                     {
-                        case C11X5Type.EChoiceAnalyChart_Group.一字走势:
+                        case C11X5Type.EChoiceAnalyChart_Group.DanWei:
                             ShowObj = new C11X5View.OneSee(_C11X5);
                             break;
-                        case C11X5Type.EChoiceAnalyChart_Group.双字走势:
+                        case C11X5Type.EChoiceAnalyChart_Group.QianEr:
                             ShowObj = new C11X5View.TwoSee(_C11X5);
                             break;
-                        case C11X5Type.EChoiceAnalyChart_Group.三字走势:
+                        case C11X5Type.EChoiceAnalyChart_Group.QianSan:
                             ShowObj = new C11X5View.ThreeSee(_C11X5);
                             break;
-                        case C11X5Type.EChoiceAnalyChart_Group.多字走势:
+                        case C11X5Type.EChoiceAnalyChart_Group.QianSi:
                             ShowObj = new C11X5View.FourSee(_C11X5);
                             break;
-                        case C11X5Type.EChoiceAnalyChart_Group.五星图表:
+                        case C11X5Type.EChoiceAnalyChart_Group.ZongHe:
                             switch (_C11X5)
                             {
-                                case C11X5Type.EChoiceAnalyChart.五星图表_五星走势:
+                                case C11X5Type.EChoiceAnalyChart.ZongHe_ZongHe:
                                     ShowObj = new C11X5View.FiveSee(_C11X5);
                                     break;
-                                case C11X5Type.EChoiceAnalyChart.五星图表_五星形态:
+                                case C11X5Type.EChoiceAnalyChart.ZongHe_12345:
                                     ShowObj = new C11X5View.FiveChart(_C11X5);
                                     break;
                                 default:
@@ -341,19 +341,19 @@ namespace ixdaDex.ViewAllSee
 
                     switch (_SSL_Type)
                     {
-                        case SSLType.EChoiceAnalyChart_Group.一字走势:
+                        case SSLType.EChoiceAnalyChart_Group.YiXin:
                             ShowObj = new SSLView.OneSee(_SSL);
                             break;
-                        case SSLType.EChoiceAnalyChart_Group.双字走势:
+                        case SSLType.EChoiceAnalyChart_Group.ErXin:
                             ShowObj = new SSLView.TwoSee(_SSL);
                             break;
-                        case SSLType.EChoiceAnalyChart_Group.三字走势:
+                        case SSLType.EChoiceAnalyChart_Group.SanXin:
                             switch (_SSL)
                             {
-                                case SSLType.EChoiceAnalyChart.三字走势_前三直选:
+                                case SSLType.EChoiceAnalyChart.SanXin_123:
                                     ShowObj = new SSLView.ThreeSee(_SSL);
                                     break;
-                                case SSLType.EChoiceAnalyChart.三字走势_整五直选:
+                                case SSLType.EChoiceAnalyChart.SanXin_FenWeiTu:
                                     ShowObj = new SSLView.ThreeChart(_SSL);
                                     break;
                                 default:

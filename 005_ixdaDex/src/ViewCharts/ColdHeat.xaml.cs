@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using Visifire.Charts;
 using System.Windows;
 using zalvaVia.ClassTypes;
-using dradaVia.Class;
 using zenleNo.Enums;
 using zalvaVia;
 using zenleNo.Classs;
@@ -115,7 +114,7 @@ namespace ixdaDex.ViewCharts
 
             switch (a)
             {
-                case EMenuColdHeatEvent.ChartLable:
+                case EMenuColdHeatEvent.DisDataIndex:
                     // Label, theme and 3D changes only touch the existing chart; nothing is
                     // recomputed.
                     Chart.Series[0].LabelEnabled = e.DisDataIndex;
@@ -137,14 +136,14 @@ namespace ixdaDex.ViewCharts
 
                     break;
                     
-                case EMenuColdHeatEvent.ChartView3d:
+                case EMenuColdHeatEvent.View3D:
 
                     Chart.View3D = e.View3D;
                     break;
 
-                case EMenuColdHeatEvent.AnalyIssueCount:
-                case EMenuColdHeatEvent.Play:
-                case EMenuColdHeatEvent.PlayWhere:
+                case EMenuColdHeatEvent.SumDataCount:
+                case EMenuColdHeatEvent.DelayDataCount:
+                case EMenuColdHeatEvent.DataSort:
                     Draw();
 
                     break;

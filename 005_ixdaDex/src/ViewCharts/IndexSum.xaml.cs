@@ -32,7 +32,7 @@ namespace ixdaDex.ViewCharts {
 
             App.AppCoreProject.LotteryDatacChangedEvent += new EventHandler(AppCoreProject_LotteryDatacChangedEvent);
 
-            MainHelper.CacheGifImage(this.BT_AdvImg, AppCore.AdvTiLianPng);
+            MainHelper.CacheGifImage(this.BT_AdvImg, "AdvTiLian.png");
         }
 
         /// <summary>
@@ -56,13 +56,13 @@ namespace ixdaDex.ViewCharts {
             if (chartMain == null) return;
 
             switch (e) {
-                case EMenuColdHeatEvent.刷新时:
+                case EMenuColdHeatEvent.SumDataCount:
                     this.RefreshChart();
                     break;
-                case EMenuColdHeatEvent.GameType:
+                case EMenuColdHeatEvent.DelayDataCount:
                     this.RefreshChart();
                     break;
-                case EMenuColdHeatEvent.ColdHeat:
+                case EMenuColdHeatEvent.DataSort:
                     this.RefreshChart();
                     break;
                 case EMenuColdHeatEvent.ChartShape:

@@ -24,7 +24,6 @@ namespace ixdaDex.ViewCharts
 
 		public IndexTrend()
 		{
-			InitializeBase(this);
 			InitializeComponent();
 		}
 
@@ -57,8 +56,8 @@ namespace ixdaDex.ViewCharts
 			}
 			switch (eventType)
 			{
-			case EMenuIndexTrendEvent.Refresh:
-			case EMenuIndexTrendEvent.AnalyPosition:
+			case EMenuIndexTrendEvent.SumDataCount:
+			case EMenuIndexTrendEvent.DelayDataCount:
 				RefreshData();
 				break;
 			case EMenuIndexTrendEvent.DisDataIndex:

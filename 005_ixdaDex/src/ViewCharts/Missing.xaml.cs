@@ -49,7 +49,7 @@ namespace ixdaDex.ViewCharts
             App.MissingProject.DataChangle += new MenuMissing.DataChangleHandler(Item_DataChangle);
             
             App.AppCoreProject.LotteryDatacChangedEvent += new EventHandler(AppCoreProject_LotteryDatacChangedEvent);
-            MainHelper.CacheGifImage(this.BT_AdvImg, MenuMissing.AdvImgUri);
+            MainHelper.CacheGifImage(this.BT_AdvImg, "AdvMissing.gif");
         }
 
         void AppCoreProject_LotteryDatacChangedEvent(object sender, EventArgs e)
@@ -92,9 +92,9 @@ namespace ixdaDex.ViewCharts
                 case EMenuColdHeatEvent.DisDataIndex:
                     _Chart.Series[0].LabelEnabled = sender.DisDataIndex;
                     break;
-                case EMenuColdHeatEvent.RefreshData:
-                case EMenuColdHeatEvent.RefreshConcern:
-                case EMenuColdHeatEvent.AnalyPosition:
+                case EMenuColdHeatEvent.SumDataCount:
+                case EMenuColdHeatEvent.DelayDataCount:
+                case EMenuColdHeatEvent.DataSort:
                     GetAnalyChart();
                     break;
             }

@@ -7,7 +7,6 @@ using System.Windows.Controls;
 using AppUpdating;
 using zalvaVia;
 using zenleNo.Enums;
-using solreTra.Res;
 using elreTra;
 using zendaRen;
 using lanroNo.Controls;

@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Media.Imaging;
 using zenleNo.Classs;
 using zenleNo.Enums;
-using zenleNo.Interface;
 using zalvaVia;
 using ixdaDex.Config;
 using ixdaDex.MenuWin;
@@ -15,6 +14,7 @@ using ixdaDex.ViewPlan;
 using lanroNo;
 using lanleTor;
 using cyneRio;
+using SendScheduling;
 
 namespace ixdaDex.ViewMenu
 {
@@ -45,14 +45,14 @@ namespace ixdaDex.ViewMenu
             this.DataContext = App.PlanProject;
             // Only 快三 and PC蛋蛋 keep the plan-upload entry; for any other game group the item is
             // removed from the list outright, so its Visibility binding no longer matters.
-            if (!new EGameTypeGroup[] { EGameTypeGroup.快三,EGameTypeGroup.PC蛋蛋}.Contains((App.AppCoreProject as AppCore).GameTypeGroup))
+            if (!new EGameTypeGroup[] { EGameTypeGroup.K3,EGameTypeGroup.XY28}.Contains((App.AppCoreProject as AppCore).GameTypeGroup))
             {
                 LB_ListBox.Items.Remove(LBT_PlanI);
             }
             // FirstOrDefault returns null when no "EnablePlanview" entry exists, and reading
             // .Value then throws; the entry must be present in AppConfig.
             string EnablePlanview = (string)(App.AppCoreProject as AppCore).AppConfig.FirstOrDefault(a0 => a0.Tag == "EnablePlanview").Value;
-            (App.PlanProject as MenuPlan).EnablePlanview = EnablePlanview == ((int)EnablePlan.支持).ToString() ? Visibility.Visible.ToString() : Visibility.Collapsed.ToString();
+            (App.PlanProject as MenuPlan).EnablePlanview = EnablePlanview == "True" ? Visibility.Visible.ToString() : Visibility.Collapsed.ToString();
         }
 
         private void MenuItem_Click_11(object sender, RoutedEventArgs e)
@@ -92,16 +92,16 @@ namespace ixdaDex.ViewMenu
                 // empty save.
                 if (Save_Text.Count >= 1)
                 {
-                   CpApi.SaveFileToFolder(Save_Text, App.CurrentInfo.CurrentPlayCode);
+                   CpApi.SaveFileToFolder(Save_Text, App.AppCoreProject.GameType.ToDescription());
                 }
                 else
                 {
-                    Messages.ShowTip(Language.AB000174, Application.Current.MainWindow);
+                    Messages.ShowTip(Config.Language.AB000174, Application.Current.MainWindow);
                 }
             }
             catch (Exception)
             {
-                Messages.ShowTip(Language.AB000089, Application.Current.MainWindow);
+                Messages.ShowTip(Config.Language.AB000089, Application.Current.MainWindow);
             }
         }
 
@@ -147,7 +147,7 @@ namespace ixdaDex.ViewMenu
                     }
                     if (UpPlanBetQQSendsList.Count < 1)
                     {
-                        Messages.ShowTip(Language.AB000175, Application.Current.MainWindow);
+                        Messages.ShowTip(Config.Language.AB000175, Application.Current.MainWindow);
                         return;
                     }
                     SendScheduler Scheduler = new SendScheduler();
@@ -170,12 +170,12 @@ namespace ixdaDex.ViewMenu
                 }
                 else
                 {
-                    Messages.ShowTip(Language.AB000176, Application.Current.MainWindow);
+                    Messages.ShowTip(Config.Language.AB000176, Application.Current.MainWindow);
                 }
             }
             catch (Exception)
             {
-                Messages.ShowTip(Language.AB000089, Application.Current.MainWindow);
+                Messages.ShowTip(Config.Language.AB000089, Application.Current.MainWindow);
             }
         }
         /// <summary>
@@ -199,7 +199,7 @@ namespace ixdaDex.ViewMenu
                     }
                     if (UpPlanBetQQSendsList.Count < 1)
                     {
-                        Messages.ShowTip(Language.AB000175, Application.Current.MainWindow);
+                        Messages.ShowTip(Config.Language.AB000175, Application.Current.MainWindow);
                         return;
                     }
                     SendScheduler Scheduler = new SendScheduler();
@@ -218,12 +218,12 @@ namespace ixdaDex.ViewMenu
                 }
                 else
                 {
-                    Messages.ShowTip(Language.AB000176, Application.Current.MainWindow);
+                    Messages.ShowTip(Config.Language.AB000176, Application.Current.MainWindow);
                 }
             }
             catch (Exception)
             {
-                Messages.ShowTip(Language.AB000089, Application.Current.MainWindow);
+                Messages.ShowTip(Config.Language.AB000089, Application.Current.MainWindow);
             }
         }
 
@@ -247,11 +247,11 @@ namespace ixdaDex.ViewMenu
                 // Copies even when no plan is flagged; whatever FormulaFormatSendText returns for
                 // an empty list goes to the clipboard, followed by the success tip.
                 Clipboard.SetDataObject((new Cplan()).FormulaFormatSendText((App.AppCoreProject as AppCore).GameTypeGroup, UpPlanBetQQSendsList));
-                Messages.ShowTip(Language.AB000220, Application.Current.MainWindow);
+                Messages.ShowTip(Config.Language.AB000220, Application.Current.MainWindow);
             }
             catch (Exception)
             {
-                Messages.ShowTip(Language.AB000089, Application.Current.MainWindow);
+                Messages.ShowTip(Config.Language.AB000089, Application.Current.MainWindow);
             }
         }
         private void MenuItem_Click_14_2(object sender, RoutedEventArgs e)
@@ -305,12 +305,12 @@ namespace ixdaDex.ViewMenu
         {
             // The completion tip depends on the sender's text: an empty string picks AB000314,
             // anything else picks AB000137.
-            Messages.ShowTip(string.IsNullOrEmpty(sender.ToString()) ? Language.AB000314 : Language.AB000137, this);
+            Messages.ShowTip(string.IsNullOrEmpty(sender.ToString()) ? Config.Language.AB000314 : Config.Language.AB000137, this);
         }
 
         private void OnWechatSendCompleted(object sender, EventArgs e)
         {
-            Messages.ShowTip(string.IsNullOrEmpty(sender.ToString()) ? Language.AB000314 : Language.AB000137, this);
+            Messages.ShowTip(string.IsNullOrEmpty(sender.ToString()) ? Config.Language.AB000314 : Config.Language.AB000137, this);
         }
     }
 }

@@ -8,8 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using ixdaDex.ViewPlanTest;
 using lanroNo;
-using zenleNo.Const;
-using lanroNo.TableItem;
 
 namespace ixdaDex.ViewMenu
 {

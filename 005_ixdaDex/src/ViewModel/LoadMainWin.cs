@@ -14,6 +14,7 @@ using ixdaDex.EjectWin;
 using ixdaDex.ViewPlanTest;
 using HelpWindowApp;
 using AdvertUpdates;
+using HelpwinLoading;
 
 namespace ixdaDex.ViewModel
 {
@@ -50,7 +51,7 @@ namespace ixdaDex.ViewModel
                 // after the WinType 0 page has loaded.
                 Application.Current.MainWindow.Topmost = true;
                 var win = new HelpWindowLauncher();
-                win.AddLoadedHandler(new RoutedEventHandler(TheWebPanel_LoadedAway));
+                win.Close += new RoutedEventHandler(TheWebPanel_LoadedAway);
                 win.ShowOnNewThread(appEject);
             }
             else
@@ -108,7 +109,7 @@ namespace ixdaDex.ViewModel
                 // banner to close.
                 zalvaVia.App.AppCoreProject.AllAdverWinComplete = true;
                 new AdvertUpdater().StartTimer();
-                new HelpwinLoader().ShowAnnouncement();
+                new HelpwinLoader().Start();
             };
             border.LoadAdvertImage();
 

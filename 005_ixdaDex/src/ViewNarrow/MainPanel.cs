@@ -1,18 +1,12 @@
 using zalvaVia;
-using zenleNo.Class;
 using zenleNo.Enums;
-using zendaRen.ViewBucai;
 using dradaVia;
-using elvaDex.Chart;
-using elvaDex.HotPlay;
 using lanleTor;
 using cyneRio;
-using cyneRio.Work;
 using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using Visifire.Charts;
 
 namespace ixdaDex.ViewNarrow
 {
@@ -72,60 +66,60 @@ namespace ixdaDex.ViewNarrow
 
             ((ICore)new CoreMeth()).FormatNarrowBinding(nFType);
 
-            // Several types share one view, such as SSC10_1 and SSC10_5 both using TwoMain; the
+            // Several types share one view, such as Narrow2D_SSC and Narrow2D_SSL both using TwoMain; the
             // view is told apart only by the binding prepared above. A type with no case leaves uc
             // null and opens no tab, though its binding has already been prepared.
             switch (nFType)
             {
-                case ENarrowToolType.SSC10_1:
+                case ENarrowToolType.Narrow2D_SSC:
                     uc = new solreTra.ViewNarrow.SSC.NarrowTwo.TwoMain();
                     break;
-                case ENarrowToolType.SSC10_2:
+                case ENarrowToolType.Narrow3D_SSC:
                     uc = new solreTra.ViewNarrow.SSC.NarrowThree.ThreeMain();
                     break;
-                case ENarrowToolType.SSC10_3:
+                case ENarrowToolType.Narrow4D_SSC:
                     uc = new solreTra.ViewNarrow.SSC.NarrowFour.FourMain();
                     break;
-                case ENarrowToolType.SSC10_4:
+                case ENarrowToolType.Narrow5D_SSC:
                     uc = new solreTra.ViewNarrow.SSC.NarrowFive.FiveMain();
                     break;
-                case ENarrowToolType.SSC10_5:
+                case ENarrowToolType.Narrow2D_SSL:
                     uc = new solreTra.ViewNarrow.SSC.NarrowTwo.TwoMain();
                     break;
-                case ENarrowToolType.SSC10_6:
+                case ENarrowToolType.Narrow3D_SSL:
                     uc = new solreTra.ViewNarrow.SSC.NarrowThree.ThreeMain();
                     break;
-                case ENarrowToolType.PK10_1:
+                case ENarrowToolType.Narrow2D_PK10:
                     uc = new solreTra.ViewNarrow.PK10.NarrowTwo.TwoMain();
                     break;
-                case ENarrowToolType.PK10_2:
+                case ENarrowToolType.Narrow3D_PK10:
                     uc = new solreTra.ViewNarrow.PK10.NarrowThree.ThreeMain();
                     break;
-                case ENarrowToolType.PK10_3:
+                case ENarrowToolType.Narrow4D_PK10:
                     uc = new solreTra.ViewNarrow.PK10.NarrowFour.FourMain();
                     break;
-                case ENarrowToolType.PK10_4:
+                case ENarrowToolType.Narrow5D_PK10:
                     uc = new solreTra.ViewNarrow.PK10.NarrowFive.FiveMain();
                     break;
-                case ENarrowToolType.C11X5_1:
+                case ENarrowToolType.Narrow2D_11X5:
                     uc = new solreTra.ViewNarrow.C11X5.NarrowTwo.TwoMain();
                     break;
-                case ENarrowToolType.C11X5_2:
+                case ENarrowToolType.Narrow3D_11X5:
                     uc = new solreTra.ViewNarrow.C11X5.NarrowThree.ThreeMain();
                     break;
-                case ENarrowToolType.C11X5_3:
+                case ENarrowToolType.Narrow4D_11X5:
                     uc = new solreTra.ViewNarrow.C11X5.NarrowFour.FourMain();
                     break;
-                case ENarrowToolType.C11X5_4:
+                case ENarrowToolType.Narrow5D_11X5:
                     uc = new solreTra.ViewNarrow.C11X5.NarrowFive.FiveMain();
                     break;
-                case ENarrowToolType.KL10_1:
+                case ENarrowToolType.Narrow2D_KL10:
                     uc = new solreTra.ViewNarrow.KL10.NarrowTwo.TwoMain();
                     break;
-                case ENarrowToolType.KL10_2:
+                case ENarrowToolType.Narrow3D_KL10:
                     uc = new solreTra.ViewNarrow.KL10.NarrowThree.ThreeMain();
                     break;
-                case ENarrowToolType.K3_1:
+                case ENarrowToolType.Narrow3D_K3:
                     uc = new solreTra.ViewNarrow.K3.NarrowThree.ThreeMain();
                     break;               
             }

@@ -97,11 +97,11 @@ namespace ixdaDex.ViewPlan
             // event.
             M_PlanItem.DataChangle += new EventHandler(cbFormulaList_SelectionChanged);//只有控件加载项 所以后绑定事件 防止修改产生刷新
 
-            // FirstOrDefault returns null when the EnabelPlanview entry is missing, and reading
+            // FirstOrDefault returns null when the EnablePlanview entry is missing, and reading
             // Value from it then throws.
-            String EnabelPlanview = ((AppConfig)zalvaVia.App.AppCoreProject.AppConfig.FirstOrDefault(P => P.Tag == "EnabelPlanview")).Value; //获取是否开启玩法预览
+            String EnabelPlanview = ((AppConfig)zalvaVia.App.AppCoreProject.AppConfig.FirstOrDefault(P => P.Tag == "EnablePlanview")).Value; //获取是否开启玩法预览
 
-            M_PlanItem.EnablePlanview = EnabelPlanview == "true" ? "Visible" : "Collapsed";
+            M_PlanItem.EnablePlanview = EnabelPlanview == "True" ? "Visible" : "Collapsed";
         }
 
         /// <summary>
@@ -454,7 +454,7 @@ namespace ixdaDex.ViewPlan
                     List<string[]> baseNumbers = PublicExtendedFun.GetBaseNumberString(zalvaVia.App.AppCoreProject.GameTypeGroup, M_PlanItem.AutoGroupResult.CodeLength);
                     List<string[]> lotteryNumbers = cpApi.GetLotteryNumberList(M_PlanItem.AutoGroupResult.IsLott, M_PlanItem.AutoGroupResult.isGroupNumb, baseNumbers);
                     ICore core = new CoreMeth();
-                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(core.NarrowResourceHandle(ENarrowResourHandleType.Exclude, !M_PlanItem.AutoGroupResult.isGroupNumb, lotteryNumbers, M_PlanItem.AutoGroupResult.ResultList)));
+                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(core.NarrowResourceHandle(ENarrowResourHandleType.ExceptB, !M_PlanItem.AutoGroupResult.isGroupNumb, lotteryNumbers, M_PlanItem.AutoGroupResult.ResultList)));
                     Messages.ShowTip(Resources2.ResourceStrings.XLjy9k0yey(1390), this.DG_DisFormula);
                 }
                 else if (tag == Resources2.ResourceStrings.XLjy9k0yey(1378))
@@ -481,9 +481,9 @@ namespace ixdaDex.ViewPlan
             // whose Header matches, and the rest are collapsed.
             if (gameType == EGameTypeGroup.SSC
                 || gameType == EGameTypeGroup.K3
-                || gameType == EGameTypeGroup.SYXW
+                || gameType == EGameTypeGroup.C11X5
                 || gameType == EGameTypeGroup.PK10
-                || gameType == EGameTypeGroup.FC3D)
+                || gameType == EGameTypeGroup.SSL)
             {
                 return;
             }

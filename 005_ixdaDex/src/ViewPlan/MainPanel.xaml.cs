@@ -18,6 +18,7 @@ using zendaRen;
 using lanroNo;
 using lanleTor;
 using cyneRio;
+using SendScheduling;
 
 namespace ixdaDex.ViewPlan
 {
@@ -27,7 +28,6 @@ namespace ixdaDex.ViewPlan
 
         public MainPanel()
         {
-            PrepareInstance(this);
             InitializeComponent();
         }
 

@@ -33,7 +33,6 @@ namespace ixdaDex.ViewPlan
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NoticeAdver(Grid grid, AdverImgList adverImgList)
         {
-            ExtendedFun.SetElementStyleToDataGrid(this);
             this.InitializeComponent();
             this._ParentBorder = grid;
             this._AdverImgList = adverImgList;

@@ -166,13 +166,13 @@ namespace ixdaDex.ViewPlan
             formulaName.ShowDialog();
 
             // An empty name means the dialog was dismissed without a name, and nothing is added.
-            if (!string.IsNullOrEmpty(formulaName.FormulaName_))
+            if (!string.IsNullOrEmpty(formulaName.Name))
             {
                 // With several hits, the first name gets suffix _1 and later ones _2, _3 and so on
                 // (for example Name_1, Name_2), so each added formula stays distinct; a single hit
                 // keeps the bare name.
                 var formulaName_ = formulaItems.Count <= 1
-                    ? formulaName.FormulaName_ : string.Format("{0}_{1}", formulaName.FormulaName_, 1);
+                    ? formulaName.Name : string.Format("{0}_{1}", formulaName.Name, 1);
 
                 for (int i = 0; i < formulaItems.Count; i++)
                 {
@@ -187,7 +187,7 @@ namespace ixdaDex.ViewPlan
                         PlanCycle = App.PlanSearchProject.PlanCycle
                     });
 
-                    formulaName_ = string.Format("{0}_{1}", formulaName.FormulaName_, i + 2);
+                    formulaName_ = string.Format("{0}_{1}", formulaName.Name, i + 2);
 
                     // The cap of 100 is checked again after every add, so a batch that starts
                     // below the limit stops once the plan holds 100. For example, with 98 items
@@ -244,7 +244,7 @@ namespace ixdaDex.ViewPlan
 
                 // For the 和尾 group, forecast values are joined with no separator. Every other
                 // group uses commas.
-                if (_planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.和尾))
+                if (_planItem.ChoiceItemGroupName.Equals(EChoiceItemList_Group.HeWei))
                 {
                     spiltChar = "";
                 }

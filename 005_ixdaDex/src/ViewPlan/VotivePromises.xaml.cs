@@ -7,7 +7,6 @@ using lanroNo.Controls;
 using lanroNo.HelpWindow;
 using elreTra;
 using zalvaVia;
-using kwConnect;
 
 namespace ixdaDex.ViewPlan
 {

@@ -87,9 +87,9 @@ namespace ixdaDex.ViewPlanTest
             double m_AmountScope = 0, m_TotalBonus = 0;
             switch (m_PlanTestItem.BonusType)
             {
-                case EBonusType.基本奖金: { m_AmountScope = 1; break; }
-                case EBonusType.高倍奖金: { m_AmountScope = 0.1; break; }
-                case EBonusType.返点奖金: { m_AmountScope = 0.01; break; }
+                case EBonusType.Dollar: { m_AmountScope = 1; break; }
+                case EBonusType.TenCents: { m_AmountScope = 0.1; break; }
+                case EBonusType.Cents: { m_AmountScope = 0.01; break; }
             }
             foreach (CBettingContent m_Cur in m_PlanTestItem.PlanCycleCache)
             {

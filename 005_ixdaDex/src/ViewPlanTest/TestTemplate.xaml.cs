@@ -16,6 +16,7 @@ using zendaRen;
 using dradaVia;
 using zenleNo.Classs;
 using System.Windows.Input;
+using SendScheduling;
 
 namespace ixdaDex.ViewPlanTest
 {
@@ -87,9 +88,9 @@ namespace ixdaDex.ViewPlanTest
 
             Enum choice = _planTestItem.ChoiceTestName;
 
-            if (choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.定位胆) || choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.不定位胆))
+            if (choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.DinMa_DinWei) || choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.DinMa_BuDinWei))
             {
-                LocationSelector2 ssc = new LocationSelector2(choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.定位胆));
+                LocationSelector2 ssc = new LocationSelector2(choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.DinMa_DinWei));
 
                 ssc.SelectionItemChanged += Location_SelectionItemChanged;
 
@@ -101,9 +102,9 @@ namespace ixdaDex.ViewPlanTest
 
                 P_DeleteAndCopyButton.Visibility = Visibility.Collapsed;
             }
-            else if (choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.定位胆) || choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.不定位胆))
+            else if (choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.DinMa_DinWei) || choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.DinMa_BuDinWei))
             {
-                LocationPlanPanel pk10 = new LocationPlanPanel(choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.定位胆));
+                LocationPlanPanel pk10 = new LocationPlanPanel(choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.DinMa_DinWei));
 
                 pk10.SelectionItemChanged += Location_SelectionItemChanged;
 
@@ -113,9 +114,9 @@ namespace ixdaDex.ViewPlanTest
 
                 P_DeleteAndCopyButton.Visibility = Visibility.Collapsed;
             }
-            else if (choice.Equals(zenleNo.C11X5.Enums.EChoicePlanTestItem.定位胆) || choice.Equals(zenleNo.C11X5.Enums.EChoicePlanTestItem.不定位胆))
+            else if (choice.Equals(zenleNo.C11X5.Enums.EChoicePlanTestItem.DinMa_DinWei) || choice.Equals(zenleNo.C11X5.Enums.EChoicePlanTestItem.DinMa_BuDinWei))
             {
-                LocationSelector c11x5 = new LocationSelector(choice.Equals(zenleNo.C11X5.Enums.EChoicePlanTestItem.定位胆));
+                LocationSelector c11x5 = new LocationSelector(choice.Equals(zenleNo.C11X5.Enums.EChoicePlanTestItem.DinMa_DinWei));
 
                 c11x5.SelectionItemChanged += Location_SelectionItemChanged;
 
@@ -141,7 +142,7 @@ namespace ixdaDex.ViewPlanTest
                         return;
 
                     // Number formatting is turned on for every group except SSC, FC3D and K3.
-                    bool format = group != EGameTypeGroup.SSC && group != EGameTypeGroup.FC3D && group != EGameTypeGroup.K3;
+                    bool format = group != EGameTypeGroup.SSC && group != EGameTypeGroup.SSL && group != EGameTypeGroup.K3;
 
                     ICpApi api = new CpApi();
 
@@ -351,13 +352,13 @@ namespace ixdaDex.ViewPlanTest
 
                 // Each cast depends on the panel type that BindPlanTestItem placed in
                 // P_ResourcePanel for the same choice.
-                if (choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.定位胆))
+                if (choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.DinMa_DinWei))
                     ((LocationSelector2)P_ResourcePanel.Child).ClearLocationSelections();
-                else if (choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.不定位胆))
+                else if (choice.Equals(zenleNo.SSC.Enums.EChoicePlanTestItem.DinMa_BuDinWei))
                     ((LocationSelector2)P_ResourcePanel.Child).ClearNoLocationSelection();
-                else if (choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.定位胆))
+                else if (choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.DinMa_DinWei))
                     ((LocationPlanPanel)P_ResourcePanel.Child).ClearLocationSelections();
-                else if (choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.不定位胆))
+                else if (choice.Equals(zenleNo.PK10.Enums.EChoicePlanTestItem.DinMa_BuDinWei))
                     ((LocationPlanPanel)P_ResourcePanel.Child).ClearNoLocationSelection();
                 else
                     TB_ResourceData.Text = null;

@@ -37,9 +37,9 @@ namespace ixdaDex.ViewTools
             ListBoxBindingInfo Info;
             EGameTypeGroup gameTypeGroup = App.AppCoreProject.GameTypeGroup;
 
-            // G59Star keeps only the third tab; G11X5Star and Custom keep only the first; every
+            // K3 keeps only the third tab; XY28 and LHC keep only the first; every
             // other group keeps and binds all three.
-            if (gameTypeGroup.Equals(EGameTypeGroup.G59Star))
+            if (gameTypeGroup.Equals(EGameTypeGroup.K3))
             {
                 TC_MainTabs.Items.Remove(TB_Item1);
                 TC_MainTabs.Items.Remove(TB_Item2);
@@ -50,7 +50,7 @@ namespace ixdaDex.ViewTools
             {
                 gameTypeGroup = App.AppCoreProject.GameTypeGroup; 
 
-                if (gameTypeGroup.Equals(EGameTypeGroup.G11X5Star))
+                if (gameTypeGroup.Equals(EGameTypeGroup.XY28))
                 {
                     TC_MainTabs.Items.Remove(TB_Item2);
                     TC_MainTabs.Items.Remove(TB_Item3);
@@ -61,7 +61,7 @@ namespace ixdaDex.ViewTools
                 {
                     gameTypeGroup = App.AppCoreProject.GameTypeGroup;
 
-                    if (gameTypeGroup.Equals(EGameTypeGroup.Custom))
+                    if (gameTypeGroup.Equals(EGameTypeGroup.LHC))
                     {
                         TC_MainTabs.Items.Remove(TB_Item2);
                         TC_MainTabs.Items.Remove(TB_Item3);
@@ -87,7 +87,7 @@ namespace ixdaDex.ViewTools
 
             // These groups get the bare label "位置" on every tab, so the group names from the XAML
             // are dropped.
-            if (Ttype.Equals(EGameTypeGroup.G11X5Star) || Ttype.Equals(EGameTypeGroup.Custom))
+            if (Ttype.Equals(EGameTypeGroup.XY28) || Ttype.Equals(EGameTypeGroup.LHC))
             {
                 foreach (TabItem tabItem in TC_MainTabs.Items)
                     tabItem.Header = "位置";
@@ -99,17 +99,15 @@ namespace ixdaDex.ViewTools
 
             switch (Ttype)
             {
-                case EGameTypeGroup.G3DX_Direct:
+                case EGameTypeGroup.SSL:
                 case EGameTypeGroup.PK10:
                     content = "(位置)";
                     break;
-                case EGameTypeGroup.G3DX_GroupC3:
+                case EGameTypeGroup.C11X5:
                     content = "(组选前3)";
                     break;
-                case EGameTypeGroup.G3DX_GroupC6:
-                case EGameTypeGroup.GTC22_5_Star:
-                case EGameTypeGroup.GTC22_4_Star:
-                case EGameTypeGroup.G59Star:
+                case EGameTypeGroup.SSC:
+                case EGameTypeGroup.K3:
                     content = "(五星)";
                     break;
             }

@@ -65,9 +65,9 @@ namespace ixdaDex.ViewTools
             var gameType = zalvaVia.App.AppCoreProject.GameTypeGroup;
             // Poker three, Lucky 28 and five-number pick-3 pass false to LotteryFormat. Pick-3 is
             // then converted with SingleToGroup below.
-            var canExec = !(gameType == EGameTypeGroup.EGTG_PokerThree || gameType == EGameTypeGroup.EGTG_NumNordLucky28 || gameType == EGameTypeGroup.EGTG_FiveNumPick3);
+            var canExec = !(gameType == EGameTypeGroup.Other || gameType == EGameTypeGroup.XY28 || gameType == EGameTypeGroup.SSL);
             var lotteryList = cpapi.LotteryFormat(TB_ResourceData.Text, canExec, StartLotteryList);
-            if (gameType == EGameTypeGroup.EGTG_FiveNumPick3)
+            if (gameType == EGameTypeGroup.SSL)
             {
                 ///格式化号码
                 lotteryList = cpapi.SingleToGroup(lotteryList);
@@ -161,7 +161,7 @@ namespace ixdaDex.ViewTools
             var PositionSelect = PublicExtendedFun.ToAnalyPosition((LB_PositionList.Items[0] as ListBoxItemsSource).Name).Count;
             var StartLotteryList = PublicExtendedFun.GetBaseNumberString(zalvaVia.App.AppCoreProject.GameTypeGroup, PositionSelect);
             var GameTypeGroup = zalvaVia.App.AppCoreProject.GameTypeGroup;
-            var isSplit = !(GameTypeGroup == EGameTypeGroup.EGTG_PokerThree || GameTypeGroup == EGameTypeGroup.EGTG_NumNordLucky28 || GameTypeGroup == EGameTypeGroup.EGTG_FiveNumPick3);
+            var isSplit = !(GameTypeGroup == EGameTypeGroup.Other || GameTypeGroup == EGameTypeGroup.XY28 || GameTypeGroup == EGameTypeGroup.SSL);
             // If the text holds nothing but separators, the full base number list is used instead
             // of the pasted text.
             if (TB_ResourceData.Text.Replace(AppMishs.AppWordsWidgetLotterySplitTemplateKeyNumberCount103, "").Length < 1)
@@ -170,7 +170,7 @@ namespace ixdaDex.ViewTools
                 list = cpapi.LotteryFormat(TB_ResourceData.Text, isSplit, StartLotteryList);
             // Pick-3 numbers are regrouped before the count check, so the check sees the regrouped
             // list.
-            if (zalvaVia.App.AppCoreProject.GameTypeGroup == EGameTypeGroup.EGTG_FiveNumPick3)
+            if (zalvaVia.App.AppCoreProject.GameTypeGroup == EGameTypeGroup.SSL)
             {
                 ///格式化号码
                 list = cpapi.SingleToGroup(list);

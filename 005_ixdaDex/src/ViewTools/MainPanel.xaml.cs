@@ -54,7 +54,7 @@ namespace ixdaDex.ViewTools
                 // Types without a case add no tab and leave the advert panel in place.
                 switch (typeRet)
                 {
-                    case EToolType.BTWebView:
+                    case EToolType.LotteryProbaCalc:
                         this.TB_Tools.Items.Add(new TabItem { 
                             Content = new LotteryProbaCalc(),
                             Tag = typeRet.ToString(),
@@ -62,15 +62,15 @@ namespace ixdaDex.ViewTools
                         });
                         break;
 
-                    case EToolType.BTLog:
+                    case EToolType.LotteryCalc:
                         this.TB_Tools.Items.Add(new TabItem { Content = new LotteryCalc(), Tag = typeRet.ToString(), IsSelected = true });
                         break;
 
-                    case EToolType.LTLiveCaptain:
+                    case EToolType.LotteryPushCalc:
                         this.TB_Tools.Items.Add(new TabItem { Content = new LotteryPushCalc(), Tag = typeRet.ToString(), IsSelected = true });
                         break;
 
-                    case EToolType.LTLiveSplit:
+                    case EToolType.LotterySplit:
                         this.TB_Tools.Items.Add(new TabItem { Content = new LotterySplit(), Tag = typeRet.ToString(), IsSelected = true });
                         break;
                 }
@@ -91,7 +91,7 @@ namespace ixdaDex.ViewTools
             {
                 // Only the split tool reacts to lottery data changes; other tabs are left as they
                 // are.
-                if (current.Tag.ToString().Equals(EToolType.LTLiveSplit.ToString()))
+                if (current.Tag.ToString().Equals(EToolType.LotterySplit.ToString()))
                 {
                     splitTab = current;
                     break;

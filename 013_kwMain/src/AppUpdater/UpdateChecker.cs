@@ -6,6 +6,7 @@ using zalvaVia;
 using zalvaVia.Helpwins;
 using zenleNo.Classs;
 using elreTra;
+using ProtocolToken = elreTra.ProtocolToken;
 using elreTra.ProtocolArgs;
 using zendaRen;
 using kwMain.Models;

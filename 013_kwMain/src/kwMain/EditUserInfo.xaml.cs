@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using elreTra;
+using ProtocolToken = elreTra.ProtocolToken;
 using lanleTor;
 using lanroNo;
 

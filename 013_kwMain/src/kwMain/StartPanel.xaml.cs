@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using zendaRenApi;
 using Microsoft.Win32;
-using kwTool;
 using System.Threading;
 using kwConst;
 using zenleNo.Enums;
 using zenleNo.Classs;
-using kwExtend;
 using AppUpdater;
 
 namespace kwMain

@@ -152,6 +152,10 @@ namespace zenleNo.SSC.Enums
         /// </summary>
         [System.ComponentModel.Description("差变系列")]
         ChaBian = 28,
+        /// <summary>
+        /// 连杀 (named by ixdaDex MenuWin/DisAllPlan; no list item belongs to it)
+        /// </summary>
+        连杀 = 29,
     }
 
     /// <summary>

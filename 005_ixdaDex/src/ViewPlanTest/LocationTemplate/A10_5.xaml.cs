@@ -14,7 +14,6 @@ namespace ixdaDex.ViewPlanTest.LocationTemplate {
         /// free picker, and the hidden panel is collapsed so it takes no space.
         /// </summary>
         public LocationPlanPanel(bool isLocation) {
-            InitializeBase(this);
             this.InitializeComponent();
             if (isLocation) {
                 this.P_NoLocation.Visibility = System.Windows.Visibility.Collapsed;

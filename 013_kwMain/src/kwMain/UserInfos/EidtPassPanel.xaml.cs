@@ -6,6 +6,7 @@ using lanleTor;
 using kwMain.Models;
 using System.Windows.Threading;
 using elreTra;
+using ProtocolToken = elreTra.ProtocolToken;
 
 namespace kwMain.UserInfos
 {
@@ -101,12 +102,12 @@ namespace kwMain.UserInfos
               {
                   if (!string.IsNullOrEmpty(e.Error) || sender == null)
                   {
-                      lanroNo.Messages.ShowBox(this, "修改失败", zalvaVia.App.eErrorTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                      lanroNo.Messages.ShowBox(this, "修改失败", "错误", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                   }
                   else
                   {
                       ProtocolToken.StateCode state = (ProtocolToken.StateCode)sender;
-                      lanroNo.Messages.ShowBox(null, state.Message, zalvaVia.App.eErrorTitle, MessageBoxButton.OK, MessageBoxImage.Asterisk);
+                      lanroNo.Messages.ShowBox(null, state.Message, "错误", MessageBoxButton.OK, MessageBoxImage.Asterisk);
                   }
               }), new object[0]);
         }

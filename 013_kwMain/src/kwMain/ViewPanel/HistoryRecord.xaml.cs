@@ -3,6 +3,7 @@ namespace kwMain.ViewPanel
     using Instances;
     using zalvaVia;
     using zenleNo.Enums;
+    using zenleNo.Classs;
     using elreTra;
     using elreTra.ProtocolToken;
     using lanroNo;
