@@ -16,19 +16,13 @@ namespace ixdaDex.ViewPlan
     using System.Windows.Media.Animation;
     using System.Windows.Threading;
 
-    public class NoticeAdver : UserControl, IComponentConnector
+    public partial class NoticeAdver : UserControl
     {
         private Grid _ParentBorder;
         private AdverImgList _AdverImgList;
         private Storyboard _OutStory;
         private Storyboard _CloseStory;
         private Thread _ImgThread;
-        internal Button P_ImgDisButton;
-        internal Border P_ImgPlane;
-        internal TranslateTransform LayoutRoot;
-        internal GIFImage BT_AdverImg;
-        internal Button btnClose;
-        private bool _contentLoaded;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NoticeAdver(Grid grid, AdverImgList adverImgList)
@@ -59,51 +53,6 @@ namespace ixdaDex.ViewPlan
                 this.BT_AdverImg.CloseGIF();
                 GC.ReRegisterForFinalize(this);
             }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [DebuggerNonUserCode, GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (!this._contentLoaded)
-            {
-                this._contentLoaded = true;
-                Uri resourceLocator = new Uri("/KWTrans;component/viewplan/noticeadver.xaml", UriKind.Relative);
-                Application.LoadComponent(this, resourceLocator);
-            }
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        [EditorBrowsable(EditorBrowsableState.Never), GeneratedCode("PresentationBuildTasks", "4.0.0.0"), DebuggerNonUserCode]
-        void IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    this.P_ImgDisButton = (Button)target;
-                    this.P_ImgDisButton.Click += new RoutedEventHandler(this.P_ImgDisButton_Click);
-                    return;
-
-                case 2:
-                    this.P_ImgPlane = (Border)target;
-                    return;
-
-                case 3:
-                    this.LayoutRoot = (TranslateTransform)target;
-                    return;
-
-                case 4:
-                    this.BT_AdverImg = (GIFImage)target;
-                    this.BT_AdverImg.MouseDown += new MouseButtonEventHandler(this.BT_AdverImg_MouseDown);
-                    return;
-
-                case 5:
-                    this.btnClose = (Button)target;
-                    this.btnClose.Click += new RoutedEventHandler(this.btnClose_Click);
-                    return;
-            }
-            // Reached only for an unknown connection id.
-            this._contentLoaded = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
