@@ -14,8 +14,8 @@ namespace kwMain
     /// <summary>
     /// The program's start (missing from the first commit: no Application, main window or Main
     /// existed). kwMain's MainPanel (loading image, sign-in), then ixdaDex's LoginPanel (user load:
-    /// config, adverts, draws), then ixdaDex's main UI, whose LoadMainWin starts the draw polling, in one main window
-    /// titled with the game's name.
+    /// config, adverts, draws), then the main screen (MainShell, around ixdaDex's main panel), whose
+    /// LoadMainWin starts the draw polling, in one main window titled with the game's name.
     /// </summary>
     public class Program : Application
     {
@@ -76,7 +76,7 @@ namespace kwMain
             // Loading waits for the main panel's first render, so it is hooked up before the panel;
             // once the pop-ups are done it starts the advert timer and the draw polling.
             new LoadMainWin().Loading(window);
-            grid.Children.Add(new ixdaDex.View.MainPanel());
+            grid.Children.Add(new MainShell());
         }
     }
 }
