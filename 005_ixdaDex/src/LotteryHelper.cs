@@ -84,7 +84,7 @@ namespace ixdaDex
       }
     }
 
-    private static List<CLottDataItem> ConvertLotteryItems(List<LotteryItem> m_lot_data)
+    internal static List<CLottDataItem> ConvertLotteryItems(List<LotteryItem> m_lot_data)
     {
       List<CLottDataItem> items = new List<CLottDataItem>();
       if (m_lot_data.Count >= 1)
@@ -92,7 +92,7 @@ namespace ixdaDex
         char[] split = new char[] { ',', '+', '=' };
         // Any non-digit characters in the first draw's code beyond ',', '+' and '=' become extra
         // separators, so every draw is split by the first draw's format.
-        split = split.Concat(System.Text.RegularExpressions.Regex.Replace(m_lot_data.First().OpenCode, @"[^\,,^\+,^=,0-9]", string.Empty)).Distinct().ToArray();
+        split = split.Concat(System.Text.RegularExpressions.Regex.Replace(m_lot_data.First().OpenCode, @"[,\+=0-9]", string.Empty)).Distinct().ToArray();
         List<int> codeList;
         DateTime time;
         for (int i = 0; i < m_lot_data.Count; i++)

@@ -114,7 +114,8 @@ namespace ixdaDex.ViewLogin
 
         /// <summary>
         /// When the flag is true the message is final, so the wait button is swapped for the tip
-        /// panel; otherwise the text is only shown in the wait button's tag.
+        /// panel, whose load button then reloads; otherwise the text goes to the wait button's tag,
+        /// which the button shows.
         /// </summary>
         void TipLog(string a, bool e)//显示加载信息
         {
@@ -125,6 +126,7 @@ namespace ixdaDex.ViewLogin
                     BT_LoadWait.Visibility = Visibility.Collapsed;
                     BT_TipPanel.Visibility = Visibility.Visible;
                     TB_DefaultTip.Text = a;
+                    BT_Load.Tag = LoginPanelManth.Load_OpenAgain;
                 }
                 else
                 {
