@@ -56,6 +56,10 @@ namespace lanroNo.NarrowControls
         public ConnectMatc()
         {
             InitializeComponent();
+            // 快选按钮的 Tag 取自 LotteryItemClick 比较的同一隐藏字符串
+            BT_Clear.Tag = StringTable.ResourceKeys.CZBDiOlHhj(868);
+            BT_Paste.Tag = StringTable.ResourceKeys.CZBDiOlHhj(874);
+            BT_Copy.Tag = StringTable.ResourceKeys.CZBDiOlHhj(1110);
         }
         #endregion
 
@@ -154,7 +158,8 @@ namespace lanroNo.NarrowControls
 
                 //设置item被选中 
                 if (targetItem != null)
-                    (targetItem as ListBoxItem).IsSelected = i == fatherIndex ? false : true;
+                    // SetCurrentValue keeps the item style's IsSelect binding, so the model follows.
+                    (targetItem as ListBoxItem).SetCurrentValue(ListBoxItem.IsSelectedProperty, i == fatherIndex ? false : true);
             }
         }
         #endregion
@@ -184,7 +189,8 @@ namespace lanroNo.NarrowControls
             {
                 Object targetItem = LB_ValueList.ItemContainerGenerator.ContainerFromItem(LB_ValueList.Items[i]);
                 if (targetItem != null)
-                    (targetItem as ListBoxItem).IsSelected = i == 0 ? false : true;
+                    // SetCurrentValue keeps the item style's IsSelect binding, so the model follows.
+                    (targetItem as ListBoxItem).SetCurrentValue(ListBoxItem.IsSelectedProperty, i == 0 ? false : true);
             }
         }
         #endregion
