@@ -24,6 +24,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowTwo
         public TwoMain()
         {
             InitializeComponent();
+            this.CT_NarrowMatc.void_PaintCombomatType(2);
             this.DataContext = App.NarrowTwoSSCProject;
             this.CT_ResourceHandle.ResourceHandleClickEvent += new EventHandler(CT_ResourceHandle_ResourceHandleClickEvent);
         }
@@ -174,6 +175,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowTwo
             this.NarrowResult.ErrorIndexA = 0;
             this.NarrowResult.ErrorIndexB = 0;
             CT_TwoBasics.void_ClearControllers();
+            CT_NarrowMatc.void_ClearControllers();
             CT_ResourceNums.ControlDisabled();
             GC.Collect();
         }
