@@ -56,7 +56,7 @@ namespace lanroNo.NarrowControls
         public ConnectMatc()
         {
             InitializeComponent();
-            // 快选按钮的 Tag 取自 LotteryItemClick 比较的同一隐藏字符串
+            // The quick buttons take their tags from the same hidden-string calls LotteryItemClick compares.
             BT_Clear.Tag = StringTable.ResourceKeys.CZBDiOlHhj(868);
             BT_Paste.Tag = StringTable.ResourceKeys.CZBDiOlHhj(874);
             BT_Copy.Tag = StringTable.ResourceKeys.CZBDiOlHhj(1110);
