@@ -1,4 +1,4 @@
-// Text tables of solreTra that are not in the repository (brief decision 6). None of them decodes
+// Text tables of solreTra that are not in the repository. None of them decodes
 // anything or holds the original text: each member gives a stable token (its own name, or "s" + id
 // for the id tables). What that costs is listed at each class.
 

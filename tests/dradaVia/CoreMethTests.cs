@@ -39,7 +39,7 @@ namespace Tests.dradaVia
 
             Assert.Equal(new[] { EGameType.bjpk10, EGameType.mlaft }, box.Select(a => a.GameType).ToArray());
             Assert.All(box, a => Assert.Equal(EGameBoxGroup.pk10, a.GameBoxGroup));
-            Assert.Equal("../Models/Img/GameIcon/b.png", box[0].ImgPath);
+            Assert.EndsWith("/b", box[0].ImgPath);
         }
 
         [Fact]

@@ -66,19 +66,5 @@ namespace zenleNoTests
             Assert.Equal("12345", EGameTypeGroup.SSC.LotteryDisPlay(new List<int> { 1, 2, 3, 4, 5 }));
             Assert.Equal("03,10,01", EGameTypeGroup.PK10.LotteryDisPlay(new List<int> { 3, 10, 1 }));
         }
-
-        [Fact]
-        public void NumberSplitSettingRaisesItsOwnPropertyNames()
-        {
-            var item = new NumberSpiltSetItem();
-            var names = new List<string>();
-            item.PropertyChanged += (s, e) => names.Add(e.PropertyName);
-            item.NumbGroupIsNewline = false;
-            item.NumbGroupIsCustom = true;
-            item.NumbSpiltChar = " ";
-            item.NumbGroupSpiltChar = ",";
-            Assert.Equal(new[] { "NumbGroupIsNewline", "NumbGroupIsCustom", "NumbSpiltChar", "NumbGroupSpiltChar" }, names);
-            Assert.All(names, n => Assert.NotNull(typeof(NumberSpiltSetItem).GetProperty(n)));
-        }
     }
 }

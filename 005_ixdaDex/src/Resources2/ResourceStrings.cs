@@ -1,4 +1,4 @@
-// Hidden-string table of ixdaDex (brief decision 6). The obfuscator's string table is not in the
+// Hidden-string table of ixdaDex. The obfuscator's string table is not in the
 // repository; this class stands in for it and returns a stable token made from the id ("s" + id),
 // never the hidden text. A server path, parameter name, message, file name or chart mapping name
 // read from here is therefore not the original one (the stand-in server routes on these tokens).

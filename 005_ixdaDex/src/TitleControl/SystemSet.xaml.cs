@@ -21,15 +21,6 @@ namespace ixdaDex.TitleControl
             this.InitializeComponent();
             // Bindings on this window resolve against the application's current project object.
             this.DataContext = zalvaVia.App.AppCoreProject;
-            // Any exception from applying the shared font settings is caught and ignored, so the
-            // dialog still opens with its default fonts.
-            try
-            {
-            }
-            catch (System.Exception ex)
-            {
-
-            }
         }
     }
 }

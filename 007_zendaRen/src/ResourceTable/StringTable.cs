@@ -1,4 +1,4 @@
-// Hidden-string table (brief decision 6). The obfuscator's string table is not in the repository;
+// Hidden-string table of zendaRen. The obfuscator's string table is not in the repository;
 // this class stands in for it and returns a stable token made from the id ("s" + id), never the
 // hidden text. A name, path or format read from here is therefore not the original one.
 namespace ResourceTable

@@ -108,9 +108,9 @@ namespace ValueParsing {
                             '='
                         });
                         if (parts.Length == 2) {
-                            // The type must be found by its full name in the assembly of the enums
-                            // (zenleNo). A failure throws and is swallowed below.
-                            System.Type enumType = typeof(zenleNo.SSC.Enums.EChoicePlanTestItem_Group).Assembly.GetType(parts[0]);
+                            // The type must be found by its full name in the assembly named by the
+                            // string table entry. A load failure throws and is swallowed below.
+                            System.Type enumType = System.Reflection.Assembly.Load((System.String)ResourceTable.StringTable.q0ef1B5gcp(0)).GetType(parts[0]);
                             if (enumType != null) {
                                 // Enum.Parse throws for an unknown member name. It also accepts
                                 // numeric text such as "3".
@@ -139,7 +139,7 @@ namespace ValueParsing {
                         '='
                     });
                     if (parts.Length == 2) {
-                        System.Type enumType = typeof(zenleNo.SSC.Enums.EChoicePlanTestItem_Group).Assembly.GetType(parts[0]);
+                        System.Type enumType = System.Reflection.Assembly.Load((System.String)ResourceTable.StringTable.q0ef1B5gcp(0)).GetType(parts[0]);
                         if (enumType != null) {
                             value = (System.Enum)System.Enum.Parse(enumType, parts[1]);
                             return true;

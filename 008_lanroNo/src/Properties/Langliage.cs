@@ -1,4 +1,4 @@
-// Text table of the message window (brief decision 6). The language resources behind it are not in
+// Text table of the message window. The language resources behind it are not in
 // the repository; each member returns its own key as a stable token, never the original text.
 namespace lanroNo.Properties
 {

@@ -1,4 +1,4 @@
-// Hidden-string table of lanroNo (brief decision 6). The obfuscator's string table is not in the
+// Hidden-string table of lanroNo. The obfuscator's string table is not in the
 // repository; this class stands in for it and returns a stable token made from the id ("s" + id),
 // never the hidden text. A template part name, button tag or resource path read from here is
 // therefore not the original one.

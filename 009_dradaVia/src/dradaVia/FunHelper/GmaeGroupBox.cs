@@ -96,9 +96,9 @@ namespace dradaVia.FunHelper
             for (var i = 0; i < boxList.Count; i++)
             {
                 // A game without a GameImgNameAttribute gets an empty name, giving a path that
-                // ends in "/.png".
+                // ends in the slash.
                 imgName = ToGameImgName(boxList[i].GameType);
-                boxList[i].ImgPath = string.Format("../Models/Img/GameIcon/{0}.png", imgName);
+                boxList[i].ImgPath = string.Format("IMAGE_PATH_PLACEHOLDER/{0}", imgName);
             }
             return boxList;
         }

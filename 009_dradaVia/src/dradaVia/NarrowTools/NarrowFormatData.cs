@@ -104,9 +104,8 @@ namespace dradaVia
             App.NarrowTwoSSCProject.HeZhi = NarrowHelpers.GetNarrowItem(typeof(SSC.Enums.ENarrow2D), 0, 18);
             App.NarrowTwoSSCProject.HeWei = NarrowHelpers.GetNarrowItem(typeof(SSC.Enums.ENarrow2D), 0, 9);
             App.NarrowTwoSSCProject.KuaDu = NarrowHelpers.GetNarrowItem(typeof(SSC.Enums.ENarrow2D), 0, 9);
-            // Filters built from a name string instead of a numeric range take their choices from
-            // the member of that name on the enum type passed in. The string has to match that
-            // member exactly.
+            // Filters built from a name string instead of a numeric range take as choices every
+            // member of the enum type passed in whose name contains that string.
             App.NarrowTwoSSCProject.LianHao = NarrowHelpers.GetNarrowItem(typeof(SSC.Enums.ENarrow2D), "LianHao");
             App.NarrowTwoSSCProject.XinTai = NarrowHelpers.GetNarrowItem(typeof(SSC.Enums.ENarrow2D), "XinTai");
             App.NarrowTwoSSCProject.DaXiao = NarrowHelpers.GetNarrowItem(typeof(SSC.Enums.ENarrow2D), "DaXiao");
