@@ -128,6 +128,8 @@ namespace ixdaDex.ViewNarrow
             {
                 TabItem b = new TabItem();
                 b.Content = uc;
+                // Named as MainShell's narrow-tool button names it ("Narrow2D_SSC" -> "2D")
+                b.Header = nFType.ToString().Substring(6, 2);
                 b.Tag = nFType.ToString();
                 b.IsSelected = true;
                 TB_Tools.Items.Add(b);

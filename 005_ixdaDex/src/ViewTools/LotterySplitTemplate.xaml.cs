@@ -38,6 +38,7 @@ namespace ixdaDex.ViewTools
         public LotterySplitTemplate()
         {
             InitializeComponent();
+            BT_Copy.Tag = Resources2.ResourceStrings.XLjy9k0yey(1384);
         }
 
         internal void BindData(ListBoxBindingInfo bindingInfo)

@@ -56,6 +56,7 @@ namespace ixdaDex.ViewTools
                 {
                     case EToolType.LotteryProbaCalc:
                         this.TB_Tools.Items.Add(new TabItem { 
+                            Header = "概率计算",
                             Content = new LotteryProbaCalc(),
                             Tag = typeRet.ToString(),
                             IsSelected = true
@@ -63,15 +64,15 @@ namespace ixdaDex.ViewTools
                         break;
 
                     case EToolType.LotteryCalc:
-                        this.TB_Tools.Items.Add(new TabItem { Content = new LotteryCalc(), Tag = typeRet.ToString(), IsSelected = true });
+                        this.TB_Tools.Items.Add(new TabItem { Header = "计算器", Content = new LotteryCalc(), Tag = typeRet.ToString(), IsSelected = true });
                         break;
 
                     case EToolType.LotteryPushCalc:
-                        this.TB_Tools.Items.Add(new TabItem { Content = new LotteryPushCalc(), Tag = typeRet.ToString(), IsSelected = true });
+                        this.TB_Tools.Items.Add(new TabItem { Header = "推号计算器", Content = new LotteryPushCalc(), Tag = typeRet.ToString(), IsSelected = true });
                         break;
 
                     case EToolType.LotterySplit:
-                        this.TB_Tools.Items.Add(new TabItem { Content = new LotterySplit(), Tag = typeRet.ToString(), IsSelected = true });
+                        this.TB_Tools.Items.Add(new TabItem { Header = "拆分计算器", Content = new LotterySplit(), Tag = typeRet.ToString(), IsSelected = true });
                         break;
                 }
                 if (this.TB_Tools.Items.Count >= 1)
