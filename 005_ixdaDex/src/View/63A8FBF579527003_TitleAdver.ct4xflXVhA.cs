@@ -153,6 +153,8 @@ namespace ixdaDex.View
 			this._contentLoaded = true;
 			Uri uri = new Uri("/ixdaDex;component/pagebuilding/titleadver.xaml", UriKind.Relative);
 			global::System.Windows.Application.LoadComponent(this, uri);
+			// The XAML has no x:Class, so nothing calls Connect: the image is taken by its name.
+			this.BT_AdvImg = (lanroNo.Controls.GIFImage)this.FindName("BT_AdvImg");
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
