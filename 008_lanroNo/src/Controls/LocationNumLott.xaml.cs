@@ -26,7 +26,8 @@ namespace lanroNo.Controls
             {
                 if (value == true)
                 {
-                    LB_LottEx.Visibility = Visibility.Collapsed;
+                    // Removed rather than hidden: SelectAll and the group choices also pick hidden items.
+                    LB_From.Items.Remove(LB_LottEx);
                 }
             }
         }
