@@ -29,6 +29,10 @@ namespace ixdaDex.ViewPlan
         public ItemTemplate()
         {
             InitializeComponent();
+            // The menu handlers compare these tags with the same string-table entries.
+            MI_CopyAllValue.Tag = Resources2.ResourceStrings.XLjy9k0yey(1384);
+            MI_CopyExcept.Tag = Resources2.ResourceStrings.XLjy9k0yey(1372);
+            MI_SaveResult.Tag = Resources2.ResourceStrings.XLjy9k0yey(1378);
         }
 
         /// <summary>
@@ -88,6 +92,8 @@ namespace ixdaDex.ViewPlan
             M_PlanItem.AnalyIssueCount = selectItem.AnalyIssueCount;
             M_PlanItem.CodeCount = selectItem.CodeCount;
             M_PlanItem.PlanCycle = selectItem.PlanCycle;
+            // FormulaIndex announces itself as "FormulaItems", so the list's selection is set here.
+            CB_FormulaList.SelectedIndex = M_PlanItem.FormulaIndex;
 
             BeginPlanSearch(isNotReadOnly);
 
@@ -398,6 +404,7 @@ namespace ixdaDex.ViewPlan
                 // isRefresh stops the property writes below from re-entering this handler through
                 // DataChangle and looping.
                 isRefresh = true;
+                CB_FormulaList.SelectedIndex = M_PlanItem.FormulaIndex;
                 // The sender string tells which way to copy: one value takes the selected
                 // formula's settings into the plan, any other writes the plan's current settings
                 // back into the selected formula.
