@@ -18,8 +18,8 @@ namespace ixdaDex.MenuWin
             Loaded += UserControl_Loaded;
             Closing += (a, e) =>
             {
-                // Unless the 返回 button closed the window, the snapshot replaces the plan's list,
-                // discarding grid edits.
+                // Unless the 确定 button (tagged 返回) closed the window, the snapshot replaces the
+                // plan's list, discarding grid edits.
                 if (!_canClose)
                     (App.PlanTestProject as MenuPlanTest).BonusSetUps = _listBonusSetUp;
 

@@ -110,7 +110,8 @@ namespace ixdaDex.MenuWin
             SolidColorBrush ColorBackNow = ((IControls)new ControlsMeth()).BackColorDialog((SolidColorBrush)((Button)sender).Background);
             if (ColorBackNow != null)
             {
-                ((Button)sender).Background = ColorBackNow;
+                // The swatch shows the setting through its binding.
+                App.PlanProject.QQSendPlanBetSetUp.ImgBackground = ColorBackNow;
             }
         }
 
@@ -119,7 +120,7 @@ namespace ixdaDex.MenuWin
             SolidColorBrush ColorBackNow = ((IControls)new ControlsMeth()).BackColorDialog((SolidColorBrush)((TextBlock)sender).Background);
             if (ColorBackNow != null)
             {
-                ((TextBlock)sender).Background = ColorBackNow;
+                App.PlanProject.QQSendPlanBetSetUp.ImgForeground = ColorBackNow;
             }
         }
     }
