@@ -60,6 +60,7 @@ namespace ixdaDex.TitleControl
 
         private void GetAppEoticeMessage(int type)
         {
+            BT_UpWait.Tag = null;
             string url = zalvaVia.App.HelpwinPathProject._WebAppUri + "Eotice/GetAppEoticeMessage";
             Dictionary<string, string> kp = new Dictionary<string, string>();
             kp.Add("eoticeGEType", zalvaVia.App.AppCoreProject.GameType.ToString());
@@ -68,7 +69,7 @@ namespace ixdaDex.TitleControl
             s.DownCompleted += WebSerApp_DownCompleted;
             s.SerDownAsyn<List<AppEoticeResult>>(url, kp);
             // The wait button stays visible until a fetch succeeds; on failure it becomes the
-            // retry state.
+            // retry state, and a click on it fetches again.
             BT_UpWait.Visibility = System.Windows.Visibility.Visible;
         }
 
@@ -110,6 +111,16 @@ namespace ixdaDex.TitleControl
                                                                          BT_UpWait.Content = null;
                                                                          BT_UpWait.Tag = "重新获取";
                                                                      }), new object[0]);
+        }
+
+        /// <summary>
+        /// 重新获取: 获取失败后再次获取所选页签的公告
+        /// </summary>
+        private void BT_UpWait_Click(object sender, RoutedEventArgs e)
+        {
+            // Only a failed fetch sets the Tag; while a fetch is pending the click does nothing.
+            if (BT_UpWait.Tag == null) return;
+            GetAppEoticeMessage(TB_MainTabControl.SelectedIndex);
         }
 
         /// <summary>
