@@ -4,7 +4,8 @@
 // Accounts are a plain stand-in: kept in a file, a sign-in is accepted when e-mail and password match,
 // and membership is never granted (not VIP, no expiry). Draws are served from one file per game:
 // only the draws whose open time has passed, polls get what is newer than the client's data tag.
-// Adverts, notices, alerts and the user-load config are empty unless --content gives them.
+// Adverts, notices, alerts, pages and the user-load config are empty unless --content gives them;
+// a relative AppUri address is sent joined to the prefix.
 // Where the program sends a hidden-string token as path or field name ("s" + id of the caller's string
 // table: NameTables.StringResources in kwMain, Resources2.ResourceStrings in ixdaDex), it is routed on
 // that token.
@@ -40,6 +41,8 @@ namespace StubServer
         public Dictionary<string, List<AppEoticeResult>> Notices = new Dictionary<string, List<AppEoticeResult>>();
         /// <summary>By game type.</summary>
         public Dictionary<string, List<AlertData>> Alerts = new Dictionary<string, List<AlertData>>(StringComparer.OrdinalIgnoreCase);
+        /// <summary>HTML pages by path (an AppUri may name one by a relative address).</summary>
+        public Dictionary<string, string> Pages = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
     }
 
     internal static class Program
@@ -116,6 +119,10 @@ namespace StubServer
                     else if (routes.TryGetValue(path, out route))
                     {
                         reply = JsonConvert.SerializeObject(route(form));
+                    }
+                    else if (ReadContent().Pages.TryGetValue(path, out reply))
+                    {
+                        type = "text/html; charset=utf-8";
                     }
                     else
                     {
@@ -328,7 +335,7 @@ namespace StubServer
             {
                 UserInfo = new UserInfo { PcID = settingTag, UserID = string.Empty, GameType = game, LoadTime = DateTime.Now },
                 AppConfig = content.AppConfig,
-                AppUri = content.AppUri,
+                AppUri = content.AppUri.Select(u => new AppUri { UriName = u.UriName, Uri = new Uri(new Uri(prefix), u.Uri).ToString() }).ToList(),
                 AppEject = content.AppEject,
                 AppEoticeTitle = content.AppEoticeTitle,
                 AppAdver = content.AppAdver,

@@ -110,8 +110,7 @@ namespace ixdaDex.MenuWin
             SolidColorBrush ColorBackNow = ((IControls)new ControlsMeth()).BackColorDialog((SolidColorBrush)((Button)sender).Background);
             if (ColorBackNow != null)
             {
-                // The swatch shows the setting through its binding.
-                App.PlanProject.QQSendPlanBetSetUp.ImgBackground = ColorBackNow;
+                ((Button)sender).Background = ColorBackNow;
             }
         }
 
@@ -120,7 +119,7 @@ namespace ixdaDex.MenuWin
             SolidColorBrush ColorBackNow = ((IControls)new ControlsMeth()).BackColorDialog((SolidColorBrush)((TextBlock)sender).Background);
             if (ColorBackNow != null)
             {
-                App.PlanProject.QQSendPlanBetSetUp.ImgForeground = ColorBackNow;
+                ((TextBlock)sender).Background = ColorBackNow;
             }
         }
     }

@@ -76,6 +76,16 @@ namespace cyneRio
             qqSendsList.AddRange(new SendTo.TestqqState().GetQQWindow());
         }
 
+        public void WechatWindowStateTest(List<CSendsList> wechatSendsList)
+        {
+            new SendTo.TestWechatState().RefreshWeChatWindowState(wechatSendsList);
+        }
+
+        public void RefreshWechatWindow(List<CSendsList> wechatSendsList)
+        {
+            wechatSendsList.AddRange(new SendTo.TestWechatState().GetWeChatWindow());
+        }
+
         public string SendToqq(List<CSendsList> qqSendsList, object content, int sendSpan)
         {
             return new SendTo.SendToqq().Send(qqSendsList, content, sendSpan);

@@ -25,6 +25,8 @@ namespace cyneRio
         void BirthBettingCycle(EGameType gameType, PlanTestItem planTestData, int cycleCount);
         void QQWindowStateTest(List<CSendsList> qqSendsList);
         void RefreshQQWindow(List<CSendsList> qqSendsList);
+        void WechatWindowStateTest(List<CSendsList> wechatSendsList);
+        void RefreshWechatWindow(List<CSendsList> wechatSendsList);
         /// <summary>
         /// Sends content (a string or a BitmapSource) to the chosen windows, sendSpan ms apart;
         /// returns an empty text on success, else the error.
