@@ -41,8 +41,8 @@ namespace zalvaVia
             // values; delayDataCount, chartShape and dataSort keep their type defaults (0 and the
             // zero enum value).
             this.sumDataCount = 500;
-            // The initial theme comes from the hidden-string table, read once when the object is
-            // built.
+            // The initial theme comes from the same string lookup the setters use for property
+            // names, so it is read once when the object is built.
             this.chartTheme = hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(582);
             this.view3D = true;
             this.disDataIndex = true;
@@ -58,7 +58,7 @@ namespace zalvaVia
                 // No equality check and no range check: assigning the same value still notifies
                 // both events, and negative or zero counts are stored as given.
                 this.sumDataCount = value;
-                this.OnPropertyChanged("SumDataCount");
+                this.OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(382));
                 // A null DataChangle just means no subscriber; the PropertyChanged notice above
                 // has already gone out either way.
                 if (this.DataChangle != null)
@@ -78,7 +78,7 @@ namespace zalvaVia
             set
             {
                 this.delayDataCount = value;
-                this.OnPropertyChanged("DelayDataCount");
+                this.OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(410));
                 if (this.DataChangle != null)
                 {
                     this.DataChangle(EMenuColdHeatEvent.DelayDataCount, this);
@@ -93,7 +93,7 @@ namespace zalvaVia
             set
             {
                 this.dataSort = value;
-                this.OnPropertyChanged("DataSort");
+                this.OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(470));
                 if (this.DataChangle != null)
                 {
                     this.DataChangle(EMenuColdHeatEvent.DataSort, this);
@@ -108,7 +108,7 @@ namespace zalvaVia
             set
             {
                 this.chartShape = value;
-                this.OnPropertyChanged("ChartShape");
+                this.OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(490));
                 if (this.DataChangle != null)
                 {
                     this.DataChangle(EMenuColdHeatEvent.ChartShape, this);
@@ -123,7 +123,7 @@ namespace zalvaVia
             set
             {
                 this.chartTheme = value;
-                this.OnPropertyChanged("ChartTheme");
+                this.OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(514));
                 if (this.DataChangle != null)
                 {
                     this.DataChangle(EMenuColdHeatEvent.ChartTheme, this);
@@ -138,7 +138,7 @@ namespace zalvaVia
             set
             {
                 this.view3D = value;
-                this.OnPropertyChanged("View3D");
+                this.OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(538));
                 if (this.DataChangle != null)
                 {
                     this.DataChangle(EMenuColdHeatEvent.View3D, this);
@@ -153,7 +153,7 @@ namespace zalvaVia
             set
             {
                 this.disDataIndex = value;
-                this.OnPropertyChanged("DisDataIndex");
+                this.OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(554));
                 if (this.DataChangle != null)
                 {
                     this.DataChangle(EMenuColdHeatEvent.DisDataIndex, this);

@@ -106,7 +106,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return sendText; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { sendText = value; OnPropertyChanged("SendText"); }
+            set { sendText = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(1878)); }
         }
         /// <summary>
         /// Text sending is on by default while image sending starts off.
@@ -120,7 +120,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return sendImg; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { sendImg = value; OnPropertyChanged("SendImg"); }
+            set { sendImg = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(1898)); }
         }
         private bool sendImg;
         /// <summary>
@@ -131,7 +131,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return isTitleLottery; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { isTitleLottery = value; OnPropertyChanged("IsTitleLottery"); }
+            set { isTitleLottery = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(1916)); }
         }
         private bool isTitleLottery;
         /// <summary>
@@ -142,7 +142,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return isLastLottery; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { isLastLottery = value; OnPropertyChanged("IsLastLottery"); }
+            set { isLastLottery = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(1948)); }
         }
         private bool isLastLottery = true;
         /// <summary>
@@ -153,7 +153,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return isWinIndex; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { isWinIndex = value; OnPropertyChanged("IsWinIndex"); }
+            set { isWinIndex = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(1978)); }
         }
         private bool isWinIndex = true;
         /// <summary>
@@ -164,7 +164,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return isWinLottery; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { isWinLottery = value; OnPropertyChanged("IsWinLottery"); }
+            set { isWinLottery = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2002)); }
         }
         private bool isWinLottery = true;
         /// <summary>
@@ -175,7 +175,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return isAllWinLottery; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { isAllWinLottery = value; OnPropertyChanged("IsAllWinLottery"); }
+            set { isAllWinLottery = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2030)); }
         }
         private bool isAllWinLottery;
         /// <summary>
@@ -186,7 +186,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return betValueIsBottom; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { betValueIsBottom = value; OnPropertyChanged("BetValueIsBottom"); }
+            set { betValueIsBottom = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2064)); }
         }
         /// <summary>
         /// Uniform bet amount is on by default.
@@ -200,7 +200,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return planStartStrIsLeft; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { planStartStrIsLeft = value; OnPropertyChanged("PlanStartStrIsLeft"); }
+            set { planStartStrIsLeft = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2100)); }
         }
         private bool planStartStrIsLeft;
         /// <summary>
@@ -211,7 +211,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return isWinOrLossMoneySum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { isWinOrLossMoneySum = value; OnPropertyChanged("IsWinOrLossMoneySum"); }
+            set { isWinOrLossMoneySum = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2140)); }
         }
         private bool isWinOrLossMoneySum = true;
         /// <summary>
@@ -222,7 +222,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return planStartStr; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { planStartStr = value; OnPropertyChanged("PlanStartStr"); }
+            set { planStartStr = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2182)); }
         }
         /// <summary>
         /// The marker texts, separator and title start with fixed built-in defaults; assigning null
@@ -237,7 +237,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return planRight; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { planRight = value; OnPropertyChanged("PlanRight"); }
+            set { planRight = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2210)); }
         }
         private string planRight = hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2512);
         /// <summary>
@@ -248,7 +248,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return planError; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { planError = value; OnPropertyChanged("PlanError"); }
+            set { planError = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2232)); }
         }
         private string planError = hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2518);
         /// <summary>
@@ -259,7 +259,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return planWait; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { planWait = value; OnPropertyChanged("PlanWait"); }
+            set { planWait = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2254)); }
         }
         private string planWait = hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2524);
         /// <summary>
@@ -270,7 +270,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return planSepar; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { planSepar = value; OnPropertyChanged("PlanSepar"); }
+            set { planSepar = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2274)); }
         }
         private string planSepar = hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2532);
         /// <summary>
@@ -281,7 +281,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return titleText; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { titleText = value; OnPropertyChanged("TitleText"); }
+            set { titleText = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2296)); }
         }
         private string titleText = hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2542);
         /// <summary>
@@ -292,7 +292,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return lastText; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { lastText = value; OnPropertyChanged("LastText"); }
+            set { lastText = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2318)); }
         }
         /// <summary>
         /// The greeting is built once per instance with Environment.NewLine, so its line breaks
@@ -307,7 +307,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return promisesCount; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { promisesCount = value; OnPropertyChanged("PromisesCount"); }
+            set { promisesCount = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2338)); }
         }
         /// <summary>
         /// Defaults to 2 promised bets; no range check, so zero or negative values are stored as
@@ -322,7 +322,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return promisesMoney; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { promisesMoney = value; OnPropertyChanged("PromisesMoney"); }
+            set { promisesMoney = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2368)); }
         }
         /// <summary>
         /// Kept as text rather than a number, and starts as null until set.
@@ -336,7 +336,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return imgFontSize; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { imgFontSize = value; OnPropertyChanged("ImgFontSize"); }
+            set { imgFontSize = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2398)); }
         }
         /// <summary>
         /// Image text defaults to size 12; no lower bound is enforced, so zero or negative sizes
@@ -351,7 +351,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return imgWidth; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { imgWidth = value; OnPropertyChanged("ImgWidth"); }
+            set { imgWidth = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2424)); }
         }
         /// <summary>
         /// Image text width defaults to 500; the value is not validated.
@@ -365,7 +365,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return imgBackground; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { imgBackground = value; OnPropertyChanged("ImgBackground"); }
+            set { imgBackground = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2444)); }
         }
         /// <summary>
         /// Opaque light grey background, alpha 255 and RGB 235, 235, 235.
@@ -379,7 +379,7 @@ namespace zalvaVia
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return imgForeground; }
             [MethodImpl(MethodImplOptions.NoInlining)]
-            set { imgForeground = value; OnPropertyChanged("ImgForeground"); }
+            set { imgForeground = value; OnPropertyChanged(hV5y0904JSmtasEBrf.CFf64AFnZDsMbtFh6b.xj7EEAaOqy(2474)); }
         }
         /// <summary>
         /// A new brush per instance, so changing its Color on one settings object does not affect

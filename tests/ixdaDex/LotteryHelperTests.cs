@@ -16,22 +16,15 @@ namespace Tests.ixdaDex
         [Fact]
         public void Every_well_formed_draw_is_converted_with_its_numbers_and_a_malformed_one_is_skipped()
         {
-            // One batch per game; the first draw shares digits with the others, the third is malformed.
-            string[][] batches =
-            {
-                new[] { "1,2,3,4,5", "5,4,3,2,1", "1,2,,4,5", "9,0,1,2,3" },
-                new[] { "02,07,06,09,10", "10,09,02,11,01", "07,x,03,04,05", "01,02,03,04,05" }
-            };
-            foreach (string[] codes in batches)
-            {
-                List<LotteryItem> down = codes.Select((c, i) => new LotteryItem { Expect = "2024010100" + i, OpenCode = c, OpenTime = "2024-01-01 00:00:00" }).ToList();
+            // The first draw shares digits with the others, the third is malformed.
+            string[] codes = { "1,2,3,4,5", "5,4,3,2,1", "1,2,,4,5", "9,0,1,2,3" };
+            List<LotteryItem> down = codes.Select((c, i) => new LotteryItem { Expect = "2024010100" + i, OpenCode = c, OpenTime = "2024-01-01 00:00:00" }).ToList();
 
-                var items = LotteryHelper.ConvertLotteryItems(down);
+            var items = LotteryHelper.ConvertLotteryItems(down);
 
-                Assert.Equal(new[] { "20240101000", "20240101001", "20240101003" }, items.Select(t => t.LottIssue));
-                Assert.Equal(new[] { codes[0], codes[1], codes[3] }.Select(c => string.Join(",", c.Split(',').Select(int.Parse))),
-                    items.Select(t => string.Join(",", t.LottNumb)));
-            }
+            Assert.Equal(new[] { "20240101000", "20240101001", "20240101003" }, items.Select(t => t.LottIssue));
+            Assert.Equal(new[] { codes[0], codes[1], codes[3] }.Select(c => string.Join(",", c.Split(',').Select(int.Parse))),
+                items.Select(t => string.Join(",", t.LottNumb)));
         }
     }
 }

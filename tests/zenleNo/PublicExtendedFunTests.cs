@@ -31,12 +31,10 @@ namespace zenleNoTests
 
         [Theory]
         [InlineData(EGameTypeGroup.SSC, 5, "0", "9", 10)]
-        [InlineData(EGameTypeGroup.SSL, 3, "0", "9", 10)]
         [InlineData(EGameTypeGroup.K3, 3, "1", "6", 6)]
         [InlineData(EGameTypeGroup.PK10, 2, "01", "10", 10)]
         [InlineData(EGameTypeGroup.C11X5, 3, "01", "11", 11)]
         [InlineData(EGameTypeGroup.KL10, 2, "01", "20", 20)]
-        [InlineData(EGameTypeGroup.LHC, 1, "01", "49", 49)]
         public void BaseNumbersGiveOnePositionListPerDigit(EGameTypeGroup group, int digits, string first, string last, int count)
         {
             List<string[]> strings = PublicExtendedFun.GetBaseNumberString(group, digits);

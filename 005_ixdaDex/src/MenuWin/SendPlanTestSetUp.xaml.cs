@@ -116,16 +116,15 @@ namespace ixdaDex.MenuWin
         private void Button_MouseEnter(object sender, RoutedEventArgs e)
         {
             SolidColorBrush _Color = null;
-            // The swatch shows the setting through its binding.
             if ((_Color = (SolidColorBrush)((IControls)new ControlsMeth()).BackColorDialog((SolidColorBrush)((Button)sender).Background)) != null)
-                zalvaVia.App.PlanTestProject.QQSendPlanTestSetUp.ImgBackground = _Color;
+                ((Button)sender).Background = _Color;
         }
 
         private void TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             SolidColorBrush _Color = null;
             if ((_Color = (SolidColorBrush)((IControls)new ControlsMeth()).BackColorDialog((SolidColorBrush)((TextBlock)sender).Background)) != null)
-                zalvaVia.App.PlanTestProject.QQSendPlanTestSetUp.ImgForeground = _Color;
+                ((TextBlock)sender).Background = _Color;
         }
         #endregion
     }

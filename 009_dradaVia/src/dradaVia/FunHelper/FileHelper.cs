@@ -76,7 +76,7 @@ namespace dradaVia.FunHelper
                     StringBuilder sb = new StringBuilder();
                     for (int i = 0; i < hashValue.Length; i++)
                     {
-                        sb.Append(hashValue[i].ToString("X2"));
+                        sb.Append(hashValue[i].ToString(fSxStKlmqHyEdGRUYu.m4bpguG5abU260W8Ln.iAGT7PZUW(2242)));
                     }
                     return sb.ToString();
                 }
