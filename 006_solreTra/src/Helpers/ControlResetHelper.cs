@@ -39,6 +39,23 @@ namespace solreTra.Helpers
                 if (ncv2 != null) { ncv2.ResetState(); continue; }
                 PositionMatc pcv = v as PositionMatc;
                 if (pcv != null) { pcv.ResetState(); continue; }
+                // Conditions drawn by the NarrowStyles templates are reset through their model, as
+                // ListBoxNarrow.ResetState and NmuberMatc.ResetState reset theirs.
+                ContentPresenter cp = v as ContentPresenter;
+                zenleNo.Classs.NarrowItem item = cp != null ? cp.Content as zenleNo.Classs.NarrowItem : null;
+                if (item != null)
+                {
+                    item.IsSure = true;
+                    item.ValueList.ForEach(x => x.IsSelect = false);
+                    continue;
+                }
+                zenleNo.Classs.NumbGroupMatc_NumbType group = cp != null ? cp.Content as zenleNo.Classs.NumbGroupMatc_NumbType : null;
+                if (group != null)
+                {
+                    group.Numbers = "";
+                    for (int j = 0; j < group.ValueList.Count; j++)
+                        group.ValueList[j].IsSelect = j != 0;
+                }
             }
         }
     }

@@ -81,8 +81,7 @@ namespace lanroNo.NarrowControls {
                     // Selects the item whose index equals CompoundMatcType, so with the default 3
                     // the fourth entry is selected. Items without a generated container are
                     // skipped and keep their selection.
-                    // SetCurrentValue keeps the item style's IsSelect binding, so the model follows.
-                    lbi.SetCurrentValue(ListBoxItem.IsSelectedProperty, i == CompoundMatcType ? true : false);
+                    lbi.IsSelected = i == CompoundMatcType ? true : false;
                 }
             }
             #endregion

@@ -129,8 +129,7 @@ namespace lanroNo.NarrowControls
                     // Every realized value item except the first ends up selected, so after reset
                     // index 0 is the only unselected value. Items with no generated container yet
                     // (null) are skipped and keep their current state.
-                    // SetCurrentValue keeps the item style's IsSelect binding, so the model follows.
-                    item.SetCurrentValue(ListBoxItem.IsSelectedProperty, i != 0);
+                    item.IsSelected = i != 0;
                 }
             }
         }

@@ -158,8 +158,7 @@ namespace lanroNo.NarrowControls
 
                 //设置item被选中 
                 if (targetItem != null)
-                    // SetCurrentValue keeps the item style's IsSelect binding, so the model follows.
-                    (targetItem as ListBoxItem).SetCurrentValue(ListBoxItem.IsSelectedProperty, i == fatherIndex ? false : true);
+                    (targetItem as ListBoxItem).IsSelected = i == fatherIndex ? false : true;
             }
         }
         #endregion
@@ -189,8 +188,7 @@ namespace lanroNo.NarrowControls
             {
                 Object targetItem = LB_ValueList.ItemContainerGenerator.ContainerFromItem(LB_ValueList.Items[i]);
                 if (targetItem != null)
-                    // SetCurrentValue keeps the item style's IsSelect binding, so the model follows.
-                    (targetItem as ListBoxItem).SetCurrentValue(ListBoxItem.IsSelectedProperty, i == 0 ? false : true);
+                    (targetItem as ListBoxItem).IsSelected = i == 0 ? false : true;
             }
         }
         #endregion

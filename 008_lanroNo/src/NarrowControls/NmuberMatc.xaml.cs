@@ -84,8 +84,7 @@ namespace lanroNo.NarrowControls
                 {
                     continue;
                 }
-                // SetCurrentValue keeps the item style's IsSelect binding, so the model follows.
-                (obj as ListBoxItem).SetCurrentValue(ListBoxItem.IsSelectedProperty, i == 0 ? false : true);
+                (obj as ListBoxItem).IsSelected = i == 0 ? false : true;
             }
             this.LB_NumberList.SelectedIndex = -1;
         }

@@ -11,8 +11,8 @@ namespace solreTra.ViewNarrow.SSC
     public partial class NarrowMatc : UserControl
     {
         /// <summary>
-        /// The five CompoundMatc controls are declared inside P_CustomCotrols, so clearing that
-        /// grid also removes them.
+        /// The seven CompoundMatc controls are declared inside P_CustomCotrols; a reset goes
+        /// through ControlResetHelper and leaves them in place.
         /// </summary>
         public NarrowMatc()
         {
@@ -21,8 +21,8 @@ namespace solreTra.ViewNarrow.SSC
 
 
         /// <summary>
-        /// Sets the same type on all five controls; a call after clearing reaches controls no
-        /// longer in the panel.
+        /// Sets the type on the first five controls; FuShi6 and FuShi7 exist only in the SSC 3D
+        /// model, which keeps the default type 3.
         /// </summary>
         internal void void_PaintCombomatType(int pShort_ComboType)
         {

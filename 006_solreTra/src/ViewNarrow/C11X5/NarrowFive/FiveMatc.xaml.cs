@@ -13,20 +13,17 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFive {
         }
 
         /// <summary>
-        /// Empties the hosted-controls panel, then forces a collection so the memory held by the
-        /// removed controls can be reclaimed.
+        /// Resets the conditions in the panel, then forces a collection.
         /// </summary>
         private void FiveMatc_Click(object sender, RoutedEventArgs e)
         {
-            // Clear before collecting; while the panel still holds the children they stay
-            // reachable and nothing is freed.
             ClearCustomControls();
             GC.Collect();
         }
 
         internal void ClearCustomControls()
         {
-            P_CustomCotrols.Children.Clear();
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

@@ -22,8 +22,6 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive {
         /// <param name="e"></param>
         void CustomControl_Click(object sender, RoutedEventArgs e) {
             ViewExchange();
-            // Runs after the clear so the removed children are no longer referenced by the panel
-            // and can be collected in this pass.
             System.GC.Collect();
         }
 
@@ -31,8 +29,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive {
         /// 切换视图
         /// </summary>
         internal void ViewExchange() {
-            // Removing the children detaches them from the visual tree.
-            P_CustomCotrols.Children.Clear();
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
     }
 }

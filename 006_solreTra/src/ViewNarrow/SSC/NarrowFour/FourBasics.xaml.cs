@@ -19,8 +19,6 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
         void click_ResetSSSCFinished(object sender, RoutedEventArgs e)
         {
             CustomCotrols_SSSCFinish();
-            // Collection runs only after the clear, so detached controls not referenced elsewhere
-            // can be reclaimed now. Collecting first would find them still held by the panel.
             System.GC.Collect();
         }
 
@@ -29,8 +27,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
         #region  CustomCotrols_SSSCFinish
         internal void CustomCotrols_SSSCFinish()
         {
-            // Clearing an already empty area does nothing, so repeated presses are harmless.
-            P_CustomCotrols.Children.Clear();
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
         #endregion
     }

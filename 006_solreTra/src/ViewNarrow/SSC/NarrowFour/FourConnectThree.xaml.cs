@@ -20,8 +20,6 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
         void click_ResetSSSCFinished(object sender, RoutedEventArgs e)
         {
             CustomCotrols_SSSCFinish();
-            // The clear must come first. While the panel still holds its children, this collection
-            // cannot reclaim them.
             System.GC.Collect();
         }
 
@@ -30,9 +28,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
         #region  CustomCotrols_SSSCFinish
         internal void CustomCotrols_SSSCFinish()
         {
-            // Removing the children detaches them from the visual tree, so the area can be filled
-            // again. On an empty area this does nothing.
-            P_CustomCotrols.Children.Clear();
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
         #endregion
     }

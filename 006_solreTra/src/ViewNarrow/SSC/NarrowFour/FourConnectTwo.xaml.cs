@@ -17,8 +17,6 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
         void click_ResetSSSCFinished(object sender, RoutedEventArgs e)
         {
             CustomCotrols_SSSCFinish();
-            // This runs after the clear so that controls freed by it, and not held elsewhere, are
-            // collected at once.
             System.GC.Collect();
         }
 
@@ -27,8 +25,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
         #region  CustomCotrols_SSSCFinish
         internal void CustomCotrols_SSSCFinish()
         {
-            // Clearing an empty area does nothing, so pressing the button again is harmless.
-            P_CustomCotrols.Children.Clear();
+            Helpers.ControlResetHelper.ResetControlChild(P_CustomCotrols);
         }
 
 
