@@ -32,9 +32,8 @@ namespace zalvaVia.NarrowTools.C11X5
             {
                 _IsRepeat = value;
 
-                // The name passed carries the "ralmera." prefix, so it does not equal the member
-                // name that a binding to IsRepeat listens for.
-                OnPropertyChanged("ralmera.IsRepeat");
+                // The name passed equals the member name that a binding to IsRepeat listens for.
+                OnPropertyChanged("IsRepeat");
             }
         }
         private bool _IsRepeat;
@@ -52,7 +51,7 @@ namespace zalvaVia.NarrowTools.C11X5
             {
                 _Numbers = value;
 
-                OnPropertyChanged("ralmera.Numbers");
+                OnPropertyChanged("Numbers");
             }
         }
         private string _Numbers;
