@@ -162,7 +162,7 @@ namespace zenleNo.C11X5.Enums
         /// </summary>
         [AnalyPosition("1,2,3,4,5")]
         [Description("和尾大小")]
-        [TipMessage("尾大：总和值尾数为0-4，尾小：总和值尾数为5-9")]
+        [TipMessage("尾大：总和值尾数为5-9，尾小：总和值尾数为0-4")]
         [AnalyDefaultSetUp("2_1_3")]
         ZongHe_WeiDaXiao,
         /// <summary>
