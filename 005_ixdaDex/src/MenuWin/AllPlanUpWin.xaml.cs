@@ -96,6 +96,7 @@ namespace ixdaDex.MenuWin
                 Application.Current.Dispatcher.Invoke(new Action(delegate
                 {
                     TB_DisPlanTexst.Visibility = Visibility.Visible;
+                    TB_DisPlanTexst.ClearText();
                     for (int i = 0; i < ListStr.Count; i++)
                     {
                         TB_DisPlanTexst.AppendText(ListStr[i]);
