@@ -65,13 +65,16 @@ namespace ixdaDex.MenuWin
                     item.PlanCycle
                 );
 
-                // Last() throws if a plan has no forecast data yet.
+                // A plan with no forecast data yet shows only its project information.
+                if (item.NowFormulaData.Any())
+                {
                 content += string.Format("\r\n{0},", item.NowFormulaData.Last().Index);
 
                 // 连杀 plans list their forecast values on one comma-separated line; all others put
                 // one value per line.
                 string separator = item.ChoiceItemGroupName.Equals(zenleNo.SSC.Enums.EChoiceItemList_Group.连杀) ? "," : "\r\n";
                 content += string.Join(separator, item.NowFormulaData.Last().ForecastValue);
+                }
 
                 builder.Append(content + Environment.NewLine);
             }
