@@ -14,6 +14,8 @@ namespace ixdaDex.MenuWin
     {
         bool _NoBreak = false;
 
+        Timer _Timer;
+
         bool? AutoUpLottery { get; set; }
 
         public LotteysTest()
@@ -43,12 +45,12 @@ namespace ixdaDex.MenuWin
 
             // Save the user's automatic-update setting and pause it during the manual download. It
             // is restored on success or on close.
-            AutoUpLottery = zalvaVia.App.AppCoreProject.AutoUpLottery;
+            if (!AutoUpLottery.HasValue) AutoUpLottery = zalvaVia.App.AppCoreProject.AutoUpLottery;
             zalvaVia.App.AppCoreProject.AutoUpLottery = false;
 
             // One-shot timer: fires once after a random 3000–6999 ms delay, since the period is
             // Timeout.Infinite. The callback runs on a thread-pool thread.
-            new Timer(new TimerCallback(delegate(object state)
+            (_Timer = new Timer(new TimerCallback(delegate(object state)
             {
                 // The window was closed before the timer fired, so no request is sent.
                 if (!_NoBreak) return;
@@ -57,7 +59,7 @@ namespace ixdaDex.MenuWin
                 elreTra.WebSerApp _wsap = new elreTra.WebSerApp(); _wsap.DownCompleted += new elreTra.WebSerApp.DelegateDownData(WebSerApp_DownCompleted);
 
                 _wsap.SerDownAsyn<List<elreTra.ProtocolArgs.LotteryItem>>(_Address, new Dictionary<string, string> { { @"GameType", zalvaVia.App.AppCoreProject.GameType.ToString() } });
-            })).Change(new Random().Next(3000, 7000), Timeout.Infinite);
+            }))).Change(new Random().Next(3000, 7000), Timeout.Infinite);
         }
 
         /// <summary>
