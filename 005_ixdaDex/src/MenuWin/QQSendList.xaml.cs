@@ -108,6 +108,8 @@ namespace ixdaDex.MenuWin
 
         private void refreshRegionView()
         {
+            if (this._thread != null && this._thread.IsAlive)
+                return;
             this._qqsendslist.Clear();
             this.TB_qqWinTestTip.Text = "正在获取QQ窗口...";
             // The grid is detached while the worker thread fills the shared list, so the UI never
@@ -122,9 +124,10 @@ namespace ixdaDex.MenuWin
         private void UpdateQQWindow()
         {
             this._icplan.RefreshQQWindow(this._qqsendslist);
+            Thread worker = Thread.CurrentThread;
             Application.Current.Dispatcher.Invoke(new Action(()=>
             {
-                if (this._thread != null)
+                if (this._thread != null && this._thread == worker)
                 {
                     // This runs on the UI thread while the worker waits inside Invoke, so the
                     // worker thread is the one aborted.
