@@ -38,7 +38,8 @@ namespace SendScheduling
             this.option = sendOption;
 
             // Period Infinite makes the timer fire once, after delay milliseconds.
-            timer = new Timer(OnTimer, null, delay, Timeout.Infinite);
+            timer = new Timer(OnTimer, null, Timeout.Infinite, Timeout.Infinite);
+            timer.Change(delay, Timeout.Infinite);
         }
         private void OnTimer(Object state)
         {
