@@ -15,6 +15,8 @@ namespace ixdaDex.TitleControl
     {
         private int _eoticeType;
 
+        private readonly Dictionary<WebSerApp, int> _requestTypes = new Dictionary<WebSerApp, int>();
+
         public AppEoticeWin(int eoticeType)
         {
             InitializeComponent();
@@ -66,6 +68,8 @@ namespace ixdaDex.TitleControl
             kp.Add("eoticeGEType", zalvaVia.App.AppCoreProject.GameType.ToString());
             kp.Add("eoticeType", type.ToString());
             WebSerApp s = new WebSerApp();
+            lock (_requestTypes)
+                _requestTypes[s] = type;
             s.DownCompleted += WebSerApp_DownCompleted;
             s.SerDownAsyn<List<AppEoticeResult>>(url, kp);
             // The wait button stays visible until a fetch succeeds; on failure it becomes the
@@ -76,6 +80,13 @@ namespace ixdaDex.TitleControl
         private void WebSerApp_DownCompleted(object a, ServerArgs e)
         {
             ((WebSerApp)e.Source).DownCompleted -= WebSerApp_DownCompleted;
+            int requestType;
+            lock (_requestTypes)
+            {
+                if (!_requestTypes.TryGetValue((WebSerApp)e.Source, out requestType))
+                    requestType = -1;
+                _requestTypes.Remove((WebSerApp)e.Source);
+            }
             // a carries the deserialized list. The completion can arrive off the UI thread, so
             // controls are touched only through the dispatcher.
             if (string.IsNullOrEmpty(e.Error) && a != null)
@@ -83,11 +94,9 @@ namespace ixdaDex.TitleControl
                 List<AppEoticeResult> result = (List<AppEoticeResult>)a;
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                                                                      {
-                                                                         // The result goes to whichever tab is selected when
-                                                                         // it arrives, not to the tab that requested it.
-                                                                         // Switching tabs during a fetch can put a list in
-                                                                         // the wrong box.
-                                                                         if (TB_MainTabControl.SelectedIndex == 0)
+                                                                         // The result goes to the tab that requested it,
+                                                                         // whichever tab is selected when it arrives.
+                                                                         if (requestType == 0)
                                                                          {
                                                                              BT_UpWait.Visibility = System.Windows.Visibility.Collapsed;
                                                                              // Clearing first makes the ListBox rebind even if
@@ -95,7 +104,7 @@ namespace ixdaDex.TitleControl
                                                                              LB_AppEoticeMessage.ItemsSource = null;
                                                                              LB_AppEoticeMessage.ItemsSource = result;
                                                                          }
-                                                                         else if (TB_MainTabControl.SelectedIndex == 1)
+                                                                         else if (requestType == 1)
                                                                          {
                                                                              BT_UpWait.Visibility = System.Windows.Visibility.Collapsed;
                                                                              LB_AppEoticeVideo.ItemsSource = null;
