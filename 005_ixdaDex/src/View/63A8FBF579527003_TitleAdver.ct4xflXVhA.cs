@@ -73,6 +73,8 @@ namespace ixdaDex.View
 		{
 			try
 			{
+				while (true)
+				{
 				if (item == null)
 				{
 					return;
@@ -92,7 +94,8 @@ namespace ixdaDex.View
 					}
 					Thread.Sleep(item.NextSpan);
 				}
-				this.ShowItem((AdverImgItem)imgList.GetNext(item));
+				item = (AdverImgItem)imgList.GetNext(item);
+				}
 			}
 			catch (Exception)
 			{
