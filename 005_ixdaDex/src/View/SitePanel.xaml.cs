@@ -22,7 +22,7 @@ namespace ixdaDex.View
         void SitePanel_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             //已经显示，才打开
-            if ((Visibility == Visibility.Visible))
+            if (IsVisible)
             {
                 // An absent entry or an empty address falls back to about:blank, so a page is
                 // always created.
