@@ -49,7 +49,7 @@ namespace ixdaDex.View{
 
         private void startShow(elreTra.AdverImgItem item){
             try{
-                if(item!=null){
+                while(item!=null){
                     update(item.TipText,item.FileUri);
                     // A negative CloseSpan keeps this entry shown and ends the rotation.
                     if(item.CloseSpan<0){
@@ -58,8 +58,8 @@ namespace ixdaDex.View{
                     Thread.Sleep(item.CloseSpan);
                     // NextSpan of zero swaps straight to the next entry without clearing the text.
                     if(item.NextSpan==0){
-                        // Each entry recurses once, so a long rotation deepens the thread's stack.
-                        startShow(imgs.GetNext(item));
+                        // Each entry advances the loop to the next one.
+                        item=imgs.GetNext(item);
                     }
                     else{
                         update(null,null);
@@ -68,7 +68,7 @@ namespace ixdaDex.View{
                             return;
                         }
                         Thread.Sleep(item.NextSpan);
-                        startShow(imgs.GetNext(item));
+                        item=imgs.GetNext(item);
                     }
                 }
             }
@@ -79,7 +79,7 @@ namespace ixdaDex.View{
 
         private void update(string text,string uri){
             // While the pointer is over the frame the text stays put, rechecked every ten seconds.
-            while(border.IsMouseOver){
+            while((bool)Application.Current.Dispatcher.Invoke(new Func<bool>(delegate(){return border.IsMouseOver;}))){
                 Thread.Sleep(10*1000);
             }
             // TextBlock properties may only be set on the UI thread.
