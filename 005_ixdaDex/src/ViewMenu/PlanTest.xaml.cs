@@ -30,11 +30,11 @@ namespace ixdaDex.ViewMenu
             this.DataContext = App.PlanProject;
 
             // FirstOrDefault returns null when no config entry has the tag "EnablePlanview", and
-            // then reading item.Value below throws.
+            // then the panel is collapsed.
             var item = App.AppCoreProject.AppConfig.FirstOrDefault(t => t.Tag == "EnablePlanview");
             // The comparison is exact and case-sensitive, so only the string "True" shows the
             // panel; any other value collapses it.
-            if (item.Value == "True")
+            if (item != null && item.Value == "True")
                 App.PlanProject.EnablePlanview = ConstVar.VisibilityVisible;
             else
                 App.PlanProject.EnablePlanview = ConstVar.VisibilityCollapsed;
