@@ -112,6 +112,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowThree
                 // A new run replaces any run still in progress. The old thread is aborted before
                 // the shared result list is cleared and refilled.
                 ThreadToEvent.Abort();
+                ThreadToEvent.Join();
             }
 
             //清空结果
