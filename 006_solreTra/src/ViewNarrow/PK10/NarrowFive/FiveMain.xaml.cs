@@ -201,7 +201,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive
 
             // This runs at most once because of the break. It acts as a guard that the start index
             // is inside the list.
-            while (PT_SelectPage < ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList.Count())
+            while (PT_SelectPage >= 0 && PT_SelectPage < ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList.Count())
             {
                 for (PT_Size = 0; PT_Size < 1000 && PT_Size + PT_SelectPage < ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList.Count(); PT_Size++)
                 {
