@@ -110,6 +110,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFour
             if (this.thread != null)
             {
                 this.thread.Abort();
+                this.thread.Join();
             }
 
             // The result list and its count are reset on the UI thread before the worker starts.
