@@ -180,7 +180,7 @@ namespace LotteryCalcExport
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool SaveXml(object element, object path) { return HelpwinFiles.HelpwinFileStore.SaveElement(element, path); }
+        internal static bool SaveXml(object element, object path) { return HelpwinFiles.HelpwinFileStore.SaveElement((XElement)element, (string)path); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetChildElement(object container, object name)
@@ -190,7 +190,7 @@ namespace LotteryCalcExport
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object LoadXml(object path) { return HelpwinFiles.HelpwinFileStore.LoadElement(path); }
+        internal static object LoadXml(object path) { return HelpwinFiles.HelpwinFileStore.LoadElement((string)path); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetPlanCount(object calc, int value)
