@@ -27,9 +27,9 @@ namespace TextFileReading
 						using (System.IO.StreamReader reader = System.IO.File.OpenText(filePath as string))
 						{
 							string line = string.Empty;
-							// Reading stops at the first empty line, so later lines are dropped;
+							// Reading continues to the end of the file; empty lines are skipped;
 							// whitespace-only lines are trimmed to empty and skipped.
-							while (!string.IsNullOrEmpty(line = reader.ReadLine()))
+							while ((line = reader.ReadLine()) != null)
 							{
 								line = line.Trim();
 								if (!string.IsNullOrEmpty(line))
