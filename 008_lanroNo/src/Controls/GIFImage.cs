@@ -59,8 +59,8 @@ namespace lanroNo.Controls
                 try
                 {
                     StopGIF();
-                    // Like the overload without parameters, this reads this.Source.
-                    System.Windows.Resources.StreamResourceInfo streamResourceInf = System.Windows.Application.GetResourceStream(new Uri(this.Source.ToString(), UriKind.RelativeOrAbsolute));
+                    // Like the overload without parameters, this reads the resource from the given image source.
+                    System.Windows.Resources.StreamResourceInfo streamResourceInf = System.Windows.Application.GetResourceStream(new Uri(img.ToString(), UriKind.RelativeOrAbsolute));
                     _gifImage = System.Drawing.Image.FromStream(streamResourceInf.Stream);
                     UpdateAllBitmapSource();
                 }
