@@ -48,6 +48,7 @@ namespace lanroNo.Controls
             if (noticePanelObject != null && noticePanelObject is StackPanel)
             {
                 NoticePanel = noticePanelObject as StackPanel;
+                NoticePanel.Visibility = Items.Count <= 0 ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 
@@ -58,8 +59,7 @@ namespace lanroNo.Controls
 
             if (NoticePanel != null)
             {
-                // Runs only on item changes, so the panel keeps its template visibility until the
-                // first add, remove or reset.
+                // Runs on item changes; the initial visibility is set when the template is applied.
                 NoticePanel.Visibility = Items.Count <= 0 ?  Visibility.Visible : Visibility.Collapsed;
             }
         }
