@@ -93,7 +93,7 @@ namespace lanroNo.Controls {
             }
 
             // テキストボックス入力値を更新する
-            this.Text = (isDouble == true) ? value.ToString() : ((int)value).ToString();
+            this.Text = (isDouble == true) ? value.ToString() : ((int)Math.Max(int.MinValue, Math.Min(int.MaxValue, value))).ToString();
         }
         /// <summary>
         /// double型へ変換する
