@@ -67,9 +67,9 @@ namespace lanroNo.NarrowControls
                     TB_ResourceText.Text = null;
                     GC.Collect();
                 }
-                if (action == "Copy")
+                if (action == "Paste")
                     TB_ResourceText.Text = Clipboard.GetText();
-                if (action == "Paste" && !string.IsNullOrEmpty(TB_ResourceText.Text))
+                if (action == "Copy" && !string.IsNullOrEmpty(TB_ResourceText.Text))
                     Clipboard.SetDataObject(TB_ResourceText.Text);
             }
             catch (Exception)
