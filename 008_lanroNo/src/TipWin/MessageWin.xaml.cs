@@ -71,6 +71,7 @@ namespace lanroNo.TipWin
                     BT_Close.Tag = MessageBoxResult.Cancel.ToString();
                     break;
                 case MessageBoxButton.YesNo:
+                case MessageBoxButton.YesNoCancel:
                     OkButton.Content = Langliage.BTYES;
                     OkButton.Tag = MessageBoxResult.Yes.ToString();
                     BT_Close.Tag = MessageBoxResult.No.ToString();
