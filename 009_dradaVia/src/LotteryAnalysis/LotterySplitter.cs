@@ -24,6 +24,7 @@ namespace LotteryAnalysis
             // Fisher–Yates shuffle: each pick moves the last unpicked entry into the taken slot,
             // so every combination is used exactly once.
             int num1 = array.Length - 1;
+            if (array.Length > 0)
             do
             {
                 int num2 = random.Next(0, num1 + 1);
