@@ -121,7 +121,7 @@ namespace ChartAnalysis7
                 var ds = new List<string>() { "07月24日", "07月25日", "07月26日", "07月27日", "07月28日" };
                 // Without a user record, five sample rows are built instead. Each group takes as
                 // many values as it has columns: 20 for numbers, then 2, 2, 2, 3, 4 and 5.
-                var showHave2 = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                var showHave2 = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 };
                 for (int i = 0; i < 5; i++)
                 {
                     item = new CPositionAnaly();
