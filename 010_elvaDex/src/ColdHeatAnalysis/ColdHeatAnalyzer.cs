@@ -61,7 +61,9 @@ namespace ColdHeatAnalysis
                     switch (zalvaVia.App.ColdHeatProject.DataSort)
                     {
                         case zenleNo.Enums.EDataSost.None:
+                            break;
                         case zenleNo.Enums.EDataSost.Descending:
+                            chartData = chartData.OrderByDescending(a => a.YValue).ToList();
                             break;
                         case zenleNo.Enums.EDataSost.Ascending:
                             // OrderBy is stable, so buckets with equal counts keep their relative
