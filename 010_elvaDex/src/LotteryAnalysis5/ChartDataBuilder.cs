@@ -60,7 +60,7 @@ namespace LotteryAnalysis5
             {
                 #region 统计
                 var tjnums = new List<string> { "大", "小", "奇", "偶", "彩色" };
-                var statIndexes = Enumerable.Range(0, 80).Select(n => { return n; }).ToList();
+                var statIndexes = Enumerable.Range(0, numberTexts.Count).Select(n => { return n; }).ToList();
                 for (int k = 0; k < 5; k++)
                 {
                     curScoDefSpit = new CAllChart();
