@@ -180,7 +180,7 @@ namespace LotteryAnalysis7
             // The three summary rows are always added last, in this order. The window at the copy
             // step depends on exactly three trailing rows.
             FormItem = new CThreeForm();
-            FormItem.LottNumb = new ChartLottNumber { Nmuber = "平均遗漏", IsMerge = true };
+            FormItem.LottNumb = new ChartLottNumber { Nmuber = "出现次数", IsMerge = true };
             // Each column is one class of the group, taken from that group's history rows.
             FormItem.Form123 = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(ForwardLista));
             FormItem.Form234 = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(ForwardListb));
