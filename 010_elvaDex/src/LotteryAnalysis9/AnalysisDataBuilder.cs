@@ -20,9 +20,9 @@ namespace LotteryAnalysis9
             var primeNumber = new int[] { 1, 2, 3, 5, 7 };
             var numberLabels = Enumerable.Range(0, 10).Select(c => c.ToString()).ToList();
             var digitLabels = Enumerable.Range(0, 10).Select(c => c.ToString()).ToList();
-            var sizeLabels = new List<string>() { "0", "1", "2", "3", "4" };
-            var oddLabels = new List<string>() { "0", "1", "2", "3", "4" };
-            var primeLabels = new List<string>() { "0", "1", "2", "3", "4" };
+            var sizeLabels = new List<string>() { "0", "1", "2", "3", "4", "5" };
+            var oddLabels = new List<string>() { "0", "1", "2", "3", "4", "5" };
+            var primeLabels = new List<string>() { "0", "1", "2", "3", "4", "5" };
             var rows = new List<CFitsAnaly>();
             CFitsAnaly row = new CFitsAnaly();
             // Each history starts with a zero-filled row, so the first draw has a previous row to
@@ -30,9 +30,9 @@ namespace LotteryAnalysis9
             List<int[]> numberCounts = new List<int[]>() { new int[10] };
             List<int[]> spacingCounts = new List<int[]>() { new int[10] };
             List<int[]> sumTailCounts = new List<int[]>() { new int[10] };
-            List<int[]> sizeCounts = new List<int[]>() { new int[5] };
-            List<int[]> oddCounts = new List<int[]>() { new int[5] };
-            List<int[]> primeCounts = new List<int[]>() { new int[5] };
+            List<int[]> sizeCounts = new List<int[]>() { new int[6] };
+            List<int[]> oddCounts = new List<int[]>() { new int[6] };
+            List<int[]> primeCounts = new List<int[]>() { new int[6] };
             int[] counts;
             ChartBindData bindData;
             int value;
@@ -95,7 +95,7 @@ namespace LotteryAnalysis9
             else
             {
                 // Without a usable record, add five blank rows. The size, odd and prime groups get
-                // only five columns.
+                // six columns.
                 var nums = new List<string> { (0).ToString(), (1).ToString(), (2).ToString(), (3).ToString(), (4).ToString() };
                 var nums2 = new List<int> { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
                 for (int i = 0; i < 5; i++)
@@ -105,9 +105,9 @@ namespace LotteryAnalysis9
                     row.LottNumbHash = ChartHelper.BuildIssuePoints(nums2, true);
                     row.Spacing = ChartHelper.BuildIssuePoints(nums2, true);
                     row.SumTial = ChartHelper.BuildIssuePoints(nums2, true);
-                    row.SizeThan = ChartHelper.BuildIssuePoints(nums2.Take(5).ToList(), true);
-                    row.SingleDoubleThan = ChartHelper.BuildIssuePoints(nums2.Take(5).ToList(), true);
-                    row.PrimeNumberThan = ChartHelper.BuildIssuePoints(nums2.Take(5).ToList(), true);
+                    row.SizeThan = ChartHelper.BuildIssuePoints(nums2.Take(6).ToList(), true);
+                    row.SingleDoubleThan = ChartHelper.BuildIssuePoints(nums2.Take(6).ToList(), true);
+                    row.PrimeNumberThan = ChartHelper.BuildIssuePoints(nums2.Take(6).ToList(), true);
                     rows.Add(row);
                 }
             }
