@@ -44,7 +44,7 @@ namespace LotteryChartUi
 			List<int[]> road5Miss = new List<int[]> { new int[5] };
 			List<int[]> rangeMiss = new List<int[]> { new int[11] };
 			int[] counts = new int[0];
-			int previous = 0;
+			int previous = (items.Count > 0) ? items[0].LottNumb[0] : 0;
 			ChartBindData bindData = new ChartBindData();
 			int index;
 			// 1 is in this list, so a first number of 1 goes to the 素 column.
@@ -89,8 +89,8 @@ namespace LotteryChartUi
 				counts = ChartHelper.UpdateMissCounts(road5Labels, road5Miss.Last<int[]>().ToArray<int>(), index, out bindData);
 				road5Miss.Add(counts);
 				row.DivisFiveMore = bindData;
-				// The previous number starts at 0, so the first draw's gap is its own first
-				// number; a first number of 7 gives 7.
+				// The previous number starts at the first draw's own first number, so the first
+				// draw's gap is 0.
 				index = Math.Abs(previous - item.LottNumb[0]);
 				counts = ChartHelper.UpdateMissCounts(rangeLabels, rangeMiss.Last<int[]>().ToArray<int>(), index, out bindData);
 				rangeMiss.Add(counts);
