@@ -173,7 +173,7 @@ namespace LottoChartAnalysis2
 					9
 				};
 				// Five placeholder preview rows. The number, spacing and sum-tail columns take
-				// digits 0..9, and the three count columns take only 0..3.
+				// digits 0..9, and the three count columns take only 0..5.
 				for (int j = 0; j < 5; j++)
 				{
 					row = new CFitsAnaly();
@@ -185,9 +185,9 @@ namespace LottoChartAnalysis2
 					row.LottNumbHash = ChartHelper.BuildIssuePoints(digits, true);
 					row.Spacing = ChartHelper.BuildIssuePoints(digits, true);
 					row.SumTial = ChartHelper.BuildIssuePoints(digits, true);
-					row.SizeThan = ChartHelper.BuildIssuePoints(Enumerable.ToList<int>(Enumerable.Take<int>(digits, 4)), true);
-					row.SingleDoubleThan = ChartHelper.BuildIssuePoints(Enumerable.ToList<int>(Enumerable.Take<int>(digits, 4)), true);
-					row.PrimeNumberThan = ChartHelper.BuildIssuePoints(Enumerable.ToList<int>(Enumerable.Take<int>(digits, 4)), true);
+					row.SizeThan = ChartHelper.BuildIssuePoints(Enumerable.ToList<int>(Enumerable.Take<int>(digits, 6)), true);
+					row.SingleDoubleThan = ChartHelper.BuildIssuePoints(Enumerable.ToList<int>(Enumerable.Take<int>(digits, 6)), true);
+					row.PrimeNumberThan = ChartHelper.BuildIssuePoints(Enumerable.ToList<int>(Enumerable.Take<int>(digits, 6)), true);
 					rows.Add(row);
 				}
 			}
