@@ -239,6 +239,7 @@ namespace LottoChartTools
             int max = 0;
             for (int i = 0; i < rows[0].Length; i++)
             {
+                max = 0;
                 // ToList() runs the query during this pass, so i is read before the loop changes
                 // it. Only cells of 1 or more are collected; zeros and negatives are left out of
                 // the maximum.
