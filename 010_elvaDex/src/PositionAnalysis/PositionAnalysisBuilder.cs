@@ -22,13 +22,13 @@ namespace PositionAnalysis
             var positionLabels = Enumerable.Range(1, 10).Select((int a) => a.ToString().PadLeft(2, '0')).ToList<string>();
             List<string> sizeLabels = new List<string>
             {
-                "单",
-                "双"
+                "大",
+                "小"
             };
             List<string> parityLabels = new List<string>
             {
-                "质",
-                "合"
+                "单",
+                "双"
             };
             List<string> primeLabels = new List<string>
             {
@@ -146,9 +146,9 @@ namespace PositionAnalysis
                 mod5Misses.Add(counts);
                 row.DivisFiveMore = bindData;
                 // The jump is the distance from the previous draw. For example, 7 followed by 3
-                // gives 4. Because previousNumber starts at 0, the first draw's jump equals its
-                // own number.
-                index = Math.Abs(previousNumber - item.LottNumb[0]);
+                // gives 4. Because previousNumber starts at 0, meaning no previous draw, the first
+                // draw's jump is 0.
+                index = previousNumber == 0 ? 0 : Math.Abs(previousNumber - item.LottNumb[0]);
                 counts = ChartHelper.UpdateMissCounts(rangeLabels, rangeMisses.Last().ToArray(), index, out bindData);
                 rangeMisses.Add(counts);
                 row.NumberRange = bindData;
