@@ -119,7 +119,7 @@ namespace cQsaflGHasELkjk662E
 		{
 			List<zalvaVia.ClassTypes.SChartResultData> ret = new List<zalvaVia.ClassTypes.SChartResultData> ();
 			string analy = zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name.ToString ();
-			if (analy.Contains ("和值")) {
+			if (analy.Contains ("和值") && !analy.Contains ("（和值）")) {
 				ret = data.Select (i => new { name = i, val = i.LottNumb.Sum () }).Select (a => new zalvaVia.ClassTypes.SChartResultData () { XLabel = a.name.LottIssue, YValue = a.val, YLabel = a.val.ToString () }).ToList ();
 			} else if (analy.Contains ("大小（和值）")) {
 				foreach (CLottDataItem item in data) {
@@ -181,8 +181,9 @@ namespace cQsaflGHasELkjk662E
 		{
 			List<zalvaVia.ClassTypes.SChartResultData> ret = new List<zalvaVia.ClassTypes.SChartResultData> ();
 			string analy = zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name.ToString ();
+			lanleTor.ICpApi iCpApi = new CpApi ();
 			foreach (CLottDataItem item in data) {
-				int v = "龙虎和".Contains (item.LottNumb [0].ToString ()) ? 1 : (0);
+				int v = iCpApi.IsPrimeNumber (item.LottNumb [0]) ? 1 : (0);
 				var a = new zalvaVia.ClassTypes.SChartResultData () { XLabel = item.LottIssue, YValue = v, YLabel = v <= 0 ? "合" : "质" };
 				ret.Add (a);
 			}
