@@ -25,7 +25,7 @@ namespace elvaDex.ChartAllSee.C11X5
             /*一行不重复标题*/
             var nRowTitle = Enumerable.Range(0, 11).Select(a => a.ToString()).ToList();//数值Title ;
             var nRowTitle1 = Enumerable.Range(1, 11).Select(a => a.ToString().PadLeft(2, '0')).ToList();//数值Title ;
-            var nRowBigTitle = new List<string>() { "小号", "大号" };//大小标题 
+            var nRowBigTitle = new List<string>() { "大号", "小号" };//大小标题 
             var nRowOddTitle = new List<string>() { "单号", "双号" };//单双标题 
             var nRowPrimeTitle = new List<string>() { "质数", "合数" };//质合标题 
             var nRowRoadTitle1 = new List<string>() { "路0", "路1", "路2" };//012路标题
@@ -57,8 +57,8 @@ namespace elvaDex.ChartAllSee.C11X5
                 lastLineData.Add(rowNumbLine);
                 eaInfo.PositonNumber = tempBind;
 
-                // A number of 6 or more maps to column 0, which is titled "小号", and smaller
-                // numbers map to "大号". Keep the title order in step with this test.
+                // A number of 6 or more maps to column 0, which is titled "大号", and smaller
+                // numbers map to "小号". Keep the title order in step with this test.
                 dataStatus = (itm.LottNumb.First() >= 6 ? 0 : 1);
                 var rowBigLine = AnalyHelper.SetMissList(nRowBigTitle, lastBigLineData.Last().ToArray(), dataStatus, out ChartBindData tempBind1);
                 lastBigLineData.Add(rowBigLine);
@@ -96,8 +96,8 @@ namespace elvaDex.ChartAllSee.C11X5
 
                 // The gap is the absolute difference to the previous first number, 0 to 10, and
                 // matches the eleven "0".."10" titles. For the first draw lastNumber is still 0,
-                // so the gap equals the number itself, e.g. 7 gives column 7.
-                dataStatus = System.Math.Abs(lastNumber - itm.LottNumb[0]);
+                // so the gap equals the number itself, e.g. 7 gives column 7, and 11 wraps to 0.
+                dataStatus = System.Math.Abs(lastNumber - itm.LottNumb[0]) % nRowTitle.Count;
                 var rangeData = AnalyHelper.SetMissList(nRowTitle, lastRangeData.Last().ToArray(), dataStatus, out ChartBindData tempBind7);
                 lastRangeData.Add(rangeData);
                 eaInfo.NumberRange = tempBind7;
