@@ -25,7 +25,7 @@ namespace elvaDex.ChartAllSee.C11X5
             // Each series starts with one all-zero row, so the first draw has a "previous" row to
             // build on. Each helper takes a copy of the last row and returns the next one.
             List<int[]> numberRows = new List<int[]> { new int[11] };
-            List<int[]> spacingRows = new List<int[]> { new int[11] };
+            List<int[]> spacingRows = new List<int[]> { new int[10] };
             List<int[]> sumTialRows = new List<int[]> { new int[10] };
             List<int[]> missSizeCount = new List<int[]> { new int[4] };
             List<int[]> missSingDouCount = new List<int[]> { new int[4] };
