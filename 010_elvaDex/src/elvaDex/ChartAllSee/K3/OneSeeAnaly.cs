@@ -26,8 +26,8 @@ namespace elvaDex.ChartAllSee.K3
             List<string> lisSingleDouble = new List<string> { "单", "双" };
             List<string> lisPrime = new List<string> { "质", "合" };
             List<string> lisOneTowThr = new List<string> { "1路", "2路", "3路" };
-            List<string> lisDivisFour = new List<string> { "4余3", "4余2", "4余1", "4余0" };
-            List<string> lisDivisFive = new List<string> { "5余4", "5余3", "5余2", "5余1", "5余0" };
+            List<string> lisDivisFour = new List<string> { "4余0", "4余1", "4余2", "4余3" };
+            List<string> lisDivisFive = new List<string> { "5余0", "5余1", "5余2", "5余3", "5余4" };
 
             List<CPositionAnaly> lisItemAnaly = new List<CPositionAnaly>();
             CPositionAnaly position = new CPositionAnaly();
@@ -92,8 +92,8 @@ namespace elvaDex.ChartAllSee.K3
                 lisOneTowThrIndex.Add(missData);
                 position.OneTwoThreeRoad = chartDataItem;
 
-                // Remainder 0 selects "4余3" because the labels run in descending order; e.g. value
-                // 4 has remainder 0 and so marks "4余3".
+                // The remainder is used directly as the index; e.g. value 4 has remainder 0 and so
+                // marks "4余0".
                 tempNumb = item.LottNumb.First() % 4;// 4的余数
                 missData = AnalyHelper.SetMissList(lisDivisFour, lisDivisFourIndex.Last().ToArray(), tempNumb, out chartDataItem);
                 lisDivisFourIndex.Add(missData);
@@ -105,9 +105,9 @@ namespace elvaDex.ChartAllSee.K3
                 position.DivisFiveMore = chartDataItem;
 
                 // Span compares against the previous draw's first number; nowNumb starts at 0, so
-                // the first draw's span equals its own value (e.g. first number 5 gives span 5,
-                // which lisBtwee can still index because it holds 0 to 5).
-                tempNumb = Math.Abs(nowNumb - item.LottNumb[0]);// 跨度
+                // the first draw's span equals its own value (e.g. first number 5 gives span 5),
+                // and a first number of 6 wraps to 0, since lisBtwee holds 0 to 5.
+                tempNumb = Math.Abs(nowNumb - item.LottNumb[0]) % lisBtwee.Count;// 跨度
                 missData = AnalyHelper.SetMissList(lisBtwee, lisBtweeIndex.Last().ToArray(), tempNumb, out chartDataItem);
                 lisBtweeIndex.Add(missData);
                 position.NumberRange = chartDataItem;
