@@ -93,7 +93,7 @@ namespace elvaDex.ChartAllSee.K3
                 // With no kept entries, five blank forecast rows are built, one for each ball
                 // label.
                 List<string> selectForecast = new List<string>() { "一", "二", "三", "四", "五" };
-                List<int> indexForecast = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                List<int> indexForecast = new List<int>() { 0, 1, 2, 3, 4, 5 };
                 for (int i = 0; i < 5; i++)
                 {
                     CThreeItem = new CThreeChart();
