@@ -128,9 +128,10 @@ namespace elvaDex.ChartAllSee.PK10
                 listSevenMiss.Add(missing);
                 positionAnaly.DivisFiveMore = barData;
 
-                // indexOne starts at 0, so the first draw's jump equals its own number. Later
-                // jumps are the distance from the previous draw, for example 3 to 9 gives 6.
-                missIndex = Math.Abs(indexOne - item.LottNumb[0]);
+                // indexOne starts at 0, so the first draw's jump equals its own number; a first
+                // number of 10 wraps to 0, as listOne holds 0 to 9. Later jumps are the distance
+                // from the previous draw, for example 3 to 9 gives 6.
+                missIndex = Math.Abs(indexOne - item.LottNumb[0]) % listOne.Count;
                 missing = AnalyHelper.SetMissList(listOne, listEightMiss.Last().ToArray(), missIndex, out barData);
                 listEightMiss.Add(missing);
                 positionAnaly.NumberRange = barData;
