@@ -152,7 +152,7 @@ namespace elvaDex.ChartAllSee.SSC
                     checkData = new CPositionAnaly();
                     checkData.LottNumb = new ChartLottNumber()
                     {
-                        Nmuber = string.Format("预测", vLPre[index]),
+                        Nmuber = string.Format("{0}", vLPre[index]),
                         IsMerge = true
                     };
                     checkData.PositonNumber = vLPreNumb.ForecastFormat(true);
