@@ -160,7 +160,7 @@ namespace elvaDex.ChartAllSee.SSC
             int result = -1;
             // Each position maps to 1 when its digit text occurs anywhere in this string,
             // otherwise 0, so the test is a substring match and not a numeric prime test.
-            int[] primeArray = lottNumb.Select(a => "2358111317192329".Contains(a.ToString()) ? 1 : 0).ToArray();
+            int[] primeArray = lottNumb.Select(a => "12357".Contains(a.ToString()) ? 1 : 0).ToArray();
             // The codes 0 to 3 follow the order of primenumberlist. Two hits give 0, no hits give
             // 3, and a single hit gives 1 or 2 depending on which of the first two positions it
             // falls in.
