@@ -240,9 +240,9 @@ namespace elvaDex.ChartAnaly.IndexSum
 			
 			foreach( var value in sourceData )
 			{
-				// Slot 1 collects first numbers that CpApi reports as prime; all others go to slot
-				// 0.
-				var index = cpapi.IsPrimeNumber(value.LottNumb.First()) ? 1 : 0;
+				// Slot 0 collects first numbers that CpApi reports as prime; all others go to slot
+				// 1.
+				var index = cpapi.IsPrimeNumber(value.LottNumb.First()) ? 0 : 1;
 				count[index] += 1;
 			}
 
