@@ -376,7 +376,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             List<SChartResultData> analyResultData = new List<SChartResultData>();
             // Slot i is shown with tempLab[i], so the order of this array must match the slot
             // meaning set in the loop above.
-            string[] tempLab = new string[]{"龙","虎"};
+            string[] tempLab = new string[]{"虎","龙"};
             for (int i = 0; i < statistics.Count; i++)
             {
                 analyResultData.Add(new SChartResultData(){XLabel = tempLab[i], YValue = statistics[i], YLabel = statistics[i].ToString()});
