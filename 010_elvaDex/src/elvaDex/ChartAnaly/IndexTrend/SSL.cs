@@ -293,10 +293,10 @@ namespace elvaDex.ChartAnaly.IndexTrend
                 {
                     int sum = t.LottNumb.Sum();
                     whichOne = (sum.ToString()).Last() + "";
-                    // The sum tail is checked against the list 0,2,3,5,7, so 0 counts as 质 here
-                    // and 1 counts as 合. The match is a substring test on a single digit, so the
+                    // The sum tail is checked against the list 1,2,3,5,7, so 1 counts as 质 here
+                    // and 0 counts as 合. The match is a substring test on a single digit, so the
                     // commas never match.
-                    yLabel = @"0,2,3,5,7".Contains(whichOne) ? 0 : 1;
+                    yLabel = @"1,2,3,5,7".Contains(whichOne) ? 0 : 1;
 
                     result.Add(new SChartResultData()
                     {
@@ -311,9 +311,9 @@ namespace elvaDex.ChartAnaly.IndexTrend
                 foreach (var t in sourceData)
                 {
                     // The analysed digit is turned into text and checked for membership in the
-                    // same 0,2,3,5,7 list. A multi-digit value such as 23 would also match as a
+                    // same 1,2,3,5,7 list. A multi-digit value such as 23 would also match as a
                     // substring.
-                    string sp = @"0,2,3,5,7";
+                    string sp = @"1,2,3,5,7";
                     yLabel = (sp.Contains(t.LottNumb.First() + "") ? 0 : 1);
                     result.Add(new SChartResultData()
                     {
