@@ -55,11 +55,16 @@ namespace FileDialogs
 			try
 			{
 				string line;
-				// Reading stops at the end of the file, where ReadLine returns null, or at the
-				// first empty line, even if more lines follow. Lines are joined with no separator,
-				// so "ab" then "cd" gives "abcd".
-				while (!IsEmptyText(line = (string)ReadNextLine(reader)))
+				bool firstLine = true;
+				// Reading stops at the end of the file, where ReadLine returns null. Empty lines
+				// are kept, and lines are joined with a line break between them.
+				while ((line = (string)ReadNextLine(reader)) != null)
 				{
+					if (!firstLine)
+					{
+						AppendText(builder, Environment.NewLine);
+					}
+					firstLine = false;
 					AppendText(builder, line);
 				}
 			}
