@@ -41,12 +41,11 @@ namespace lanleTor.Dialogs
                 using (System.IO.StreamReader reader = System.IO.File.OpenText(openFile.FileName))
                 {
                     string line;
-                    // Reading stops at the first empty line, so text after a blank line is
-                    // dropped.
-                    while (!string.IsNullOrEmpty(line = reader.ReadLine()))
+                    // Reading continues to the end of the file, blank lines included.
+                    while ((line = reader.ReadLine()) != null)
                     {
-                        // Lines are joined without separators, so line breaks are lost.
-                        sb.Append(line);
+                        // Each line is followed by a line break.
+                        sb.AppendLine(line);
                     }
                 }
                 text = sb.ToString();
