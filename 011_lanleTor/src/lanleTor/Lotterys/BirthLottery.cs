@@ -258,9 +258,8 @@ namespace lanleTor.Lotterys
         /// <returns>所有的數字匯集</returns>
         internal static List<string[]> GetAllLottery(int LotteryCount)
         {
-            // Split(',') on a string without commas yields one element per position, the whole
-            // string.
-            var positionList = Enumerable.Range(0, LotteryCount).Select(i => "0123456789".Split(',')).ToList();
+            // Split(',') yields one element per digit for each position.
+            var positionList = Enumerable.Range(0, LotteryCount).Select(i => "0,1,2,3,4,5,6,7,8,9".Split(',')).ToList();
             return GetAllLottery(positionList);
         }
 
