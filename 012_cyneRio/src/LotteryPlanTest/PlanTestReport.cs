@@ -248,7 +248,7 @@ namespace LotteryPlanTest
                 case EChoicePlanTestItem.全部大:
                 case EChoicePlanTestItem.全部小:
                 case EChoicePlanTestItem.全部尾:
-                case EChoicePlanTestItem.全部和值: str = "【全部尾|方案:"; break;
+                case EChoicePlanTestItem.全部和值: str = $"【{choice}|方案:"; break;
                 case EChoicePlanTestItem.定位胆:
                 case EChoicePlanTestItem.五星定位胆: str = "【定位胆|方案:"; break;
                 default: str = string.Empty; break;
