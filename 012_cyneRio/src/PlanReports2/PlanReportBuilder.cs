@@ -142,13 +142,13 @@ namespace PlanReports2
                         if (App.PlanProject.QQSendPlanBetSetUp.IsAllWinLottery)
                         {
                             planType = PlanObj.NowFormulaData[k].LastNumb != null ? "{开奖:" + string.Concat(PlanObj.NowFormulaData[k].LastNumb) : "";
-                            planString.Append(string.Format(planType));
+                            planString.Append(planType);
                         }
                         else
 
                         {
                             planType = PlanObj.NowFormulaData[k].LastNumb_Analy != null ? "{开奖:" + string.Concat(PlanObj.NowFormulaData[k].LastNumb_Analy) : "";
-                            planString.Append(string.Format(planType));
+                            planString.Append(planType);
                         }
  
                     }
@@ -158,7 +158,7 @@ namespace PlanReports2
                     if (k + 1 == PlanObj.NowFormulaData.Count && PlanObj.NowFormulaData[k].LastNumb == null)
                     {
                         //'当为最后一条并且没有开奖号码才显示倒计时
-                        planString.Append(string.Format("{等}" + App.PlanProject.QQSendPlanBetSetUp.PlanWait));
+                        planString.Append("{等}" + App.PlanProject.QQSendPlanBetSetUp.PlanWait);
                     }
 
                     // planType still holds earlier text, such as the draw string, so it must be
