@@ -62,11 +62,15 @@ namespace PlanSearchTools
 				PlanSearchRunner.ExecuteSearch(searchProcessor, gameTypeGroup, planSearch, 500);
 			}
 			while (PlanSearchRunner.GetResultCount(planSearch.SearchResult) < PlanSearchRunner.GetSearchFormulaCount(planSearch) && rate >= 0);
+			if (PlanSearchRunner.GetResultCount(planSearch.SearchResult) == 0)
+			{
+				return;
+			}
 
 			// Old display results are dropped before the chosen formula is written into the plan
 			// item.
 			PlanSearchRunner.ClearFormulaResults(planItem.NowFormulaDispaly);
-			// If no pass produced a result, First throws InvalidOperationException. When more than
+			// At least one result exists here. When more than
 			// one result exists, only the first is used.
 			SSearchResultItem result = planSearch.SearchResult.First<SSearchResultItem>();
 			// The formula slot is picked by the plan item's FormulaIndex, and only that slot is
