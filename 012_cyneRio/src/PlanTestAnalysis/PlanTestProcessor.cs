@@ -170,6 +170,7 @@ namespace PlanTestAnalysis
                                         betItem.BettingTestInfo[i].WinMoney += betItem.BettingTestInfo[i].PlanMultiple * GetBonus(betItem.PlanTestType, positions[posIndex], betItem.BonusType, tempbetData);
                                         count++;
                                     }
+                                    break;
                                     #endregion
                                 }
                                 else
