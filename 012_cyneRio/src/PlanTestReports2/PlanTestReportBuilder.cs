@@ -179,11 +179,12 @@ namespace PlanTestReports2
                 sbContent.Clear();
                 if( findPlanCalc != null )
                 {
+                    arrPlanCp = ibcFile.ReadPlanTestCacheFile( findPlanCalc.BettingDataFilePath );
                     // This branch goes by the plan's ChoiceTestName, not by each test's
                     // PlanTestType.
                     if( i.ChoiceTestName.Equals( EChoicePlanTestItem.自由选择 ) )
                     {
-                        // arrPlanCp still holds the cache read for the last test in
+                        // arrPlanCp holds the cache read for the last incomplete test in
                         // BettingTestList, so the follow numbers come from that test.
                         var arrListSplit = arrPlanCp.Select(a => new { a = a, val = Regex.Replace(string.Concat(a), "", "") }).Select(ai => string.IsNullOrEmpty(ai.val) ? new string[ 0 ] : ai.a).ToList();
                         if( arrListSplit.Count >= 10 )
