@@ -88,9 +88,8 @@ namespace cyneRio.PlanFormula.C11X5
                 // value, so a rerun from the same startIndex does no extra work.
                 if (planItem.NowFormulaData[i].GroupNumberCount <= 0)
                 {
-                    // Pairs each position index with itself, e.g. MaxNo 3 gives [0,0], [1,1],
-                    // [2,2].
-                    List<int[]> lotteryNumber = Enumerable.Range(0, MaxNo).Select(s => string.Format(@"{0},{0}", s)).Select(a => a.Split(new char[] { ',' }).Select(b => int.Parse(b)).ToArray()).ToList();
+                    // Base numbers for the game type and position count, as in StartGroup.
+                    List<int[]> lotteryNumber = PublicExtendedFun.GetBaseNumberInt(AppCoreProject.GameTypeGroup, MaxNo);
                     // Rebuilt for every row because the previous row's marking left nulls that the
                     // next pass cannot read.
                     _allLottNumb = lottery.GetLotteryNumberList(true, false, lotteryNumber);
