@@ -110,7 +110,7 @@ namespace cyneRio.PlanFormula.C11X5
 
                 foreach (var v in _searchData.LottAnalyData)
                 {
-                    result = v.AnalyLottNumb.Sum() <= 29 ? "大" : "小";
+                    result = v.AnalyLottNumb.Sum() <= 29 ? "小" : "大";
                     v.AnalyLottNumbTrans = new List<string>() { result };
                 }
             }
@@ -130,7 +130,7 @@ namespace cyneRio.PlanFormula.C11X5
 
                 foreach (var v in _searchData.LottAnalyData)
                 {
-                    result = int.Parse(v.AnalyLottNumb.Sum().ToString().Last().ToString()) <= 4 ? "大" : "小";
+                    result = int.Parse(v.AnalyLottNumb.Sum().ToString().Last().ToString()) <= 4 ? "小" : "大";
                     v.AnalyLottNumbTrans = new List<string>() { result };
                 }
             }
@@ -202,7 +202,7 @@ namespace cyneRio.PlanFormula.C11X5
             string result = string.Empty;
             foreach (var v in _searchData.LottAnalyData)
             {
-                result = v.AnalyLottNumb.First() <= 5 ? "大" : "小";
+                result = v.AnalyLottNumb.First() <= 5 ? "小" : "大";
                 v.AnalyLottNumbTrans = new List<string>() { result };
             }
         }
