@@ -584,7 +584,7 @@ namespace cyneRio.PlanFormula.SSC
             //数据转化
             foreach (var item in _searchData.LottAnalyData)
             {
-                tempStr = "0123456789".Contains(item.AnalyLottNumb.First().ToString()) ? "质" : "合";
+                tempStr = "12357".Contains(item.AnalyLottNumb.First().ToString()) ? "质" : "合";
                 item.AnalyLottNumbTrans = new List<string> { tempStr };
             }
         }
@@ -601,7 +601,7 @@ namespace cyneRio.PlanFormula.SSC
             {
                 // Last decimal digit of the sum is taken before the test.
                 tempStr = item.AnalyLottNumb.Sum().ToString().Last().ToString();
-                tempStr = "0123456789".Contains(tempStr) ? "质" : "合";
+                tempStr = "12357".Contains(tempStr) ? "质" : "合";
                 item.AnalyLottNumbTrans = new List<string> { tempStr };
             }
         }
@@ -729,7 +729,7 @@ namespace cyneRio.PlanFormula.SSC
                 //数据转化
                 foreach (var item in _searchData.LottAnalyData)
                 {
-                    var tempStr = string.Concat(item.AnalyLottNumb.Select(a => "0123456789".Contains(a.ToString()) ? "质" : "合"));
+                    var tempStr = string.Concat(item.AnalyLottNumb.Select(a => "12357".Contains(a.ToString()) ? "质" : "合"));
                     item.AnalyLottNumbTrans = new List<string> { tempStr };
                 }
             }
