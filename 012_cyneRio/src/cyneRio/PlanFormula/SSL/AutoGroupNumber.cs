@@ -330,6 +330,8 @@ namespace cyneRio.PlanFormula.SSL
                 countMin = 3;
             else if (_planItem.ChoiceItemName.ToString().Contains(EChoiceItemList_XStar.Ren4))
                 countMin = 4;
+            if (countMin == int.MaxValue)
+                return;
 
             var forecastNumb = _planItem.NowFormulaData.Last().ForecastValue;
             for (var i = 0; i < _allLottNumb.Length; i++)
