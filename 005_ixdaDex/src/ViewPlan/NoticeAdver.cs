@@ -114,7 +114,7 @@ namespace ixdaDex.ViewPlan
         {
             try
             {
-                if (item != null)
+                while (item != null)
                 {
                     this.RefreshImage(item.ImgSource, item.FileUri);
                     // A negative CloseSpan leaves the image showing and ends the rotation for
@@ -135,9 +135,8 @@ namespace ixdaDex.ViewPlan
                         }
                         Thread.Sleep(item.NextSpan);
                     }
-                    // Recursion rather than a loop, so each image adds a stack frame for as long
-                    // as GetNext keeps returning items; a null item ends the chain.
-                    this.RefreshImg(this._AdverImgList.GetNext(item));
+                    // A null item ends the rotation.
+                    item = this._AdverImgList.GetNext(item);
                 }
             }
             catch (Exception)
