@@ -103,9 +103,9 @@ namespace ixdaDex.ViewPlan
             // event.
             M_PlanItem.DataChangle += new EventHandler(cbFormulaList_SelectionChanged);//只有控件加载项 所以后绑定事件 防止修改产生刷新
 
-            // FirstOrDefault returns null when the EnablePlanview entry is missing, and reading
-            // Value from it then throws.
-            String EnabelPlanview = ((AppConfig)zalvaVia.App.AppCoreProject.AppConfig.FirstOrDefault(P => P.Tag == "EnablePlanview")).Value; //获取是否开启玩法预览
+            // FirstOrDefault returns null when the EnablePlanview entry is missing, and the
+            // preview is then collapsed.
+            String EnabelPlanview = ((AppConfig)zalvaVia.App.AppCoreProject.AppConfig.FirstOrDefault(P => P.Tag == "EnablePlanview"))?.Value; //获取是否开启玩法预览
 
             M_PlanItem.EnablePlanview = EnabelPlanview == "True" ? "Visible" : "Collapsed";
         }
