@@ -49,9 +49,9 @@ namespace ixdaDex.ViewMenu
             {
                 LB_ListBox.Items.Remove(LBT_PlanI);
             }
-            // FirstOrDefault returns null when no "EnablePlanview" entry exists, and reading
-            // .Value then throws; the entry must be present in AppConfig.
-            string EnablePlanview = (string)(App.AppCoreProject as AppCore).AppConfig.FirstOrDefault(a0 => a0.Tag == "EnablePlanview").Value;
+            // FirstOrDefault returns null when no "EnablePlanview" entry exists, and the preview
+            // is then collapsed.
+            string EnablePlanview = (string)(App.AppCoreProject as AppCore).AppConfig.FirstOrDefault(a0 => a0.Tag == "EnablePlanview")?.Value;
             (App.PlanProject as MenuPlan).EnablePlanview = EnablePlanview == "True" ? Visibility.Visible.ToString() : Visibility.Collapsed.ToString();
         }
 
