@@ -85,6 +85,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowTwo
             if (narrowThread != null)
             {
                 narrowThread.Abort();
+                narrowThread.Join();
             }
             this.NarrowResult.NarrowResultList.Clear();
             this.NarrowResult.NarrowResultListLength = 0;
