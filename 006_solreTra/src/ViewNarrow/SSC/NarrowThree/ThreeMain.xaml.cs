@@ -95,7 +95,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowThree
         {
             // Aborting the previous run makes a second click restart filtering rather than run two
             // workers that both write to the shared result list.
-            if (NarrowToolThread != null) { NarrowToolThread.Abort(); }
+            if (NarrowToolThread != null) { NarrowToolThread.Abort(); NarrowToolThread.Join(); }
             ((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).NarrowResultList.Clear();
             ((NarrowResult)App.NarrowThreeSSCProject.NarrowResult).NarrowResultListLength = 0;
             // Setting the page to 0 blanks the visible text while the list is empty. ReLoad sets
