@@ -131,6 +131,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFour
             if (this.thread != null)
             {
                 this.thread.Abort();
+                this.thread.Join();
             }
 
             // The old results are cleared and the pager reset before the new thread starts, so the
