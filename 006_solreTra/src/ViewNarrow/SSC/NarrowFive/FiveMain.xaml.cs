@@ -100,6 +100,7 @@ namespace solreTra.ViewNarrow.SSC.NarrowFive
             if (this._thread != null)
             {
                 this._thread.Abort();
+                this._thread.Join();
             }
             ((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).NarrowResultList.Clear();
             ((NarrowResult)App.NarrowFiveSSCProject.NarrowResult).NarrowResultListLength = 0;
