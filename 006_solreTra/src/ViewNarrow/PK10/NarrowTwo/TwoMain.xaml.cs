@@ -50,7 +50,10 @@ namespace solreTra.ViewNarrow.PK10.NarrowTwo
             // Only one worker runs at a time: any running filter or resource job is stopped before
             // the shared result list is cleared, so two threads never write the list at once.
             if (this.thNarrowThreadR != null)
+            {
                 this.thNarrowThreadR.Abort();
+                this.thNarrowThreadR.Join();
+            }
             ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList.Clear();
             ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultListLength = 0;
             this.DP_DataPager.SelectPage = 0;
