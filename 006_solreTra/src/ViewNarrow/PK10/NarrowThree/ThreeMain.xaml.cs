@@ -152,6 +152,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowThree
    if (this.narrowThread != null)
    {
     this.narrowThread.Abort();
+    this.narrowThread.Join();
    }
 
    // Results and paging are reset before the new thread starts, so the view never pages through
