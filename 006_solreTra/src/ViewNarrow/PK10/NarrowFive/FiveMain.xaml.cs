@@ -108,6 +108,7 @@ namespace solreTra.ViewNarrow.PK10.NarrowFive
             if (this.IT_NarrowThread != null)
             {
                 this.IT_NarrowThread.Abort();
+                this.IT_NarrowThread.Join();
             }
             ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultListLength = 0;
             ((zenleNo.Classs.NarrowResult)(((zalvaVia.NarrowTools.PK10.NarrowFive)zalvaVia.App.NarrowFivePK10Project).NarrowResult)).NarrowResultList.Clear();
