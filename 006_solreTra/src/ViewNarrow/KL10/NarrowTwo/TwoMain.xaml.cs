@@ -84,6 +84,7 @@ namespace solreTra.ViewNarrow.KL10.NarrowTwo
             if (narrowThread != null)
             {
                 narrowThread.Abort();
+                narrowThread.Join();
             }
             this.NarrowResult.NarrowResultList.Clear();
             this.NarrowResult.NarrowResultListLength = 0;
