@@ -177,6 +177,7 @@ namespace solreTra.ViewNarrow.KL10.NarrowThree
             if (DataRefreshThread != null)
             {
                 DataRefreshThread.Abort();
+                DataRefreshThread.Join();
             }
             // The list is cleared and the page reset before the new thread starts. Until that
             // thread calls showData, the screen shows no results.
@@ -263,8 +264,8 @@ namespace solreTra.ViewNarrow.KL10.NarrowThree
             List<string> nrls = new List<string>();
             // Page numbers are 1-based: page 3 starts at index 2000 and takes at most 1000
             // entries, so indexes 2000 to 2999. Page 0, used when the list is empty, gives a start
-            // of -1000, but the loop never runs on an empty list.
-            for (int a = cd * 1000 - 1000; a < App.NarrowThreeKL10Project.NarrowResult.NarrowResultList.Count; a++)
+            // of -1000, so the loop also stops on a negative index.
+            for (int a = cd * 1000 - 1000; a >= 0 && a < App.NarrowThreeKL10Project.NarrowResult.NarrowResultList.Count; a++)
             {
                 nrls.Add(string.Join("\t", App.NarrowThreeKL10Project.NarrowResult.NarrowResultList[a]));
                 if (nrls.Count >= 1000)
