@@ -118,6 +118,7 @@ namespace solreTra.ViewNarrow.K3.NarrowThree
             if (narrowThread != null)
             {
                 narrowThread.Abort();
+                narrowThread.Join();
             }
             ((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).NarrowResultList.Clear();
             ((zenleNo.Classs.NarrowResult)App.NarrowThreeK3Project.NarrowResult).NarrowResultListLength = 0;
