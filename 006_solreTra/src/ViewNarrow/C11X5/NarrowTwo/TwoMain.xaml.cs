@@ -96,7 +96,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowTwo
         {
             // Only one filter or resource job runs at a time; a run still in progress is aborted
             // before the shared result list is cleared and replaced.
-            if (narrowThread != null) narrowThread.Abort();
+            if (narrowThread != null) { narrowThread.Abort(); narrowThread.Join(); }
 
             ((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).NarrowResultList.Clear();
             ((NarrowResult)App.NarrowTwo11X5Project.NarrowResult).NarrowResultListLength = 0;
