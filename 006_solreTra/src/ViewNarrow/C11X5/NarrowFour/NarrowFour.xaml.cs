@@ -209,6 +209,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFour
             if (Thread_NarrowHandle != null)
             {
                 Thread_NarrowHandle.Abort();
+                Thread_NarrowHandle.Join();
             }
             ((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.NarrowResultList.Clear();
             ((NarrowFourTool)App.NarrowFour11X5Project).NarrowResult.NarrowResultListLength = 0;
