@@ -131,6 +131,7 @@ namespace solreTra.ViewNarrow.C11X5.NarrowFive
             if (_threadHandle != null)
             {
                 _threadHandle.Abort();
+                _threadHandle.Join();
             }
 
             // The list and its length are cleared together so the pager and the counters never
