@@ -146,7 +146,7 @@ namespace PlanTestExport
         /// </summary>
         internal static bool SameValue(object a, object o)
         {
-            return XmlFileStorage.XmlFileHelper.SaveXmlFile(a, o);
+            return XmlFileStorage.XmlFileHelper.SaveXmlFile((System.Xml.Linq.XElement)a, (string)o);
         }
         internal static void RunStartupInit()
         {
