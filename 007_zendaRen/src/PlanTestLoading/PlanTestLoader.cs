@@ -384,7 +384,7 @@ namespace PlanTestLoading
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LoadXmlDocument(object path)
         {
-            return XmlFileHelper.LoadXmlFile(path);
+            return XmlFileHelper.LoadXmlFile((string)path);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
