@@ -379,7 +379,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 			}
 			
 			var data = new List<SChartResultData>();
-			var long_hu_value = new string[] {  "龙", "虎" };
+			var long_hu_value = new string[] {  "虎", "龙" };
 			
 			for(var i=0; i < long_hu.Count; i++)
 			{
