@@ -390,7 +390,7 @@ namespace elvaDex.ChartAnaly.IndexSum
         private List<SChartResultData> LongHu(List<CLottDataItem> sourceData)
         {
             // Three buckets matching the keys array: equal first two numbers go to "和", first
-            // smaller to "龙", first larger to "虎".
+            // smaller to "虎", first larger to "龙".
             var data = Enumerable.Range(0, 3).Select(a => 0).ToList();
             int a, b;
             int dataIndex = 0;
@@ -409,7 +409,7 @@ namespace elvaDex.ChartAnaly.IndexSum
                 data[dataIndex]++;
             }
             var resultData = new List<SChartResultData>();
-            var keys = new[] { "和", "龙", "虎" };
+            var keys = new[] { "和", "虎", "龙" };
             for (int x = 0; x < data.Count; x++)
             {
                 resultData.Add(new SChartResultData
