@@ -711,7 +711,7 @@ namespace elvaDex.ChartAnaly.IndexSum
                 sumCount[type]++;
             }
             List<SChartResultData> resultData = new List<SChartResultData>();
-            string[] xlabels = new string[] { DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_He, DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_Long, DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_Hu };
+            string[] xlabels = new string[] { DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_He, DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_Hu, DalteLorLocalizable.Features_ChartAnaly_IndexSum_SSL_Long };
             for (int i = 0; i < sumCount.Count; i++)
             {
                 resultData.Add(new SChartResultData
