@@ -327,11 +327,11 @@ namespace elvaDex.ChartAnaly.IndexSum
                 foreach (CLottDataItem item in sourceData)
                 {
                     // The units digit is a single character, so matching it against the list
-                    // "2,3,5,7" cannot hit the commas.
+                    // "1,2,3,5,7" cannot hit the commas.
                     temp = item.LottNumb.Sum().ToString().Last().ToString();
-                    // Index 0 collects primes (2,3,5,7) and index 1 everything else, including 0
-                    // and 1. The labels below follow this same order.
-                    type = "2,3,5,7".Contains(temp) ? 0 : 1;
+                    // Index 0 collects primes (1,2,3,5,7) and index 1 everything else, including
+                    // 0. The labels below follow this same order.
+                    type = "1,2,3,5,7".Contains(temp) ? 0 : 1;
                     sumCount[type]++;
                 }
             }
@@ -339,7 +339,7 @@ namespace elvaDex.ChartAnaly.IndexSum
             {
                 foreach (CLottDataItem item in sourceData)
                 {
-                    temp = "2,3,5,7";
+                    temp = "1,2,3,5,7";
                     // Only the first value of each item is classified. Digits 0..9 format to one
                     // character, so the Contains check matches exactly.
                     type = temp.Contains(item.LottNumb.First().ToString()) ? 0 : 1;
