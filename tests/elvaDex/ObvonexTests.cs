@@ -70,6 +70,14 @@ namespace Tests.elvaDex
             return App.AllSeeProject.AnalyDataDic[item.Name];
         }
 
+        // First numbers in the window: 11, 7, 2, 4; last numbers 4, 4, 6, 1.
+        private static void SetC11X5Draws()
+        {
+            SetDraws(EGameTypeGroup.C11X5,
+                new[] { 1, 2, 3, 4, 5 }, new[] { 11, 1, 2, 3, 4 }, new[] { 7, 1, 2, 3, 4 },
+                new[] { 2, 3, 4, 5, 6 }, new[] { 4, 1, 2, 3, 1 }, new[] { 1, 2, 3, 4, 5 });
+        }
+
         [Fact]
         public void OverviewTableHasDrawForecastAndStatisticRows()
         {
@@ -90,6 +98,38 @@ namespace Tests.elvaDex
             Assert.Equal("4", rows[10].PositonNumber.PT10);
             // The longest miss of a column that never missed is 0, not the column before it.
             Assert.Equal(new[] { "4", "4", "0" }, new[] { rows[11].PositonNumber.PT1, rows[11].PositonNumber.PT9, rows[11].PositonNumber.PT10 });
+        }
+
+        [Fact]
+        public void OverviewCellsShowTheLabelOfTheirColumn()
+        {
+            // C11X5: 7 is big, so it marks the first size column (大) with 大号; the first draw's
+            // jump from 0 to 11 lies past the 0..10 columns and wraps to 0.
+            SetC11X5Draws();
+            var c11x5 = BuildOverview(EGameTypeGroup.C11X5, Item(zenleNo.C11X5.Enums.EChoiceAnalyChart.DanWei_1, zenleNo.C11X5.Enums.EChoiceAnalyChart_Group.DanWei))
+                .Cast<zenleNo.C11X5.Classs.CPositionAnaly>().ToList();
+            Assert.Equal("大号", c11x5[1].SizeThan.PT1);
+            Assert.Equal("-1", c11x5[0].NumberRange.PT1is);
+
+            // K3: 4 leaves 0 by 4 and 4 by 5; the first span from 0 to 6 wraps to 0.
+            SetDraws(EGameTypeGroup.K3, new[] { 1, 1, 1 }, new[] { 6, 1, 1 }, new[] { 4, 2, 3 }, new[] { 1, 2, 3 }, new[] { 2, 2, 4 }, new[] { 1, 1, 2 });
+            var k3 = BuildOverview(EGameTypeGroup.K3, Item(K3.EChoiceAnalyChart.YiXin_1, K3.EChoiceAnalyChart_Group.YiXin))
+                .Cast<zenleNo.K3.Classs.CPositionAnaly>().ToList();
+            Assert.Equal(new[] { "4余0", "5余4" }, new[] { k3[1].DivisFourMore.PT1, k3[1].DivisFiveMore.PT5 });
+            Assert.Equal("-1", k3[0].NumberRange.PT1is);
+
+            // PK10: the first draw's jump from 0 to 10 wraps to 0.
+            SetDraws(EGameTypeGroup.PK10, Enumerable.Range(0, 6).Select(i => Enumerable.Range(0, 10).Select(n => (n + 10 - i) % 10 + 1).ToArray()).ToArray());
+            var pk10 = BuildOverview(EGameTypeGroup.PK10, Item(zenleNo.PK10.Enums.EChoiceAnalyChart.一字走势_第一名, zenleNo.PK10.Enums.EChoiceAnalyChart_Group.一字走势))
+                .Cast<zenleNo.PK10.Classs.CPositionAnaly>().ToList();
+            Assert.Equal("-1", pk10[0].NumberRange.PT1is);
+
+            // SSC: each forecast row is titled by its forecast; in the two-star chart 9 is
+            // composite and 3 prime (code 2).
+            var ssc = BuildSscOverview(Item(SSC.EChoiceAnalyChart.YiXin_1, SSC.EChoiceAnalyChart_Group.YiXin)).Cast<CPositionAnaly>().ToList();
+            Assert.Equal("四星前二预测", ssc[4].LottNumb.Nmuber);
+            var twoStar = BuildSscOverview(Item(SSC.EChoiceAnalyChart.ErXin_12, SSC.EChoiceAnalyChart_Group.ErXin)).Cast<zenleNo.SSC.Classs.CFitsAnaly>().ToList();
+            Assert.Equal("-1", twoStar[0].PrimeNumberThan.PT3is);
         }
 
         [Fact]
@@ -183,6 +223,41 @@ namespace Tests.elvaDex
             result = obvonex.AnalyIndexSum(EGameTypeGroup.K3);
             Assert.Equal(Enumerable.Range(3, 16).Select(a => a.ToString()), result.ResultData.Select(a => a.XLabel));
             Assert.Equal(new[] { "6", "8", "14", "17" }, result.ResultData.Where(a => a.YValue == 1).Select(a => a.XLabel));
+        }
+
+        [Fact]
+        public void IndexChartsCountEachDrawUnderItsOwnLabel()
+        {
+            App.IndexSumProject.SumDataCount = 4;
+            App.IndexSumProject.DelayDataCount = 1;
+            App.IndexSumProject.DataSort = EDataSost.Number;
+            // Dragon/tiger: 龙 when the first number is the larger. C11X5 first against fifth.
+            SetC11X5Draws();
+            App.IndexSumProject.AnalyPositionItem = Item(zenleNo.C11X5.Enums.EChoiceItemList.LongHu_LongHu, zenleNo.C11X5.Enums.EChoiceItemList_Group.LongHu);
+            Assert.Equal(new[] { "虎:1", "龙:3" }, obvonex.AnalyIndexSum(EGameTypeGroup.C11X5).ResultData.Select(a => a.XLabel + ":" + a.YValue));
+            // Sums 21, 17, 20, 11: one even, three odd.
+            App.IndexSumProject.AnalyPositionItem = Item(zenleNo.C11X5.Enums.EChoiceItemList.ZongHe_HeDanShuang, zenleNo.C11X5.Enums.EChoiceItemList_Group.ZongHe);
+            Assert.Equal(new[] { "双:1", "单:3" }, obvonex.AnalyIndexSum(EGameTypeGroup.C11X5).ResultData.Select(a => a.XLabel + ":" + a.YValue));
+
+            // KL10 first against eighth, and SSC ten-thousands against units (9 against 1, 2, 3, 8).
+            SetDraws(EGameTypeGroup.KL10,
+                new[] { 1, 2, 3, 4, 5, 6, 7, 8 }, new[] { 20, 1, 2, 3, 4, 5, 6, 7 }, new[] { 1, 2, 3, 4, 5, 6, 7, 8 },
+                new[] { 9, 4, 5, 6, 7, 8, 1, 3 }, new[] { 10, 4, 5, 6, 7, 8, 1, 2 }, new[] { 1, 2, 3, 4, 5, 6, 7, 8 });
+            App.IndexSumProject.AnalyPositionItem = Item(zenleNo.KL10.Enums.EChoiceItemList.LongHu_LongHu, zenleNo.KL10.Enums.EChoiceItemList_Group.LongHu);
+            Assert.Equal(new[] { "虎:1", "龙:3" }, obvonex.AnalyIndexSum(EGameTypeGroup.KL10).ResultData.Select(a => a.XLabel + ":" + a.YValue));
+            SetSscDraws();
+            App.IndexSumProject.AnalyPositionItem = Item(SSC.EChoiceItemList.LongHu_LongHu, SSC.EChoiceItemList_Group.LongHu);
+            Assert.Equal(new[] { "和:0", "虎:0", "龙:4" }, obvonex.AnalyIndexSum(EGameTypeGroup.SSC).ResultData.Select(a => a.XLabel + ":" + a.YValue));
+
+            // SSL hundreds digits 0, 1, 2, 4: 1 and 2 are prime, 0 and 4 composite.
+            SetDraws(EGameTypeGroup.SSL, new[] { 5, 5, 5 }, new[] { 0, 1, 2 }, new[] { 1, 2, 3 }, new[] { 2, 3, 4 }, new[] { 4, 5, 6 }, new[] { 5, 5, 5 });
+            var zhiHe = Item(zenleNo.SSL.Enums.EChoiceItemList.ZhiHe_BaiWei, zenleNo.SSL.Enums.EChoiceItemList_Group.ZhiHe);
+            App.IndexSumProject.AnalyPositionItem = zhiHe;
+            Assert.Equal(new[] { 2, 2 }, Values(obvonex.AnalyIndexSum(EGameTypeGroup.SSL)));
+            App.IndexTrendProject.SumDataCount = 4;
+            App.IndexTrendProject.DelayDataCount = 1;
+            App.IndexTrendProject.AnalyPositionItem = zhiHe;
+            Assert.Equal(new[] { "合", "质", "质", "合" }, obvonex.AnalyIndexTrend(EGameTypeGroup.SSL).ResultData.Select(a => a.YLabel));
         }
     }
 }
