@@ -131,7 +131,7 @@ namespace elvaDex.ChartAllSee.KL10
             else
             {
                 var forecastDataParise = new List<string>() { "甲", "乙", "丙", "丁", "戊" };
-                var pNubmer = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                var pNubmer = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 };
                 // With no usable saved rows, five empty forecast rows are added. Take limits each
                 // category to its own column count.
                 for (var i = 0; i < 5; i++)
