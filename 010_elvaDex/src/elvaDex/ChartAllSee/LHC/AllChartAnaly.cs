@@ -64,8 +64,8 @@ namespace elvaDex.ChartAllSee.LHC
             else
             {
                 var forecastDis = new List<string>() { "单注", "两注", "三注", "四注", "五注" };
-                // The forecast rows get cells 0 to 79.
-                var allSizeList = Enumerable.Range(0, 80).Select(a=>a).ToList();
+                // The forecast rows get one cell per number, 0 to 48.
+                var allSizeList = Enumerable.Range(0, allNumbHash.Count).Select(a=>a).ToList();
                 for (int i = 0; i < 5; i++)
                 {
                     item = new CAllChart();
