@@ -11,6 +11,7 @@ using zenleNo.Structs;
 using Xunit;
 using SSC = zenleNo.SSC.Enums;
 using K3 = zenleNo.K3.Enums;
+using LHC = zenleNo.LHC.Enums;
 using CPositionAnaly = zenleNo.SSC.Classs.CPositionAnaly;
 
 namespace Tests.elvaDex
@@ -57,6 +58,11 @@ namespace Tests.elvaDex
         private ObservableCollection<object> BuildSscOverview(ListViewChoiceItem item)
         {
             SetSscDraws();
+            return BuildOverview(EGameTypeGroup.SSC, item);
+        }
+
+        private ObservableCollection<object> BuildOverview(EGameTypeGroup group, ListViewChoiceItem item)
+        {
             App.AllSeeProject.SumDataCount = 4;
             App.AllSeeProject.DelayDataCount = 1;
             App.AllSeeProject.IsUserRecord = false;
@@ -66,7 +72,7 @@ namespace Tests.elvaDex
                 { SSC.EChoiceAnalyChart.YiXin_2, new ObservableCollection<object> { new object() } }
             };
             App.AllSeeProject.NowChoiceAnalyType = item;
-            obvonex.SetAnalyChart(EGameTypeGroup.SSC, item);
+            obvonex.SetAnalyChart(group, item);
             return App.AllSeeProject.AnalyDataDic[item.Name];
         }
 
@@ -146,6 +152,16 @@ namespace Tests.elvaDex
             obvonex.ClearAllUserForcastChart();
             Assert.Equal(12, App.AllSeeProject.AnalyDataDic[item.Name].Count);
             Assert.Empty(App.AllSeeProject.AnalyDataDic[SSC.EChoiceAnalyChart.YiXin_2]);
+        }
+
+        [Fact]
+        public void LhcForecastRowsStopAtTheLastNumberColumn()
+        {
+            // LHC numbers 01 to 49: the forecast rows get one cell per number column.
+            SetDraws(EGameTypeGroup.LHC, new[] { 1, 2, 3, 4, 5, 6, 49 }, new[] { 7, 8, 9, 10, 11, 12, 13 }, new[] { 14, 15, 16, 17, 18, 19, 20 },
+                new[] { 21, 22, 23, 24, 25, 26, 27 }, new[] { 28, 29, 30, 31, 32, 33, 34 }, new[] { 35, 36, 37, 38, 39, 40, 41 });
+            var lhc = BuildOverview(EGameTypeGroup.LHC, Item(LHC.EChoiceAnalyChart.综合图表_所有形态, LHC.EChoiceAnalyChart_Group.综合图表)).Cast<zenleNo.LHC.Classs.CAllChart>().ToList();
+            Assert.Equal(new[] { "48", "" }, new[] { lhc[4].LottNumbHash.PT49is, lhc[4].LottNumbHash.PT50is });
         }
 
         [Fact]
