@@ -87,7 +87,7 @@ namespace cyneRio.PlanFormula.PK10
                     // The list is rebuilt for every period because the previous filter left null
                     // entries. Running First() on them would throw, and they would also inflate
                     // the count.
-                    List<int[]> allBaseNumber = Enumerable.Range(0, codeLength).Select(x => x.ToString()).Select(y => y.Split(',').Select(z => int.Parse(z)).ToArray()).ToList();
+                    List<int[]> allBaseNumber = PublicExtendedFun.GetBaseNumberInt(App.AppCoreProject.GameTypeGroup, codeLength);
                     _allLottNumb = cpApi.GetLotteryNumberList(true, false, allBaseNumber);
 
                     List<string> forecastValue = planItem.NowFormulaData[j].ForecastValue;
