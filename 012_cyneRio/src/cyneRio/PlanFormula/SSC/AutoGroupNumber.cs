@@ -647,8 +647,8 @@ namespace cyneRio.PlanFormula.SSC
             {
                 //檢查是否出現在所有項目中
                 var n = i.ToString().PadLeft(codeLength, '0').Select(a => int.Parse(a.ToString())).ToArray();
-               // The leftmost digit 1, 3, 5, 7 or 9 gives "质". 0, 2, 4, 6 and 8 give "合".
-               result = "1 3 5 7 9".Contains(n.First().ToString())?"质":"合";
+               // The leftmost digit 1, 2, 3, 5 or 7 gives "质". 0, 4, 6, 8 and 9 give "合".
+               result = "1 2 3 5 7".Contains(n.First().ToString())?"质":"合";
                 if (forecastValue.Contains(result))
                 {
                     _allLottNumb[i] = 1;
@@ -671,7 +671,7 @@ namespace cyneRio.PlanFormula.SSC
                 result = i.ToString().PadLeft(codeLength, '0').Select(a => int.Parse(a.ToString())).ToArray().Sum().ToString().Last().ToString();
               // Same 质/合 rule as ZhiHeDin, applied to the last digit of the digit sum. Example:
               // 6+7 = 13, last digit 3, which gives "质".
-              result = "1 3 5 7 9".Contains(result) ? "质" : "合";
+              result = "1 2 3 5 7".Contains(result) ? "质" : "合";
                 if (forecastValue.Contains(result))
                 {
                     _allLottNumb[i] = 1;
@@ -802,7 +802,7 @@ namespace cyneRio.PlanFormula.SSC
             {
                 for (int i = 0; i < _allLottNumb.Length; i++)
                 {
-                    result = string.Concat(i.ToString().PadLeft(codeLength, '0').Select(a => int.Parse(a.ToString())).ToArray().Select(a => "1 3 5 7 9".Contains(a.ToString()) ? "质" : "合"));
+                    result = string.Concat(i.ToString().PadLeft(codeLength, '0').Select(a => int.Parse(a.ToString())).ToArray().Select(a => "1 2 3 5 7".Contains(a.ToString()) ? "质" : "合"));
                     if (forecastValue.Contains(result))
                     {
                         _allLottNumb[i] = 1;
