@@ -57,8 +57,6 @@ namespace cyneRio.PlanTesting.SSC
                 if (planData.BettingTestList.Count > 0)
                 {
                     // These buffers are shared across plans, so they are cleared for each plan.
-                    // After the loop, fileData still holds the data read for the plan's last
-                    // betting item.
                     listGroupText.Clear();
                     fileData.Clear();
                     for (int j = 0; j < planData.BettingTestList.Count; j++)
@@ -222,6 +220,7 @@ namespace cyneRio.PlanTesting.SSC
                     sBuilderBatch.Clear();
                     if (m_textBetValue != null)
                     {
+                        fileData = cInfo.ReadPlanTestCacheFile(m_textBetValue.BettingDataFilePath);
                         // This tests the plan's ChoiceTestName, not the item's PlanTestType.
                         if (planData.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_DinWei))
                         {
