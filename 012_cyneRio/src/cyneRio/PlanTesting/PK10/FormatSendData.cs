@@ -230,6 +230,7 @@ namespace cyneRio.PlanTesting.PK10
 
                     if (_betValueYL != null)
                     {
+                        pk10Lottery = cacheInfo.ReadPlanTestCacheFile(_betValueYL.BettingDataFilePath);
                         // This uses the plan-level choice, not the per-test PlanTestType checked
                         // in the loop above.
                         if (plan.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_DinWei))
