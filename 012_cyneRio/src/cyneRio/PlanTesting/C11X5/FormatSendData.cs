@@ -61,8 +61,8 @@ namespace cyneRio.PlanTesting.C11X5
             string strPlan;
 
             ICacheInfo cacheInfo = new CacheInfo();
-            // Reused across plans and entries; after the inner loop it holds the data read for the
-            // last entry of the plan, and the bet-content block below builds from that data.
+            // Reused across plans and entries; the bet-content block below reads the data of the
+            // plan's last incomplete entry.
             List<string[]> planBetData = new List<string[]>();
             foreach (var item in planList)
             {
@@ -230,6 +230,7 @@ namespace cyneRio.PlanTesting.C11X5
                     strCurPlan.Clear();
                     if (betContent != null)
                     {
+                        planBetData = cacheInfo.ReadPlanTestCacheFile(betContent.BettingDataFilePath);
                         // The branch follows the plan's ChoiceTestName, not the entry's
                         // PlanTestType used in the loop above.
                         if (item.ChoiceTestName.Equals(EChoicePlanTestItem.DinMa_DinWei))
