@@ -9,6 +9,7 @@ using zenleNo.Enums;
 using Xunit;
 using SSC = zenleNo.SSC.Enums;
 using KL10 = zenleNo.KL10.Enums;
+using C11X5 = zenleNo.C11X5.Enums;
 
 namespace Tests.cyneRio
 {
@@ -108,6 +109,43 @@ namespace Tests.cyneRio
             double rate = (double)wins / cycles.Count(c => c.IsWin != null) * 100;
             Assert.Contains(string.Format("历史命中准确率：{0}%", rate), plan.PlanTipMessage.PlanState);
             Assert.Contains(string.Format("历史最高中 {0} 期", wins), plan.PlanTipMessage.PlanState);
+        }
+
+        // The labels a game's BirthAllLottery gives each analysed draw, as FormulaSearch asks for them.
+        private static List<string> Labels(Func<CFormulaSearchData, CFormulaSearchData> format, Enum group, Enum item, params int[][] draws)
+        {
+            CFormulaSearchData data = new CFormulaSearchData
+            {
+                ChoiceItemGroup = group,
+                ChoiceItemName = item,
+                LottAnalyData = draws.Select(d => new CLottAnalyData { AnalyLottNumb = d.ToList() }).ToList()
+            };
+            return format(data).LottAnalyData.Select(d => string.Concat(d.AnalyLottNumbTrans)).ToList();
+        }
+
+        [Fact]
+        public void C11X5BigSmallCallsLowSumsTailsAndNumbersSmall()
+        {
+            UseGame(EGameType.gd11x5, EGameTypeGroup.C11X5, new List<CLottDataItem>());
+            Func<CFormulaSearchData, CFormulaSearchData> format = new global::cyneRio.PlanFormula.C11X5.BirthAllLottery().FormatLottData;
+
+            // Sums 15-29 are small, 30-45 big; sum tails 0-4 small; numbers 1-5 small, 6-11 big.
+            Assert.Equal(new[] { "小", "大" }, Labels(format, C11X5.EChoiceItemList_Group.ZongHe, C11X5.EChoiceItemList.ZongHe_HeDaXiao,
+                new[] { 1, 2, 3, 4, 5 }, new[] { 7, 8, 9, 10, 11 }));
+            Assert.Equal(new[] { "小", "大" }, Labels(format, C11X5.EChoiceItemList_Group.ZongHe, C11X5.EChoiceItemList.ZongHe_WeiDaXiao,
+                new[] { 1, 2, 3, 4, 10 }, new[] { 1, 2, 3, 4, 5 }));
+            Assert.Equal(new[] { "小", "大" }, Labels(format, C11X5.EChoiceItemList_Group.DaXiao, C11X5.EChoiceItemList.DaXiao_1,
+                new[] { 2 }, new[] { 9 }));
+        }
+
+        [Fact]
+        public void SSCPrimeCompositeCallsOnly12357Prime()
+        {
+            UseGame(EGameType.cqssc, EGameTypeGroup.SSC, new List<CLottDataItem>());
+            Func<CFormulaSearchData, CFormulaSearchData> format = new global::cyneRio.PlanFormula.SSC.BirthAllLottery().FormatLottData;
+
+            Assert.Equal(new[] { "质", "合", "合" }, Labels(format, SSC.EChoiceItemList_Group.ZhiHeDin, SSC.EChoiceItemList.ZhiHeDin_WanWei,
+                new[] { 2 }, new[] { 4 }, new[] { 9 }));
         }
 
         [Fact]
