@@ -240,9 +240,9 @@ namespace elvaDex.ChartAnaly.IndexSum
 			
 			foreach( var value in sourceData )
 			{
-				// Slot 1 collects first numbers that CpApi reports as prime; all others go to slot
-				// 0.
-				var index = cpapi.IsPrimeNumber(value.LottNumb.First()) ? 1 : 0;
+				// Slot 0 collects first numbers that CpApi reports as prime; all others go to slot
+				// 1.
+				var index = cpapi.IsPrimeNumber(value.LottNumb.First()) ? 0 : 1;
 				count[index] += 1;
 			}
 
@@ -379,7 +379,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 			}
 			
 			var data = new List<SChartResultData>();
-			var long_hu_value = new string[] {  "龙", "虎" };
+			var long_hu_value = new string[] {  "虎", "龙" };
 			
 			for(var i=0; i < long_hu.Count; i++)
 			{
