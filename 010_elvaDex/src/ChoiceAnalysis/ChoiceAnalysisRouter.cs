@@ -266,7 +266,7 @@ namespace ChoiceAnalysis
                         new LhcAnalysis.LhcAnalyzer().BuildAnalysisData(chart, history);
                         break;
                     case Lhc.EChoiceAnalyChart.Top2:
-                        new ax1hFUIyXTips5TvLQF.LhcChartBuilder().FillAnalysisData(chart, history);
+                        new LhcSpecialAnalysis.LhcChartBuilder().FillAnalysisData(chart, history);
                         break;
                 }
             }

@@ -8,7 +8,7 @@ using static zalvaVia.App;
 using LottoChartTools;
 using Patterns;
 
-namespace ax1hFUIyXTips5TvLQF
+namespace LhcSpecialAnalysis
 {
     class UserData
     {
