@@ -26,7 +26,7 @@ namespace GameChartAnalysis
                 case EGameTypeGroup.X115:
                     return new LotteryChartAnalysis11.TrendChartBuilder().BuildAnalysisResult();
                 case EGameTypeGroup.PK10:
-                    return new cQsaflGHasELkjk662E.TrendChartBuilder().BuildChartResult();
+                    return new Pk10TrendCharts.TrendChartBuilder().BuildChartResult();
                 case EGameTypeGroup.LHC:
                     return new LotteryChartAnalysis8.TrendChartBuilder().BuildAnalysisResult();
                 case EGameTypeGroup.FC3D:

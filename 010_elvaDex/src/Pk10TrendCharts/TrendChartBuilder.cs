@@ -11,7 +11,7 @@ using lanleTor;
 using LotteryUtilities;
 
 
-namespace cQsaflGHasELkjk662E
+namespace Pk10TrendCharts
 {
 	internal class TrendChartBuilder
 	{
