@@ -193,7 +193,7 @@ namespace ChoiceAnalysis
                         new App.Charts.AnalyChartBuilder().BuildChartData(chart, history);
                         break;
                     case K3.EChoiceAnalyChart_Group.InPd1:
-                        new iZR1QddrMIcDw4xgk93.K3AnalysisBuilder().BuildAnalysisData(chart, history);
+                        new K3Analysis.K3AnalysisBuilder().BuildAnalysisData(chart, history);
                         break;
                     case K3.EChoiceAnalyChart_Group.InPd2:
                         // Only Top6 and Top7 are handled here; other charts in the group build

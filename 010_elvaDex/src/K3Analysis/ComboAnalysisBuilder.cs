@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace iZR1QddrMIcDw4xgk93
+namespace K3Analysis
 {
     /// <summary>
     /// Builds and stores the analysis table for one chart, replacing whatever the table held
