@@ -12,7 +12,7 @@ using zalvaVia;
 
 using LottoChartTools;
 
-namespace sOuttE9XDEGIOCBldKZ
+namespace SscChartAnalysis
 {
     internal class ChartBuilder
     {
