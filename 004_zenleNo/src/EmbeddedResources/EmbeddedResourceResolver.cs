@@ -363,13 +363,13 @@ namespace EmbeddedResources
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             unsafe private static uint ComputeImageSize(object data)
             {
-                return GetSize(data, 0, ardqrv2ug1P39ePUfV.PortableExecutable);
+                return GetSize(data, 0, DataKind.PortableExecutable);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public static uint GetDecompressedSize(object data, uint offset)
             {
-                return GetSize(data, offset, ardqrv2ug1P39ePUfV.ResourceCompressed);
+                return GetSize(data, offset, DataKind.ResourceCompressed);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -474,7 +474,7 @@ namespace EmbeddedResources
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-            unsafe private static uint GetSize(object data, uint offset, ardqrv2ug1P39ePUfV kind)
+            unsafe private static uint GetSize(object data, uint offset, DataKind kind)
             {
                 return BkwBdTeKKt(data, offset, kind);
             }
