@@ -105,14 +105,14 @@ namespace ixdaDex.ViewPlan
                 MenuPlan menuPlan = (MenuPlan)App.PlanProject;
                 // Nothing is formatted or queued unless at least one QQ or WeChat target is marked
                 // IsSend; a plan flagged for sending with no enabled targets sends nothing.
-                int count = menuPlan.PlanBetQQSendsList.Where(b => b.IsSend).Count();
-                int count2 = menuPlan.PlanBetWechatSendsList.Where(b => b.IsSend).Count();
-                if (count < 1 && count2 < 1)
+                int qqTargetCount = menuPlan.PlanBetQQSendsList.Where(b => b.IsSend).Count();
+                int wechatTargetCount = menuPlan.PlanBetWechatSendsList.Where(b => b.IsSend).Count();
+                if (qqTargetCount < 1 && wechatTargetCount < 1)
                 {
                     return;
                 }
 
-                List<PlanItem> list = new List<PlanItem>();
+                List<PlanItem> qqPlans = new List<PlanItem>();
                 // Each tab's Content is assumed to be a UserControl whose DataContext is a
                 // PlanItem; any other tab content throws and is reported by the catch below.
                 for (int i = 0; i < menuPlan.AllPlanItems.Count; i++)
@@ -120,10 +120,10 @@ namespace ixdaDex.ViewPlan
                     PlanItem plan = (PlanItem)((UserControl)menuPlan.AllPlanItems[i].Content).DataContext;
                     if (plan.IsQQSend)
                     {
-                        list.Add(plan);
+                        qqPlans.Add(plan);
                     }
                 }
-                if (list.Count >= 1)
+                if (qqPlans.Count >= 1)
                 {
                     SendScheduler sendScheduler = new SendScheduler();
                     sendScheduler.AddCompletedHandler(OnQQSendCompleted);
@@ -131,14 +131,14 @@ namespace ixdaDex.ViewPlan
                     SendPlanBetSetUp setUp = menuPlan.QQSendPlanBetSetUp;
                     if (setUp.SendImg)
                     {
-                        BitmapSource bitmapSource = cplan.FormulaFormatSendImg(((AppCore)App.AppCoreProject).GameTypeGroup, list);
+                        BitmapSource bitmapSource = cplan.FormulaFormatSendImg(((AppCore)App.AppCoreProject).GameTypeGroup, qqPlans);
                         // The delay passed on is SendSleep * 2000, so a SendSleep of 3 becomes
                         // 6000; large values can overflow int.
                         sendScheduler.ScheduleSend(menuPlan.PlanBetQQSendsList, bitmapSource, setUp.SendSleep * 2000, setUp.SendSpan);
                     }
                     if (setUp.SendText)
                     {
-                        string text = cplan.FormulaFormatSendText(((AppCore)App.AppCoreProject).GameTypeGroup, list);
+                        string text = cplan.FormulaFormatSendText(((AppCore)App.AppCoreProject).GameTypeGroup, qqPlans);
                         sendScheduler.ScheduleSend(menuPlan.PlanBetQQSendsList, text, setUp.SendSleep * 2000, setUp.SendSpan);
                     }
                 }
@@ -146,16 +146,16 @@ namespace ixdaDex.ViewPlan
                 // this handler runs on the UI thread the window freezes for that time.
                 Thread.Sleep(5000);
 
-                List<PlanItem> list2 = new List<PlanItem>();
+                List<PlanItem> wechatPlans = new List<PlanItem>();
                 for (int i = 0; i < menuPlan.AllPlanItems.Count; i++)
                 {
                     PlanItem plan = (PlanItem)((UserControl)menuPlan.AllPlanItems[i].Content).DataContext;
                     if (plan.IsWechatSend)
                     {
-                        list2.Add(plan);
+                        wechatPlans.Add(plan);
                     }
                 }
-                if (list2.Count < 1)
+                if (wechatPlans.Count < 1)
                 {
                     return;
                 }
@@ -167,13 +167,13 @@ namespace ixdaDex.ViewPlan
                 SendPlanBetSetUp setUp2 = menuPlan.QQSendPlanBetSetUp;
                 if (setUp2.SendImg)
                 {
-                    BitmapSource bitmapSource2 = cplan2.FormulaFormatSendImg(((AppCore)App.AppCoreProject).GameTypeGroup, list2);
+                    BitmapSource bitmapSource2 = cplan2.FormulaFormatSendImg(((AppCore)App.AppCoreProject).GameTypeGroup, wechatPlans);
                     sendScheduler2.ScheduleSend(menuPlan.PlanBetWechatSendsList, bitmapSource2, setUp2.SendSleep * 2000, setUp2.SendSpan);
                 }
                 if (setUp2.SendText)
                 {
-                    string text2 = cplan2.FormulaFormatSendText(((AppCore)App.AppCoreProject).GameTypeGroup, list2);
-                    sendScheduler2.ScheduleSend(menuPlan.PlanBetWechatSendsList, text2, setUp2.SendSleep * 2000, setUp2.SendSpan);
+                    string wechatText = cplan2.FormulaFormatSendText(((AppCore)App.AppCoreProject).GameTypeGroup, wechatPlans);
+                    sendScheduler2.ScheduleSend(menuPlan.PlanBetWechatSendsList, wechatText, setUp2.SendSleep * 2000, setUp2.SendSpan);
                 }
             }
             catch (Exception)
