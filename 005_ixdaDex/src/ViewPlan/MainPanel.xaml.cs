@@ -131,14 +131,14 @@ namespace ixdaDex.ViewPlan
                     SendPlanBetSetUp setUp = menuPlan.QQSendPlanBetSetUp;
                     if (setUp.SendImg)
                     {
-                        BitmapSource bitmapSource = cplan.FormulaFormatSendImg(((AppCore)App.AppCoreProject).GameTypeGroup, qqPlans);
+                        BitmapSource bitmapSource = cplan.FormulaFormatSendImg(App.AppCoreProject.GameTypeGroup, qqPlans);
                         // The delay passed on is SendSleep * 2000, so a SendSleep of 3 becomes
                         // 6000; large values can overflow int.
                         sendScheduler.ScheduleSend(menuPlan.PlanBetQQSendsList, bitmapSource, setUp.SendSleep * 2000, setUp.SendSpan);
                     }
                     if (setUp.SendText)
                     {
-                        string text = cplan.FormulaFormatSendText(((AppCore)App.AppCoreProject).GameTypeGroup, qqPlans);
+                        string text = cplan.FormulaFormatSendText(App.AppCoreProject.GameTypeGroup, qqPlans);
                         sendScheduler.ScheduleSend(menuPlan.PlanBetQQSendsList, text, setUp.SendSleep * 2000, setUp.SendSpan);
                     }
                 }
@@ -167,12 +167,12 @@ namespace ixdaDex.ViewPlan
                 SendPlanBetSetUp setUp2 = menuPlan.QQSendPlanBetSetUp;
                 if (setUp2.SendImg)
                 {
-                    BitmapSource bitmapSource2 = cplan2.FormulaFormatSendImg(((AppCore)App.AppCoreProject).GameTypeGroup, wechatPlans);
+                    BitmapSource bitmapSource2 = cplan2.FormulaFormatSendImg(App.AppCoreProject.GameTypeGroup, wechatPlans);
                     sendScheduler2.ScheduleSend(menuPlan.PlanBetWechatSendsList, bitmapSource2, setUp2.SendSleep * 2000, setUp2.SendSpan);
                 }
                 if (setUp2.SendText)
                 {
-                    string wechatText = cplan2.FormulaFormatSendText(((AppCore)App.AppCoreProject).GameTypeGroup, wechatPlans);
+                    string wechatText = cplan2.FormulaFormatSendText(App.AppCoreProject.GameTypeGroup, wechatPlans);
                     sendScheduler2.ScheduleSend(menuPlan.PlanBetWechatSendsList, wechatText, setUp2.SendSleep * 2000, setUp2.SendSpan);
                 }
             }
