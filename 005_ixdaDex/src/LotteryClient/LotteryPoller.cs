@@ -65,7 +65,7 @@ namespace LotteryClient
 
         internal void PollLottery()
         {
-            bool? flag = null;
+            bool? serviceAnswered = null;
             try
             {
                 // Sleeps only for what remains of the interval since the previous poll, so a slow
@@ -82,7 +82,7 @@ namespace LotteryClient
                     LotteryItems lotteryItems = Get_LotteryList();
                     if (lotteryItems != null)
                     {
-                        flag = true;
+                        serviceAnswered = true;
                         SetDelay(lotteryItems.NextDelay);
                         if (lotteryItems.DataList != null && lotteryItems.DataList.Count >= 1)
                         {
@@ -99,7 +99,7 @@ namespace LotteryClient
                     }
                     else
                     {
-                        flag = false;
+                        serviceAnswered = false;
                     }
                 }
             }
@@ -111,7 +111,7 @@ namespace LotteryClient
                 // Always raised, even after an exception: true means the service answered, false
                 // means no answer, null means auto-update was off or the poll threw before a
                 // result.
-                finishedHandler?.Invoke(flag, new EventArgs());
+                finishedHandler?.Invoke(serviceAnswered, new EventArgs());
             }
         }
 
