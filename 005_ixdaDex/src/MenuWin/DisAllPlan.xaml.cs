@@ -48,7 +48,7 @@ namespace ixdaDex.MenuWin
 
         private void FormulaInit()
         {
-            string text1 = (string)PublicExtendedFun.ToDescription(zalvaVia.App.AppCoreProject.GameType);
+            string gameName = PublicExtendedFun.ToDescription(zalvaVia.App.AppCoreProject.GameType);
             var planItems = zalvaVia.App.PlanProject.AllPlanItems;
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             foreach (TabItem tab in planItems)
@@ -58,7 +58,7 @@ namespace ixdaDex.MenuWin
                 var item = (zenleNo.Classs.PlanItem)((ixdaDex.ViewPlan.ItemTemplate)tab.Content).DataContext;
 
                 string content = string.Format("项目信息：\r\n订单: {0},{1},{4}\r\n\r\n当前推挑号码:\r\n{2}\r\n所属计划:{3}",
-                    text1,
+                    gameName,
                     item.TitleName,
                     item.IsSure ? "{2}" : "推挑号码",
                     item.CodeCount,
