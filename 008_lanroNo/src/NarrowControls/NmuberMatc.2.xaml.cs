@@ -91,63 +91,63 @@ namespace lanroNo.NarrowControls
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetTitleText(object obj0, object value)
+        internal static void SetTitleText(object textBlock, object value)
         {
-            ((global::System.Windows.Controls.TextBlock)obj0).Text = (string)value;
+            ((global::System.Windows.Controls.TextBlock)textBlock).Text = (string)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetNumbersText(object obj0, object value)
+        internal static void SetNumbersText(object textBox, object value)
         {
-            ((global::System.Windows.Controls.TextBox)obj0).Text = (string)value;
+            ((global::System.Windows.Controls.TextBox)textBox).Text = (string)value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetItemContainerGenerator(object obj0)
+        internal static object GetItemContainerGenerator(object itemsControl)
         {
-            return ((global::System.Windows.Controls.ItemsControl)obj0).ItemContainerGenerator;
+            return ((global::System.Windows.Controls.ItemsControl)itemsControl).ItemContainerGenerator;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetItems(object obj0)
+        internal static object GetItems(object itemsControl)
         {
-            return ((global::System.Windows.Controls.ItemsControl)obj0).Items;
+            return ((global::System.Windows.Controls.ItemsControl)itemsControl).Items;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetItemAt(object obj0, int index)
+        internal static object GetItemAt(object items, int index)
         {
-            return ((global::System.Windows.Controls.ItemCollection)obj0)[index];
+            return ((global::System.Windows.Controls.ItemCollection)items)[index];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetContainerFromItem(object obj0, object value)
+        internal static object GetContainerFromItem(object generator, object value)
         {
-            return ((global::System.Windows.Controls.ItemContainerGenerator)obj0).ContainerFromItem(value);
+            return ((global::System.Windows.Controls.ItemContainerGenerator)generator).ContainerFromItem(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetItemSelected(object obj0, bool value)
+        internal static void SetItemSelected(object listBoxItem, bool value)
         {
-            ((global::System.Windows.Controls.ListBoxItem)obj0).IsSelected = value;
+            ((global::System.Windows.Controls.ListBoxItem)listBoxItem).IsSelected = value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetViewCount(object obj0)
+        internal static int GetViewCount(object view)
         {
-            return ((global::System.Windows.Data.CollectionView)obj0).Count;
+            return ((global::System.Windows.Data.CollectionView)view).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void LoadXamlComponent(object obj0, object value)
+        internal static void LoadXamlComponent(object component, object value)
         {
-            Application.LoadComponent(obj0, (Uri)value);
+            Application.LoadComponent(component, (Uri)value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddButtonClickHandler(object obj0, object value)
+        internal static void AddButtonClickHandler(object button, object value)
         {
-            ((ButtonBase)obj0).Click += (RoutedEventHandler)value;
+            ((ButtonBase)button).Click += (RoutedEventHandler)value;
         }
 
         internal NmuberMatc control;
