@@ -18,7 +18,7 @@ namespace TextPartitioning
 			{
 				return new List<string>();
 			}
-			List<string> list = QR7ZpntA7ofVQClOZY.pJKeEBH0U6QSuCoSij.T2vi3pDwA(false, digitCount);
+			List<string> list = Combinatorics2.CombinationGenerator.GenerateLetterCombinations(false, digitCount);
 			// The pattern string is padded to one more character than there are positions. Every
 			// allowed code must parse below this size.
 			int size = int.Parse(StringResources.ul14lCWEQV(466).PadRight(positions.Count + 1, '0'));
@@ -63,7 +63,7 @@ namespace TextPartitioning
 			text = null;
 			if (reorder)
 			{
-				list = eYKx1rOfPD67c8tOZu.rp7Mlhe6Lo3NeRlYOM.PX8pjAbNGa(list);
+				list = Combinatorics.SetCombinatorics.SortCharsDistinct(list);
 			}
 			else
 			{
