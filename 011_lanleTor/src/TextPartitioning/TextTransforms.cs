@@ -75,23 +75,23 @@ namespace TextPartitioning
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static List<string> ChunkAndJoin(object text, int chunkLength, int chunksPerGroup, object separator)
 		{
-			List<string> list = new List<string>();
+			List<string> groups = new List<string>();
 			text = Regex.Replace((string)text, StringResources.ul14lCWEQV(390), "");
-			List<string> list2 = new List<string>();
+			List<string> chunks = new List<string>();
 			// Leftover characters shorter than chunkLength, and chunks that never fill a whole
 			// group, are dropped. For example, 10 characters in chunks of 3, two per group, give
 			// one group.
 			for (int i = 0; i < ((string)text).Length / chunkLength; i++)
 			{
-				list2.Add(((string)text).Substring(i * chunkLength, chunkLength));
-				if (list2.Count == chunksPerGroup)
+				chunks.Add(((string)text).Substring(i * chunkLength, chunkLength));
+				if (chunks.Count == chunksPerGroup)
 				{
-					list.Add(string.Join((string)separator, list2));
-					list2.Clear();
+					groups.Add(string.Join((string)separator, chunks));
+					chunks.Clear();
 				}
 			}
 			text = null;
-			return System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Distinct<string>(list));
+			return System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Distinct<string>(groups));
 		}
 
 		private sealed class LengthFilter
