@@ -20,35 +20,35 @@ namespace StringSelection
             {
                 return new List<string>();
             }
-            List<string> list2 = CombinationGenerator.GenerateLetterCombinations(false, length);
+            List<string> combinations = CombinationGenerator.GenerateLetterCombinations(false, length);
             // Lookup table indexed by the numeric value of a code. Every allowed code and every
             // built key must parse below this size.
-            int[] numArray = new int[int.Parse(StringTable.ToQBKdGTIo(290).PadRight(positions.Count + 1, '0'))];
+            int[] allowedSlots = new int[int.Parse(StringTable.ToQBKdGTIo(290).PadRight(positions.Count + 1, '0'))];
             for (int i = 0; i < allowedCodes.Count; i++)
             {
                 // Codes that differ only by leading zeros ("07" and "7") mark the same slot.
                 // Duplicates are harmless.
-                numArray[Convert.ToInt32(allowedCodes[i])] = 1;
+                allowedSlots[Convert.ToInt32(allowedCodes[i])] = 1;
             }
-            string str2 = null;
-            for (int j = 0; j < list2.Count; j++)
+            string key = null;
+            for (int j = 0; j < combinations.Count; j++)
             {
-                str2 = null;
+                key = null;
                 // Builds the key from the characters at the given positions, in list order. Each
                 // position must be below length.
                 for (int k = 0; k < positions.Count; k++)
                 {
-                    str2 = str2 + list2[j].Substring(positions[k], 1);
+                    key = key + combinations[j].Substring(positions[k], 1);
                 }
-                if (numArray[Convert.ToInt32(str2)] != 1)
+                if (allowedSlots[Convert.ToInt32(key)] != 1)
                 {
                     // Null-marking and one RemoveAll afterwards avoids shifting the list on every
                     // removal inside the loop.
-                    list2[j] = null;
+                    combinations[j] = null;
                 }
             }
-            list2.RemoveAll(item => item == null);
-            list = list2;
+            combinations.RemoveAll(item => item == null);
+            list = combinations;
             return list;
         }
 
@@ -85,23 +85,23 @@ namespace StringSelection
         internal static List<string> ChunkAndJoin(object text, int chunkLength, int chunksPerGroup, object separator)
         {
             List<string> list;
-            List<string> list2 = new List<string>();
+            List<string> groups = new List<string>();
             text = Regex.Replace((string) text, StringTable.ToQBKdGTIo(282), "");
-            List<string> list3 = new List<string>();
+            List<string> chunks = new List<string>();
             // Integer division drops a trailing piece shorter than chunkLength. A chunkLength of
             // zero throws.
             for (int i = 0; i < (((string) text).Length / chunkLength); i++)
             {
-                list3.Add(((string) text).Substring(i * chunkLength, chunkLength));
-                if (list3.Count == chunksPerGroup)
+                chunks.Add(((string) text).Substring(i * chunkLength, chunkLength));
+                if (chunks.Count == chunksPerGroup)
                 {
-                    list2.Add(string.Join((string) separator, list3.ToArray()));
-                    list3.Clear();
+                    groups.Add(string.Join((string) separator, chunks.ToArray()));
+                    chunks.Clear();
                 }
             }
             // An unfinished last group is never added. Duplicate groups are removed, keeping the
             // first occurrence in order.
-            list = list2.Distinct<string>().ToList<string>();
+            list = groups.Distinct<string>().ToList<string>();
             return list;
         }
     }
