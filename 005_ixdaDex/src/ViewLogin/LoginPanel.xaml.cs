@@ -117,20 +117,20 @@ namespace ixdaDex.ViewLogin
         /// panel, whose load button then reloads; otherwise the text goes to the wait button's tag,
         /// which the button shows.
         /// </summary>
-        void TipLog(string a, bool e)//显示加载信息
+        void TipLog(string tip, bool serError)//显示加载信息
         {
             Action tipMsg = () =>
             {
-                if(e)
+                if(serError)
                 {
                     BT_LoadWait.Visibility = Visibility.Collapsed;
                     BT_TipPanel.Visibility = Visibility.Visible;
-                    TB_DefaultTip.Text = a;
+                    TB_DefaultTip.Text = tip;
                     BT_Load.Tag = LoginPanelManth.Load_OpenAgain;
                 }
                 else
                 {
-                    BT_LoadWait.Tag = a;
+                    BT_LoadWait.Tag = tip;
                 }
             };
 
@@ -162,11 +162,11 @@ namespace ixdaDex.ViewLogin
             Application.Current.Dispatcher.Invoke(new Action(GameOpen), new object[0]);
         }
 
-        void _MagicP_DataStr(string a, string e)//数据检测返回
+        void _MagicP_DataStr(string upAppUri, string upFilePath)//数据检测返回
         {
             // Both paths are stored before the dispatcher call, because the download button reads
             // them later when it is clicked.
-            _DoubtUpWinPath = a; _HelpwinPath = e; 
+            _DoubtUpWinPath = upAppUri; _HelpwinPath = upFilePath; 
             Application.Current.Dispatcher.Invoke(new Action(DataProcessing), new object[0]);
        
 
