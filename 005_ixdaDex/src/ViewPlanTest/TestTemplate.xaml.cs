@@ -41,7 +41,7 @@ namespace ixdaDex.ViewPlanTest
             this.InitializeComponent();
         }
 
-        internal void BindPlanTestItem(PlanTestItem a)
+        internal void BindPlanTestItem(PlanTestItem planTestItem)
         {
             m_Cplan = new Cplan();
 
@@ -49,9 +49,9 @@ namespace ixdaDex.ViewPlanTest
 
             // Load the saved betting schemes into the item before it becomes the DataContext and
             // the grid source.
-            setingInfo.GetPlanTestBet(a);
+            setingInfo.GetPlanTestBet(planTestItem);
 
-            _planTestItem = a;
+            _planTestItem = planTestItem;
 
             this.DataContext = _planTestItem;
 
@@ -67,7 +67,7 @@ namespace ixdaDex.ViewPlanTest
             if (scrollViewer is ScrollViewer)
                 m_ScrollViewer = (ScrollViewer)scrollViewer;
 
-            ListBoxBindingInfo item = new CoreMeth().GetPlanTestChoicePosition(zalvaVia.App.AppCoreProject.GameTypeGroup, a.ChoiceTestName);
+            ListBoxBindingInfo item = new CoreMeth().GetPlanTestChoicePosition(zalvaVia.App.AppCoreProject.GameTypeGroup, planTestItem.ChoiceTestName);
 
             LB_TestPositionList.SelectionMode = (SelectionMode)item.SelectionMode;
 
