@@ -31,11 +31,11 @@ namespace ixdaDex.ViewMenu
             InitializeComponent();
             this.Loaded += new RoutedEventHandler(Plan_Loaded);
         }
-        internal void SetPlanItem(PlanItem a)
+        internal void SetPlanItem(PlanItem planItem)
         {
-            P = a;
-            (App.PlanProject as MenuPlan).FormulaItems = a.FormulaItems;
-            (App.PlanProject as MenuPlan).PlanItemValue = a;
+            P = planItem;
+            (App.PlanProject as MenuPlan).FormulaItems = planItem.FormulaItems;
+            (App.PlanProject as MenuPlan).PlanItemValue = planItem;
         }
         void Plan_Loaded(object a, RoutedEventArgs e)
         {
