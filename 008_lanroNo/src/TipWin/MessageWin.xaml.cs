@@ -86,9 +86,9 @@ namespace lanroNo.TipWin
         /// Converts a System.Drawing icon to a WPF source through a GDI bitmap handle, which is not
         /// released here.
         /// </summary>
-        private ImageSource ImageToSource(System.Drawing.Icon a)
+        private ImageSource ImageToSource(System.Drawing.Icon icon)
         {
-            var hBitmap = a.ToBitmap().GetHbitmap();
+            var hBitmap = icon.ToBitmap().GetHbitmap();
             return Imaging.CreateBitmapSourceFromHBitmap(hBitmap, System.IntPtr.Zero, Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
         }
     }
