@@ -18,7 +18,7 @@ namespace TextPartitioning
 			{
 				return new List<string>();
 			}
-			List<string> list = QR7ZpntA7ofVQClOZY.pJKeEBH0U6QSuCoSij.T2vi3pDwA(false, digitCount);
+			List<string> list = Combinatorics2.CombinationGenerator.GenerateLetterCombinations(false, digitCount);
 			// The pattern string is padded to one more character than there are positions. Every
 			// allowed code must parse below this size.
 			int size = int.Parse(StringResources.ul14lCWEQV(466).PadRight(positions.Count + 1, '0'));
@@ -63,7 +63,7 @@ namespace TextPartitioning
 			text = null;
 			if (reorder)
 			{
-				list = eYKx1rOfPD67c8tOZu.rp7Mlhe6Lo3NeRlYOM.PX8pjAbNGa(list);
+				list = Combinatorics.SetCombinatorics.SortCharsDistinct(list);
 			}
 			else
 			{
@@ -75,23 +75,23 @@ namespace TextPartitioning
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static List<string> ChunkAndJoin(object text, int chunkLength, int chunksPerGroup, object separator)
 		{
-			List<string> list = new List<string>();
+			List<string> groups = new List<string>();
 			text = Regex.Replace((string)text, StringResources.ul14lCWEQV(390), "");
-			List<string> list2 = new List<string>();
+			List<string> chunks = new List<string>();
 			// Leftover characters shorter than chunkLength, and chunks that never fill a whole
 			// group, are dropped. For example, 10 characters in chunks of 3, two per group, give
 			// one group.
 			for (int i = 0; i < ((string)text).Length / chunkLength; i++)
 			{
-				list2.Add(((string)text).Substring(i * chunkLength, chunkLength));
-				if (list2.Count == chunksPerGroup)
+				chunks.Add(((string)text).Substring(i * chunkLength, chunkLength));
+				if (chunks.Count == chunksPerGroup)
 				{
-					list.Add(string.Join((string)separator, list2));
-					list2.Clear();
+					groups.Add(string.Join((string)separator, chunks));
+					chunks.Clear();
 				}
 			}
 			text = null;
-			return System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Distinct<string>(list));
+			return System.Linq.Enumerable.ToList<string>(System.Linq.Enumerable.Distinct<string>(groups));
 		}
 
 		private sealed class LengthFilter
