@@ -36,11 +36,11 @@ namespace PlanTestLoading
             // Every field from here on is set only when its attribute is present and converts. An
             // absent or bad value leaves the item's existing value in place rather than resetting
             // it, so loading into a reused item can keep stale values.
-            if (ValueConverter.zHwCTcAjI(GetAttribute(root, ToXName(ResourceTable.StringTable.q0ef1B5gcp(934))), out enumValue))
+            if (ValueConverter.TryAttributeToEnum(GetAttribute(root, ToXName(ResourceTable.StringTable.q0ef1B5gcp(934))), out enumValue))
             {
                 SetChoiceTestName(item, enumValue);
             }
-            if (ValueConverter.zHwCTcAjI(GetAttribute(root, ToXName(ResourceTable.StringTable.q0ef1B5gcp(954))), out enumValue))
+            if (ValueConverter.TryAttributeToEnum(GetAttribute(root, ToXName(ResourceTable.StringTable.q0ef1B5gcp(954))), out enumValue))
             {
                 SetChoiceTestGroupName(item, enumValue);
             }
@@ -66,9 +66,9 @@ namespace PlanTestLoading
                 {
                     while (AdvanceEnumerator(positions))
                     {
-                        // Only values that zHwCTcAjI's sibling DYQBx5ZA1 accepts are added. Other
+                        // Only values that TryParseEnum accepts are added. Other
                         // elements are skipped without error, and order follows the document.
-                        if (ValueConverter.DYQBx5ZA1(GetElementValue(positions.Current), out enumValue))
+                        if (ValueConverter.TryParseEnum(GetElementValue(positions.Current), out enumValue))
                         {
                             planTestItem.TestPositionList.Add(enumValue);
                         }
@@ -142,7 +142,7 @@ namespace PlanTestLoading
                     {
                         SetWriteDateTime(bettingItem, text);
                     }
-                    if (ValueConverter.zHwCTcAjI(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1138))), out enumValue))
+                    if (ValueConverter.TryAttributeToEnum(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1138))), out enumValue))
                     {
                         SetPlanTestType(bettingItem, enumValue);
                     }
@@ -151,7 +151,7 @@ namespace PlanTestLoading
                     {
                         SetBettingDataFilePath(bettingItem, text);
                     }
-                    intValue = ValueConverter.aeryMrwE7(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1208))));
+                    intValue = ValueConverter.AttributeToInt32(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1208))));
                     if (intValue.HasValue)
                     {
                         SetBettingDataCount(bettingItem, intValue.Value);
@@ -164,7 +164,7 @@ namespace PlanTestLoading
                     {
                         SetItemBonusType(bettingItem, itemBonusType);
                     }
-                    boolValue = ValueConverter.HpbfgbhG2(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1244))));
+                    boolValue = ValueConverter.AttributeToBoolean(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1244))));
                     if (boolValue.HasValue)
                     {
                         SetIsTestComplete(bettingItem, boolValue.Value);
@@ -177,12 +177,12 @@ namespace PlanTestLoading
                     }
                     // The same attribute name is read again for each content element below, once
                     // at item level and once per content.
-                    doubleValue = ValueConverter.PhmAJ2P6x(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1308))));
+                    doubleValue = ValueConverter.AttributeToDouble(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1308))));
                     if (doubleValue.HasValue)
                     {
                         SetItemWinOrLossMoney(bettingItem, (double)doubleValue.Value);
                     }
-                    doubleValue = ValueConverter.PhmAJ2P6x(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1340))));
+                    doubleValue = ValueConverter.AttributeToDouble(GetAttribute(itemElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1340))));
                     if (doubleValue.HasValue)
                     {
                         SetWinOrLossMoneySum(bettingItem, (double)doubleValue.Value);
@@ -199,7 +199,7 @@ namespace PlanTestLoading
                         {
                             while (AdvanceEnumerator(bettingPositions))
                             {
-                                if (ValueConverter.DYQBx5ZA1(GetElementValue(bettingPositions.Current), out enumValue))
+                                if (ValueConverter.TryParseEnum(GetElementValue(bettingPositions.Current), out enumValue))
                                 {
                                     bettingItem.BettingPositions.Add(enumValue);
                                 }
@@ -233,17 +233,17 @@ namespace PlanTestLoading
                                 // This attribute shares its name index with the plan cycle section
                                 // element above. It is read as an integer multiple on each
                                 // content.
-                                intValue = ValueConverter.aeryMrwE7(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1026))));
+                                intValue = ValueConverter.AttributeToInt32(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1026))));
                                 if (intValue.HasValue)
                                 {
                                     SetPlanMultiple(content, intValue.Value);
                                 }
-                                doubleValue = ValueConverter.PhmAJ2P6x(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1470))));
+                                doubleValue = ValueConverter.AttributeToDouble(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1470))));
                                 if (doubleValue.HasValue)
                                 {
                                     SetMoney(content, (double)doubleValue.Value);
                                 }
-                                doubleValue = ValueConverter.PhmAJ2P6x(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1484))));
+                                doubleValue = ValueConverter.AttributeToDouble(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1484))));
                                 if (doubleValue.HasValue)
                                 {
                                     SetMoneySum(content, (double)doubleValue.Value);
@@ -269,17 +269,17 @@ namespace PlanTestLoading
                                 {
                                     SetDisLottery(content, text);
                                 }
-                                intValue = ValueConverter.aeryMrwE7(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1576))));
+                                intValue = ValueConverter.AttributeToInt32(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1576))));
                                 if (intValue.HasValue)
                                 {
                                     SetWinLength(content, intValue.Value);
                                 }
-                                doubleValue = ValueConverter.PhmAJ2P6x(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1598))));
+                                doubleValue = ValueConverter.AttributeToDouble(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1598))));
                                 if (doubleValue.HasValue)
                                 {
                                     SetWinMoney(content, (double)doubleValue.Value);
                                 }
-                                doubleValue = ValueConverter.PhmAJ2P6x(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1308))));
+                                doubleValue = ValueConverter.AttributeToDouble(GetAttribute(contentElement, ToXName(ResourceTable.StringTable.q0ef1B5gcp(1308))));
                                 if (doubleValue.HasValue)
                                 {
                                     SetContentWinOrLossMoney(content, (double)doubleValue.Value);
@@ -297,7 +297,7 @@ namespace PlanTestLoading
                                     {
                                         while (AdvanceEnumerator(winPositions))
                                         {
-                                            if (ValueConverter.DYQBx5ZA1(GetElementValue(winPositions.Current), out enumValue))
+                                            if (ValueConverter.TryParseEnum(GetElementValue(winPositions.Current), out enumValue))
                                             {
                                                 content.WinPositions.Add(enumValue);
                                             }
@@ -418,7 +418,7 @@ namespace PlanTestLoading
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetAttributeValue(object attribute)
         {
-            return ValueConverter.BFR1cesl3(attribute);
+            return ValueConverter.AttributeToString(attribute);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
