@@ -55,7 +55,7 @@ namespace LotteryCalcExport
 
             // A missing child element is passed on as null. A value that cannot be read gives
             // null, and that setting keeps its current value.
-            intValue = ValueHelpers.ValueParser.M3nHBIYr4(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(668))));
+            intValue = ValueParsing.ValueConverter.ElementToInt32(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(668))));
             if (intValue.HasValue)
             {
                 // Each setting is applied at once rather than as a batch, so values set before a
@@ -63,44 +63,44 @@ namespace LotteryCalcExport
                 SetPlanCount(GetLotteryCalcProject(), intValue.Value);
             }
 
-            intValue = ValueHelpers.ValueParser.M3nHBIYr4(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(690))));
+            intValue = ValueParsing.ValueConverter.ElementToInt32(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(690))));
             if (intValue.HasValue)
             {
                 SetNumberCount(GetLotteryCalcProject(), intValue.Value);
             }
 
-            doubleValue = ValueHelpers.ValueParser.k5w8jHLw5(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(716))));
+            doubleValue = ValueParsing.ValueConverter.ElementToDouble(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(716))));
             if (doubleValue.HasValue)
             {
                 SetOneCost(GetLotteryCalcProject(), doubleValue.Value);
             }
 
-            doubleValue = ValueHelpers.ValueParser.k5w8jHLw5(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(734))));
+            doubleValue = ValueParsing.ValueConverter.ElementToDouble(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(734))));
             if (doubleValue.HasValue)
             {
                 SetOneBonus(GetLotteryCalcProject(), doubleValue.Value);
             }
 
-            doubleValue = ValueHelpers.ValueParser.k5w8jHLw5(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(754))));
+            doubleValue = ValueParsing.ValueConverter.ElementToDouble(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(754))));
             if (doubleValue.HasValue)
             {
                 SetConstProfit(GetLotteryCalcProject(), doubleValue.Value);
             }
 
             // Repay is read back as an integer, matching the int it is saved from.
-            intValue = ValueHelpers.ValueParser.M3nHBIYr4(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(780))));
+            intValue = ValueParsing.ValueConverter.ElementToInt32(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(780))));
             if (intValue.HasValue)
             {
                 SetRepay(GetLotteryCalcProject(), intValue.Value);
             }
 
-            boolValue = ValueHelpers.ValueParser.p4SQUFgTB(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(794))));
+            boolValue = ValueParsing.ValueConverter.ElementToBoolean(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(794))));
             if (boolValue.HasValue)
             {
                 SetIsCheckProfit(GetLotteryCalcProject(), boolValue.Value);
             }
 
-            boolValue = ValueHelpers.ValueParser.p4SQUFgTB(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(824))));
+            boolValue = ValueParsing.ValueConverter.ElementToBoolean(GetChildElement(root, ToXName(ElementNames.NameTable.a685Wm0FRH(824))));
             if (boolValue.HasValue)
             {
                 SetIsCheckRepay(GetLotteryCalcProject(), boolValue.Value);
