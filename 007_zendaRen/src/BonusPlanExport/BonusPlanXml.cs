@@ -37,8 +37,8 @@ namespace BonusPlanExport
             {
                 foreach (var item in LocalPlanTestProject.Elements())
                 {
-                    tempStrType = (string)ValueParsing.ValueConverter.BFR1cesl3(item.Attribute(ResourceTable.StringTable.q0ef1B5gcp(1756)));
-                    tempdBonusEdit = ValueParsing.ValueConverter.PhmAJ2P6x(item.Attribute(ResourceTable.StringTable.q0ef1B5gcp(1794)));
+                    tempStrType = (string)ValueParsing.ValueConverter.AttributeToString(item.Attribute(ResourceTable.StringTable.q0ef1B5gcp(1756)));
+                    tempdBonusEdit = ValueParsing.ValueConverter.AttributeToDouble(item.Attribute(ResourceTable.StringTable.q0ef1B5gcp(1794)));
                     // An entry whose type or amount converts to null is skipped rather than
                     // failing the whole load.
                     if (tempStrType == null)
