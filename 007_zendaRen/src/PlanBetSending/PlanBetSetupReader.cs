@@ -111,26 +111,26 @@ namespace PlanBetSending
 			{
 				SetImgWidth(GetPlanSetUp(GetPlanProject()), num.Value);
 			}
-			XElement xelement2 = (XElement)GetChildElement(xelement, ToXName("ImgBackground"));
+			XElement backgroundElement = (XElement)GetChildElement(xelement, ToXName("ImgBackground"));
 			// A missing or blank element is skipped before parsing, leaving the current brush in
 			// place.
-			if (xelement2 != null && !IsEmptyString(GetElementValue(xelement2)))
+			if (backgroundElement != null && !IsEmptyString(GetElementValue(backgroundElement)))
 			{
-				object obj = ParseColor(GetElementValue(xelement2));
-				if (obj != null)
+				object backgroundColor = ParseColor(GetElementValue(backgroundElement));
+				if (backgroundColor != null)
 				{
 					// A new brush is built from the parsed colour, for example "#FF0000" or "Red".
 					// The cast unboxes the Color that ParseColor returns as object.
-					SetImgBackground(GetPlanSetUp(GetPlanProject()), new SolidColorBrush((Color)obj));
+					SetImgBackground(GetPlanSetUp(GetPlanProject()), new SolidColorBrush((Color)backgroundColor));
 				}
 			}
-			XElement xelement3 = (XElement)GetChildElement(xelement, ToXName("ImgForeground"));
-			if (xelement3 != null && !IsEmptyString(GetElementValue(xelement3)))
+			XElement foregroundElement = (XElement)GetChildElement(xelement, ToXName("ImgForeground"));
+			if (foregroundElement != null && !IsEmptyString(GetElementValue(foregroundElement)))
 			{
-				object obj2 = ParseColor(GetElementValue(xelement3));
-				if (obj2 != null)
+				object foregroundColor = ParseColor(GetElementValue(foregroundElement));
+				if (foregroundColor != null)
 				{
-					SetImgForeground(GetPlanSetUp(GetPlanProject()), new SolidColorBrush((Color)obj2));
+					SetImgForeground(GetPlanSetUp(GetPlanProject()), new SolidColorBrush((Color)foregroundColor));
 				}
 			}
 			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("SendSpan")));
