@@ -15,14 +15,14 @@ namespace XmlFileStorage
     {
         internal static XElement LoadXmlFile(string pPath)
         {
-            object obj2 = App.HelpwinPathProject._HelpwinFileLock;
+            object fileLock = App.HelpwinPathProject._HelpwinFileLock;
             bool lockTaken = false;
             XElement local;
             try
             {
                 // Acquiring through lockTaken lets the finally block release the lock only if it
                 // was actually taken.
-                Monitor.Enter(obj2, ref lockTaken);
+                Monitor.Enter(fileLock, ref lockTaken);
                 // A missing file and a load or parse failure both return null, so callers cannot
                 // tell them apart.
                 if (File.Exists(pPath))
@@ -39,7 +39,7 @@ namespace XmlFileStorage
             {
                 if (lockTaken)
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(fileLock);
                 }
             }
             return local;
@@ -47,11 +47,11 @@ namespace XmlFileStorage
 
         internal static bool SaveXmlFile(XElement pXElement, string pFilename)
         {
-            object obj2 = App.HelpwinPathProject._HelpwinFileLock;
+            object fileLock = App.HelpwinPathProject._HelpwinFileLock;
             bool lockTaken = false;
             try
             {
-                Monitor.Enter(obj2, ref lockTaken);
+                Monitor.Enter(fileLock, ref lockTaken);
                 // Creating the folder first lets a save succeed when the target folder does not
                 // exist yet.
                 if (!Directory.Exists(Path.GetDirectoryName(pFilename)))
@@ -69,18 +69,18 @@ namespace XmlFileStorage
             {
                 if (lockTaken)
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(fileLock);
                 }
             }
         }
 
         internal static void DeleteFilesInDirectory(string pDir)
         {
-            object obj2 = App.HelpwinPathProject._HelpwinFileLock;
+            object fileLock = App.HelpwinPathProject._HelpwinFileLock;
             bool lockTaken = false;
             try
             {
-                Monitor.Enter(obj2, ref lockTaken);
+                Monitor.Enter(fileLock, ref lockTaken);
                 // Only files directly inside pDir are deleted and subfolders stay. The first
                 // failure stops the loop, leaving the remaining files in place.
                 if (Directory.Exists(pDir))
@@ -99,7 +99,7 @@ namespace XmlFileStorage
             {
                 if (lockTaken)
                 {
-                    Monitor.Exit(obj2);
+                    Monitor.Exit(fileLock);
                 }
             }
         }
