@@ -48,18 +48,17 @@ namespace LotteryDataService
                 if (xElement != null)
                 {
                     Dictionary<string, CLottDataItem> source = new Dictionary<string, CLottDataItem>();
-                    foreach (XElement element2 in xElement.Elements())
+                    foreach (XElement element in xElement.Elements())
                     {
                         // A missing attribute or an unparsable value throws, and the catch then
                         // yields an empty list for the whole file.
                         CLottDataItem item = new CLottDataItem {
-                            LottIssue = element2.Attribute("LottIssue").Value,
-                            LottNumb = element2.Attribute("LottNumb").Value.Split(new char[] { ',' }).Select<string, int>(s => int.Parse(s)).ToList<int>(),
-                            OpenTime = DateTime.Parse(element2.Attribute("OpenTime").Value)
+                            LottIssue = element.Attribute("LottIssue").Value,
+                            LottNumb = element.Attribute("LottNumb").Value.Split(new char[] { ',' }).Select<string, int>(s => int.Parse(s)).ToList<int>(),
+                            OpenTime = DateTime.Parse(element.Attribute("OpenTime").Value)
                         };
-                        CLottDataItem item2 = item;
                         // A repeated issue makes Add throw, which also empties the whole result.
-                        source.Add(item2.LottIssue, item2);
+                        source.Add(item.LottIssue, item);
                     }
                     // Issues sort as text, so "99" comes after "100".
                     return source.Values.OrderBy<CLottDataItem, string>(s => s.LottIssue).ToList<CLottDataItem>();
