@@ -187,26 +187,26 @@ namespace solreTra.ViewNarrow.PK10.NarrowTwo
             {
                 // The menu items are told apart by their Tag values, so these strings must match
                 // the Tag values in the markup.
-                string a2 = ((MenuItem)sender).Tag.ToString();
+                string tag = ((MenuItem)sender).Tag.ToString();
                 // Tag 5 copies the complement: every base number of the current game type that is
                 // not in the results.
-                if (a2 == "5")
+                if (tag == "5")
                 {
                     bool boluo = ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).IsSengleNum;
                     //字符串转List类型
-                    List<string[]> a = PublicExtendedFun.GetBaseNumberString(((AppCore)zalvaVia.App.AppCoreProject).GameTypeGroup, 2);
+                    List<string[]> baseNumbers = PublicExtendedFun.GetBaseNumberString(((AppCore)zalvaVia.App.AppCoreProject).GameTypeGroup, 2);
                     // The single-number flag is inverted when building the full number set.
-                    List<string[]> a3 = new CpApi().GetLotteryNumberList(true, !boluo, a);
+                    List<string[]> allNumbers = new CpApi().GetLotteryNumberList(true, !boluo, baseNumbers);
                     // The ExceptB operation takes away the current results from that full set
                     // before it is copied.
-                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, boluo, a3, ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList)));
+                    Clipboard.SetDataObject(PublicExtendedFun.LotteryToSpiltGroup(((ICore)new CoreMeth()).NarrowResourceHandle(ENarrowResourHandleType.ExceptB, boluo, allNumbers, ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList)));
                     Messages.ShowTip("拷贝成功", this.TB_TabControl);
                 }
-                else if (a2 == "4")
+                else if (tag == "4")
                 {
                     this.CT_ResourceHandle.LoadMatchDataA(((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList);
                 }
-                else if (a2 == "1")
+                else if (tag == "1")
                 {
                     this.CT_ResourceHandle.LoadMatchDataB(((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList);
                 }
@@ -242,21 +242,21 @@ namespace solreTra.ViewNarrow.PK10.NarrowTwo
         /// <param name="e"></param>
         private void B_ResourceParsing_Click(object sender, RoutedEventArgs e)
         {
-            List<string[]> a = new CpApi().LotteryFormat(this.TB_MoneyNum.Text, true, PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.PK10, 2));
-            string[] a3;
+            List<string[]> parsed = new CpApi().LotteryFormat(this.TB_MoneyNum.Text, true, PublicExtendedFun.GetBaseNumberString(EGameTypeGroup.PK10, 2));
+            string[] number;
             // Input that parses to nothing becomes an empty number, which is then reported as not
             // found.
-            if (a.Count > 0)
+            if (parsed.Count > 0)
             {
-                a3 = a[0];
+                number = parsed[0];
             }
             else
             {
-                a3 = new string[0];
+                number = new string[0];
             }
             // Writes the parsed number back into the box, so the user sees how the input was read.
-            this.TB_MoneyNum.Text = string.Concat(a3);
-            string text = string.Join("期", a3);
+            this.TB_MoneyNum.Text = string.Concat(number);
+            string text = string.Join("期", number);
             // Matching joins each result the same way the page display does, so a hit here is also
             // text that can be found on the page.
             int index = ((NarrowResult)((NarrowTwoPK10)zalvaVia.App.NarrowTwoPK10Project).NarrowResult).NarrowResultList.Select(x => string.Join("期", x)).ToList().IndexOf(text);
