@@ -36,11 +36,11 @@ namespace solreTra.ViewChart.PK10
                 {
                     // A column header Label with a null Tag throws here, since ToString is called
                     // before the empty check.
-                    string str2 = (((Label)item.Header).Tag).ToString();
-                    if (!string.IsNullOrEmpty(str2))
+                    string columnTag = (((Label)item.Header).Tag).ToString();
+                    if (!string.IsNullOrEmpty(columnTag))
                     {
                         // Sum-value columns keep their tag without the analysis prefix.
-                        if (str2.Contains("和值"))
+                        if (columnTag.Contains("和值"))
                         {
                             continue;
                         }
@@ -49,7 +49,7 @@ namespace solreTra.ViewChart.PK10
                     {
                         continue;
                     }
-                    ((Label)item.Header).Tag = str + str2;
+                    ((Label)item.Header).Tag = str + columnTag;
                 }
             }
 
