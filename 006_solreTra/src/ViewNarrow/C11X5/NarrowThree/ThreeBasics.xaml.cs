@@ -44,12 +44,12 @@ namespace solreTra.ViewNarrow.C11X5.NarrowThree {
             Helpers.ControlResetHelper.ResetControlChild(that); 
         } 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void LoadView(object that, object that1) { 
-            System.Windows.Application.LoadComponent(that, (System.Uri)that1);
+        internal static void LoadView(object component, object uri) { 
+            System.Windows.Application.LoadComponent(component, (System.Uri)uri);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void AttachClick(object that, object that1) { 
-            ((System.Windows.Controls.Primitives.ButtonBase)(that)).Click += (System.Windows.RoutedEventHandler)that1;
+        internal static void AttachClick(object button, object handler) { 
+            ((System.Windows.Controls.Primitives.ButtonBase)(button)).Click += (System.Windows.RoutedEventHandler)handler;
         }
     }
 }
