@@ -47,7 +47,7 @@ namespace BettingPlanImport
                 aPlanTestItem.ChoiceTestGroupName = betType;
             }
 
-            s = (string)ValueConverter.AttributeToString(root.Attribute(Config.SBettingDataCachesElementsBonusType));
+            s = ValueConverter.AttributeToString(root.Attribute(Config.SBettingDataCachesElementsBonusType));
             EBonusType bonusType;
             if (s != null && Enum.TryParse(s, out bonusType))
             {
@@ -78,7 +78,7 @@ namespace BettingPlanImport
                 // The cache is cleared as soon as the element exists, so a times element without a
                 // value attribute leaves an empty cycle list.
                 aPlanTestItem.PlanCycleCache.Clear();
-                s = (string)ValueConverter.AttributeToString(listElement.Attribute(Config.SBettingDataCachesElementsVal));
+                s = ValueConverter.AttributeToString(listElement.Attribute(Config.SBettingDataCachesElementsVal));
                 if (s != null)
                 {
                     // Pieces that are not integers are skipped, and so are empty ones, such as
@@ -114,13 +114,13 @@ namespace BettingPlanImport
                 // A new item per element means any attribute missing here leaves the CBettingItem
                 // default, not a previous value.
                 CBettingItem item = new CBettingItem();
-                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsRealBettingAllNumber));
+                s = ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsRealBettingAllNumber));
                 if (s != null)
                 {
                     item.Id = s;
                 }
 
-                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsItemGetTimes));
+                s = ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsItemGetTimes));
                 if (s != null)
                 {
                     item.WriteDateTime = s;
@@ -131,7 +131,7 @@ namespace BettingPlanImport
                     item.PlanTestType = betType;
                 }
 
-                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsValueType));
+                s = ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsValueType));
                 if (s != null)
                 {
                     item.BettingDataFilePath = s;
@@ -143,7 +143,7 @@ namespace BettingPlanImport
                     item.BettingDataCount = intValue.Value;
                 }
 
-                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsBonusType));
+                s = ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsBonusType));
                 if (s != null && Enum.TryParse(s, out bonusType))
                 {
                     item.BonusType = bonusType;
@@ -155,7 +155,7 @@ namespace BettingPlanImport
                     item.IsTestComplete = boolValue.Value;
                 }
 
-                s = (string)ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsPlanCycleState));
+                s = ValueConverter.AttributeToString(element.Attribute(Config.SBettingDataCachesElementsPlanCycleState));
                 ELotteryPlanState state;
                 if (s != null && Enum.TryParse(s, out state))
                 {
@@ -199,7 +199,7 @@ namespace BettingPlanImport
                         var lotteryData = new CBettingContent();
 
                         string text;
-                        if ((text = (string)ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsTime))) != null)
+                        if ((text = ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsTime))) != null)
                         {
                             lotteryData.PlanIssue = text;
                         }
@@ -226,7 +226,7 @@ namespace BettingPlanImport
 
                         // State text that does not match an ELotteryPlanState member leaves
                         // PlanState at its default.
-                        if ((text = (string)ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsCurrentState))) != null)
+                        if ((text = ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsCurrentState))) != null)
                         {
                             ELotteryPlanState planstate;
                             if (Enum.TryParse(text, out planstate))
@@ -235,12 +235,12 @@ namespace BettingPlanImport
                             }
                         }
 
-                        if ((text = (string)ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsKaijangNumber))) != null)
+                        if ((text = ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsKaijangNumber))) != null)
                         {
                             lotteryData.OpenLottery = text;
                         }
 
-                        if ((text = (string)ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsWinZhongtima))) != null)
+                        if ((text = ValueConverter.AttributeToString(element3item.Attribute(Config.SBettingDataCachesElementsWinZhongtima))) != null)
                         {
                             lotteryData.DisLottery = text;
                         }

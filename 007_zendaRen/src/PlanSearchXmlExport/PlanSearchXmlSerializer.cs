@@ -108,7 +108,7 @@ namespace PlanSearchXmlExport
             if(xe == null)
                 return null;
             bool? b = ValueConverter.AttributeToBoolean(xe.Attribute("IsUse"));
-            string text = (string)ValueConverter.AttributeToString(xe.Attribute("Option"));
+            string text = ValueConverter.AttributeToString(xe.Attribute("Option"));
             int? n = ValueConverter.AttributeToInt32(xe.Attribute("Values"));
             EPlanSearchOption op;
 

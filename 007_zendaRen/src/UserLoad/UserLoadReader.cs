@@ -50,12 +50,12 @@ namespace UserLoad
                 {
                     item.IsSaveInfo = isSaveInfo.Value;
                 }
-                string text = (string)ValueConverter.ElementToString(root.Element("UserName"));
+                string text = ValueConverter.ElementToString(root.Element("UserName"));
                 if (!string.IsNullOrEmpty(text))
                 {
                     item.UserName = text;
                 }
-                text = (string)ValueConverter.ElementToString(root.Element("Password"));
+                text = ValueConverter.ElementToString(root.Element("Password"));
                 if (!string.IsNullOrEmpty(text))
                 {
                     item.Password = UnprotectPassword(text);

@@ -23,7 +23,7 @@ namespace XmlEntryStore
                 // even when it is blank.
                 if (root != null)
                 {
-                    string value = (string)ValueParsing.ValueConverter.ElementToString(root.Element(xnLocation));
+                    string value = ValueParsing.ValueConverter.ElementToString(root.Element(xnLocation));
                     if (string.IsNullOrEmpty(value)) { return string.Empty; }
                     return value;
                 }
