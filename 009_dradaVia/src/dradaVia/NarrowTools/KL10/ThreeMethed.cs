@@ -60,17 +60,17 @@ namespace dradaVia.NarrowTools.KL10
                     }
                 }
             }
-            List<int> list2 = (from a in this._narrowItem.KuaDu.ValueList
+            List<int> chosenValues = (from a in this._narrowItem.KuaDu.ValueList
                                where a.IsSelect
                                select int.Parse(PublicExtendedFun.ToDescription(a.EName))).ToList<int>();
-            if (list2.Count >= 1)
+            if (chosenValues.Count >= 1)
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
                     // The span is the largest value minus the smallest. For example, 4, 11, 19
                     // gives 15.
-                    if (list2.Contains(this._allIntLottery[i].Max() - this._allIntLottery[i].Min()) == this._narrowItem.KuaDu.IsSure)
+                    if (chosenValues.Contains(this._allIntLottery[i].Max() - this._allIntLottery[i].Min()) == this._narrowItem.KuaDu.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
@@ -83,12 +83,12 @@ namespace dradaVia.NarrowTools.KL10
             {
                 this._nseNarrowLength++;
 
-                bool flag = false;
+                bool matched = false;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
                     // The flag is reset for every combination so an earlier match does not carry
                     // over.
-                    flag = false;
+                    matched = false;
                     for (int j = 0; j < lianHaoList.Count; j++)
                     {
                         // A combination matches when its consecutive count equals any selected
@@ -97,51 +97,51 @@ namespace dradaVia.NarrowTools.KL10
                         switch (lianHaoList[j])
                         {
                             case ENarrow3D.LianHao_L0:
-                                flag = this.LianHaoCount(this._allIntLottery[i]) == 0;
+                                matched = this.LianHaoCount(this._allIntLottery[i]) == 0;
                                 break;
 
                             case ENarrow3D.LianHao_L2:
-                                flag = this.LianHaoCount(this._allIntLottery[i]) == 1;
+                                matched = this.LianHaoCount(this._allIntLottery[i]) == 1;
                                 break;
 
                             case ENarrow3D.LianHao_L3:
-                                flag = this.LianHaoCount(this._allIntLottery[i]) == 2;
+                                matched = this.LianHaoCount(this._allIntLottery[i]) == 2;
                                 break;
 
                             default:
                                 break;
                         }
-                        if (flag)
+                        if (matched)
                         {
                             break;
                         }
                     }
-                    if (flag == this._narrowItem.LianHao.IsSure)
+                    if (matched == this._narrowItem.LianHao.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
                 }
             }
-            List<ENarrow3D> list5 = (from a in this._narrowItem.XinTai.ValueList
+            List<ENarrow3D> chosenShapes = (from a in this._narrowItem.XinTai.ValueList
                                      where a.IsSelect
                                      select (ENarrow3D)a.EName).ToList<ENarrow3D>();
-            if (list5.Count >= 1)
+            if (chosenShapes.Count >= 1)
             {
                 this._nseNarrowLength++;
-                bool flag = false;
+                bool matched = false;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
-                    flag = false;
-                    for (int j = 0; j < list5.Count; j++)
+                    matched = false;
+                    for (int j = 0; j < chosenShapes.Count; j++)
                     {
-                        switch (list5[j])
+                        switch (chosenShapes[j])
                         {
                             // A peak needs the largest value to be strictly above both the first
                             // and last values. For example, 2, 9, 5 qualifies, but 9, 2, 5 does
                             // not.
                             case ENarrow3D.XinTai_TuXin:
                                 var a1 = this._allIntLottery[i].Max();
-                                flag = a1 > this._allIntLottery[i].First()
+                                matched = a1 > this._allIntLottery[i].First()
                                        && a1 > this._allIntLottery[i].Last();
                                 break;
 
@@ -149,7 +149,7 @@ namespace dradaVia.NarrowTools.KL10
                             // For example, 8, 1, 6 qualifies.
                             case ENarrow3D.XinTai_OuXin:
                                 var a2 = this._allIntLottery[i].Min();
-                                flag = a2 < this._allIntLottery[i].First()
+                                matched = a2 < this._allIntLottery[i].First()
                                        && a2 < this._allIntLottery[i].Last();
 
                                 break;
@@ -157,29 +157,29 @@ namespace dradaVia.NarrowTools.KL10
                             case ENarrow3D.XinTai_123:
                                 // The tag passed here must equal the value that IsShangXiaShan
                                 // checks for a rising shape.
-                                flag = this.IsShangXiaShan(this._allIntLottery[i], 0x7b);
+                                matched = this.IsShangXiaShan(this._allIntLottery[i], 0x7b);
                                 break;
 
                             case ENarrow3D.XinTai_321:
-                                flag = this.IsShangXiaShan(this._allIntLottery[i], 0x141);
+                                matched = this.IsShangXiaShan(this._allIntLottery[i], 0x141);
                                 break;
 
                             default:
                                 break;
                         }
-                        if (flag)
+                        if (matched)
                         {
                             break;
                         }
                     }
-                    if (flag == this._narrowItem.XinTai.IsSure)
+                    if (matched == this._narrowItem.XinTai.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
                 }
             }
-            // list2 is reused for each ratio rule, so it must be cleared before it is refilled.
-            list2.Clear();
+            // chosenValues is reused for each ratio rule, so it must be cleared before it is refilled.
+            chosenValues.Clear();
             foreach (ENarrow3D item in from a in this._narrowItem.DaXiaoBi.ValueList
                                        where a.IsSelect
                                        select (ENarrow3D)a.EName)
@@ -187,36 +187,36 @@ namespace dradaVia.NarrowTools.KL10
                 switch (item)
                 {
                     case ENarrow3D.DaXiaoBi_03:
-                        list2.Add(0);
+                        chosenValues.Add(0);
                         break;
 
                     case ENarrow3D.DaXiaoBi_12:
-                        list2.Add(1);
+                        chosenValues.Add(1);
                         break;
 
                     case ENarrow3D.DaXiaoBi_21:
-                        list2.Add(2);
+                        chosenValues.Add(2);
                         break;
 
                     case ENarrow3D.DaXiaoBi_30:
-                        list2.Add(3);
+                        chosenValues.Add(3);
                         break;
                 }
             }
-            if (list2.Count >= 1)
+            if (chosenValues.Count >= 1)
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
                     // Numbers of 11 or more count as big. For example, 12, 3, 15 has 2 big
                     // numbers. Only the count is compared, not the positions.
-                    if (list2.Contains(this._allIntLottery[i].Count<int>(a => a >= 11)) == this._narrowItem.DaXiaoBi.IsSure)
+                    if (chosenValues.Contains(this._allIntLottery[i].Count<int>(a => a >= 11)) == this._narrowItem.DaXiaoBi.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
                 }
             }
-            list2.Clear();
+            chosenValues.Clear();
             foreach (ENarrow3D item in from a in this._narrowItem.JiOuBi.ValueList
                                        where a.IsSelect
                                        select (ENarrow3D)a.EName)
@@ -224,35 +224,35 @@ namespace dradaVia.NarrowTools.KL10
                 switch (item)
                 {
                     case ENarrow3D.JiOuBi_03:
-                        list2.Add(0);
+                        chosenValues.Add(0);
                         break;
 
                     case ENarrow3D.JiOuBi_12:
-                        list2.Add(1);
+                        chosenValues.Add(1);
                         break;
 
                     case ENarrow3D.JiOuBi_21:
-                        list2.Add(2);
+                        chosenValues.Add(2);
                         break;
 
                     case ENarrow3D.JiOuBi_30:
-                        list2.Add(3);
+                        chosenValues.Add(3);
                         break;
                 }
             }
-            if (list2.Count >= 1)
+            if (chosenValues.Count >= 1)
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
                     // The count of odd numbers is compared. For example, 3, 8, 11 gives 2.
-                    if (list2.Contains(this._allIntLottery[i].Count<int>(a => (a % 2) == 1)) == this._narrowItem.JiOuBi.IsSure)
+                    if (chosenValues.Contains(this._allIntLottery[i].Count<int>(a => (a % 2) == 1)) == this._narrowItem.JiOuBi.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
                 }
             }
-            list2.Clear();
+            chosenValues.Clear();
             foreach (ENarrow3D item in from a in this._narrowItem.ZhiHeBi.ValueList
                                        where a.IsSelect
                                        select (ENarrow3D)a.EName)
@@ -260,39 +260,39 @@ namespace dradaVia.NarrowTools.KL10
                 switch (item)
                 {
                     case ENarrow3D.ZhiHeBi_03:
-                        list2.Add(0);
+                        chosenValues.Add(0);
                         break;
 
                     case ENarrow3D.ZhiHeBi_12:
-                        list2.Add(1);
+                        chosenValues.Add(1);
                         break;
 
                     case ENarrow3D.ZhiHeBi_21:
-                        list2.Add(2);
+                        chosenValues.Add(2);
                         break;
 
                     case ENarrow3D.ZhiHeBi_30:
-                        list2.Add(3);
+                        chosenValues.Add(3);
                         break;
                 }
             }
-            if (list2.Count >= 1)
+            if (chosenValues.Count >= 1)
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
                     // Whether a number counts as prime is decided by the API, so the result
                     // follows its treatment of 1.
-                    if (list2.Contains(this._allIntLottery[i].Count<int>(a => this._cpApi.IsPrimeNumber(a))) == this._narrowItem.ZhiHeBi.IsSure)
+                    if (chosenValues.Contains(this._allIntLottery[i].Count<int>(a => this._cpApi.IsPrimeNumber(a))) == this._narrowItem.ZhiHeBi.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
                 }
             }
-            List<string> list7 = (from a in this._narrowItem.DaXiao.ValueList
+            List<string> chosenPatterns = (from a in this._narrowItem.DaXiao.ValueList
                                   where a.IsSelect
                                   select Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList<string>();
-            if (list7.Count >= 1)
+            if (chosenPatterns.Count >= 1)
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
@@ -300,58 +300,58 @@ namespace dradaVia.NarrowTools.KL10
                     // The pattern is built position by position with '1' for big and '0' for
                     // small. For example, 12, 3, 15 gives "101". The selected names must use the
                     // same form to match.
-                    if (list7.Contains(string.Concat<char>(from a in this._allIntLottery[i] select (a >= 11) ? '1' : '0')) == this._narrowItem.DaXiao.IsSure)
+                    if (chosenPatterns.Contains(string.Concat<char>(from a in this._allIntLottery[i] select (a >= 11) ? '1' : '0')) == this._narrowItem.DaXiao.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
                 }
             }
-            list7 = (from a in this._narrowItem.JiOu.ValueList
+            chosenPatterns = (from a in this._narrowItem.JiOu.ValueList
                      where a.IsSelect
                      select Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList<string>();
-            if (list7.Count >= 1)
+            if (chosenPatterns.Count >= 1)
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
                     // '1' marks odd and '0' marks even. For example, 3, 8, 11 gives "101".
-                    if (list7.Contains(string.Concat<char>(from a in this._allIntLottery[i] select (a % 2) == 0 ? '0' : '1')) == this._narrowItem.JiOu.IsSure)
+                    if (chosenPatterns.Contains(string.Concat<char>(from a in this._allIntLottery[i] select (a % 2) == 0 ? '0' : '1')) == this._narrowItem.JiOu.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
                 }
             }
-            list7 = (from a in this._narrowItem.ZhiHe.ValueList
+            chosenPatterns = (from a in this._narrowItem.ZhiHe.ValueList
                      where a.IsSelect
                      select Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList<string>();
-            if (list7.Count >= 1)
+            if (chosenPatterns.Count >= 1)
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
-                    if (list7.Contains(string.Concat<char>(from a in this._allIntLottery[i] select this._cpApi.IsPrimeNumber(a) ? '1' : '0')) == this._narrowItem.ZhiHe.IsSure)
+                    if (chosenPatterns.Contains(string.Concat<char>(from a in this._allIntLottery[i] select this._cpApi.IsPrimeNumber(a) ? '1' : '0')) == this._narrowItem.ZhiHe.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
                 }
             }
-            list7 = (from a in this._narrowItem.LouSou.ValueList
+            chosenPatterns = (from a in this._narrowItem.LouSou.ValueList
                      where a.IsSelect
                      select Regex.Replace(a.EName.ToString(), "[^0-9]", "")).ToList<string>();
-            if (list7.Count >= 1)
+            if (chosenPatterns.Count >= 1)
             {
                 // Empty pattern names are dropped so they cannot count as a selection. If every
                 // name is empty, the rule stays inactive.
-                list7.RemoveAll(a => string.IsNullOrEmpty(a));
+                chosenPatterns.RemoveAll(a => string.IsNullOrEmpty(a));
             }
-            if (list7.Count >= 1)
+            if (chosenPatterns.Count >= 1)
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
                     // Each number's remainder by 3 is joined in order. For example, 4, 9, 11 gives
                     // "102".
-                    if (list7.Contains(string.Concat<int>(from a in this._allIntLottery[i] select a % 3)) == this._narrowItem.LouSou.IsSure)
+                    if (chosenPatterns.Contains(string.Concat<int>(from a in this._allIntLottery[i] select a % 3)) == this._narrowItem.LouSou.IsSure)
                     {
                         this._narrowResultIndex[i]++;
                     }
@@ -367,28 +367,28 @@ namespace dradaVia.NarrowTools.KL10
             // pass-count window. For example, with 10 active rules and error indexes 0 and 2, the
             // window is 8 to 10, so only combinations passing 8, 9 or 10 rules are kept. The two
             // indexes may come in either order because Max and Min are taken.
-            List<int> list8 = (from a in new List<int> { NarrowThreeKL10Project.NarrowResult.ErrorIndexA, NarrowThreeKL10Project.NarrowResult.ErrorIndexB }
+            List<int> passBounds = (from a in new List<int> { NarrowThreeKL10Project.NarrowResult.ErrorIndexA, NarrowThreeKL10Project.NarrowResult.ErrorIndexB }
                                select (this._nseNarrowLength - a)).ToList<int>();
-            int num2 = list8.Max();
-            int num3 = list8.Min();
-            List<string[]> list9 = new List<string[]>();
+            int maxPasses = passBounds.Max();
+            int minPasses = passBounds.Min();
+            List<string[]> results = new List<string[]>();
             for (int i = 0; i < this._narrowResultIndex.Length; i++)
             {
-                if ((this._narrowResultIndex[i] >= num3) && (this._narrowResultIndex[i] <= num2))
+                if ((this._narrowResultIndex[i] >= minPasses) && (this._narrowResultIndex[i] <= maxPasses))
                 {
-                    list9.Add(this._allStrLottery[i]);
+                    results.Add(this._allStrLottery[i]);
                 }
             }
             // Grouping happens only after filtering, so the window is applied to single
             // combinations before they are converted.
             if (!NarrowThreeKL10Project.NarrowResult.IsSengleNum)
             {
-                list9 = this._cpApi.SingleToGroup(list9);
+                results = this._cpApi.SingleToGroup(results);
             }
             // The stored length is taken from the final list, so after grouping it is the group
             // count.
-            NarrowThreeKL10Project.NarrowResult.NarrowResultList = list9;
-            NarrowThreeKL10Project.NarrowResult.NarrowResultListLength = list9.Count;
+            NarrowThreeKL10Project.NarrowResult.NarrowResultList = results;
+            NarrowThreeKL10Project.NarrowResult.NarrowResultListLength = results.Count;
         }
 
         private void ResourceNum(ConnectMatc value)
@@ -523,15 +523,15 @@ namespace dradaVia.NarrowTools.KL10
             List<int> list = (from a in value.NumberList
                               where a.IsSelect
                               select int.Parse(PublicExtendedFun.ToDescription(a.EName))).ToList<int>();
-            List<int> list2 = (from a in value.ValueList
+            List<int> chosenCounts = (from a in value.ValueList
                                where a.IsSelect
                                select int.Parse(PublicExtendedFun.ToDescription(a.EName))).ToList<int>();
-            if ((list.Count >= 1) && (list2.Count >= 1))
+            if ((list.Count >= 1) && (chosenCounts.Count >= 1))
             {
                 this._nseNarrowLength++;
                 for (int i = 0; i < this._allIntLottery.Count; i++)
                 {
-                    if (list2.Contains(list.Count<int>(a => this._allIntLottery[i].Contains<int>(a))))
+                    if (chosenCounts.Contains(list.Count<int>(a => this._allIntLottery[i].Contains<int>(a))))
                     {
                         this._narrowResultIndex[i]++;
                     }
