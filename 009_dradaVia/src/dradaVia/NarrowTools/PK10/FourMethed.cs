@@ -86,10 +86,10 @@ namespace dradaVia.NarrowTools.PK10
             if (typeList.Count >= 1)
             {
                 _nseNarrowLength++;
-                bool flag = false;
+                bool matched = false;
                 for (int i = 0; i < _allIntLottery.Count; i++)
                 {
-                    flag = false;
+                    matched = false;
                     // Selected run types are OR-ed; the first match stops the search, and if none
                     // match flag stays false.
                     for (int j = 0; j < typeList.Count; j++)
@@ -100,22 +100,22 @@ namespace dradaVia.NarrowTools.PK10
                             case ENarrow4D.LianHao_L0:
                                 // LianHaoCount never returns 1, so there is no one-run case to
                                 // pick.
-                                flag = LianHaoCount(_allIntLottery[i]) == 0;
+                                matched = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
                             case ENarrow4D.LianHao_L2:
-                                flag = LianHaoCount(_allIntLottery[i]) == 2;
+                                matched = LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
                             case ENarrow4D.LianHao_L3:
-                                flag = LianHaoCount(_allIntLottery[i]) == 3;
+                                matched = LianHaoCount(_allIntLottery[i]) == 3;
                                 break;
                             case ENarrow4D.LianHao_L4:
-                                flag = LianHaoCount(_allIntLottery[i]) == 4;
+                                matched = LianHaoCount(_allIntLottery[i]) == 4;
                                 break;
                         }
-                        if (flag)
+                        if (matched)
                             break;
                     }
-                    if (flag == _narrowItem.LianHao.IsSure)
+                    if (matched == _narrowItem.LianHao.IsSure)
                         _narrowResultIndex[i]++;
                 }
             }
@@ -123,10 +123,10 @@ namespace dradaVia.NarrowTools.PK10
             if (typeList.Count >= 1)
             {
                 _nseNarrowLength++;
-                bool flag = false;
+                bool matched = false;
                 for (int i = 0; i < _allIntLottery.Count; i++)
                 {
-                    flag = false;
+                    matched = false;
                     for (int j = 0; j < typeList.Count; j++)
                     {
                         var item = typeList[j];
@@ -136,31 +136,31 @@ namespace dradaVia.NarrowTools.PK10
                                 var max = _allIntLottery[i].Max();
                                 // Peak shape: the maximum is above both ends, so it lies in one of
                                 // the two middle positions.
-                                flag = max > _allIntLottery[i].First() && max > _allIntLottery[i].Last();
+                                matched = max > _allIntLottery[i].First() && max > _allIntLottery[i].Last();
                                 break;
                             case ENarrow4D.XinTai_OuXin:
                                 var min = _allIntLottery[i].Min();
-                                flag = min < _allIntLottery[i].First() && min < _allIntLottery[i].Last();
+                                matched = min < _allIntLottery[i].First() && min < _allIntLottery[i].Last();
                                 break;
                             case ENarrow4D.XinTai_NXin:
                                 // Strictly up, down, up across the four positions; any equal
                                 // neighbours fail.
-                                flag = _allIntLottery[i][0] < _allIntLottery[i][1] && _allIntLottery[i][2] < _allIntLottery[i][3] && _allIntLottery[i][1] > _allIntLottery[i][2];
+                                matched = _allIntLottery[i][0] < _allIntLottery[i][1] && _allIntLottery[i][2] < _allIntLottery[i][3] && _allIntLottery[i][1] > _allIntLottery[i][2];
                                 break;
                             case ENarrow4D.XinTai_FanNXin:
-                                flag = _allIntLottery[i][0] > _allIntLottery[i][1] && _allIntLottery[i][2] > _allIntLottery[i][3] && _allIntLottery[i][1] < _allIntLottery[i][2];
+                                matched = _allIntLottery[i][0] > _allIntLottery[i][1] && _allIntLottery[i][2] > _allIntLottery[i][3] && _allIntLottery[i][1] < _allIntLottery[i][2];
                                 break;
                             case ENarrow4D.XinTai_123:
-                                flag = IsShangXiaShan(_allIntLottery[i], 123);
+                                matched = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
                             case ENarrow4D.XinTai_321:
-                                flag = IsShangXiaShan(_allIntLottery[i], 321);
+                                matched = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
                         }
-                        if (flag)
+                        if (matched)
                             break;
                     }
-                    if (flag == _narrowItem.XinTai.IsSure)
+                    if (matched == _narrowItem.XinTai.IsSure)
                         _narrowResultIndex[i]++;
                 }
             }

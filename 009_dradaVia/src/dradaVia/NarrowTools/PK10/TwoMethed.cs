@@ -147,35 +147,35 @@ namespace dradaVia.NarrowTools.PK10
             if (lianhaoList.Count >= 1)
             {
                 _nseNarrowLength++;
-                bool flag = false;
+                bool matched = false;
                 for (int i = 0; i < _allIntLottery.Count; i++)
                 {
-                    flag = false;
+                    matched = false;
                     // The loop stops at the first selected option the pair satisfies. Options not
-                    // listed in the switch never set flag.
+                    // listed in the switch never set matched.
                     for (int j = 0; j < lianhaoList.Count; j++)
                     {
 
                         switch (lianhaoList[j])
                         {
                             case ENarrow2D.LianHao_L0:
-                                flag = LianHaoCount(_allIntLottery[i]) == 0;
+                                matched = LianHaoCount(_allIntLottery[i]) == 0;
                                 break;
                             case ENarrow2D.LianHao_L2:
-                                flag = LianHaoCount(_allIntLottery[i]) == 2;
+                                matched = LianHaoCount(_allIntLottery[i]) == 2;
                                 break;
                             default:
                                 break;
                         }
 
-                        if (flag)
+                        if (matched)
                         {
                             break;
                         }
                     }
                     // The same rule applies here: with IsSure false, a pair with none of the
                     // selected patterns scores.
-                    if (flag == _narrowItem.LianHao.IsSure)
+                    if (matched == _narrowItem.LianHao.IsSure)
                     {
                         _narrowResultIndex[i]++;
                     }
@@ -191,33 +191,33 @@ namespace dradaVia.NarrowTools.PK10
             if (xingtaiList.Count >= 1)
             {
                 _nseNarrowLength++;
-                bool flag = false;
+                bool matched = false;
                 for (int i = 0; i < _allIntLottery.Count; i++)
                 {
-                    flag = false;
+                    matched = false;
                     for (int j = 0; j < xingtaiList.Count; j++)
                     {
 
                         // Same any-of rule as the consecutive filter: one matching shape is
-                        // enough, and flag is then compared with IsSure.
+                        // enough, and matched is then compared with IsSure.
                         switch (xingtaiList[j])
                         {
                             case ENarrow2D.XinTai_123:
-                                flag = IsShangXiaShan(_allIntLottery[i], 123);
+                                matched = IsShangXiaShan(_allIntLottery[i], 123);
                                 break;
                             case ENarrow2D.XinTai_321:
-                                flag = IsShangXiaShan(_allIntLottery[i], 321);
+                                matched = IsShangXiaShan(_allIntLottery[i], 321);
                                 break;
                             default:
                                 break;
                         }
 
-                        if (flag)
+                        if (matched)
                         {
                             break;
                         }
                     }
-                    if (flag == _narrowItem.XinTai.IsSure)
+                    if (matched == _narrowItem.XinTai.IsSure)
                     {
                         _narrowResultIndex[i]++;
                     }
