@@ -23,14 +23,14 @@ namespace LotteryAnalysis
             string[] array = numbers.Select(item => string.Join(ResourceStrings.lwRnLccxxd(94), item)).ToArray<string>();
             // Fisher–Yates shuffle: each pick moves the last unpicked entry into the taken slot,
             // so every combination is used exactly once.
-            int num1 = array.Length - 1;
+            int lastUnpicked = array.Length - 1;
             if (array.Length > 0)
             do
             {
-                int num2 = random.Next(0, num1 + 1);
-                shuffled.Add(array[num2]);
-                array[num2] = array[num1];
-                --num1;
+                int pick = random.Next(0, lastUnpicked + 1);
+                shuffled.Add(array[pick]);
+                array[pick] = array[lastUnpicked];
+                --lastUnpicked;
             }
             while (shuffled.Count < array.Length);
             int singleLength = shuffled.Count / groupCount;
@@ -42,13 +42,13 @@ namespace LotteryAnalysis
             List<CLotterySplitItem> lotterySplitItemList = new List<CLotterySplitItem>();
             for (int groupIndex = 0; groupIndex < list.Count; ++groupIndex)
             {
-                List<string> list2 = shuffled.Take<string>(list[groupIndex]).ToList<string>();
-                list2.Sort();
+                List<string> groupRows = shuffled.Take<string>(list[groupIndex]).ToList<string>();
+                groupRows.Sort();
                 lotterySplitItemList.Add(new CLotterySplitItem()
                 {
                     Id = Guid.NewGuid().ToString(),
-                    NumberList = list2.Select(item => item.Split(new char[] { ',' })).ToList<string[]>(),
-                    NumberCount = list2.Count
+                    NumberList = groupRows.Select(item => item.Split(new char[] { ',' })).ToList<string[]>(),
+                    NumberCount = groupRows.Count
                 }
                 );
                 // Dropping the dealt front keeps the next Take on unused combinations.
