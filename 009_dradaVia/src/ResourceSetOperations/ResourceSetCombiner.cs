@@ -14,8 +14,8 @@ namespace ResourceSetOperations
 
         internal List<string[]> CombineResourceLists(ENarrowResourHandleType resourHandleType, bool dataIsOneDimensional, List<string[]> sheetOneHeaderLine, List<string[]> sheetTwoHeaderLine)
         {
-            string[] array8;
-            string[] array9;
+            string[] unionRows;
+            string[] sharedRows;
             List<string[]> list2 = sheetOneHeaderLine;
             // The delegate is created on first use and then reused from the static field.
             string[] first = list2.Select<string[], string>(joinFirstSheetRow ?? (joinFirstSheetRow = JoinFirstSheetRow)).ToArray<string>();
@@ -36,11 +36,11 @@ namespace ResourceSetOperations
                     break;
 
                 case ENarrowResourHandleType.eExcept:
-                    array8 = first.Union<string>(second).ToArray<string>();
-                    array9 = first.Intersect<string>(second).ToArray<string>();
+                    unionRows = first.Union<string>(second).ToArray<string>();
+                    sharedRows = first.Intersect<string>(second).ToArray<string>();
                     // Union minus intersection keeps rows found in exactly one sheet; sheets {a,b}
                     // and {b,c} give {a,c}.
-                    values = array8.Except<string>(array9).ToList<string>();
+                    values = unionRows.Except<string>(sharedRows).ToList<string>();
                     break;
 
                 case ENarrowResourHandleType.eSubstraction01:
