@@ -23,95 +23,95 @@ namespace PlanBetSending
 		/// </summary>
 		internal static bool ApplyPlanSetup()
 		{
-			XElement xelement = (XElement)LoadPlanXml(GetPlanBetFilePath(GetHelpwinPathProject()));
-			if (xelement == null)
+			XElement root = (XElement)LoadPlanXml(GetPlanBetFilePath(GetHelpwinPathProject()));
+			if (root == null)
 			{
 				return false;
 			}
 			// Each boolean is applied only when the converter yields a value. A missing or
 			// unreadable element leaves the setting as it was.
-			bool? flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("SendText")));
+			bool? flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("SendText")));
 			if (flag.HasValue)
 			{
 				// GetPlanSetUp is looked up again for every setting rather than cached, so each
 				// write goes to whatever object App.PlanProject holds at that moment.
 				SetSendText(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("SendImg")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("SendImg")));
 			if (flag.HasValue)
 			{
 				SetSendImg(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsTitleLottery")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsTitleLottery")));
 			if (flag.HasValue)
 			{
 				SetIsTitleLottery(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsLastLottery")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsLastLottery")));
 			if (flag.HasValue)
 			{
 				SetIsLastLottery(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsWinIndex")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsWinIndex")));
 			if (flag.HasValue)
 			{
 				SetIsWinIndex(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsWinIssue")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsWinIssue")));
 			if (flag.HasValue)
 			{
 				SetIsWinIssue(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsWinLottery")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsWinLottery")));
 			if (flag.HasValue)
 			{
 				SetIsWinLottery(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
-			flag = ValueConverter.ElementToBoolean(GetChildElement(xelement, ToXName("IsAllWinLottery")));
+			flag = ValueConverter.ElementToBoolean(GetChildElement(root, ToXName("IsAllWinLottery")));
 			if (flag.HasValue)
 			{
 				SetIsAllWinLottery(GetPlanSetUp(GetPlanProject()), flag.Value);
 			}
 			// The element name "PlanConut" matches the property spelling. Renaming it would stop
 			// existing saved files from loading this value.
-			int? num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("PlanConut")));
-			if (num.HasValue)
+			int? number = ValueConverter.ElementToInt32(GetChildElement(root, ToXName("PlanConut")));
+			if (number.HasValue)
 			{
-				SetPlanCount(GetPlanSetUp(GetPlanProject()), num.Value);
+				SetPlanCount(GetPlanSetUp(GetPlanProject()), number.Value);
 			}
 			// Unlike the numeric, boolean and colour settings, these seven text fields are
 			// assigned without a HasValue or null check. So whatever ExtractText returns for a
 			// missing element replaces the current value.
-			SetPlanStartStr(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanStartStr"))));
-			SetPlanRight(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanRight"))));
-			SetPlanError(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanError"))));
-			SetPlanWait(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanWait"))));
-			SetPlanSepar(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("PlanSepar"))));
-			SetTitleText(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("TitleText"))));
-			SetLastText(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(xelement, ToXName("LastText"))));
-			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("PromisesCount")));
-			if (num.HasValue)
+			SetPlanStartStr(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(root, ToXName("PlanStartStr"))));
+			SetPlanRight(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(root, ToXName("PlanRight"))));
+			SetPlanError(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(root, ToXName("PlanError"))));
+			SetPlanWait(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(root, ToXName("PlanWait"))));
+			SetPlanSepar(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(root, ToXName("PlanSepar"))));
+			SetTitleText(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(root, ToXName("TitleText"))));
+			SetLastText(GetPlanSetUp(GetPlanProject()), ExtractText(GetChildElement(root, ToXName("LastText"))));
+			number = ValueConverter.ElementToInt32(GetChildElement(root, ToXName("PromisesCount")));
+			if (number.HasValue)
 			{
-				SetPromisesCount(GetPlanSetUp(GetPlanProject()), num.Value);
+				SetPromisesCount(GetPlanSetUp(GetPlanProject()), number.Value);
 			}
 			// PromisesMoney is set only when ExtractText gives a non-null string, so a missing
 			// element keeps the current value.
-			string text = (string)ExtractText(GetChildElement(xelement, ToXName("PromisesMoney")));
+			string text = (string)ExtractText(GetChildElement(root, ToXName("PromisesMoney")));
 			if (text != null)
 			{
 				SetPromisesMoney(GetPlanSetUp(GetPlanProject()), text);
 			}
-			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("ImgFontSize")));
-			if (num.HasValue)
+			number = ValueConverter.ElementToInt32(GetChildElement(root, ToXName("ImgFontSize")));
+			if (number.HasValue)
 			{
-				SetImgFontSize(GetPlanSetUp(GetPlanProject()), num.Value);
+				SetImgFontSize(GetPlanSetUp(GetPlanProject()), number.Value);
 			}
-			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("ImgWidth")));
-			if (num.HasValue)
+			number = ValueConverter.ElementToInt32(GetChildElement(root, ToXName("ImgWidth")));
+			if (number.HasValue)
 			{
-				SetImgWidth(GetPlanSetUp(GetPlanProject()), num.Value);
+				SetImgWidth(GetPlanSetUp(GetPlanProject()), number.Value);
 			}
-			XElement backgroundElement = (XElement)GetChildElement(xelement, ToXName("ImgBackground"));
+			XElement backgroundElement = (XElement)GetChildElement(root, ToXName("ImgBackground"));
 			// A missing or blank element is skipped before parsing, leaving the current brush in
 			// place.
 			if (backgroundElement != null && !IsEmptyString(GetElementValue(backgroundElement)))
@@ -124,7 +124,7 @@ namespace PlanBetSending
 					SetImgBackground(GetPlanSetUp(GetPlanProject()), new SolidColorBrush((Color)backgroundColor));
 				}
 			}
-			XElement foregroundElement = (XElement)GetChildElement(xelement, ToXName("ImgForeground"));
+			XElement foregroundElement = (XElement)GetChildElement(root, ToXName("ImgForeground"));
 			if (foregroundElement != null && !IsEmptyString(GetElementValue(foregroundElement)))
 			{
 				object foregroundColor = ParseColor(GetElementValue(foregroundElement));
@@ -133,15 +133,15 @@ namespace PlanBetSending
 					SetImgForeground(GetPlanSetUp(GetPlanProject()), new SolidColorBrush((Color)foregroundColor));
 				}
 			}
-			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("SendSpan")));
-			if (num.HasValue)
+			number = ValueConverter.ElementToInt32(GetChildElement(root, ToXName("SendSpan")));
+			if (number.HasValue)
 			{
-				SetSendSpan(GetPlanSetUp(GetPlanProject()), num.Value);
+				SetSendSpan(GetPlanSetUp(GetPlanProject()), number.Value);
 			}
-			num = ValueConverter.ElementToInt32(GetChildElement(xelement, ToXName("SendSleep")));
-			if (num.HasValue)
+			number = ValueConverter.ElementToInt32(GetChildElement(root, ToXName("SendSleep")));
+			if (number.HasValue)
 			{
-				SetSendSleep(GetPlanSetUp(GetPlanProject()), num.Value);
+				SetSendSleep(GetPlanSetUp(GetPlanProject()), number.Value);
 			}
 			return true;
 		}
