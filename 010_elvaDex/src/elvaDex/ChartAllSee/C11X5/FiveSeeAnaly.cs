@@ -16,9 +16,9 @@ namespace elvaDex.ChartAllSee.C11X5
         {
             // Labels are zero-padded to two digits, "01" to "11", to match the chart's number
             // format.
-            var num1 = Enumerable.ToList(Enumerable.Select(Enumerable.Range(1, 11), a => a.ToString().PadLeft(2, '0')));
-            var num2 = Enumerable.ToList(Enumerable.Select(Enumerable.Range(1, 10), a => a.ToString()));
-            var num3 = Enumerable.ToList(Enumerable.Select(Enumerable.Range(0, 10), a => a.ToString()));
+            var numberLabels = Enumerable.ToList(Enumerable.Select(Enumerable.Range(1, 11), a => a.ToString().PadLeft(2, '0')));
+            var spacingLabels = Enumerable.ToList(Enumerable.Select(Enumerable.Range(1, 10), a => a.ToString()));
+            var sumTailLabels = Enumerable.ToList(Enumerable.Select(Enumerable.Range(0, 10), a => a.ToString()));
             var missYs01 = new List<string> { "0:3", "4:6", "7:9", "10:12", "13:15", "16:99" };
             var missYs02 = new List<string> { "0:3", "4:6", "7:9", "10:12", "13:15", "16:99" };
             var missYs03 = new List<string> { "0:3", "4:6", "7:9", "10:12", "13:15", "16:99" };
@@ -40,36 +40,36 @@ namespace elvaDex.ChartAllSee.C11X5
                 cfitsAnaly = new CFitsAnaly();
                 cfitsAnaly.LottNumb = AnalyHelper.GetFormatLottery(cLottDataItem, 6, true);
                 // Draw numbers 1 to 11 are shifted to indexes 0 to 10 to line up with the 11
-                // entries of num1.
-                numArray1 = AnalyHelper.SetLottNumbHash(num1, Enumerable.Last(intArrayList1).ToArray(), Enumerable.ToList(Enumerable.Select(cLottDataItem.LottNumb, a => a - 1)), out chartBindData);
+                // entries of numberLabels.
+                numArray1 = AnalyHelper.SetLottNumbHash(numberLabels, Enumerable.Last(intArrayList1).ToArray(), Enumerable.ToList(Enumerable.Select(cLottDataItem.LottNumb, a => a - 1)), out chartBindData);
                 intArrayList1.Add(numArray1);
                 cfitsAnaly.LottNumbHash = chartBindData;
                 // Counts the numbers of 6 or above. With five numbers drawn the count runs 0 to 5,
                 // which fits the six buckets of missYs01.
-                var num4 = cLottDataItem.LottNumb.FindAll(a => a >= 6).Count;
-                numArray1 = AnalyHelper.SetMissList(missYs01, Enumerable.Last(intArrayList4).ToArray(), num4, out chartBindData);
+                var bigCount = cLottDataItem.LottNumb.FindAll(a => a >= 6).Count;
+                numArray1 = AnalyHelper.SetMissList(missYs01, Enumerable.Last(intArrayList4).ToArray(), bigCount, out chartBindData);
                 intArrayList4.Add(numArray1);
                 cfitsAnaly.SizeThan = chartBindData;
                 // Odd count, also 0 to 5.
-                var num5 = cLottDataItem.LottNumb.FindAll(a => a % 2 == 1).Count;
-                numArray1 = AnalyHelper.SetMissList(missYs02, Enumerable.Last(intArrayList5).ToArray(), num5, out chartBindData);
+                var oddCount = cLottDataItem.LottNumb.FindAll(a => a % 2 == 1).Count;
+                numArray1 = AnalyHelper.SetMissList(missYs02, Enumerable.Last(intArrayList5).ToArray(), oddCount, out chartBindData);
                 intArrayList5.Add(numArray1);
                 cfitsAnaly.SingleDoubleThan = chartBindData;
                 // Counts how many drawn numbers appear in primeNumber, giving 0 to 5.
-                var num6 = cLottDataItem.LottNumb.FindAll(a => Enumerable.Contains(primeNumber, a)).Count;
-                numArray1 = AnalyHelper.SetMissList(missYs03, Enumerable.Last(intArrayList6).ToArray(), num6, out chartBindData);
+                var primeCount = cLottDataItem.LottNumb.FindAll(a => Enumerable.Contains(primeNumber, a)).Count;
+                numArray1 = AnalyHelper.SetMissList(missYs03, Enumerable.Last(intArrayList6).ToArray(), primeCount, out chartBindData);
                 intArrayList6.Add(numArray1);
                 cfitsAnaly.PrimeNumberThan = chartBindData;
                 // Span minus one. For 02 03 05 08 11 it is 11-2-1 = 8. Five distinct numbers from
-                // 1 to 11 give values from 3 to 9, within the 10 entries of num2.
-                var num7 = Enumerable.Max(cLottDataItem.LottNumb) - Enumerable.Min(cLottDataItem.LottNumb) - 1;
-                numArray1 = AnalyHelper.SetMissList(num2, Enumerable.Last(intArrayList2).ToArray(), num7, out chartBindData);
+                // 1 to 11 give values from 3 to 9, within the 10 entries of spacingLabels.
+                var spacing = Enumerable.Max(cLottDataItem.LottNumb) - Enumerable.Min(cLottDataItem.LottNumb) - 1;
+                numArray1 = AnalyHelper.SetMissList(spacingLabels, Enumerable.Last(intArrayList2).ToArray(), spacing, out chartBindData);
                 intArrayList2.Add(numArray1);
                 cfitsAnaly.Spacing = chartBindData;
                 // Last digit of the sum. For 2+3+5+8+11 = 29 it is 9, so the value always falls in
-                // 0 to 9, matching num3.
-                var num8 = Convert.ToInt32(Enumerable.Last(Enumerable.Sum(cLottDataItem.LottNumb).ToString()).ToString());
-                numArray1 = AnalyHelper.SetMissList(num3, Enumerable.Last(intArrayList3).ToArray(), num8, out chartBindData);
+                // 0 to 9, matching sumTailLabels.
+                var sumTail = Convert.ToInt32(Enumerable.Last(Enumerable.Sum(cLottDataItem.LottNumb).ToString()).ToString());
+                numArray1 = AnalyHelper.SetMissList(sumTailLabels, Enumerable.Last(intArrayList3).ToArray(), sumTail, out chartBindData);
                 intArrayList3.Add(numArray1);
                 cfitsAnaly.SumTial = chartBindData;
                 defaultList.Add(cfitsAnaly);
@@ -99,24 +99,24 @@ namespace elvaDex.ChartAllSee.C11X5
             }
             else
             {
-                var numList1 = new List<string> { "第一位", "第二位", "第三位", "第四位", "第五位" };
-                var numList2 = new List<int> { 0,1,2,3,4,5,6,7,8,9 };
+                var positionNames = new List<string> { "第一位", "第二位", "第三位", "第四位", "第五位" };
+                var forecastNumbers = new List<int> { 0,1,2,3,4,5,6,7,8,9 };
                 for (var index = 0; index < 5; ++index)
                 {
                     cfitsAnaly = new CFitsAnaly();
                     cfitsAnaly.LottNumb = new ChartLottNumber
                     {
-                        Nmuber = string.Format("{0} 推荐 ", numList1[index]),
+                        Nmuber = string.Format("{0} 推荐 ", positionNames[index]),
                         IsMerge = true
                     };
-                    cfitsAnaly.LottNumbHash = AnalyHelper.ForecastFormat(numList2, true);
-                    cfitsAnaly.Spacing = AnalyHelper.ForecastFormat(numList2, true);
-                    cfitsAnaly.SumTial = AnalyHelper.ForecastFormat(numList2, true);
+                    cfitsAnaly.LottNumbHash = AnalyHelper.ForecastFormat(forecastNumbers, true);
+                    cfitsAnaly.Spacing = AnalyHelper.ForecastFormat(forecastNumbers, true);
+                    cfitsAnaly.SumTial = AnalyHelper.ForecastFormat(forecastNumbers, true);
                     // The count categories have only the six outcomes 0 to 5, so their forecast
                     // rows offer only the first six options.
-                    cfitsAnaly.SizeThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(numList2, 6)), true);
-                    cfitsAnaly.SingleDoubleThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(numList2, 6)), true);
-                    cfitsAnaly.PrimeNumberThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(numList2, 6)), true);
+                    cfitsAnaly.SizeThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(forecastNumbers, 6)), true);
+                    cfitsAnaly.SingleDoubleThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(forecastNumbers, 6)), true);
+                    cfitsAnaly.PrimeNumberThan = AnalyHelper.ForecastFormat(Enumerable.ToList(Enumerable.Take(forecastNumbers, 6)), true);
                     defaultList.Add(cfitsAnaly);
                 }
             }
