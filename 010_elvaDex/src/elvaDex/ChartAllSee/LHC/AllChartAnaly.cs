@@ -32,10 +32,10 @@ namespace elvaDex.ChartAllSee.LHC
             int[] indexNumb = new int[0];
             ChartBindData bind = new ChartBindData();
 
-            foreach (var item1 in waitData)
+            foreach (var draw in waitData)
             {
                 item = new CAllChart();
-                item.LottNumb = (ChartLottNumber)AnalyHelper.GetFormatLottery(item1, 7, true);
+                item.LottNumb = (ChartLottNumber)AnalyHelper.GetFormatLottery(draw, 7, true);
                 //处理特码，屏蔽特码式样
                 string[] nubeSplit = item.LottNumb.Nmuber.Split(',');
                 // Only the first six numbers and the last one are kept, with the last marked as
@@ -44,7 +44,7 @@ namespace elvaDex.ChartAllSee.LHC
                 if (nubeSplit.Length >= 7)
                     item.LottNumb.Nmuber = string.Join(",", nubeSplit.Take(6)) + "#" + nubeSplit.Last();
                 //处理正选号码正态
-                indexNumb = AnalyHelper.SetLottNumbHash(allNumbHash, alltHashNumb.Last().ToArray(), item1.LottNumb.Select(a=>(a - 1)).ToList(), out bind);
+                indexNumb = AnalyHelper.SetLottNumbHash(allNumbHash, alltHashNumb.Last().ToArray(), draw.LottNumb.Select(a=>(a - 1)).ToList(), out bind);
                 alltHashNumb.Add(indexNumb);
                 item.LottNumbHash = bind;
                 analyData.Add(item);

@@ -45,43 +45,43 @@ namespace elvaDex.ChartAllSee.SSL
             ChartBindData bind = new ChartBindData();
             int a = 0;
 
-            foreach (var item1 in waitData)
+            foreach (var draw in waitData)
             {
                 item = new CFitsAnaly();
-                item.LottNumb = (ChartLottNumber)AnalyHelper.GetFormatLottery(item1, 7);
+                item.LottNumb = (ChartLottNumber)AnalyHelper.GetFormatLottery(draw, 7);
                 //处理号码分布模型数据
-                indexNumb = AnalyHelper.SetLottNumbHash(allSizeHash, alltHashNumb.Last().ToArray(), item1.LottNumb, out bind);
+                indexNumb = AnalyHelper.SetLottNumbHash(allSizeHash, alltHashNumb.Last().ToArray(), draw.LottNumb, out bind);
                 alltHashNumb.Add(indexNumb);
                 item.LottNumbHash = bind;
 
                 //项
                 //处理项大小模型数据
-                a = AnalyHelper.GetTwoSizeNumber(item1.LottNumb, 4);
+                a = AnalyHelper.GetTwoSizeNumber(draw.LottNumb, 4);
                 // The ratio lists hold indexes 0 to 3, matching the labels "0:4" to "3:1".
                 indexNumb = AnalyHelper.SetMissList(majorClassif, majorClassifNumb.Last().ToArray(), a, out bind);
                 majorClassifNumb.Add(indexNumb);
                 item.SizeThan = bind;
 
                 //项奇偶模型数据
-                a = AnalyHelper.GetTwoSingleDoubleNumber(item1.LottNumb);
+                a = AnalyHelper.GetTwoSingleDoubleNumber(draw.LottNumb);
                 indexNumb = AnalyHelper.SetMissList(singleDoubleClassif, singleDoubleClassifNumb.Last().ToArray(), a, out bind);
                 singleDoubleClassifNumb.Add(indexNumb);
                 item.SingleDoubleThan = bind;
 
                 //项质合模型数据
-                a = AnalyHelper.GetTwoPrimeNumberNumber(item1.LottNumb);
+                a = AnalyHelper.GetTwoPrimeNumberNumber(draw.LottNumb);
                 indexNumb = AnalyHelper.SetMissList(primeClassif, primeClassifNumb.Last().ToArray(), a, out bind);
                 primeClassifNumb.Add(indexNumb);
                 item.PrimeNumberThan = bind;
 
                 //处理跨度模型数据
-                a = item1.LottNumb.Max() - item1.LottNumb.Min();
+                a = draw.LottNumb.Max() - draw.LottNumb.Min();
                 indexNumb = AnalyHelper.SetMissList(allCountHash, alltJumpNumb.Last().ToArray(), a, out bind);
                 alltJumpNumb.Add(indexNumb);
                 item.Spacing = bind;
 
                 //处理和尾模型数据
-                a = int.Parse(item1.LottNumb.Sum().ToString().Last().ToString());
+                a = int.Parse(draw.LottNumb.Sum().ToString().Last().ToString());
                 indexNumb = AnalyHelper.SetMissList(allCountHash, alltSumTial.Last().ToArray(), a, out bind);
                 alltSumTial.Add(indexNumb);
                 item.SumTial = bind;
