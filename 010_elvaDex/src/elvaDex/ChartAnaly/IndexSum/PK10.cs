@@ -103,7 +103,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 		{
 			checked
 			{
-				List<SChartResultData> list = new List<SChartResultData>();
+				List<SChartResultData> result = new List<SChartResultData>();
 				string text = App.IndexSumProject.AnalyPositionItem.Name.ToString();
 				// There are two buckets by default, for the big/small, odd/even and
 				// prime/composite branches. If the name matches none of the checked words, the
@@ -119,14 +119,11 @@ namespace elvaDex.ChartAnaly.IndexSum
 					for (int i = 0; i < sourceData.Count; i++)
 					{
 						int index = sourceData[i].LottNumb.Sum();
-						List<int> list2 = sumValue;
-						int index2 = index;
-						int num = list2[index2];
-						list2[index2] = num + 1;
+						sumValue[index]++;
 					}
 					for (int j = 0; j < sumValue.Count; j++)
 					{
-						list.Add(new SChartResultData
+						result.Add(new SChartResultData
 						{
 							XLabel = j.ToString(),
 							YValue = sumValue[j],
@@ -140,27 +137,23 @@ namespace elvaDex.ChartAnaly.IndexSum
 					{
 						while (enumerator.MoveNext())
 						{
-							int index3;
+							int bucket;
 							// The boundary is 12. A sum of 11, such as 5 + 6, counts as small, and
 							// 12 or more counts as big.
 							if (enumerator.Current.LottNumb.Sum() < 12)
 							{
-								index3 = 0;
+								bucket = 0;
 							}
 							else
 							{
-								index3 = 1;
+								bucket = 1;
 							}
-							int index4 = index3;
-							List<int> list3 = sumValue;
-							int index5 = index4;
-							int num = list3[index5];
-							list3[index5] = num + 1;
+							sumValue[bucket]++;
 						}
 					}
 					for (int k = 0; k < sumValue.Count; k++)
 					{
-						list.Add(new SChartResultData
+						result.Add(new SChartResultData
 						{
 							XLabel = (k > 0) ? "大" : "小",
 							YValue = sumValue[k],
@@ -176,16 +169,13 @@ namespace elvaDex.ChartAnaly.IndexSum
 						{
 							zenleNo.Classs.CLottDataItem item = enumerator2.Current;
 							// Even sums go to bucket 0 and odd sums to bucket 1.
-							int index6 = (item.LottNumb.Sum() % 2 == 0) ? 0 : 1;
-							List<int> list4 = sumValue;
-							int index7 = index6;
-							int num = list4[index7];
-							list4[index7] = num + 1;
+							int bucket = (item.LottNumb.Sum() % 2 == 0) ? 0 : 1;
+							sumValue[bucket]++;
 						}
 					}
 					for (int l = 0; l < sumValue.Count; l++)
 					{
-						list.Add(new SChartResultData
+						result.Add(new SChartResultData
 						{
 							XLabel = (l > 0) ? "单" : "双",
 							YValue = sumValue[l],
@@ -202,16 +192,13 @@ namespace elvaDex.ChartAnaly.IndexSum
 						{
 							// Bucket 1 holds prime sums and bucket 0 holds the rest, which matches
 							// the labels built below.
-							int index8 = cpApi.IsPrimeNumber(enumerator3.Current.LottNumb.Sum()) ? 1 : 0;
-							List<int> list5 = sumValue;
-							int index9 = index8;
-							int num = list5[index9];
-							list5[index9] = num + 1;
+							int bucket = cpApi.IsPrimeNumber(enumerator3.Current.LottNumb.Sum()) ? 1 : 0;
+							sumValue[bucket]++;
 						}
 					}
 					for (int m = 0; m < sumValue.Count; m++)
 					{
-						list.Add(new SChartResultData
+						result.Add(new SChartResultData
 						{
 							XLabel = (m > 0) ? "质" : "合",
 							YValue = sumValue[m],
@@ -219,7 +206,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 						});
 					}
 				}
-				return list;
+				return result;
 			}
 		}
 
@@ -231,24 +218,22 @@ namespace elvaDex.ChartAnaly.IndexSum
 				List<int> sumValue = Enumerable.Range(0, 10).Select((int a) => 0).ToList<int>();
 				for (int i = 0; i < sourceData.Count; i++)
 				{
-					List<int> list = sumValue;
 					// Numbers 1 to 10 map to buckets 0 to 9. A 0 or any value above 10 throws,
 					// because the list has exactly ten entries.
 					int index = sourceData[i].LottNumb[0] - 1;
-					int num = list[index];
-					list[index] = num + 1;
+					sumValue[index]++;
 				}
-				List<SChartResultData> list2 = new List<SChartResultData>();
+				List<SChartResultData> result = new List<SChartResultData>();
 				for (int j = 0; j < sumValue.Count; j++)
 				{
-					list2.Add(new SChartResultData
+					result.Add(new SChartResultData
 					{
 						XLabel = (j + 1).ToString(),
 						YValue = sumValue[j],
 						YLabel = sumValue[j].ToString()
 					});
 				}
-				return list2;
+				return result;
 			}
 		}
 
@@ -290,11 +275,11 @@ namespace elvaDex.ChartAnaly.IndexSum
 						// This builds one character per number, in position order. A number of 6
 						// or more is big, so 3,8 gives "小大". A pattern that is not among the keys
 						// is skipped rather than added.
-						string text2 = string.Concat((from a in enumerator.Current.LottNumb
+						string pattern = string.Concat((from a in enumerator.Current.LottNumb
 						select (a >= 6) ? "大" : "小"));
-						if (sumValue.Keys.Contains(text2))
+						if (sumValue.Keys.Contains(pattern))
 						{
-							sumValue[text2]++;
+							sumValue[pattern]++;
 						}
 					}
 				}
@@ -305,11 +290,11 @@ namespace elvaDex.ChartAnaly.IndexSum
 				{
 					while (enumerator.MoveNext())
 					{
-						string text2 = string.Concat((from a in enumerator.Current.LottNumb
+						string pattern = string.Concat((from a in enumerator.Current.LottNumb
 						select (a % 2 == 0) ? "双" : "单").ToArray<string>());
-						if (sumValue.Keys.Contains(text2))
+						if (sumValue.Keys.Contains(pattern))
 						{
-							sumValue[text2]++;
+							sumValue[pattern]++;
 						}
 					}
 				}
@@ -320,11 +305,11 @@ namespace elvaDex.ChartAnaly.IndexSum
 				{
 					while (enumerator.MoveNext())
 					{
-						string text2 = string.Concat((from a in enumerator.Current.LottNumb
+						string pattern = string.Concat((from a in enumerator.Current.LottNumb
 						select "0123456789".Contains(a.ToString()) ? "质" : "合").ToArray<string>());
-						if (sumValue.Keys.Contains(text2))
+						if (sumValue.Keys.Contains(pattern))
 						{
-							sumValue[text2]++;
+							sumValue[pattern]++;
 						}
 					}
 				}
@@ -360,24 +345,20 @@ namespace elvaDex.ChartAnaly.IndexSum
 					{
 						index = 1;
 					}
-					int index2 = index;
-					List<int> list = sumValue;
-					int index3 = index2;
-					int num = list[index3];
-					list[index3] = num + 1;
+					sumValue[index]++;
 				}
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			for (int i = 0; i < sumValue.Count; i++)
 			{
-				list2.Add(new SChartResultData
+				result.Add(new SChartResultData
 				{
 					XLabel = ((i > 0) ? "大" : "小"),
 					YValue = sumValue[i],
 					YLabel = sumValue[i].ToString()
 				});
 			}
-			return list2;
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -390,23 +371,20 @@ namespace elvaDex.ChartAnaly.IndexSum
 				while (enumerator.MoveNext())
 				{
 					int index = (enumerator.Current.LottNumb.First<int>() % 2 == 0) ? 0 : 1;
-					List<int> list = sumValue;
-					int index2 = index;
-					int num = list[index2];
-					list[index2] = num + 1;
+					sumValue[index]++;
 				}
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			for (int i = 0; i < sumValue.Count; i++)
 			{
-				list2.Add(new SChartResultData
+				result.Add(new SChartResultData
 				{
 					XLabel = ((i > 0) ? "单" : "双"),
 					YValue = sumValue[i],
 					YLabel = sumValue[i].ToString()
 				});
 			}
-			return list2;
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -423,91 +401,82 @@ namespace elvaDex.ChartAnaly.IndexSum
 					// prime, and "10" is not found in the string. Bucket 1 is prime, which matches
 					// the 质 label.
 					int index = "2 3 5 7".Contains(item.LottNumb.First<int>().ToString()) ? 1 : 0;
-					List<int> list = sumValue;
-					int index2 = index;
-					int num = list[index2];
-					list[index2] = num + 1;
+					sumValue[index]++;
 				}
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			for (int i = 0; i < sumValue.Count; i++)
 			{
-				list2.Add(new SChartResultData
+				result.Add(new SChartResultData
 				{
 					XLabel = ((i > 0) ? "质" : "合"),
 					YValue = sumValue[i],
 					YLabel = sumValue[i].ToString()
 				});
 			}
-			return list2;
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private List<SChartResultData> LouSou(List<zenleNo.Classs.CLottDataItem> sourceData)
 		{
 			List<int> sumValue = Enumerable.Range(0, 3).Select((int a) => 0).ToList<int>();
-			int num = 3;
-			int num2 = 0;
+			int divisor = 3;
+			int remainder = 0;
 			for (int i = 0; i < sourceData.Count; i++)
 			{
 				// The remainder falls in 0 to 2, and it is also the bar label. For example, 10 % 3
 				// gives 1 and 9 % 3 gives 0.
-				num2 = sourceData[i].LottNumb.First<int>() % num;
-				List<int> list = sumValue;
-				int index = num2;
-				int num3 = list[index];
-				list[index] = num3 + 1;
+				remainder = sourceData[i].LottNumb.First<int>() % divisor;
+				sumValue[remainder]++;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			for (int j = 0; j < sumValue.Count; j++)
 			{
-				list2.Add(new SChartResultData
+				result.Add(new SChartResultData
 				{
 					XLabel = j.ToString(),
 					YValue = sumValue[j],
 					YLabel = sumValue[j].ToString()
 				});
 			}
-			return list2;
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private List<SChartResultData> RuShou(List<zenleNo.Classs.CLottDataItem> sourceData)
 		{
-			int num = 5;
+			int divisor = 5;
 			string text = App.IndexSumProject.AnalyPositionItem.Name.ToString();
 			// The divisor comes from the item name. 初 gives 4 buckets, and any other name gives 5.
 			// The modulus is always smaller than the bucket count, so the index stays in range.
 			if (text.Contains("RuSi"))
 			{
-				num = 4;
+				divisor = 4;
 			}
 			else if (text.Contains("RuWu"))
 			{
-				num = 5;
+				divisor = 5;
 			}
-			List<int> sumValue = Enumerable.Range(0, num).Select((int a) => 0).ToList<int>();
-			int num2 = 0;
+			List<int> sumValue = Enumerable.Range(0, divisor).Select((int a) => 0).ToList<int>();
+			int remainder = 0;
 			for (int i = 0; i < sourceData.Count; i++)
 			{
 				// This counts only the first formatted number, using the divisor chosen above.
-				num2 = sourceData[i].LottNumb.First<int>() % num;
-				List<int> list = sumValue;
-				int index = num2;
-				int num3 = list[index];
-				list[index] = num3 + 1;
+				remainder = sourceData[i].LottNumb.First<int>() % divisor;
+				sumValue[remainder]++;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			for (int j = 0; j < sumValue.Count; j++)
 			{
-				list2.Add(new SChartResultData
+				result.Add(new SChartResultData
 				{
 					XLabel = j.ToString(),
 					YValue = sumValue[j],
 					YLabel = sumValue[j].ToString()
 				});
 			}
-			return list2;
+			return result;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -520,20 +489,20 @@ namespace elvaDex.ChartAnaly.IndexSum
 				int[] array = new int[PublicExtendedFun.ToPlanFormulaDefaultSetUp(App.IndexSumProject.AnalyPositionItem.Name).MaxCount + 1];
 				for (int i = 0; i < sourceData.Count; i++)
 				{
-					int num = sourceData[i].LottNumb.Sum();
-					array[num]++;
+					int sum = sourceData[i].LottNumb.Sum();
+					array[sum]++;
 				}
-				List<SChartResultData> list = new List<SChartResultData>();
+				List<SChartResultData> result = new List<SChartResultData>();
 				for (int j = 0; j < array.Length; j++)
 				{
-					list.Add(new SChartResultData
+					result.Add(new SChartResultData
 					{
 						XLabel = j.ToString(),
 						YValue = array[j],
 						YLabel = array[j].ToString()
 					});
 				}
-				return list;
+				return result;
 			}
 		}
 
@@ -546,26 +515,23 @@ namespace elvaDex.ChartAnaly.IndexSum
 				for (int i = 0; i < sourceData.Count; i++)
 				{
 					// The sum covers every formatted number in the draw.
-					int num = sourceData[i].LottNumb.Sum();
+					int sum = sourceData[i].LottNumb.Sum();
 					// This takes the last decimal digit of the sum, so 17 goes to bucket 7. For
-					// the non-negative sums seen here this equals num % 10.
-					int index = int.Parse(num.ToString().Last<char>().ToString());
-					List<int> list = sumValue;
-					int index2 = index;
-					int num2 = list[index2];
-					list[index2] = num2 + 1;
+					// the non-negative sums seen here this equals sum % 10.
+					int index = int.Parse(sum.ToString().Last<char>().ToString());
+					sumValue[index]++;
 				}
-				List<SChartResultData> list2 = new List<SChartResultData>();
+				List<SChartResultData> result = new List<SChartResultData>();
 				for (int j = 0; j < sumValue.Count; j++)
 				{
-					list2.Add(new SChartResultData
+					result.Add(new SChartResultData
 					{
 						XLabel = j.ToString(),
 						YValue = sumValue[j],
 						YLabel = sumValue[j].ToString()
 					});
 				}
-				return list2;
+				return result;
 			}
 		}
 
@@ -573,18 +539,18 @@ namespace elvaDex.ChartAnaly.IndexSum
 		private List<SChartResultData> LongHu(List<zenleNo.Classs.CLottDataItem> sourceData)
 		{
 			List<int> sumValue = Enumerable.Range(0, 2).Select((int a) => 0).ToList<int>();
-			int num = 0;
+			int first = 0;
 			int index = 0;
 			using (List<zenleNo.Classs.CLottDataItem>.Enumerator enumerator = sourceData.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
 					zenleNo.Classs.CLottDataItem item = enumerator.Current;
-					num = item.LottNumb[0];
-					int num2 = item.LottNumb[1];
+					first = item.LottNumb[0];
+					int second = item.LottNumb[1];
 					// Only the first two formatted numbers are compared. A strictly larger first
 					// number counts as 龙 (index 1), and a tie falls to 虎 (index 0).
-					if (num > num2)
+					if (first > second)
 					{
 						index = 1;
 					}
@@ -592,13 +558,10 @@ namespace elvaDex.ChartAnaly.IndexSum
 					{
 						index = 0;
 					}
-					List<int> list = sumValue;
-					int index2 = index;
-					int num3 = list[index2];
-					list[index2] = num3 + 1;
+					sumValue[index]++;
 				}
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			// The order of this array must match the bucket indices set above: index 0 is 虎 and
 			// index 1 is 龙.
 			string[] array = new string[]
@@ -608,14 +571,14 @@ namespace elvaDex.ChartAnaly.IndexSum
 			};
 			for (int i = 0; i < sumValue.Count; i++)
 			{
-				list2.Add(new SChartResultData
+				result.Add(new SChartResultData
 				{
 					XLabel = array[i],
 					YValue = sumValue[i],
 					YLabel = sumValue[i].ToString()
 				});
 			}
-			return list2;
+			return result;
 		}
 	}
 }
