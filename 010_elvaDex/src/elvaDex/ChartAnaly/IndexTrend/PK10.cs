@@ -97,37 +97,36 @@ namespace elvaDex.ChartAnaly.IndexTrend
 			{
 				foreach (zenleNo.Classs.CLottDataItem dataItem in sourceData)
 				{
-					int num;
+					int value;
 					// A sum below 12 counts as small (0), 12 and above as big (1). Example:
 					// numbers 3 and 8 sum to 11, small; 4 and 8 sum to 12, big.
 					if (dataItem.LottNumb.Sum() < 12)
 					{
-						num = 0;
+						value = 0;
 					}
 					else
 					{
-						num = 1;
+						value = 1;
 					}
-					int num2 = num;
 					list.Add(new SChartResultData
 					{
 						XLabel = dataItem.LottIssue,
-						YValue = num2,
-						YLabel = ((num2 > 0) ? zalvaVia.ClassTypes.PK10.FormatData.BigSmall._DaYuFen.Value(34) : zalvaVia.ClassTypes.PK10.FormatData.BigSmall._XiaoYuFen.Value(35))
+						YValue = value,
+						YLabel = ((value > 0) ? zalvaVia.ClassTypes.PK10.FormatData.BigSmall._DaYuFen.Value(34) : zalvaVia.ClassTypes.PK10.FormatData.BigSmall._XiaoYuFen.Value(35))
 					});
 				}
 			}
 			else if (text.Contains(zalvaVia.ClassTypes.PK10.FormatData.BigIssue._3_1_9.Value(36)))
 			{
-				foreach (zenleNo.Classs.CLottDataItem dataItem2 in sourceData)
+				foreach (zenleNo.Classs.CLottDataItem dataItem in sourceData)
 				{
 					// Odd sums map to 1, even sums to 0.
-					int num3 = (dataItem2.LottNumb.Sum() % 2 != 0) ? 1 : 0;
+					int value = (dataItem.LottNumb.Sum() % 2 != 0) ? 1 : 0;
 					list.Add(new SChartResultData
 					{
-						XLabel = dataItem2.LottIssue,
-						YValue = num3,
-						YLabel = ((num3 > 0) ? zalvaVia.ClassTypes.PK10.FormatData.OddEven._QiShu.Value(37) : zalvaVia.ClassTypes.PK10.FormatData.OddEven._OuShu.Value(38))
+						XLabel = dataItem.LottIssue,
+						YValue = value,
+						YLabel = ((value > 0) ? zalvaVia.ClassTypes.PK10.FormatData.OddEven._QiShu.Value(37) : zalvaVia.ClassTypes.PK10.FormatData.OddEven._OuShu.Value(38))
 					});
 				}
 			}
@@ -135,14 +134,14 @@ namespace elvaDex.ChartAnaly.IndexTrend
 			{
 				// One instance serves the whole loop instead of one per draw.
 				lanleTor.ICpApi cpApi = new lanleTor.CpApi();
-				foreach (zenleNo.Classs.CLottDataItem dataItem3 in sourceData)
+				foreach (zenleNo.Classs.CLottDataItem dataItem in sourceData)
 				{
-					int num4 = cpApi.IsPrimeNumber(dataItem3.LottNumb.Sum()) ? 1 : 0;
+					int value = cpApi.IsPrimeNumber(dataItem.LottNumb.Sum()) ? 1 : 0;
 					list.Add(new SChartResultData
 					{
-						XLabel = dataItem3.LottIssue,
-						YValue = num4,
-						YLabel = ((num4 > 0) ? zalvaVia.ClassTypes.PK10.FormatData.ComboNumber._ZhiShu.Value(40) : zalvaVia.ClassTypes.PK10.FormatData.ComboNumber._FeiZhiShu.Value(41))
+						XLabel = dataItem.LottIssue,
+						YValue = value,
+						YLabel = ((value > 0) ? zalvaVia.ClassTypes.PK10.FormatData.ComboNumber._ZhiShu.Value(40) : zalvaVia.ClassTypes.PK10.FormatData.ComboNumber._FeiZhiShu.Value(41))
 					});
 				}
 			}
@@ -170,22 +169,21 @@ namespace elvaDex.ChartAnaly.IndexTrend
 			string text = zalvaVia.App.IndexTrendProject.AnalyPositionItem.Name.ToString();
 			foreach (zenleNo.Classs.CLottDataItem dataItem in sourceData)
 			{
-				int num;
+				int value;
 				// Numbers 1..5 are small (0), 6 and above big (1).
 				if (dataItem.LottNumb.First<int>() < 6)
 				{
-					num = 0;
+					value = 0;
 				}
 				else
 				{
-					num = 1;
+					value = 1;
 				}
-				int num2 = num;
 				list.Add(new SChartResultData
 				{
 					XLabel = dataItem.LottIssue,
-					YValue = num2,
-					YLabel = ((num2 > 0) ? zalvaVia.ClassTypes.PK10.FormatData.BigSmall._DaYuFen.Value(42) : zalvaVia.ClassTypes.PK10.FormatData.BigSmall._XiaoYuFen.Value(43))
+					YValue = value,
+					YLabel = ((value > 0) ? zalvaVia.ClassTypes.PK10.FormatData.BigSmall._DaYuFen.Value(42) : zalvaVia.ClassTypes.PK10.FormatData.BigSmall._XiaoYuFen.Value(43))
 				});
 			}
 			return list;
@@ -233,16 +231,16 @@ namespace elvaDex.ChartAnaly.IndexTrend
 		{
 			List<SChartResultData> list = new List<SChartResultData>();
 			// Remainder by 3, so values are always 0, 1 or 2 for non-negative numbers.
-			int num = 3;
-			int num2 = 0;
+			int divisor = 3;
+			int remainder = 0;
 			foreach (zenleNo.Classs.CLottDataItem dataItem in sourceData)
 			{
-				num2 = dataItem.LottNumb.First<int>() % num;
+				remainder = dataItem.LottNumb.First<int>() % divisor;
 				list.Add(new SChartResultData
 				{
 					XLabel = dataItem.LottIssue,
-					YValue = num2,
-					YLabel = num2.ToString()
+					YValue = remainder,
+					YLabel = remainder.ToString()
 				});
 			}
 			return list;
@@ -315,28 +313,28 @@ namespace elvaDex.ChartAnaly.IndexTrend
 		private List<SChartResultData> LongHu(List<zenleNo.Classs.CLottDataItem> sourceData)
 		{
 			List<SChartResultData> list = new List<SChartResultData>();
-			int num = 0;
+			int value = 0;
 			string yLabel;
 			foreach (zenleNo.Classs.CLottDataItem dataItem in sourceData)
 			{
 				// Needs at least two numbers per draw, or indexing throws.
-				int num2 = dataItem.LottNumb[0];
-				int num3 = dataItem.LottNumb[1];
+				int first = dataItem.LottNumb[0];
+				int second = dataItem.LottNumb[1];
 				// Equal numbers count as the second case (0), not the first.
-				if (num2 > num3)
+				if (first > second)
 				{
-					num = 1;
+					value = 1;
 					yLabel = zalvaVia.ClassTypes.PK10.FormatData.DragonTiger._Long.Value(51);
 				}
 				else
 				{
-					num = 0;
+					value = 0;
 					yLabel = zalvaVia.ClassTypes.PK10.FormatData.DragonTiger._Hu.Value(52);
 				}
 				list.Add(new SChartResultData
 				{
 					XLabel = dataItem.LottIssue,
-					YValue = num,
+					YValue = value,
 					YLabel = yLabel
 				});
 			}
