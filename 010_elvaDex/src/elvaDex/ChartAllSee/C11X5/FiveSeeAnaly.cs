@@ -26,13 +26,13 @@ namespace elvaDex.ChartAllSee.C11X5
             var cfitsAnaly = new CFitsAnaly();
             // Each history list starts with one all-zero array so that Last() has a previous row
             // for the first draw. The seed is removed after the loop.
-            var intArrayList1 = new List<int[]> { new int[11] };
-            var intArrayList2 = new List<int[]> { new int[11] };
-            var intArrayList3 = new List<int[]> { new int[10] };
-            var intArrayList4 = new List<int[]> { new int[6] };
-            var intArrayList5 = new List<int[]> { new int[6] };
-            var intArrayList6 = new List<int[]> { new int[6] };
-            var numArray1 = new int[0];
+            var numberRows = new List<int[]> { new int[11] };
+            var spacingRows = new List<int[]> { new int[11] };
+            var sumTailRows = new List<int[]> { new int[10] };
+            var bigCountRows = new List<int[]> { new int[6] };
+            var oddCountRows = new List<int[]> { new int[6] };
+            var primeCountRows = new List<int[]> { new int[6] };
+            var missRow = new int[0];
             var chartBindData = new ChartBindData();
             var primeNumber = new[] { 1, 2, 3, 5, 7, 11 };
             foreach (var cLottDataItem in waitData)
@@ -41,47 +41,47 @@ namespace elvaDex.ChartAllSee.C11X5
                 cfitsAnaly.LottNumb = AnalyHelper.GetFormatLottery(cLottDataItem, 6, true);
                 // Draw numbers 1 to 11 are shifted to indexes 0 to 10 to line up with the 11
                 // entries of numberLabels.
-                numArray1 = AnalyHelper.SetLottNumbHash(numberLabels, Enumerable.Last(intArrayList1).ToArray(), Enumerable.ToList(Enumerable.Select(cLottDataItem.LottNumb, a => a - 1)), out chartBindData);
-                intArrayList1.Add(numArray1);
+                missRow = AnalyHelper.SetLottNumbHash(numberLabels, Enumerable.Last(numberRows).ToArray(), Enumerable.ToList(Enumerable.Select(cLottDataItem.LottNumb, a => a - 1)), out chartBindData);
+                numberRows.Add(missRow);
                 cfitsAnaly.LottNumbHash = chartBindData;
                 // Counts the numbers of 6 or above. With five numbers drawn the count runs 0 to 5,
                 // which fits the six buckets of missYs01.
                 var bigCount = cLottDataItem.LottNumb.FindAll(a => a >= 6).Count;
-                numArray1 = AnalyHelper.SetMissList(missYs01, Enumerable.Last(intArrayList4).ToArray(), bigCount, out chartBindData);
-                intArrayList4.Add(numArray1);
+                missRow = AnalyHelper.SetMissList(missYs01, Enumerable.Last(bigCountRows).ToArray(), bigCount, out chartBindData);
+                bigCountRows.Add(missRow);
                 cfitsAnaly.SizeThan = chartBindData;
                 // Odd count, also 0 to 5.
                 var oddCount = cLottDataItem.LottNumb.FindAll(a => a % 2 == 1).Count;
-                numArray1 = AnalyHelper.SetMissList(missYs02, Enumerable.Last(intArrayList5).ToArray(), oddCount, out chartBindData);
-                intArrayList5.Add(numArray1);
+                missRow = AnalyHelper.SetMissList(missYs02, Enumerable.Last(oddCountRows).ToArray(), oddCount, out chartBindData);
+                oddCountRows.Add(missRow);
                 cfitsAnaly.SingleDoubleThan = chartBindData;
                 // Counts how many drawn numbers appear in primeNumber, giving 0 to 5.
                 var primeCount = cLottDataItem.LottNumb.FindAll(a => Enumerable.Contains(primeNumber, a)).Count;
-                numArray1 = AnalyHelper.SetMissList(missYs03, Enumerable.Last(intArrayList6).ToArray(), primeCount, out chartBindData);
-                intArrayList6.Add(numArray1);
+                missRow = AnalyHelper.SetMissList(missYs03, Enumerable.Last(primeCountRows).ToArray(), primeCount, out chartBindData);
+                primeCountRows.Add(missRow);
                 cfitsAnaly.PrimeNumberThan = chartBindData;
                 // Span minus one. For 02 03 05 08 11 it is 11-2-1 = 8. Five distinct numbers from
                 // 1 to 11 give values from 3 to 9, within the 10 entries of spacingLabels.
                 var spacing = Enumerable.Max(cLottDataItem.LottNumb) - Enumerable.Min(cLottDataItem.LottNumb) - 1;
-                numArray1 = AnalyHelper.SetMissList(spacingLabels, Enumerable.Last(intArrayList2).ToArray(), spacing, out chartBindData);
-                intArrayList2.Add(numArray1);
+                missRow = AnalyHelper.SetMissList(spacingLabels, Enumerable.Last(spacingRows).ToArray(), spacing, out chartBindData);
+                spacingRows.Add(missRow);
                 cfitsAnaly.Spacing = chartBindData;
                 // Last digit of the sum. For 2+3+5+8+11 = 29 it is 9, so the value always falls in
                 // 0 to 9, matching sumTailLabels.
                 var sumTail = Convert.ToInt32(Enumerable.Last(Enumerable.Sum(cLottDataItem.LottNumb).ToString()).ToString());
-                numArray1 = AnalyHelper.SetMissList(sumTailLabels, Enumerable.Last(intArrayList3).ToArray(), sumTail, out chartBindData);
-                intArrayList3.Add(numArray1);
+                missRow = AnalyHelper.SetMissList(sumTailLabels, Enumerable.Last(sumTailRows).ToArray(), sumTail, out chartBindData);
+                sumTailRows.Add(missRow);
                 cfitsAnaly.SumTial = chartBindData;
                 defaultList.Add(cfitsAnaly);
             }
             // Drop the seed arrays so the summary rows count only real draws. If waitData is
             // empty, these lists end up empty.
-            intArrayList1.RemoveAt(0);
-            intArrayList2.RemoveAt(0);
-            intArrayList3.RemoveAt(0);
-            intArrayList4.RemoveAt(0);
-            intArrayList5.RemoveAt(0);
-            intArrayList6.RemoveAt(0);
+            numberRows.RemoveAt(0);
+            spacingRows.RemoveAt(0);
+            sumTailRows.RemoveAt(0);
+            bigCountRows.RemoveAt(0);
+            oddCountRows.RemoveAt(0);
+            primeCountRows.RemoveAt(0);
             // Only the span and sum-tail columns get a connecting line path. Each uses its own
             // style argument.
             AnalyHelper.SetChartLinePath(Enumerable.ToArray(Enumerable.Select(defaultList, a => a.Spacing)), 2);
@@ -129,12 +129,12 @@ namespace elvaDex.ChartAllSee.C11X5
             // The average, longest-run and longest-gap rows are built from the same six history
             // lists, in a fixed order after the forecast rows. The carry-over above relies on this
             // order.
-            cfitsAnaly.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(intArrayList1));
-            cfitsAnaly.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(intArrayList2));
-            cfitsAnaly.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(intArrayList3));
-            cfitsAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(intArrayList4));
-            cfitsAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(intArrayList5));
-            cfitsAnaly.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(intArrayList6));
+            cfitsAnaly.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(numberRows));
+            cfitsAnaly.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(spacingRows));
+            cfitsAnaly.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(sumTailRows));
+            cfitsAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(bigCountRows));
+            cfitsAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(oddCountRows));
+            cfitsAnaly.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(primeCountRows));
             defaultList.Add(cfitsAnaly);
             cfitsAnaly = new CFitsAnaly();
             cfitsAnaly.LottNumb = new ChartLottNumber
@@ -142,12 +142,12 @@ namespace elvaDex.ChartAllSee.C11X5
                 Nmuber = "2 连 最大",
                 IsMerge = true
             };
-            cfitsAnaly.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(intArrayList1));
-            cfitsAnaly.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(intArrayList2));
-            cfitsAnaly.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(intArrayList3));
-            cfitsAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(intArrayList4));
-            cfitsAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(intArrayList5));
-            cfitsAnaly.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(intArrayList6));
+            cfitsAnaly.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(numberRows));
+            cfitsAnaly.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(spacingRows));
+            cfitsAnaly.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(sumTailRows));
+            cfitsAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(bigCountRows));
+            cfitsAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(oddCountRows));
+            cfitsAnaly.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxConnect(primeCountRows));
             defaultList.Add(cfitsAnaly);
             cfitsAnaly = new CFitsAnaly();
             cfitsAnaly.LottNumb = new ChartLottNumber
@@ -155,12 +155,12 @@ namespace elvaDex.ChartAllSee.C11X5
                 Nmuber = "3 开 最大",
                 IsMerge = true
             };
-            cfitsAnaly.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(intArrayList1));
-            cfitsAnaly.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(intArrayList2));
-            cfitsAnaly.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(intArrayList3));
-            cfitsAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(intArrayList4));
-            cfitsAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(intArrayList5));
-            cfitsAnaly.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(intArrayList6));
+            cfitsAnaly.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(numberRows));
+            cfitsAnaly.Spacing = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(spacingRows));
+            cfitsAnaly.SumTial = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(sumTailRows));
+            cfitsAnaly.SizeThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(bigCountRows));
+            cfitsAnaly.SingleDoubleThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(oddCountRows));
+            cfitsAnaly.PrimeNumberThan = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(primeCountRows));
             defaultList.Add(cfitsAnaly);
             // The store is cleared only after the forecast rows above have been copied out of it.
             // Clearing earlier would leave nothing to carry over.
