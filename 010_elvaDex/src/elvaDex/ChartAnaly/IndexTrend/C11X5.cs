@@ -224,13 +224,13 @@ namespace elvaDex.ChartAnaly.IndexTrend
         private List<SChartResultData> LouSou(List<CLottDataItem> sourceData)
         {
             List<SChartResultData> resultData = new List<SChartResultData>();
-            int num = 3;
+            int divisor = 3;
             int val = 0;
             foreach (var item in sourceData)
             {
                 // The remainder of the first number by 3 lies in 0 to 2. For example, 11 gives 2
                 // and 9 gives 0.
-                val = item.LottNumb.First() % num;
+                val = item.LottNumb.First() % divisor;
                 resultData.Add(new SChartResultData()
                 {
                     XLabel = item.LottIssue,
@@ -248,24 +248,24 @@ namespace elvaDex.ChartAnaly.IndexTrend
         /// <returns></returns>
         private List<SChartResultData> RuShou(List<CLottDataItem> sourceData)
         {
-            int num = 5;
+            int divisor = 5;
             var posName = App.IndexTrendProject.AnalyPositionItem.Name.ToString();
             // 四码 is tested first, so a name containing both markers uses 4. Any name with neither
             // marker keeps the default of 5.
             if (posName.Contains("RuSi") == true)
             {
-                num = 4;
+                divisor = 4;
             }
             else if (posName.Contains("RuWu") == true)
             {
-                num = 5;
+                divisor = 5;
             }
             List<SChartResultData> resultData = new List<SChartResultData>();
             int val = 0;
             foreach (var item in sourceData)
             {
-                // The remainder lies in 0 to num-1. With num 4, the number 11 gives 3.
-                val = item.LottNumb.First() % num;
+                // The remainder lies in 0 to divisor-1. With divisor 4, the number 11 gives 3.
+                val = item.LottNumb.First() % divisor;
                 resultData.Add(new SChartResultData()
                 {
                     XLabel = item.LottIssue,
