@@ -321,12 +321,12 @@ namespace cyneRio.PlanFormula.K3
         /// </summary>
         private void LouSou()
         {
-            int num = 3;
+            int divisor = 3;
             string str = string.Empty;
             for (int i = 0; i < _allLottNumb.Count; i++)
             {
                 // The first digit is taken mod 3, e.g. 5 gives "2".
-                str = (_allLottNumb[i].First() % num).ToString();
+                str = (_allLottNumb[i].First() % divisor).ToString();
                 if (_planItem.NowFormulaData.Last().ForecastValue.Contains(str)) _allLottNumb[i] = null;
             }
         }
@@ -381,21 +381,21 @@ namespace cyneRio.PlanFormula.K3
             int count = _planItem.ChoiceItemName.ToAnalyPosition().Count;
             // If neither name matches, first % int.MaxValue leaves the first digit unchanged, so
             // it is compared as is.
-            int num= int.MaxValue;
+            int divisor= int.MaxValue;
             // four is tested before three, so a name containing both uses mod 4.
             if (_planItem.ChoiceItemName.ToString().Contains(EK3.four))
             {
-                num = 4;
+                divisor = 4;
             }
             else if (_planItem.ChoiceItemName.ToString().Contains(EK3.three))
             {
-                num = 5;
+                divisor = 5;
             }
             string str = string.Empty;
             for (int i = 0; i < _allLottNumb.Count; i++)
             {
                 // For example, 6 % 4 gives "2" and 6 % 5 gives "1".
-                str = (_allLottNumb[i].First() % num).ToString();
+                str = (_allLottNumb[i].First() % divisor).ToString();
                 if (_planItem.NowFormulaData.Last().ForecastValue.Contains(str)) _allLottNumb[i] = null;
             }
         }
