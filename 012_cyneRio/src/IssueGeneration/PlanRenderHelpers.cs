@@ -101,7 +101,7 @@ namespace IssueGeneration
 			if ( String.IsNullOrEmpty( ( String )text ) )
 				return new System.Drawing.SizeF();
 
-			Graphics graphics = new cyneRio.NewGraphics().PDw9Vf0W8();
+			Graphics graphics = new cyneRio.NewGraphics().GetGraphics;
 			// Sizes are in points.
 			graphics.PageUnit = GraphicsUnit.Point;
 			graphics.SmoothingMode = SmoothingMode.HighQuality;
