@@ -38,7 +38,7 @@ namespace LotteryPlanning
 
                     // The seed comes from SearchCode and the plan's first issue, so rebuilding
                     // gives each plan the same numbers.
-                    int seed = PlanMath.NumberHelpers.ComputeSeed(((CFormulaSearchData)a).SearchCode, DigitUtils.IssueFormatter.BplDK6uuv(plan.PlanIssues.First(), 3));
+                    int seed = PlanMath.NumberHelpers.ComputeSeed(((CFormulaSearchData)a).SearchCode, cyneRio.ExtendedFun.ToEndInt(plan.PlanIssues.First(), 3));
                     random = new Random(seed);
 
                     plan.ForecastValue = PlanMath.NumberHelpers.PickRandomNumbers(((CFormulaSearchData)a).AllLottNumb, random, ((CFormulaSearchData)a).CodeCount);

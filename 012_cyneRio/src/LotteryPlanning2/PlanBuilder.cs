@@ -61,7 +61,7 @@ namespace LotteryPlanning2
                     }
                     // The seed comes from the search code and the plan's first issue, so a plan
                     // starting at the same issue always gets the same numbers.
-                    num3 = NumberHelpers.ComputeSeed(((CFormulaSearchData) a).SearchCode, IssueFormatter.BplDK6uuv(pd.PlanIssues.First<string>(), 3));
+                    num3 = NumberHelpers.ComputeSeed(((CFormulaSearchData) a).SearchCode, cyneRio.ExtendedFun.ToEndInt(pd.PlanIssues.First<string>(), 3));
                     r = new Random(num3);
                     pd.ForecastValue = NumberHelpers.PickRandomNumbers(((CFormulaSearchData) a).AllLottNumb, r, ((CFormulaSearchData) a).CodeCount);
                 }
