@@ -100,11 +100,11 @@ namespace PlanDispatch
                         break;
 
                     case EGameTypeGroup.CQSSC:
-                        result = new OkMBUyhw170EGSikil.PlanReportBuilder().BuildText(planItems);
+                        result = new cyneRio.PlanReportBuilder().BuildText(planItems);
                         break;
 
                     case EGameTypeGroup.FC3D:
-                        result = new LotteryPlanReportsLegacy.LegacyPlanReportBuilder().BOgFdia9e(planItems);
+                        result = new LotteryPlanReportsLegacy.LegacyPlanReportBuilder().BuildText(planItems);
                         break;
                     case EGameTypeGroup.PL3:
                         result = new PlanMessages.PlanMessageBuilder().GetPlanMessage(planItems);
@@ -158,11 +158,11 @@ namespace PlanDispatch
                         break;
 
                     case EGameTypeGroup.CQSSC:
-                        result = new OkMBUyhw170EGSikil.PlanReportBuilder().BuildReportImage(planItems);
+                        result = new cyneRio.PlanReportBuilder().BuildReportImage(planItems);
                         break;
 
                     case EGameTypeGroup.FC3D:
-                        result = new LotteryPlanReportsLegacy.LegacyPlanReportBuilder().ODUNM8E1D(planItems);
+                        result = new LotteryPlanReportsLegacy.LegacyPlanReportBuilder().BuildReportImage(planItems);
                         break;
                     case EGameTypeGroup.PL3:
                         result = new PlanMessages.PlanMessageBuilder().RenderPlanImage(planItems);
