@@ -38,7 +38,7 @@ namespace ChartAnalysis4 {
                 case EGameTypeGroup.GeDan:
                     return new LotteryChartAnalysis9.LotteryChartBuilder().BuildAnalysis();
                 case EGameTypeGroup.ZhuanShi:
-                    return new ChartAnalysis11.LotteryChartAnalyzer().VpYTtym3h0();
+                    return new ChartAnalysis11.LotteryChartAnalyzer().GetChartAnalyResult();
             }
             // Reached for any group without a case.
             return analyResultData;
