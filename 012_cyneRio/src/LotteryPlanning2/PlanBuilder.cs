@@ -17,13 +17,13 @@ namespace LotteryPlanning2
         /// </summary>
         internal static List<CPlanData> BuildPlans(object a)
         {
-            List<CPlanData> list = new List<CPlanData>();
+            List<CPlanData> plans = new List<CPlanData>();
             Random r = null;
             string item = string.Empty;
             CPlanData pd = null;
             int num3 = 0;
-            int num4;
-            bool flag = false;
+            int threshold;
+            bool isHit = false;
             // The extra pass at i == Count records that open plan. It has no draw to check.
             for (int i = 0; i < (((CFormulaSearchData) a).LottAnalyData.Count + 1); i++)
             {
@@ -35,12 +35,12 @@ namespace LotteryPlanning2
                         IsWin = null,
                         Index = 0
                     };
-                    int num2 = i;
-                    while (num2 < (i + ((CFormulaSearchData) a).PlanCycle))
+                    int issueIndex = i;
+                    while (issueIndex < (i + ((CFormulaSearchData) a).PlanCycle))
                     {
-                        if (num2 < ((CFormulaSearchData) a).LottAnalyData.Count)
+                        if (issueIndex < ((CFormulaSearchData) a).LottAnalyData.Count)
                         {
-                            pd.PlanIssues.Add(((CFormulaSearchData) a).LottAnalyData[num2].SourceLottIssue);
+                            pd.PlanIssues.Add(((CFormulaSearchData) a).LottAnalyData[issueIndex].SourceLottIssue);
                         }
                         else
                         {
@@ -57,7 +57,7 @@ namespace LotteryPlanning2
                                 ((int) ((CFormulaSearchData) a).PlanCycle) - pd.PlanIssues.Count)).ToList<string>();
                             break;
                         }
-                        num2++;
+                        issueIndex++;
                     }
                     // The seed comes from the search code and the plan's first issue, so a plan
                     // starting at the same issue always gets the same numbers.
@@ -70,11 +70,11 @@ namespace LotteryPlanning2
                 pd.Index++;
                 if (i < ((CFormulaSearchData) a).LottAnalyData.Count)
                 {
-                    flag = false;
+                    isHit = false;
                     if (((CFormulaSearchData) a).ChoiceItemGroup.Equals(EChoiceItemList_Group.大小))
                     {
                         num3 = 0;
-                        num4 = 0x7fffffff;
+                        threshold = 0x7fffffff;
                         using (List<string>.Enumerator enumerator = pd.ForecastValue.GetEnumerator())
                         {
                             while (enumerator.MoveNext())
@@ -85,32 +85,32 @@ namespace LotteryPlanning2
                         }
                         if (((CFormulaSearchData) a).ChoiceItemName.ToString().Contains("三大"))
                         {
-                            num4 = 1;
+                            threshold = 1;
                         }
                         else if (((CFormulaSearchData) a).ChoiceItemName.ToString().Contains("二大"))
                         {
-                            num4 = 2;
+                            threshold = 2;
                         }
                         else if (((CFormulaSearchData) a).ChoiceItemName.ToString().Contains("一大"))
                         {
-                            num4 = 3;
+                            threshold = 3;
                         }
                         else if (((CFormulaSearchData) a).ChoiceItemName.ToString().Contains("二小"))
                         {
-                            num4 = 4;
+                            threshold = 4;
                         }
                         else if (((CFormulaSearchData) a).ChoiceItemName.ToString().Contains("三小"))
                         {
-                            num4 = 5;
+                            threshold = 5;
                         }
                         // If no name matches, the threshold stays at int.MaxValue and the count
                         // never reaches it. IsSure flips every hit test into its negation.
-                        flag = (num3 >= num4) == ((CFormulaSearchData) a).IsSure;
+                        isHit = (num3 >= threshold) == ((CFormulaSearchData) a).IsSure;
                     }
                     else if (((CFormulaSearchData) a).ChoiceItemGroup.Equals(EChoiceItemList_Group.单双))
                     {
                         // Every analysed number must be matched by a forecast hit.
-                        num4 = ((CFormulaSearchData) a).LottAnalyData[i].AnalyLottNumbTrans.Count;
+                        threshold = ((CFormulaSearchData) a).LottAnalyData[i].AnalyLottNumbTrans.Count;
                         num3 = 0;
                         using (List<string>.Enumerator enumerator = pd.ForecastValue.GetEnumerator())
                         {
@@ -120,27 +120,27 @@ namespace LotteryPlanning2
                                 num3 += ((CFormulaSearchData) a).LottAnalyData[i].AnalyLottNumbTrans.FindAll(x => x == code).Count;
                             }
                         }
-                        flag = (num3 >= num4) == ((CFormulaSearchData) a).IsSure;
+                        isHit = (num3 >= threshold) == ((CFormulaSearchData) a).IsSure;
                     }
                     else if (((CFormulaSearchData) a).ChoiceItemGroup.Equals(EChoiceItemList_Group.龙虎) || ((CFormulaSearchData) a).ChoiceItemGroup.Equals(EChoiceItemList_Group.任选Ⅰ))
                     {
                         // The analysed numbers joined into one string must equal a single forecast
                         // entry.
                         item = string.Concat(new List<string>(((CFormulaSearchData) a).LottAnalyData[i].AnalyLottNumbTrans));
-                        flag = (pd.ForecastValue.Contains(item) == ((CFormulaSearchData) a).IsSure);
+                        isHit = (pd.ForecastValue.Contains(item) == ((CFormulaSearchData) a).IsSure);
                     }
                     else
                     {
                         // Any shared number counts as a hit.
-                        flag = (pd.ForecastValue.Intersect<string>(((CFormulaSearchData) a).LottAnalyData[i].AnalyLottNumbTrans).Count<string>() >= 1) == ((CFormulaSearchData) a).IsSure;
+                        isHit = (pd.ForecastValue.Intersect<string>(((CFormulaSearchData) a).LottAnalyData[i].AnalyLottNumbTrans).Count<string>() >= 1) == ((CFormulaSearchData) a).IsSure;
                     }
-                    if (flag)
+                    if (isHit)
                     {
                         pd.IsWin = true;
                         pd.LastIssue = ((CFormulaSearchData) a).LottAnalyData[i].SourceLottIssue;
                         pd.LastNumb = ((CFormulaSearchData) a).LottAnalyData[i].SourceLottNumb;
                         pd.LastNumb_Analy = ((CFormulaSearchData) a).LottAnalyData[i].AnalyLottNumb;
-                        list.Add((CPlanData) pd.Clone());
+                        plans.Add((CPlanData) pd.Clone());
                         // Clearing pd makes the next draw start a new plan.
                         pd = null;
                         continue;
@@ -152,16 +152,16 @@ namespace LotteryPlanning2
                         pd.LastIssue = ((CFormulaSearchData) a).LottAnalyData[i].SourceLottIssue;
                         pd.LastNumb = ((CFormulaSearchData) a).LottAnalyData[i].SourceLottNumb;
                         pd.LastNumb_Analy = ((CFormulaSearchData) a).LottAnalyData[i].AnalyLottNumb;
-                        list.Add((CPlanData) pd.Clone());
+                        plans.Add((CPlanData) pd.Clone());
                         pd = null;
                     }
                     continue;
                 }
                 // The open plan's LastIssue is the first issue of the plan not yet checked.
                 pd.LastIssue = pd.PlanIssues[pd.Index - 1];
-                list.Add((CPlanData) pd.Clone());
+                plans.Add((CPlanData) pd.Clone());
             }
-            return list;
+            return plans;
         }
     }
 }
