@@ -20,15 +20,15 @@ namespace LotteryCharts2
 			List<string> wordList = Enumerable.Range(0, 10).Select(n => n.ToString()).ToList<string>();
 			// Each history starts with an all-zero row so that the first draw has a previous row
 			// to count misses from.
-			List<int[]> list2 = new List<int[]>
+			List<int[]> rowsA = new List<int[]>
 			{
 				new int[10]
 			};
-			List<int[]> list3 = new List<int[]>
+			List<int[]> rowsB = new List<int[]>
 			{
 				new int[10]
 			};
-			List<int[]> list4 = new List<int[]>
+			List<int[]> rowsC = new List<int[]>
 			{
 				new int[10]
 			};
@@ -42,24 +42,24 @@ namespace LotteryCharts2
 				// entries.
 				int base2 = clottDataItem.LottNumb[0];
 				// ToArray passes a copy, so the previous history row is not changed.
-				numberArray = ChartHelper.UpdateMissCounts(wordList, list2.Last<int[]>().ToArray<int>(), base2, out chartBindData);
-				list2.Add(numberArray);
+				numberArray = ChartHelper.UpdateMissCounts(wordList, rowsA.Last<int[]>().ToArray<int>(), base2, out chartBindData);
+				rowsA.Add(numberArray);
 				cfiveChart.NumbersA = chartBindData;
 				base2 = clottDataItem.LottNumb[1];
-				numberArray = ChartHelper.UpdateMissCounts(wordList, list3.Last<int[]>().ToArray<int>(), base2, out chartBindData);
-				list3.Add(numberArray);
+				numberArray = ChartHelper.UpdateMissCounts(wordList, rowsB.Last<int[]>().ToArray<int>(), base2, out chartBindData);
+				rowsB.Add(numberArray);
 				cfiveChart.NumbersB = chartBindData;
 				base2 = clottDataItem.LottNumb[2];
-				numberArray = ChartHelper.UpdateMissCounts(wordList, list4.Last<int[]>().ToArray<int>(), base2, out chartBindData);
-				list4.Add(numberArray);
+				numberArray = ChartHelper.UpdateMissCounts(wordList, rowsC.Last<int[]>().ToArray<int>(), base2, out chartBindData);
+				rowsC.Add(numberArray);
 				cfiveChart.NumbersC = chartBindData;
 				list.Add(cfiveChart);
 			}
 			// Drop the zero seed so that the summary rows count only real draws. With no items,
 			// the histories end up empty.
-			list2.RemoveAt(0);
-			list3.RemoveAt(0);
-			list4.RemoveAt(0);
+			rowsA.RemoveAt(0);
+			rowsB.RemoveAt(0);
+			rowsC.RemoveAt(0);
 			ChartHelper.DrawChartPoints((from w in list
 			select w.NumbersA).ToArray<ChartBindData>(), 1);
 			ChartHelper.DrawChartPoints((from w in list
@@ -87,7 +87,7 @@ namespace LotteryCharts2
 					"十位",
 					"个位"
 				};
-				List<int> list5 = new List<int>
+				List<int> forecastNumbers = new List<int>
 				{
 					0,
 					1,
@@ -109,9 +109,9 @@ namespace LotteryCharts2
 						Nmuber = string.Format("{0}频次", array[j]),
 						IsMerge = true
 					};
-					cfiveChart.NumbersA = ChartHelper.BuildIssuePoints(list5, true);
-					cfiveChart.NumbersB = ChartHelper.BuildIssuePoints(list5, true);
-					cfiveChart.NumbersC = ChartHelper.BuildIssuePoints(list5, true);
+					cfiveChart.NumbersA = ChartHelper.BuildIssuePoints(forecastNumbers, true);
+					cfiveChart.NumbersB = ChartHelper.BuildIssuePoints(forecastNumbers, true);
+					cfiveChart.NumbersC = ChartHelper.BuildIssuePoints(forecastNumbers, true);
 					list.Add(cfiveChart);
 				}
 			}
@@ -121,9 +121,9 @@ namespace LotteryCharts2
 				Nmuber = "冷",
 				IsMerge = true
 			};
-			cfiveChart.NumbersA = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(list2));
-			cfiveChart.NumbersB = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(list3));
-			cfiveChart.NumbersC = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(list4));
+			cfiveChart.NumbersA = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(rowsA));
+			cfiveChart.NumbersB = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(rowsB));
+			cfiveChart.NumbersC = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(rowsC));
 			list.Add(cfiveChart);
 			cfiveChart = new CFiveChart();
 			cfiveChart.LottNumb = new ChartLottNumber
@@ -131,9 +131,9 @@ namespace LotteryCharts2
 				Nmuber = "连中(近期)",
 				IsMerge = true
 			};
-			cfiveChart.NumbersA = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(list2));
-			cfiveChart.NumbersB = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(list3));
-			cfiveChart.NumbersC = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(list4));
+			cfiveChart.NumbersA = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(rowsA));
+			cfiveChart.NumbersB = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(rowsB));
+			cfiveChart.NumbersC = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(rowsC));
 			list.Add(cfiveChart);
 			cfiveChart = new CFiveChart();
 			cfiveChart.LottNumb = new ChartLottNumber
@@ -141,9 +141,9 @@ namespace LotteryCharts2
 				Nmuber = "连中(总)",
 				IsMerge = true
 			};
-			cfiveChart.NumbersA = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(list2));
-			cfiveChart.NumbersB = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(list3));
-			cfiveChart.NumbersC = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(list4));
+			cfiveChart.NumbersA = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(rowsA));
+			cfiveChart.NumbersB = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(rowsB));
+			cfiveChart.NumbersC = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(rowsC));
 			list.Add(cfiveChart);
 			// Clear only after the new list is complete, because the copies above read from this
 			// stored list.
