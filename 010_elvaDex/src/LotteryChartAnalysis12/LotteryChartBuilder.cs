@@ -106,7 +106,7 @@ namespace LotteryChartAnalysis12
 			// App.IndexSumProject is the same object that GetIndexSumProject returns.
 			ListViewChoiceItem analyPositionItem = App.IndexSumProject.AnalyPositionItem;
 			EChoiceItemList eChoiceItemList = (EChoiceItemList)analyPositionItem.Name;
-			List<SChartResultData> list = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			if (eChoiceItemList == EChoiceItemList.UpDown)
 			{
 				List<int> counts = (from n in Enumerable.Range(0, 2)
@@ -125,7 +125,7 @@ namespace LotteryChartAnalysis12
 					item.XLabel = (i <= 0) ? TextResources.e9BdBjhMTt(232) : TextResources.e9BdBjhMTt(226);
 					item.YValue = counts[i];
 					item.YLabel = counts[i].ToString();
-					list.Add(item);
+					result.Add(item);
 				}
 			}
 			else if (eChoiceItemList == EChoiceItemList.EvenOdd)
@@ -143,7 +143,7 @@ namespace LotteryChartAnalysis12
 					item.XLabel = (i <= 0) ? TextResources.e9BdBjhMTt(244) : TextResources.e9BdBjhMTt(238);
 					item.YValue = counts[i];
 					item.YLabel = counts[i].ToString();
-					list.Add(item);
+					result.Add(item);
 				}
 			}
 			else if (eChoiceItemList == EChoiceItemList.TailUpDown)
@@ -164,86 +164,86 @@ namespace LotteryChartAnalysis12
 					item.XLabel = (i <= 0) ? TextResources.e9BdBjhMTt(232) : TextResources.e9BdBjhMTt(226);
 					item.YValue = counts[i];
 					item.YLabel = counts[i].ToString();
-					list.Add(item);
+					result.Add(item);
 				}
 			}
-			return list;
+			return result;
 		}
 
 		
 		private List<SChartResultData> BuildFirstNumberData(List<CLottDataItem> lotteryData)
 		{
-			List<int> list = (from n in Enumerable.Range(0, 11)
+			List<int> counts = (from n in Enumerable.Range(0, 11)
 			select 0).ToList<int>();
 			for (int i = 0; i < lotteryData.Count; i++)
 			{
 				// Numbers 1 to 11 map to slots 0 to 10. A first number outside that range throws.
 				int index = lotteryData[i].LottNumb[0] - 1;
-				list[index] = list[index] + 1;
+				counts[index] = counts[index] + 1;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
-			for (int j = 0; j < list.Count; j++)
+			List<SChartResultData> result = new List<SChartResultData>();
+			for (int j = 0; j < counts.Count; j++)
 			{
 				SChartResultData item = default(SChartResultData);
 				item.XLabel = (j + 1).ToString();
-				item.YValue = list[j];
-				item.YLabel = list[j].ToString();
-				list2.Add(item);
+				item.YValue = counts[j];
+				item.YLabel = counts[j].ToString();
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		
 		private List<SChartResultData> BuildFirstBigSmallData(List<CLottDataItem> lotteryData)
 		{
-			List<int> list = (from n in Enumerable.Range(0, 2)
+			List<int> counts = (from n in Enumerable.Range(0, 2)
 			select 0).ToList<int>();
 			App.IndexSumProject.AnalyPositionItem.Name.ToString();
 			foreach (CLottDataItem clottDataItem in lotteryData)
 			{
 				// First numbers 1 to 5 go to slot 0, and 6 and up go to slot 1.
 				int index = (clottDataItem.LottNumb.First<int>() <= 5) ? 0 : 1;
-				list[index] = list[index] + 1;
+				counts[index] = counts[index] + 1;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
-			for (int i = 0; i < list.Count; i++)
+			List<SChartResultData> result = new List<SChartResultData>();
+			for (int i = 0; i < counts.Count; i++)
 			{
 				SChartResultData item = default(SChartResultData);
 				item.XLabel = (i <= 0) ? TextResources.e9BdBjhMTt(232) : TextResources.e9BdBjhMTt(226);
-				item.YValue = list[i];
-				item.YLabel = list[i].ToString();
-				list2.Add(item);
+				item.YValue = counts[i];
+				item.YLabel = counts[i].ToString();
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		
 		private List<SChartResultData> BuildFirstOddEvenData(List<CLottDataItem> lotteryData)
 		{
-			List<int> list = (from n in Enumerable.Range(0, 2)
+			List<int> counts = (from n in Enumerable.Range(0, 2)
 			select 0).ToList<int>();
 			App.IndexSumProject.AnalyPositionItem.Name.ToString();
 			foreach (CLottDataItem clottDataItem in lotteryData)
 			{
 				int index = (clottDataItem.LottNumb.First<int>() % 2 == 0) ? 0 : 1;
-				list[index] = list[index] + 1;
+				counts[index] = counts[index] + 1;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
-			for (int i = 0; i < list.Count; i++)
+			List<SChartResultData> result = new List<SChartResultData>();
+			for (int i = 0; i < counts.Count; i++)
 			{
 				SChartResultData item = default(SChartResultData);
 				item.XLabel = (i <= 0) ? TextResources.e9BdBjhMTt(244) : TextResources.e9BdBjhMTt(238);
-				item.YValue = list[i];
-				item.YLabel = list[i].ToString();
-				list2.Add(item);
+				item.YValue = counts[i];
+				item.YLabel = counts[i].ToString();
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		
 		private List<SChartResultData> BuildFirstPrimeData(List<CLottDataItem> lotteryData)
 		{
-			List<int> list = (from n in Enumerable.Range(0, 2)
+			List<int> counts = (from n in Enumerable.Range(0, 2)
 			select 0).ToList<int>();
 			App.IndexSumProject.AnalyPositionItem.Name.ToString();
 			ICpApi cpApi = new CpApi();
@@ -252,79 +252,79 @@ namespace LotteryChartAnalysis12
 				// Unlike the other two-way charts, the "yes" case (prime) goes to slot 1, so slot
 				// 0 holds the non-primes.
 				int index = cpApi.IsPrimeNumber(clottDataItem.LottNumb.First<int>()) ? 1 : 0;
-				list[index] = list[index] + 1;
+				counts[index] = counts[index] + 1;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
-			for (int i = 0; i < list.Count; i++)
+			List<SChartResultData> result = new List<SChartResultData>();
+			for (int i = 0; i < counts.Count; i++)
 			{
 				SChartResultData item = default(SChartResultData);
 				item.XLabel = (i <= 0) ? TextResources.e9BdBjhMTt(256) : TextResources.e9BdBjhMTt(250);
-				item.YValue = list[i];
-				item.YLabel = list[i].ToString();
-				list2.Add(item);
+				item.YValue = counts[i];
+				item.YLabel = counts[i].ToString();
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		
 		private List<SChartResultData> BuildFirstRouteData(List<CLottDataItem> lotteryData)
 		{
-			List<int> list = (from n in Enumerable.Range(0, 3)
+			List<int> counts = (from n in Enumerable.Range(0, 3)
 			select 0).ToList<int>();
-			int num = 3;
-			int num2 = 0;
+			int divisor = 3;
+			int remainder = 0;
 			for (int i = 0; i < lotteryData.Count; i++)
 			{
 				// A first number of 7 gives 7 % 3 = 1.
-				num2 = lotteryData[i].LottNumb.First<int>() % num;
-				list[num2] = list[num2] + 1;
+				remainder = lotteryData[i].LottNumb.First<int>() % divisor;
+				counts[remainder] = counts[remainder] + 1;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
-			for (int j = 0; j < list.Count; j++)
+			List<SChartResultData> result = new List<SChartResultData>();
+			for (int j = 0; j < counts.Count; j++)
 			{
 				SChartResultData item = default(SChartResultData);
 				item.XLabel = j.ToString();
-				item.YValue = list[j];
-				item.YLabel = list[j].ToString();
-				list2.Add(item);
+				item.YValue = counts[j];
+				item.YLabel = counts[j].ToString();
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		
 		private List<SChartResultData> BuildFirstZoneData(List<CLottDataItem> lotteryData)
 		{
 			// This stays at 5 zones when the name matches neither text.
-			int num = 5;
+			int divisor = 5;
 			string text = App.IndexSumProject.AnalyPositionItem.Name.ToString();
 			if (text.Contains(TextResources.e9BdBjhMTt(262)))
 			{
-				num = 4;
+				divisor = 4;
 			}
 			else if (text.Contains(TextResources.e9BdBjhMTt(274)))
 			{
-				num = 5;
+				divisor = 5;
 			}
-			List<int> list = (from n in Enumerable.Range(0, num)
+			List<int> counts = (from n in Enumerable.Range(0, divisor)
 			select 0).ToList<int>();
 			int value = 0;
 			for (int i = 0; i < lotteryData.Count; i++)
 			{
 				// The zone is a remainder, not a contiguous range. With 4 zones, 9 gives 1 and 4
 				// gives 0.
-				value = lotteryData[i].LottNumb.First<int>() % num;
-				list[value] = list[value] + 1;
+				value = lotteryData[i].LottNumb.First<int>() % divisor;
+				counts[value] = counts[value] + 1;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
-			for (int j = 0; j < list.Count; j++)
+			List<SChartResultData> result = new List<SChartResultData>();
+			for (int j = 0; j < counts.Count; j++)
 			{
 				SChartResultData item = default(SChartResultData);
 				item.XLabel = j.ToString();
-				item.YValue = list[j];
-				item.YLabel = list[j].ToString();
-				list2.Add(item);
+				item.YValue = counts[j];
+				item.YLabel = counts[j].ToString();
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		
@@ -336,50 +336,50 @@ namespace LotteryChartAnalysis12
 			int[] array = (lotteryData.First<CLottDataItem>().LottNumb.Count == 2) ? new int[22] : new int[31];
 			for (int i = 0; i < lotteryData.Count; i++)
 			{
-				int num = lotteryData[i].LottNumb.Sum();
-				array[num]++;
+				int sum = lotteryData[i].LottNumb.Sum();
+				array[sum]++;
 			}
-			List<SChartResultData> list = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			for (int j = 0; j < array.Length; j++)
 			{
-				list.Add(new SChartResultData
+				result.Add(new SChartResultData
 				{
 					XLabel = j.ToString(),
 					YValue = array[j],
 					YLabel = array[j].ToString()
 				});
 			}
-			return list;
+			return result;
 		}
 
 		
 		private List<SChartResultData> BuildSumTailData(List<CLottDataItem> lotteryData)
 		{
-			List<int> list = (from n in Enumerable.Range(0, 10)
+			List<int> counts = (from n in Enumerable.Range(0, 10)
 			select 0).ToList<int>();
 			for (int i = 0; i < lotteryData.Count; i++)
 			{
-				int num = lotteryData[i].LottNumb.Sum();
+				int sum = lotteryData[i].LottNumb.Sum();
 				// A sum of 23 falls in tail slot 3.
-				int index = int.Parse(num.ToString().Last<char>().ToString());
-				list[index] = list[index] + 1;
+				int index = int.Parse(sum.ToString().Last<char>().ToString());
+				counts[index] = counts[index] + 1;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
-			for (int j = 0; j < list.Count; j++)
+			List<SChartResultData> result = new List<SChartResultData>();
+			for (int j = 0; j < counts.Count; j++)
 			{
 				SChartResultData item = default(SChartResultData);
 				item.XLabel = j.ToString();
-				item.YValue = list[j];
-				item.YLabel = list[j].ToString();
-				list2.Add(item);
+				item.YValue = counts[j];
+				item.YLabel = counts[j].ToString();
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		
 		private List<SChartResultData> BuildPositionCompareData(List<CLottDataItem> lotteryData)
 		{
-			List<int> list = (from n in Enumerable.Range(0, 2)
+			List<int> counts = (from n in Enumerable.Range(0, 2)
 			select 0).ToList<int>();
 			int num = 0;
 			for (int i = 0; i < lotteryData.Count; i++)
@@ -395,23 +395,23 @@ namespace LotteryChartAnalysis12
 				{
 					num = 0;
 				}
-				list[num] = list[num] + 1;
+				counts[num] = counts[num] + 1;
 			}
-			List<SChartResultData> list2 = new List<SChartResultData>();
+			List<SChartResultData> result = new List<SChartResultData>();
 			string[] array = new string[]
 			{
 				TextResources.e9BdBjhMTt(292),
 				TextResources.e9BdBjhMTt(286)
 			};
-			for (int j = 0; j < list.Count; j++)
+			for (int j = 0; j < counts.Count; j++)
 			{
 				SChartResultData item = default(SChartResultData);
 				item.XLabel = array[j];
-				item.YValue = list[j];
-				item.YLabel = list[j].ToString();
-				list2.Add(item);
+				item.YValue = counts[j];
+				item.YLabel = counts[j].ToString();
+				result.Add(item);
 			}
-			return list2;
+			return result;
 		}
 
 		/// <summary>
