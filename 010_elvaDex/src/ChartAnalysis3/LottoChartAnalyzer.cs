@@ -19,8 +19,8 @@ namespace ChartAnalysis3
         {
             // The prime count counts digits in exactly this set, so 1 counts toward it.
             int[] primeNumber = new int[] { 1, 2, 3, 5, 7 };
-            List<string> list0 = Enumerable.Range(0, 10).Select(n => n.ToString()).ToList();
-            List<string> list1 = Enumerable.Range(0, 10).Select(n => n.ToString()).ToList();
+            List<string> numberKeys = Enumerable.Range(0, 10).Select(n => n.ToString()).ToList();
+            List<string> digitKeys = Enumerable.Range(0, 10).Select(n => n.ToString()).ToList();
 
             // The three key lists hold the same text but are kept as separate lists, one per count
             // column.
@@ -77,7 +77,7 @@ namespace ChartAnalysis3
                 item = new CFitsAnaly();
                 item.LottNumb = ChartHelper.BuildNumberRowWithSeparator(x, 7, false, null);
                 // ToArray hands the helper a copy, so the previous row in arr0 stays as it was.
-                newNumber = ChartHelper.CalculateFrequency(list0, arr0.Last().ToArray(), x.LottNumb, out _data);
+                newNumber = ChartHelper.CalculateFrequency(numberKeys, arr0.Last().ToArray(), x.LottNumb, out _data);
                 arr0.Add(newNumber);
                 item.LottNumbHash = _data;
 
@@ -100,14 +100,14 @@ namespace ChartAnalysis3
                 // The span is max minus min. For example, digits 3, 8 and 1 give 7, always within
                 // 0-9. Max and Min throw on an empty LottNumb.
                 nCount = x.LottNumb.Max() - x.LottNumb.Min();
-                newNumber = ChartHelper.UpdateMissCounts(list1, arr1.Last().ToArray(), nCount, out _data);
+                newNumber = ChartHelper.UpdateMissCounts(digitKeys, arr1.Last().ToArray(), nCount, out _data);
                 arr1.Add(newNumber);
                 item.Spacing = _data;
 
                 // This is the last decimal digit of the sum. For example, a sum of 27 gives 7,
-                // which always falls within the ten keys of list1.
+                // which always falls within the ten keys of digitKeys.
                 nCount = int.Parse(x.LottNumb.Sum().ToString().Last<char>().ToString());
-                newNumber = ChartHelper.UpdateMissCounts(list1, arr2.Last().ToArray(), nCount, out _data);
+                newNumber = ChartHelper.UpdateMissCounts(digitKeys, arr2.Last().ToArray(), nCount, out _data);
                 arr2.Add(newNumber);
                 item.SumTial = _data;
 
