@@ -46,7 +46,7 @@ namespace PlanSearchAnalysis
                 StringBuilder sb = new StringBuilder();
                 int col = 0;
                 SSearchResultItem item;
-                SSearchResultItem item1;
+                SSearchResultItem searchResult;
 
                 //判断方案位置值的个数
                 if (PlanSearchObj.SearchResult.Count >= 1)
@@ -66,8 +66,8 @@ namespace PlanSearchAnalysis
                     dict.Clear();
                     for (int x = 0; x < PlanSearchObj.SearchResult.Count; x++)
                     {
-                        item1 = PlanSearchObj.SearchResult[x];
-                        string temp = item1.ForecastValue[j];
+                        searchResult = PlanSearchObj.SearchResult[x];
+                        string temp = searchResult.ForecastValue[j];
                         // A forecast string is split into single characters, so "135" counts 1, 3
                         // and 5 once each for this position.
                         lis = temp.Select(a => a.ToString()).ToList();
@@ -101,7 +101,7 @@ namespace PlanSearchAnalysis
             {
                 Dictionary<string, int> dict = new Dictionary<string, int>();
                 StringBuilder sbResult = new StringBuilder();
-                SSearchResultItem item1;
+                SSearchResultItem searchResult;
 
                 // Unlike single code, each whole forecast string is counted as one key, not split
                 // into characters.
@@ -109,8 +109,8 @@ namespace PlanSearchAnalysis
                 {
                     for (int y = 0; y < PlanSearchObj.SearchResult[x].ForecastValue.Count; y++)
                     {
-                        item1 = PlanSearchObj.SearchResult[x];
-                        string s = item1.ForecastValue[y];
+                        searchResult = PlanSearchObj.SearchResult[x];
+                        string s = searchResult.ForecastValue[y];
                         if (dict.Keys.Contains(s))
                         {
                             dict[s] = dict[s] + 1;
