@@ -34,13 +34,13 @@ namespace LotteryPlanReport
 				// Runs with the same start index as the rows below, so the summary covers only the
 				// rounds that are listed.
 				new PlanSummarizer().Summarize(planItem, nowFormulaData);
-				string text2 = planItem.ChoiceItemName.ToDescription();
+				string choiceName = planItem.ChoiceItemName.ToDescription();
 				for (int i = nowFormulaData; i < planItem.NowFormulaData.Count; i++)
 				{
 					builder.Clear();
 					text = (planItem.IsSure ? "" : ResourceStrings.GetString(452));
 					builder.Append(string.Format(ResourceStrings.GetString(460), IssueFormatter.TrimIssueNumber(planItem.NowFormulaData[i].PlanIssues.First(), 3), IssueFormatter.TrimIssueNumber(planItem.NowFormulaData[i].PlanIssues.Last(), 3)));
-					builder.Append(string.Format(ResourceStrings.GetString(482), text2, text));
+					builder.Append(string.Format(ResourceStrings.GetString(482), choiceName, text));
 					builder.Append(string.Format(ResourceStrings.GetString(504), planItem.NowFormulaData[i].GroupNumberCount));
 					text = IssueFormatter.TrimIssueNumber(planItem.NowFormulaData[i].LastIssue, 3);
 					builder.Append(string.Format(ResourceStrings.GetString(526), text));
