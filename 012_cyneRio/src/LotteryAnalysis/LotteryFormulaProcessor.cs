@@ -12,18 +12,18 @@ namespace LotteryAnalysis
     /// </summary>
     internal class LotteryFormulaProcessor
     {
-        object obj;
+        object searchData;
         int TotalLott;
 
         internal zenleNo.Classs.CFormulaSearchData Calculate(zenleNo.Classs.CFormulaSearchData a)
         {
             // Every helper reads the argument through this field, so one instance must not run two
             // calculations at the same time.
-            obj = a;
+            searchData = a;
             // MaxCount sizes the candidate lists of the numeric attributes such as average, span,
             // remainders and sum tails.
-            TotalLott = PublicExtendedFun.ToPlanFormulaDefaultSetUp(((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName).MaxCount;
-            switch ((zenleNo.SSL.Enums.EChoiceItemList_Group)((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemGroup)
+            TotalLott = PublicExtendedFun.ToPlanFormulaDefaultSetUp(((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName).MaxCount;
+            switch ((zenleNo.SSL.Enums.EChoiceItemList_Group)((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemGroup)
             {
                 case zenleNo.SSL.Enums.EChoiceItemList_Group.FirstNumber: FirstNumberValues(); break;
                 case zenleNo.SSL.Enums.EChoiceItemList_Group.NumberPosition: NumberPositionValues(); break;
@@ -51,7 +51,7 @@ namespace LotteryAnalysis
                 // untouched.
                 default: break;
             }
-            return ((zenleNo.Classs.CFormulaSearchData)obj);
+            return ((zenleNo.Classs.CFormulaSearchData)searchData);
         }
 
         /// <summary>
@@ -60,8 +60,8 @@ namespace LotteryAnalysis
         /// </summary>
         void FirstNumberValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 item.AnalyLottNumbTrans = new List<string> { item.AnalyLottNumb.First().ToString() };
         }
 
@@ -71,29 +71,29 @@ namespace LotteryAnalysis
         /// </summary>
         void NumberPositionValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString()).ToList();
         }
 
         void FixedPositionValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString()).ToList();
         }
 
         void UnfixedPositionValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString()).ToList();
         }
 
         void CombinedNumberValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, 10).Select(number => number.ToString()).ToList();
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString()).ToList();
         }
 
@@ -102,21 +102,21 @@ namespace LotteryAnalysis
             lanleTor.ICpApi api = new lanleTor.CpApi();
             // The number of analysed positions sets how many base strings are requested, and so
             // the length of each candidate.
-            int positionCount = PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName).Count;
+            int positionCount = PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName).Count;
             List<string[]> baseNumbers = PublicExtendedFun.GetBaseNumberString(((zalvaVia.AppCore)zalvaVia.App.AppCoreProject).GameTypeGroup, positionCount);
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = api.GetLotteryNumberList(false, false, baseNumbers).Select(numbers => string.Concat(numbers)).ToList();
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = api.GetLotteryNumberList(false, false, baseNumbers).Select(numbers => string.Concat(numbers)).ToList();
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 item.AnalyLottNumbTrans = new List<string> { string.Concat(item.AnalyLottNumb) };
         }
 
         void GroupSelectionValues()
         {
             lanleTor.ICpApi api = new lanleTor.CpApi();
-            int positionCount = PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName).Count;
+            int positionCount = PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName).Count;
             List<string[]> baseNumbers = PublicExtendedFun.GetBaseNumberString(((zalvaVia.AppCore)zalvaVia.App.AppCoreProject).GameTypeGroup, positionCount);
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = api.GetLotteryNumberList(false, true, baseNumbers).Select(numbers => string.Concat(numbers)).ToList();
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb.RemoveAll(value => value.Distinct().Count() == 1);
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = api.GetLotteryNumberList(false, true, baseNumbers).Select(numbers => string.Concat(numbers)).ToList();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb.RemoveAll(value => value.Distinct().Count() == 1);
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 // This sorts the draw's own list in place, so its original order is lost for any
                 // later reader. Draws with the same numbers in any order then give one string: 5,
@@ -129,16 +129,16 @@ namespace LotteryAnalysis
         void NumberFormValues()
         {
             string value;
-            string itemName = ((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName.ToString();
+            string itemName = ((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName.ToString();
             lanleTor.ICpApi api = new lanleTor.CpApi();
             if (itemName.Contains(ResourceStrings.GetString(2572)))
             {
                 string numb = ResourceStrings.GetString(2684);
                 // One group entry is built per analysed position, so each candidate has one label
                 // per position.
-                var groups = Enumerable.Range(0, PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName).Count).Select(number => numb).ToList();
-                ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = api.GetValueGroup(groups);
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                var groups = Enumerable.Range(0, PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName).Count).Select(number => numb).ToList();
+                ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = api.GetValueGroup(groups);
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     // One label per position: numbers below 5 get resource 1148 and the rest get
                     // 1154. The labels are concatenated in position order.
@@ -149,9 +149,9 @@ namespace LotteryAnalysis
             else if (itemName.Contains(ResourceStrings.GetString(2588)))
             {
                 string numb = ResourceStrings.GetString(1936);
-                var groups = Enumerable.Range(0, PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName).Count).Select(number => numb).ToList();
-                ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = api.GetValueGroup(groups);
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                var groups = Enumerable.Range(0, PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName).Count).Select(number => numb).ToList();
+                ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = api.GetValueGroup(groups);
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     value = string.Concat(item.AnalyLottNumb.Select(number => number % 2 != 0 ? ResourceStrings.GetString(1160) : ResourceStrings.GetString(1166)));
                     item.AnalyLottNumbTrans = new List<string> { value };
@@ -160,9 +160,9 @@ namespace LotteryAnalysis
             else if (itemName.Contains(ResourceStrings.GetString(1944)))
             {
                 string numb = ResourceStrings.GetString(1956);
-                var groups = Enumerable.Range(0, PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName).Count).Select(number => numb).ToList();
-                ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = api.GetValueGroup(groups);
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                var groups = Enumerable.Range(0, PublicExtendedFun.ToAnalyPosition(((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName).Count).Select(number => numb).ToList();
+                ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = api.GetValueGroup(groups);
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     // Membership is a substring test of the number's text against resource 1794,
                     // not a numeric comparison.
@@ -176,8 +176,8 @@ namespace LotteryAnalysis
         {
             double average;
             int rounded;
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 // Adding 0.0 forces floating division so the average keeps its fraction. A draw
                 // with no numbers gives NaN here.
@@ -191,30 +191,30 @@ namespace LotteryAnalysis
 
         void MaxMinValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
-            string itemName = ((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName.ToString();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            string itemName = ((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName.ToString();
             // If neither name matches, AllLottNumb is still replaced but each draw's
             // AnalyLottNumbTrans keeps its previous value.
             if (itemName.Contains(ResourceStrings.GetString(2928)))
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                     item.AnalyLottNumbTrans = new List<string> { item.AnalyLottNumb.Max().ToString() };
             }
             else if (itemName.Contains(ResourceStrings.GetString(2942)))
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                     item.AnalyLottNumbTrans = new List<string> { item.AnalyLottNumb.Min().ToString() };
             }
         }
 
         void BigSmallValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = new List<string> { ResourceStrings.GetString(1154), ResourceStrings.GetString(1148) };
-            string itemName = ((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName.ToString();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = new List<string> { ResourceStrings.GetString(1154), ResourceStrings.GetString(1148) };
+            string itemName = ((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName.ToString();
             string value = string.Empty;
             if (itemName.Contains(ResourceStrings.GetString(2988)))
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     int sum = item.AnalyLottNumb.Sum();
                     // Only the last digit of the sum is judged. A sum of 17 gives 7, which is 5 or
@@ -226,7 +226,7 @@ namespace LotteryAnalysis
             }
             else
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     // Only the first number is judged. Five is the boundary and counts toward
                     // resource 1154.
@@ -238,12 +238,12 @@ namespace LotteryAnalysis
 
         void OddEvenValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = new List<string> { ResourceStrings.GetString(1160), ResourceStrings.GetString(1166) };
-            string itemName = ((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName.ToString();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = new List<string> { ResourceStrings.GetString(1160), ResourceStrings.GetString(1166) };
+            string itemName = ((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName.ToString();
             string value = string.Empty;
             if (itemName.Contains(ResourceStrings.GetString(2988)))
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     int sum = item.AnalyLottNumb.Sum();
                     // The last digit has the same parity as a non-negative sum, so 17 and its tail
@@ -255,7 +255,7 @@ namespace LotteryAnalysis
             }
             else
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     value = item.AnalyLottNumb.First() % 2 == 0 ? ResourceStrings.GetString(1166) : ResourceStrings.GetString(1160);
                     item.AnalyLottNumbTrans = new List<string> { value };
@@ -265,12 +265,12 @@ namespace LotteryAnalysis
 
         void PrimeCompositeValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = new List<string> { ResourceStrings.GetString(1178), ResourceStrings.GetString(1172) };
-            string itemName = ((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName.ToString();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = new List<string> { ResourceStrings.GetString(1178), ResourceStrings.GetString(1172) };
+            string itemName = ((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName.ToString();
             string value = string.Empty;
             if (itemName.Contains(ResourceStrings.GetString(2988)))
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     int sum = item.AnalyLottNumb.Sum();
                     value = sum.ToString().Last().ToString();
@@ -282,7 +282,7 @@ namespace LotteryAnalysis
             }
             else
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     // The first number's text is tested the same way as the sum tail above.
                     value = ResourceStrings.GetString(1794).Contains(item.AnalyLottNumb.First().ToString()) ? ResourceStrings.GetString(1178) : ResourceStrings.GetString(1172);
@@ -293,10 +293,10 @@ namespace LotteryAnalysis
 
         void ModulusThreeValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
             int divisor = 3;
             string value = string.Empty;
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 // Only the first number is reduced modulo 3, so the value is always 0, 1 or 2 for
                 // non-negative numbers.
@@ -308,8 +308,8 @@ namespace LotteryAnalysis
 
         void FirstModulusValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
-            string itemName = ((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName.ToString();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            string itemName = ((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName.ToString();
             // If neither resource string matches, int.MaxValue is the divisor, so the remainder
             // equals the first number itself.
             int divisor = int.MaxValue;
@@ -318,7 +318,7 @@ namespace LotteryAnalysis
             else if (itemName.Contains(ResourceStrings.GetString(1196)))
                 divisor = 5;
             string value = string.Empty;
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 int remainder = item.AnalyLottNumb.First() % divisor;
                 value = remainder.ToString();
@@ -328,8 +328,8 @@ namespace LotteryAnalysis
 
         void SumTailModulusValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
-            string itemName = ((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName.ToString();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            string itemName = ((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName.ToString();
             int divisor = int.MaxValue;
             if (itemName.Contains(ResourceStrings.GetString(2824)))
                 divisor = 3;
@@ -338,7 +338,7 @@ namespace LotteryAnalysis
             else if (itemName.Contains(ResourceStrings.GetString(1196)))
                 divisor = 5;
             string value = string.Empty;
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 int sum = item.AnalyLottNumb.Sum();
                 char tail = sum.ToString().Last();
@@ -352,9 +352,9 @@ namespace LotteryAnalysis
 
         void SpanValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
             int span = -1;
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 // Span is max minus min, so 2, 9, 4 gives 7. Max and Min throw on a draw with no
                 // numbers.
@@ -365,16 +365,16 @@ namespace LotteryAnalysis
 
         void SumValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott + 1).Select(number => number.ToString().PadLeft(2, '0')).ToList();
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott + 1).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 item.AnalyLottNumbTrans = new List<string> { item.AnalyLottNumb.Sum().ToString().PadLeft(2, '0') };
         }
 
         void SumTailValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
             string tail = string.Empty;
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 int sum = item.AnalyLottNumb.Sum();
                 // For a non-negative sum, the last decimal character is the sum modulo 10. For
@@ -386,12 +386,12 @@ namespace LotteryAnalysis
 
         void WeightedSumTailValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
-            string itemName = ((zenleNo.Classs.CFormulaSearchData)obj).ChoiceItemName.ToString();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            string itemName = ((zenleNo.Classs.CFormulaSearchData)searchData).ChoiceItemName.ToString();
             string value;
             if (itemName.Contains(ResourceStrings.GetString(2838)))
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     int total = 0;
                     // Weights run 1..n by position. With 2, 5, 7 this gives 2*1 + 5*2 + 7*3 = 33,
@@ -404,7 +404,7 @@ namespace LotteryAnalysis
             }
             else
             {
-                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+                foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
                 {
                     // Weights run n..1, which reverses the previous branch. With 2, 5, 7 this
                     // gives 2*3 + 5*2 + 7*1 = 23, so the tail is 3.
@@ -420,9 +420,9 @@ namespace LotteryAnalysis
 
         void AdjacentSumTailValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
             string value = string.Empty;
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 // Only the first three numbers are used, and at least three must exist. With 4, 8,
                 // 9 this gives 12 + 17 = 29, so the value is 9.
@@ -436,9 +436,9 @@ namespace LotteryAnalysis
 
         void AdjacentDifferenceValues()
         {
-            ((zenleNo.Classs.CFormulaSearchData)obj).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
+            ((zenleNo.Classs.CFormulaSearchData)searchData).AllLottNumb = Enumerable.Range(0, TotalLott).Select(number => number.ToString()).ToList();
             string value = string.Empty;
-            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)obj).LottAnalyData)
+            foreach (var item in ((zenleNo.Classs.CFormulaSearchData)searchData).LottAnalyData)
             {
                 // Digit difference taken modulo 10: when the left number is smaller, 10 is added
                 // first. With 3, 7, 2 this gives 3+10-7=6 and 7-2=5, so the value is |6-5|=1. At
