@@ -124,10 +124,9 @@ namespace ixdaDex.MenuWin
         private void UpdateQQWindow()
         {
             this._icplan.RefreshQQWindow(this._qqsendslist);
-            Thread worker = Thread.CurrentThread;
             Application.Current.Dispatcher.Invoke(new Action(()=>
             {
-                if (this._thread != null && this._thread == worker)
+                if (this._thread != null)
                 {
                     // This runs on the UI thread while the worker waits inside Invoke, so the
                     // worker thread is the one aborted.
