@@ -70,12 +70,13 @@ namespace lanroNo
     {
       Popup popup = Messages.GetOrCreateTipPopup();
       popup.PlacementTarget = placementUI;
-      popup.Placement = mode;
       ((TipMessage)popup.Child).ShowToolTip(tip);
       if (popup.IsOpen)
       {
         popup.IsOpen = false;
       }
+      // Set after the close above, whose Closed handler resets Placement to Center.
+      popup.Placement = mode;
       popup.IsOpen = true;
     }
 

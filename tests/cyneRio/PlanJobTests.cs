@@ -149,6 +149,17 @@ namespace Tests.cyneRio
         }
 
         [Fact]
+        public void LhcColourWaveNamesEachNumberByItsOwnList()
+        {
+            UseGame(EGameType.cqssc, EGameTypeGroup.LHC, new List<CLottDataItem>());
+            Func<CFormulaSearchData, CFormulaSearchData> format = new global::cyneRio.PlanFormula.LHC.BirthAllLottery().FormatLottData;
+
+            // 01 is red, 03 blue, 05 green.
+            Assert.Equal(new[] { "红波", "蓝波", "绿波" }, Labels(format, zenleNo.LHC.Enums.EChoiceItemList_Group.TeMa, zenleNo.LHC.Enums.EChoiceItemList.TeMa_BuoSe,
+                new[] { 1 }, new[] { 3 }, new[] { 5 }));
+        }
+
+        [Fact]
         public void ChaseCycleListsTheNextIssuesAndKeepsMultiplesByPosition()
         {
             UseGame(EGameType.cqssc, EGameTypeGroup.SSC, new List<CLottDataItem>

@@ -136,6 +136,9 @@ namespace Tests.elvaDex
             Assert.Equal("四星前二预测", ssc[4].LottNumb.Nmuber);
             var twoStar = BuildSscOverview(Item(SSC.EChoiceAnalyChart.ErXin_12, SSC.EChoiceAnalyChart_Group.ErXin)).Cast<zenleNo.SSC.Classs.CFitsAnaly>().ToList();
             Assert.Equal("-1", twoStar[0].PrimeNumberThan.PT3is);
+            // The five-star chart's statistic rows are titled as the one-star chart's.
+            var fiveStar = BuildSscOverview(Item(SSC.EChoiceAnalyChart.WuXin_12345, SSC.EChoiceAnalyChart_Group.WuXin)).Cast<zenleNo.SSC.Classs.CFitsAnaly>().ToList();
+            Assert.Equal(new[] { "出现次数", "最大连出", "最大遗漏" }, fiveStar.Skip(9).Select(r => r.LottNumb.Nmuber));
         }
 
         [Fact]
@@ -155,13 +158,37 @@ namespace Tests.elvaDex
         }
 
         [Fact]
-        public void LhcForecastRowsStopAtTheLastNumberColumn()
+        public void ForecastRowsStopAtTheLastNumberColumn()
         {
+            // KL10 numbers 01 to 20, and ten sum tails.
+            SetDraws(EGameTypeGroup.KL10, Enumerable.Range(0, 6).Select(i => Enumerable.Range(1, 8).Select(n => n + i).ToArray()).ToArray());
+            var kl10 = BuildOverview(EGameTypeGroup.KL10, Item(zenleNo.KL10.Enums.EChoiceAnalyChart.ZongHe_12345678, zenleNo.KL10.Enums.EChoiceAnalyChart_Group.ZongHe)).Cast<zenleNo.KL10.Classs.CAllSeeAnaly>().ToList();
+            Assert.Equal(new[] { "19", "9", "" }, new[] { kl10[4].LottNumbHash.PT20is, kl10[4].SumTial.PT10is, kl10[4].SumTial.PT11is });
+
             // LHC numbers 01 to 49: the forecast rows get one cell per number column.
             SetDraws(EGameTypeGroup.LHC, new[] { 1, 2, 3, 4, 5, 6, 49 }, new[] { 7, 8, 9, 10, 11, 12, 13 }, new[] { 14, 15, 16, 17, 18, 19, 20 },
                 new[] { 21, 22, 23, 24, 25, 26, 27 }, new[] { 28, 29, 30, 31, 32, 33, 34 }, new[] { 35, 36, 37, 38, 39, 40, 41 });
             var lhc = BuildOverview(EGameTypeGroup.LHC, Item(LHC.EChoiceAnalyChart.综合图表_所有形态, LHC.EChoiceAnalyChart_Group.综合图表)).Cast<zenleNo.LHC.Classs.CAllChart>().ToList();
             Assert.Equal(new[] { "48", "" }, new[] { lhc[4].LottNumbHash.PT49is, lhc[4].LottNumbHash.PT50is });
+        }
+
+        [Fact]
+        public void CountsBeyondTheDrawsHeldLeaveTheChartsAsTheyWere()
+        {
+            var item = Item(SSC.EChoiceAnalyChart.YiXin_1, SSC.EChoiceAnalyChart_Group.YiXin);
+            var rows = BuildSscOverview(item);
+            App.AllSeeProject.SumDataCount = 6;
+            obvonex.SetAnalyChart(EGameTypeGroup.SSC, item);
+            Assert.Equal(12, rows.Count);
+
+            App.IndexTrendProject.SumDataCount = 6;
+            App.IndexTrendProject.DelayDataCount = 1;
+            App.IndexTrendProject.AnalyPositionItem = Item(SSC.EChoiceItemList.DinWeiDan_BaiWei, SSC.EChoiceItemList_Group.DinWeiDan);
+            Assert.NotNull(obvonex.AnalyIndexTrend(EGameTypeGroup.SSC).Error);
+            App.IndexSumProject.SumDataCount = 6;
+            App.IndexSumProject.DelayDataCount = 1;
+            App.IndexSumProject.AnalyPositionItem = Item(SSC.EChoiceItemList.DaXiaoDin_BaiWei, SSC.EChoiceItemList_Group.DaXiaoDin);
+            Assert.NotNull(obvonex.AnalyIndexSum(EGameTypeGroup.SSC).Error);
         }
 
         [Fact]

@@ -21,6 +21,7 @@ namespace lanleTorTests
             internal static List<string[]> GroupToSingle(List<string[]> v) => LotteryTrans.GroupToSingle(v);
             internal static List<int[]> GetCombination(int[] v, int count) => LotteryTrans.GetCombination(v, count);
             internal static List<string[]> GetCombination(string[] v, int count) => LotteryTrans.GetCombination(v, count);
+            internal static bool IsPrimeNumber(int number) => Primes.PrimeChecker.IsPrime(number);
         }
 
         private static List<string[]> Positions(int count, params string[] values)
@@ -109,6 +110,14 @@ namespace lanleTorTests
             // Group mode: "41" stands for all its orderings; of those only 14 fits the positions.
             var grouped = api.LotteryFormat("41", false, true, positions);
             Assert.Equal(new[] { "14" }, grouped.Select(a => string.Concat(a)));
+        }
+
+        [Fact]
+        public void PrimeCheck_CountsOneAsTheGamesDo_AndZeroAsComposite()
+        {
+            // A 3D digit 0 is composite (合); 1, 2, 3, 5, 7 are the games' primes.
+            Assert.Equal(new[] { 1, 2, 3, 5, 7 }, Enumerable.Range(0, 10).Where(api.IsPrimeNumber));
+            Assert.False(api.IsPrimeNumber(-3));
         }
     }
 }

@@ -194,12 +194,12 @@ namespace LotteryAnalysis11
 
             #endregion 冷热分析
 
-            #region 遗漏分析
+            #region 冲和分析
 
             item = new CAllSeeAnaly();
             item.LottNumb = new ChartLottNumber
                             {
-                                Nmuber = "Sys_遗漏分析",
+                                Nmuber = "Sys_冲和分析",
                                 IsMerge = true
                             };
             item.LottSum = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(sumMissList));
@@ -210,14 +210,14 @@ namespace LotteryAnalysis11
             item.SumTial = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(tailMissList));
             ResultMain.Add(item);
 
-            #endregion 遗漏分析
+            #endregion 冲和分析
 
-            #region 冲和分析
+            #region 遗漏分析
 
             item = new CAllSeeAnaly();
             item.LottNumb = new ChartLottNumber
                             {
-                                Nmuber = "Sys_冲和分析",
+                                Nmuber = "Sys_遗漏分析",
                                 IsMerge = true
                             };
             item.LottSum = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(sumMissList));
@@ -228,7 +228,7 @@ namespace LotteryAnalysis11
             item.SumTial = ChartHelper.BuildTextPoints(ChartHelper.MaxNonZeroPerColumn(tailMissList));
             ResultMain.Add(item);
 
-            #endregion 冲和分析
+            #endregion 遗漏分析
 
             //清空上次分析记录，并且集合赋值
             App.AllSeeProject.AnalyDataDic[chartType].Clear();

@@ -27,8 +27,8 @@ namespace LottoChartAnalysis3
             List<String> numberHead = Enumerable.Range(1, 20).Select(m => m.ToString().PadLeft(2, '0')).ToList();
             List<String> shead = Enumerable.Range(0, 10).Select(m => m.ToString()).ToList();
             List<String> ndhead = new List<string> { "1-10", "11-20", "21-30", "31-38" };
-            List<String> odhead = new List<string> { "质数0", "质数1", "质数2", "质数3" };
-            List<String> qsHead = new List<string> { "奇数0", "奇数1", "奇数2", "奇数3" };
+            List<String> odhead = new List<string> { "奇数0", "奇数1", "奇数2", "奇数3" };
+            List<String> qsHead = new List<string> { "质数0", "质数1", "质数2", "质数3" };
             List<CFitsAnaly> newAnaly = new List<CFitsAnaly>();
             CFitsAnaly fitsAnaly = new CFitsAnaly();
             // Each miss table starts with an all-zero row so the first draw has a previous row to
@@ -119,7 +119,7 @@ namespace LottoChartAnalysis3
                 }
             }
             fitsAnaly = new CFitsAnaly();
-            fitsAnaly.LottNumb = new ChartLottNumber { Nmuber = "连续最大", IsMerge = true };
+            fitsAnaly.LottNumb = new ChartLottNumber { Nmuber = "重复最多", IsMerge = true };
             fitsAnaly.LottNumbHash = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(numberMiss));
             fitsAnaly.SumTial = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(insTial));
             fitsAnaly.SizeThan = ChartHelper.BuildTextPoints(ChartHelper.CountZerosPerColumn(oneSizeThan));
@@ -128,7 +128,7 @@ namespace LottoChartAnalysis3
             newAnaly.Add(fitsAnaly);
 
             fitsAnaly = new CFitsAnaly();
-            fitsAnaly.LottNumb = new ChartLottNumber { Nmuber = "重复最多", IsMerge = true };
+            fitsAnaly.LottNumb = new ChartLottNumber { Nmuber = "连续最大", IsMerge = true };
             fitsAnaly.LottNumbHash = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(numberMiss));
             fitsAnaly.SumTial = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(insTial));
             fitsAnaly.SizeThan = ChartHelper.BuildTextPoints(ChartHelper.MaxZeroRunPerColumn(oneSizeThan));

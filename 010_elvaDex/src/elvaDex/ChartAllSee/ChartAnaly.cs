@@ -38,8 +38,12 @@ namespace elvaDex.ChartAllSee
 			// The start index is chosen so the range ends DelayDataCount draws before the newest.
 			// For example, with 1000 draws, SumDataCount 100 and DelayDataCount 5, the range
 			// covers indices 895 to 994. GetRange throws if the index is negative or the range
-			// runs past the end.
+			// runs past the end, so counts beyond the draws held leave the chart as it was.
 			int index = App.AppCoreProject.LotteryData.Count - App.AllSeeProject.SumDataCount - App.AllSeeProject.DelayDataCount;
+			if (index < 0)
+			{
+				return;
+			}
 			// The history is sliced and formatted once, and every analyser below receives the same
 			// list.
 			List<CLottDataItem> lottData = ExtendedFun.FormatLottData(App.AppCoreProject.LotteryData.GetRange(index, App.AllSeeProject.SumDataCount), list);

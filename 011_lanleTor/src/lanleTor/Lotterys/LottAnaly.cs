@@ -9,8 +9,10 @@ namespace lanleTor.Lotterys
         /// <returns></returns>
         internal static bool  IsPrimeNumber(int number)
         {
-            // Trial division by every value from 2 up to number minus one; inputs below 2 skip the
-            // loop and report true.
+            // Trial division by every value from 2 up to number minus one; 0 and negative inputs
+            // are not prime, and 1 skips the loop and reports true, as the games' prime lists count it.
+            if (number < 1)
+                return false;
             for (int i = 2; i < number; i++)
                 if (number % i == 0)
                     return false;

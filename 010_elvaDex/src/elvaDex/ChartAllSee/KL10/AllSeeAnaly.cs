@@ -84,7 +84,7 @@ namespace elvaDex.ChartAllSee.KL10
                 List<string> insertName = new List<string>();
                 insertName.Add($"正一"); insertName.Add($"正二"); insertName.Add($"正三"); insertName.Add($"正四"); insertName.Add($"正五");
 
-                List<int> temperstVar2 = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 };
+                List<int> temperstVar2 = new List<int>() { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19 };
                 // Five placeholder forecast rows are added. The LongHu column uses only two
                 // options (0 and 1).
                 for (int i = 0; i < 5; i++)
@@ -92,7 +92,7 @@ namespace elvaDex.ChartAllSee.KL10
                     tempItem = new CAllSeeAnaly();
                     tempItem.LottNumb = new ChartLottNumber { Nmuber = $"{insertName[i]}", IsMerge = true };
                     tempItem.LottNumbHash = temperstVar2.ForecastFormat(true);
-                    tempItem.SumTial = temperstVar2.ForecastFormat(true);
+                    tempItem.SumTial = temperstVar2.Take(10).ToList().ForecastFormat(true);
                     tempItem.LongHu = temperstVar2.Take(2).ToList().ForecastFormat(true);
                     tempData.Add(tempItem);
                 }

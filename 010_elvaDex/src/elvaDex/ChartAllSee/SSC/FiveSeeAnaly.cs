@@ -201,7 +201,7 @@ namespace elvaDex.ChartAllSee.SSC
             data = new CFitsAnaly();
             data.LottNumb = new ChartLottNumber
             {
-                Nmuber = "最大遗漏",
+                Nmuber = "出现次数",
                 IsMerge = true
             };
             data.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetIndexCount(f5_6));
@@ -227,7 +227,7 @@ namespace elvaDex.ChartAllSee.SSC
             data = new CFitsAnaly();
             data.LottNumb = new ChartLottNumber
             {
-                Nmuber = "最大平均",
+                Nmuber = "最大遗漏",
                 IsMerge = true
             };
             data.LottNumbHash = AnalyHelper.SumDataFormat(AnalyHelper.GetMaxMissing(f5_6));

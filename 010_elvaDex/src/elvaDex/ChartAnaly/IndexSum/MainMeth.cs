@@ -15,6 +15,12 @@ namespace elvaDex.ChartAnaly.IndexSum
             // The default result has an empty data list, so a family not listed below still yields
             // a usable result with no bars.
             var schartResultData = new SChartAnalyResult() { ResultData = new System.Collections.Generic.List<SChartResultData>() };
+            // Counts beyond the draws held would start every analyser's window before the first
+            // draw, where its GetRange throws; an error result leaves the view's chart as it was.
+            if (zalvaVia.App.AppCoreProject.LotteryData.Count < zalvaVia.App.IndexSumProject.SumDataCount + zalvaVia.App.IndexSumProject.DelayDataCount)
+            {
+                return new SChartAnalyResult() { Error = "开奖数据不足，请减少汇总期数或延迟期数" };
+            }
 
             switch (gameGroup)
             {

@@ -306,7 +306,7 @@ namespace elvaDex.ChartAnaly.IndexSum
 					while (enumerator.MoveNext())
 					{
 						string pattern = string.Concat((from a in enumerator.Current.LottNumb
-						select "0123456789".Contains(a.ToString()) ? "质" : "合").ToArray<string>());
+						select PublicExtendedFun.prime_num.Contains(a.ToString()) ? "质" : "合").ToArray<string>());
 						if (sumValue.Keys.Contains(pattern))
 						{
 							sumValue[pattern]++;

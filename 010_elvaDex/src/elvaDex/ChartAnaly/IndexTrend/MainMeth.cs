@@ -19,6 +19,12 @@ namespace elvaDex.ChartAnaly.IndexTrend
             {
                 ResultData = new System.Collections.Generic.List<SChartResultData>(),
             };
+            // Counts beyond the draws held would start every analyser's window before the first
+            // draw, where its GetRange throws; an error result leaves the view's chart as it was.
+            if (zalvaVia.App.AppCoreProject.LotteryData.Count < zalvaVia.App.IndexTrendProject.SumDataCount + zalvaVia.App.IndexTrendProject.DelayDataCount)
+            {
+                return new SChartAnalyResult() { Error = "开奖数据不足，请减少汇总期数或延迟期数" };
+            }
             // Each game group has its own analyser, and each Start reads the shared settings
             // itself, so only the group picks which analyser runs.
             switch (gameGroup)

@@ -253,11 +253,11 @@ namespace cyneRio.PlanFormula.LHC
                 }
                 else if (list_蓝.Contains(strTemp))
                 {
-                    item.AnalyLottNumbTrans = new List<string>() { "绿波" };
+                    item.AnalyLottNumbTrans = new List<string>() { "蓝波" };
                 }
                 else if (list_绿.Contains(strTemp))
                 {
-                    item.AnalyLottNumbTrans = new List<string>() { "蓝波" };
+                    item.AnalyLottNumbTrans = new List<string>() { "绿波" };
                 }
             }
         }
