@@ -117,11 +117,11 @@ namespace Tests.elvaDex
             Assert.Equal("大号", c11x5[1].SizeThan.PT1);
             Assert.Equal("-1", c11x5[0].NumberRange.PT1is);
 
-            // K3: 4 leaves 0 by 4 and 4 by 5; the first span from 0 to 6 wraps to 0.
+            // K3: 4 leaves 1 by 3 (1路), 0 by 4 and 4 by 5; the first span from 0 to 6 wraps to 0.
             SetDraws(EGameTypeGroup.K3, new[] { 1, 1, 1 }, new[] { 6, 1, 1 }, new[] { 4, 2, 3 }, new[] { 1, 2, 3 }, new[] { 2, 2, 4 }, new[] { 1, 1, 2 });
             var k3 = BuildOverview(EGameTypeGroup.K3, Item(K3.EChoiceAnalyChart.YiXin_1, K3.EChoiceAnalyChart_Group.YiXin))
                 .Cast<zenleNo.K3.Classs.CPositionAnaly>().ToList();
-            Assert.Equal(new[] { "4余0", "5余4" }, new[] { k3[1].DivisFourMore.PT1, k3[1].DivisFiveMore.PT5 });
+            Assert.Equal(new[] { "1路", "4余0", "5余4" }, new[] { k3[1].OneTwoThreeRoad.PT2, k3[1].DivisFourMore.PT1, k3[1].DivisFiveMore.PT5 });
             Assert.Equal("-1", k3[0].NumberRange.PT1is);
 
             // PK10: the first draw's jump from 0 to 10 wraps to 0.

@@ -25,7 +25,7 @@ namespace elvaDex.ChartAllSee.K3
             List<string> lisSize = new List<string> { "大", "小" };
             List<string> lisSingleDouble = new List<string> { "单", "双" };
             List<string> lisPrime = new List<string> { "质", "合" };
-            List<string> lisOneTowThr = new List<string> { "1路", "2路", "3路" };
+            List<string> lisOneTowThr = new List<string> { "0路", "1路", "2路" };
             List<string> lisDivisFour = new List<string> { "4余0", "4余1", "4余2", "4余3" };
             List<string> lisDivisFive = new List<string> { "5余0", "5余1", "5余2", "5余3", "5余4" };
 
@@ -86,7 +86,7 @@ namespace elvaDex.ChartAllSee.K3
                 position.PrimeNumberThan = chartDataItem;
 
                 // The remainder is used directly as the index, so a value of 3 or 6 (remainder 0)
-                // lands on the first label, "1路".
+                // lands on the first label, "0路".
                 tempNumb = item.LottNumb.First() % 3;// 012
                 missData = AnalyHelper.SetMissList(lisOneTowThr, lisOneTowThrIndex.Last().ToArray(), tempNumb, out chartDataItem);
                 lisOneTowThrIndex.Add(missData);
